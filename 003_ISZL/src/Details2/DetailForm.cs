@@ -1,0 +1,167 @@
+namespace Details2
+{
+	/// <summary>
+	/// DetailForm derives from Forms.DataFormBase. Its fields have no access modifier, so they are
+	/// private, and other classes reach these controls only through members of this class.
+	/// </summary>
+	public class DetailForm : Forms.DataFormBase
+	{
+		/// <summary>
+		/// Both flags start false until code in this class sets them, so a false value can mean
+		/// either "not yet set" or "set to false".
+		/// </summary>
+		bool stateFlag1;
+		bool stateFlag2;
+		/// <summary>
+		/// Starts null, so every reader must handle the null case until the first assignment.
+		/// </summary>
+		object stateObject;
+		/// <summary>
+		/// Non-visual components such as timers have no parent control, so they are not disposed
+		/// through the Controls tree the way the visible controls are.
+		/// </summary>
+		System.ComponentModel.IContainer components;
+		System.Windows.Forms.SplitContainer splitContainer1;
+		System.Windows.Forms.SplitContainer splitContainer2;
+		System.Windows.Forms.Panel panel1;
+		PriteTra.UI.VCLibLinkBox linkBox1;
+		System.Windows.Forms.Label label1;
+		System.Windows.Forms.Button button1;
+		System.Windows.Forms.Label label2;
+		System.Windows.Forms.GroupBox groupBox1;
+		System.Windows.Forms.ColumnHeader columnHeader1;
+		System.Windows.Forms.ColumnHeader columnHeader2;
+		System.Windows.Forms.ColumnHeader columnHeader3;
+		System.Windows.Forms.ColumnHeader columnHeader4;
+		System.Windows.Forms.Label label3;
+		System.Windows.Forms.Label label4;
+		PriteTra.UI.DbcComboBoxTbl comboBox1;
+		System.Windows.Forms.Label label5;
+		System.Windows.Forms.Label label6;
+		System.Windows.Forms.Label label7;
+		System.Windows.Forms.GroupBox groupBox2;
+		PriteTra.UI.DbcTextBox textBox1;
+		System.Windows.Forms.Label label8;
+		System.Windows.Forms.Label label9;
+		PriteTra.UI.DbcComboBoxTbl comboBox2;
+		PriteTra.UI.DbcComboBoxTbl comboBox3;
+		System.Windows.Forms.Label label10;
+		PriteTra.UI.DbcTextBox textBox2;
+		PriteTra.UI.VCLibLinkBox linkBox2;
+		System.Windows.Forms.Label label11;
+		PriteTra.UI.VCLibDateBox dateBox1;
+		PriteTra.UI.DbcComboBoxTbl comboBox4;
+		System.Windows.Forms.LinkLabel linkLabel1;
+		System.Windows.Forms.GroupBox groupBox3;
+		PriteTra.UI.DbcTextBox textBox3;
+		PriteTra.UI.VCLibLinkBox linkBox3;
+		PriteTra.UI.VCLibDateBox dateBox2;
+		System.Windows.Forms.Label label12;
+		System.Windows.Forms.Label label13;
+		System.Windows.Forms.GroupBox groupBox4;
+		PriteTra.UI.DbcComboBoxTbl comboBox5;
+		PriteTra.UI.DbcComboBoxTbl comboBox6;
+		System.Windows.Forms.Label label14;
+		System.Windows.Forms.Label label15;
+		PriteTra.UI.DbcComboBoxTbl comboBox7;
+		PriteTra.UI.DbcComboBoxTbl comboBox8;
+		System.Windows.Forms.Label label16;
+		System.Windows.Forms.Label label17;
+		System.Windows.Forms.Label label18;
+		PriteTra.UI.VCLibDateBox dateBox3;
+		System.Windows.Forms.Label label19;
+		System.Windows.Forms.Panel panel2;
+		System.Windows.Forms.GroupBox groupBox5;
+		System.Windows.Forms.GroupBox groupBox6;
+		PriteTra.UI.DbcComboBoxTbl comboBox9;
+		System.Windows.Forms.Label label20;
+		System.Windows.Forms.Button button2;
+		Codes.Tables.CodeTableBase codeTable1;
+		System.Windows.Forms.GroupBox groupBox7;
+		PriteTra.UI.DbcTextBox textBox4;
+		PriteTra.UI.DbcTextBox textBox5;
+		System.Windows.Forms.Label label21;
+		System.Windows.Forms.Label label22;
+		System.Windows.Forms.Label label23;
+		PriteTra.UI.DbcTextBox textBox6;
+		PriteTra.UI.VCLibDateBox dateBox4;
+		PriteTra.UI.DbcTextBox textBox7;
+		PriteTra.UI.DbcTextBox textBox8;
+		PriteTra.UI.DbcTextBox textBox9;
+		System.Windows.Forms.Label label24;
+		System.Windows.Forms.Label label25;
+		System.Windows.Forms.Label label26;
+		System.Windows.Forms.Label label27;
+		System.Windows.Forms.Label label28;
+		System.Windows.Forms.Label label29;
+		System.Windows.Forms.Button button3;
+		System.Windows.Forms.GroupBox groupBox8;
+		System.Windows.Forms.Button button4;
+		Codes.Tables.CodeTableBase codeTable2;
+		PriteTra.UI.DbcTextBox textBox10;
+		PriteTra.UI.VCLibDateBox dateBox5;
+		PriteTra.UI.DbcTextBox textBox11;
+		PriteTra.UI.DbcTextBox textBox12;
+		PriteTra.UI.DbcTextBox textBox13;
+		System.Windows.Forms.GroupBox groupBox9;
+		PriteTra.UI.DbcTextBox textBox14;
+		PriteTra.UI.DbcTextBox textBox15;
+		PriteTra.UI.DbcTextBox textBox16;
+		System.Windows.Forms.Label label30;
+		System.Windows.Forms.Label label31;
+		System.Windows.Forms.Label label32;
+		System.Windows.Forms.GroupBox groupBox10;
+		PriteTra.UI.DbcTextBox textBox17;
+		PriteTra.UI.DbcTextBox textBox18;
+		System.Windows.Forms.Label label33;
+		System.Windows.Forms.Label label34;
+		System.Windows.Forms.Label label35;
+		System.Windows.Forms.Label label36;
+		System.Windows.Forms.Label label37;
+		System.Windows.Forms.Label label38;
+		System.Windows.Forms.Label label39;
+		System.Windows.Forms.Label label40;
+		System.Windows.Forms.Label label41;
+		System.Windows.Forms.Button button5;
+		System.Windows.Forms.GroupBox groupBox11;
+		PriteTra.UI.DbcListView2 listView1;
+		System.Windows.Forms.LinkLabel linkLabel2;
+		System.Windows.Forms.LinkLabel linkLabel3;
+		System.Windows.Forms.Button button6;
+		System.Windows.Forms.GroupBox groupBox12;
+		PriteTra.UI.DbcTextBox textBox19;
+		System.Windows.Forms.Label label42;
+		PriteTra.UI.DbcComboBoxTbl comboBox10;
+		System.Windows.Forms.Label label43;
+		PriteTra.UI.VCLibLinkBox linkBox4;
+		System.Windows.Forms.Button button7;
+		System.Windows.Forms.GroupBox groupBox13;
+		PriteTra.UI.DbcCheckBox checkBox1;
+		System.Windows.Forms.Button button8;
+		PriteTra.UI.DbcCheckBox checkBox2;
+		/// <summary>
+		/// System.Windows.Forms.Timer raises Tick on the UI thread. Handlers may touch the form's
+		/// controls directly, but the form stays unresponsive while a handler runs.
+		/// </summary>
+		System.Windows.Forms.Timer timer1;
+		PriteTra.UI.VCLibLinkBox linkBox5;
+		System.Windows.Forms.Label label44;
+		System.Windows.Forms.Label label45;
+		PriteTra.UI.VCLibLinkBox linkBox6;
+		PriteTra.UI.VCLibLinkBox linkBox7;
+		System.Windows.Forms.Button button9;
+		PriteTra.UI.VCLibLinkBox linkBox8;
+		System.Windows.Forms.ColumnHeader columnHeader5;
+		System.Windows.Forms.ColumnHeader columnHeader6;
+		System.Windows.Forms.Label label46;
+		System.Windows.Forms.Label label47;
+		PriteTra.UI.DbcComboBoxTbl comboBox11;
+		System.Windows.Forms.Label label48;
+		System.Windows.Forms.Label label49;
+		PriteTra.UI.DbcComboBoxTbl comboBox12;
+		PriteTra.UI.DbcComboBoxTbl comboBox13;
+		System.Windows.Forms.Label label50;
+		System.Windows.Forms.Label label51;
+		PriteTra.UI.DbcCheckBox checkBox3;
+	}
+}

@@ -1,0 +1,21 @@
+using System.Windows.Forms;
+using PriteTra.UI;
+using Forms;
+
+namespace Payments.Summary
+{
+    public class PaymentSummaryForm : DataFormBase
+    {
+        /// <summary>
+        /// Disposing this container disposes the non-visual components added to it.
+        /// </summary>
+        private System.ComponentModel.IContainer components;
+        private Label label1;
+        private DbcTextBox textBox1;
+        private DbcTextBox textBox2;
+        private Label label2;
+        private DbcTextBox textBox3;
+        private Label label3;
+        private Label label4;
+    }
+}

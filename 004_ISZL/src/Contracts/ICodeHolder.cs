@@ -1,0 +1,10 @@
+namespace Contracts
+{
+	public interface ICodeHolder
+	{
+		/// <summary>
+		/// Only a getter, so this interface cannot change the code.
+		/// </summary>
+		string MCOD {get;}
+	}
+}

@@ -1,0 +1,6 @@
+namespace ISZL.Server
+{
+    public class ParametersHolder : ZENDEZO.Server.Holders.ParametersHolder
+    { 
+    }
+}

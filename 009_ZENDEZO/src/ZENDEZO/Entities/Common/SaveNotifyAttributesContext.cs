@@ -1,0 +1,11 @@
+using PriteTra;
+
+namespace ZENDEZO.Entities.Common
+{
+    /// <summary>
+    /// Marker context type; it adds no members to RequiredAttributeContext.
+    /// </summary>
+    public class SaveNotifyAttributesContext : RequiredAttributeContext
+    {
+    }
+}
