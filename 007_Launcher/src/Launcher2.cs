@@ -142,7 +142,7 @@ namespace Launcher
                         // The preview form runs its own message loop, so this call blocks until
                         // the preview is closed and the dialog and document are disposed only
                         // afterwards.
-                        Application.Run(document.CreatePreviewForm(previewDialog));
+                        Application.Run(Launcher2.WithDefaultFont(document.CreatePreviewForm(previewDialog)));
                     }
                     finally
                     {
@@ -193,20 +193,20 @@ namespace Launcher
             string highDpiSetting;
             if (!string.IsNullOrEmpty(fontSetting))
             {
-                string[] fontParts = fontSetting.Split(new char[] { ',' }, StringSplitOptions.RemoveEmptyEntries | StringSplitOptions.TrimEntries);
+                string[] fontParts = Array.FindAll(Array.ConvertAll(fontSetting.Split(','), part => part.Trim()), part => part.Length != 0);
                 // The font setting must be "name, size", for example "Segoe UI, 9.5"; the size is
                 // parsed with the invariant culture so the dot works under the Russian culture.
                 // Any other number of parts is ignored, and a size that is not a number throws
                 // before the handled section.
                 if (fontParts.Length == 2)
                 {
-                    Application.SetDefaultFont(new Font(fontParts[0], Convert.ToSingle(fontParts[1], System.Globalization.CultureInfo.InvariantCulture)));
+                    Launcher2.SetDefaultFont(new Font(fontParts[0], Convert.ToSingle(fontParts[1], System.Globalization.CultureInfo.InvariantCulture)));
                 }
             }
             highDpiSetting = System.Configuration.ConfigurationManager.AppSettings.Get("SetHighDpiMode");
             if (!string.IsNullOrEmpty(highDpiSetting) && (highDpiSetting.Equals("1") || String.Compare(highDpiSetting, "true", StringComparison.InvariantCultureIgnoreCase) == 0))
             {
-                Application.SetHighDpiMode(HighDpiMode.SystemAware);
+                Launcher2.SetHighDpiMode();
             }
             // Any registry failure, such as lacking rights to write under HKEY_CLASSES_ROOT, is
             // swallowed so the program still starts.
@@ -395,7 +395,7 @@ namespace Launcher
                     // The message loop runs after the mutex is disposed, so a failure inside the
                     // main window reaches HandleException below rather than leaving the mutex
                     // held.
-                    Application.Run(mainForm);
+                    Application.Run(Launcher2.WithDefaultFont(mainForm));
                 }
                 catch (Exception error)
                 {

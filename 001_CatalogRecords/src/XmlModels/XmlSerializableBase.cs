@@ -3,7 +3,7 @@ namespace XmlModels
   /// <summary>
   /// Each record names its XML element and builds its node within the given document.
   /// </summary>
-  public abstract class XmlSerializableBase
+  public abstract partial class XmlSerializableBase
   {
     [System.Diagnostics.DebuggerBrowsable( System.Diagnostics.DebuggerBrowsableState.Never )]
     string cachedName;
