@@ -22,7 +22,7 @@ namespace GraphicObjects
     [XmlInclude(typeof(RectangleGraphic))]
     [XmlInclude(typeof(EllipseGraphic))]
     
-    public class Document : Gliph
+    public partial class Document : Gliph
     {
         private float m_scaledWidth, m_scaledHeight;
         private string printerName;     // preserves the printer selected

@@ -68,6 +68,7 @@ namespace GraphicObjects
 		/// the interior of the ShapeGraphic object.
 		/// </summary>
 
+		[XmlIgnore]
 		public override Color FillColor
 		{
 			get { return m_fillColor; }
@@ -78,6 +79,7 @@ namespace GraphicObjects
 		/// Sets the specified outline Color of the ShapeGraphic object.
 		/// </summary>
 
+		[XmlIgnore]
 		public virtual Color LineColor
 		{
 			get { return m_lineColor; }
@@ -104,6 +106,26 @@ namespace GraphicObjects
 				}
 				m_lineWidth = value;
 			}
+		}
+
+		/// <summary>
+		/// FillColor as it is written to XML, where a Color itself would be stored empty.
+		/// </summary>
+
+		public int FillColorArgb
+		{
+			get { return m_fillColor.ToArgb(); }
+			set { m_fillColor = Color.FromArgb(value); }
+		}
+
+		/// <summary>
+		/// LineColor as it is written to XML.
+		/// </summary>
+
+		public int LineColorArgb
+		{
+			get { return m_lineColor.ToArgb(); }
+			set { m_lineColor = Color.FromArgb(value); }
 		}
 		#endregion //Properties
 	}

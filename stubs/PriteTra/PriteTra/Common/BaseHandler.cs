@@ -1,0 +1,58 @@
+// Stand-in for the platform (not in the repository): process handlers. A handler lists the process keys it
+// runs (GetProcessKeys: Process.Run calls its Prepare) and the keys it is told about (GetNotifyKeys: it gets
+// Notify at each NotifyStage of those processes, and of saving and deleting objects).
+using System;
+using System.Collections.Generic;
+using VCLib.Common;
+
+namespace PriteTra.Common
+{
+    public enum NotifyStage
+    {
+        /// <summary>Before the handlers run (before the store changes, for Save and Delete).</summary>
+        Prepare,
+        /// <summary>After the handlers ran (after the store changed) without an error.</summary>
+        Successfully
+    }
+
+    /// <summary>A process name, and the entity of the process's object when it is for one entity only.</summary>
+    public sealed class ProcessKey
+    {
+        public ProcessKey(string name, string entity = null)
+        {
+            Name = name;
+            Entity = entity;
+        }
+
+        public string Name { get; }
+        public string Entity { get; }
+
+        /// <summary>The name is the process's and, with an entity, the process's object is of it (or derives from it).</summary>
+        public bool Matches(string name, object processObject)
+        {
+            if (!string.Equals(Name, name, StringComparison.Ordinal))
+                return false;
+            if (string.IsNullOrEmpty(Entity))
+                return true;
+            return processObject is BaseObject bo && ((Description.Realization.ObjectDescription)bo.Description).Is(Entity);
+        }
+
+        public override bool Equals(object obj) => obj is ProcessKey k && k.Name == Name && k.Entity == Entity;
+        public override int GetHashCode() => (Name ?? "").GetHashCode() ^ (Entity ?? "").GetHashCode();
+        public override string ToString() => Entity == null ? Name : Name + "(" + Entity + ")";
+    }
+
+    public abstract class BaseHandler
+    {
+        public virtual List<ProcessKey> GetProcessKeys() => new List<ProcessKey>();
+        public virtual List<ProcessKey> GetNotifyKeys() => new List<ProcessKey>();
+
+        public virtual void Prepare(Process process, ProcessOutput processOutput)
+        {
+        }
+
+        public virtual void Notify(NotifyStage stage, Process process, ProcessOutput processOutput)
+        {
+        }
+    }
+}

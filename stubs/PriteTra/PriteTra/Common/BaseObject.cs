@@ -1,0 +1,365 @@
+// Stand-in for the platform (not in the repository): the root of every entity class. An object holds one
+// typed field per attribute of its description, belongs to an Apartment, and is saved to, fetched from and
+// deleted from the in-memory store (PriteTra.Data.DataStore). Saving and deleting notify the handlers
+// subscribed to "Save"/"KERNEL_SAVE" (+ "KERNEL_INSERT" or "KERNEL_UPDATE") or "Delete"/"KERNEL_DELETE" for
+// the entity, at NotifyStage.Prepare before and NotifyStage.Successfully after the store changes.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using System.Runtime.Serialization;
+using PriteTra.Common.Collections;
+using PriteTra.Common.Fields;
+using PriteTra.Data;
+using PriteTra.Description;
+using PriteTra.Description.Realization;
+using PriteTra.Expression;
+
+namespace PriteTra.Common
+{
+    [Serializable]
+    public abstract class BaseObject : ISerializable
+    {
+        public static readonly StepString SSDisplayName = new StepString("DisplayName");
+
+        private readonly string dataName;
+        [NonSerialized] private ObjectDescription od;
+        [NonSerialized] private Apartment apartment;
+        [NonSerialized] private FieldsCollection fields;
+        [NonSerialized] private PathsCollection fetchAttributes;
+        private object storeKey;
+
+        /// <summary>A new object of the entity, not yet in an apartment (one is made when needed).</summary>
+        protected BaseObject(string DataName)
+        {
+            dataName = DataName;
+            IsNew = true;
+        }
+
+        /// <summary>An object of the description in the apartment: a new one when pkValue is null, else the stored one.</summary>
+        protected BaseObject(IObjectDescription od, Apartment apartment, object pkValue)
+        {
+            this.od = (ObjectDescription)od;
+            dataName = od.Name;
+            this.apartment = apartment;
+            IsNew = pkValue == null;
+            if (pkValue != null)
+                SetKey(pkValue, false);
+        }
+
+        protected BaseObject(SerializationInfo info, StreamingContext context)
+        {
+            dataName = info.GetString("DataName");
+            IsNew = info.GetBoolean("IsNew");
+            var names = (string[])info.GetValue("Names", typeof(string[]));
+            var values = (object[])info.GetValue("Values", typeof(object[]));
+            var edited = (string[])info.GetValue("Edited", typeof(string[]));
+            storeKey = info.GetValue("StoreKey", typeof(object));
+            for (int i = 0; i < names.Length; i++)
+                Fields[names[i]].Load(values[i]);
+            foreach (var name in edited)
+                Fields[name].Value = Fields[name].Stored;
+        }
+
+        public virtual void GetObjectData(SerializationInfo info, StreamingContext context)
+        {
+            info.AddValue("DataName", dataName);
+            info.AddValue("IsNew", IsNew);
+            var loaded = Fields.Loaded().Where(f => f.IsStored).ToList();
+            info.AddValue("Names", loaded.Select(f => f.Description.Name).ToArray());
+            info.AddValue("Values", loaded.Select(f => f.Stored).ToArray());
+            info.AddValue("Edited", Fields.Loaded().Where(f => f.WasEdited).Select(f => f.Description.Name).ToArray());
+            info.AddValue("StoreKey", storeKey);
+        }
+
+        public string DataName => dataName;
+        public IObjectDescription Description => od ?? (od = ObjectDescription.Get(dataName));
+        public int DataIndex => Description.Index;
+        public Apartment Apartment => apartment ?? (apartment = new Apartment());
+        public FieldsCollection Fields => fields ?? (fields = new FieldsCollection(this));
+        public bool IsNew { get; private set; }
+
+        /// <summary>The key attribute's value (see ObjectDescription for the rule), else the key the store gave.</summary>
+        public object PrimaryKey
+        {
+            get
+            {
+                var pk = Description.PrimaryKey;
+                return pk == null ? storeKey : Fields[pk.Name].Value;
+            }
+        }
+
+        public string PrimaryKeyAsString => PrimaryKey?.ToString();
+
+        /// <summary>The "Name" attribute when the entity has one, else its first text attribute, else the key.</summary>
+        public virtual string DisplayName
+        {
+            get
+            {
+                var attributes = Description.Attributes;
+                var a = attributes.FirstOrDefault(x => x.Name == "Name" && x.FieldType == typeof(StringField))
+                    ?? attributes.FirstOrDefault(x => x.FieldType == typeof(StringField));
+                return a != null ? (string)Fields[a.Name].Value : PrimaryKeyAsString;
+            }
+        }
+
+        public override string ToString() => DisplayName ?? base.ToString();
+
+        /// <summary>The attributes Fetch loads (all when empty).</summary>
+        public PathsCollection FetchAttributes
+        {
+            get { return fetchAttributes ?? (fetchAttributes = new PathsCollection()); }
+            set { fetchAttributes = value; }
+        }
+
+        protected virtual BaseObject KernelGetObject(IObjectDescription od, Apartment apartment, object pkValue)
+        {
+            return (BaseObject)Activator.CreateInstance(GetType(), BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic,
+                null, new object[] { od, apartment, pkValue }, null);
+        }
+
+        protected virtual BaseObject KernelGetObject()
+        {
+            return (BaseObject)Activator.CreateInstance(GetType(), BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic,
+                null, new object[] { dataName }, null);
+        }
+
+        /// <summary>Gives a new object its defaults; runs once, when GetInstance creates it.</summary>
+        protected virtual void Initialize()
+        {
+        }
+
+        public virtual PathsCollection GetRequiredAttributes(RequiredAttributeContext context)
+        {
+            return new PathsCollection();
+        }
+
+        public static PathsCollection GetRequiredAttributes(string entity, RequiredAttributeContext context)
+        {
+            return ObjectDescription.Get(entity).Prototype.GetRequiredAttributes(context);
+        }
+
+        protected virtual ValidateErrorsCollection InternalValidate(ValidationContext context)
+        {
+            return new ValidateErrorsCollection();
+        }
+
+        public ValidateErrorsCollection Validate(ValidationContext context)
+        {
+            return InternalValidate(context ?? new ValidationContext());
+        }
+
+        /// <summary>The value at the end of the path (null when unset or when a link on the way is empty).</summary>
+        public object GetAttribute(ILexem path)
+        {
+            return Lexem.Values(path, this).FirstOrDefault();
+        }
+
+        public static BaseObject GetInstance(string entity, bool isNew)
+        {
+            return new Apartment().GetInstance(entity, isNew);
+        }
+
+        public static BaseObject GetInstance(string entity, object primaryKey)
+        {
+            return new Apartment().GetInstance(entity, primaryKey);
+        }
+
+        public static IObjectDescription GetObjectDescription(string entity)
+        {
+            return ObjectDescription.Get(entity);
+        }
+
+        /// <summary>The attribute the path ends at, following links from the entity of the given index.</summary>
+        public static IAttributeDescription GetAttributeDescription(int objectIndex, Path path)
+        {
+            IObjectDescription d = ObjectDescription.Get(objectIndex);
+            IAttributeDescription a = null;
+            foreach (var step in path.Steps)
+            {
+                if (step is StepAs cast)
+                {
+                    d = ObjectDescription.Get(cast.Entity);
+                    continue;
+                }
+                if (a != null)
+                    d = a.LinkedDescription ?? throw new ArgumentException(a.Name + " is not a link.");
+                var name = ((StepString)step).Name;
+                a = d.GetAttribute(name) ?? throw new ArgumentException("Entity " + d.Name + " has no attribute " + name + ".");
+            }
+            return a;
+        }
+
+        internal static BaseObject Create(ObjectDescription od, Apartment apartment, object key)
+        {
+            return od.Prototype.KernelGetObject(od.Concrete, apartment, key);
+        }
+
+        /// <summary>Called by Apartment for a new object: gives a Guid key (numbers come at Save), then the defaults.</summary>
+        internal void InitializeNew(bool withDefaults)
+        {
+            var pk = Description.PrimaryKey;
+            if (pk == null)
+                storeKey = Guid.NewGuid();
+            else if (pk.ValueType == typeof(Guid))
+                Fields[pk.Name].Value = Guid.NewGuid();
+            if (withDefaults)
+                Initialize();
+        }
+
+        private void SetKey(object key, bool edited)
+        {
+            var pk = Description.PrimaryKey;
+            key = ((ObjectDescription)Description).NormalizeKey(key);
+            if (pk == null)
+                storeKey = key;
+            else if (edited)
+                Fields[pk.Name].Value = key;
+            else
+                Fields[pk.Name].Load(key);
+        }
+
+        /// <summary>The stored value of an attribute, for a field read for the first time.</summary>
+        internal object ReadStored(string attribute)
+        {
+            if (IsNew || attribute == Description.PrimaryKey?.Name || PrimaryKey == null || !DataStore.TryGet(dataName, PrimaryKey, out var record))
+                return null;
+            return record.TryGetValue(attribute, out var v) ? v : null;
+        }
+
+        /// <summary>
+        /// Reloads from the store the FetchAttributes (all attributes when empty) that were not edited, and fetches
+        /// the objects linked on longer paths. Fails for an object that is not new and is not in the store.
+        /// </summary>
+        public void Fetch()
+        {
+            if (IsNew)
+                return;
+            if (!DataStore.TryGet(dataName, PrimaryKey, out var record))
+                throw new InvalidOperationException(dataName + " " + PrimaryKey + " is not in the store.");
+            var wanted = FetchAttributes.Roots().Select(s => (s as StepString)?.Name).Where(n => n != null).ToList();
+            foreach (var a in Description.Attributes)
+            {
+                if (wanted.Count > 0 && !wanted.Contains(a.Name, StringComparer.OrdinalIgnoreCase))
+                    continue;
+                var f = Fields[a.Name];
+                if (f.IsStored && !f.WasEdited)
+                    f.Load(record.TryGetValue(a.Name, out var v) ? v : null);
+            }
+            foreach (var root in FetchAttributes.Roots().OfType<StepString>())
+            {
+                var sub = FetchAttributes.GetCollection(root);
+                if (sub.Count == 0 || !Fields.TryGetField(root.Name, out var f))
+                    continue;
+                var linked = f is ChildList list ? list.Items() : new List<BaseObject> { f.Value as BaseObject };
+                foreach (var o in linked.Where(o => o != null && !o.IsNew))
+                {
+                    o.FetchAttributes = sub;
+                    o.Fetch();
+                }
+            }
+        }
+
+        /// <summary>
+        /// Validates, writes the object (all its values when new, the edited ones otherwise) and the objects it owns
+        /// or added to its child lists, and notifies the handlers. Invalid objects are refused with ValidateException.
+        /// </summary>
+        public void Save()
+        {
+            var process = new VCLib.Common.Process("Save", this);
+            var output = new VCLib.Common.ProcessOutput();
+            var handlers = Starter.FindNotifyHandlers(process, "Save", "KERNEL_SAVE", IsNew ? "KERNEL_INSERT" : "KERNEL_UPDATE");
+            VCLib.Common.Process.Notify(handlers, NotifyStage.Prepare, process, output);
+
+            foreach (var a in Description.Attributes.Where(x => x.Kind == AttributeKind.OwnedLink))
+                if (Fields[a.Name].IsLoaded && Fields[a.Name].Value is BaseObject owned && (owned.IsNew || owned.Fields.Loaded().Any(f => f.WasEdited)))
+                    owned.Save();
+            var errors = Validate(new ValidationContext());
+            if (errors.Count > 0)
+                throw new ValidateException(errors);
+            if (PrimaryKey == null)
+            {
+                var pk = Description.PrimaryKey;
+                SetKey(pk == null || pk.ValueType == typeof(Guid) ? (object)Guid.NewGuid() : DataStore.NextNumber(dataName, pk.Name), true);
+            }
+
+            var values = Fields.Loaded().Where(f => f.IsStored && (IsNew || f.WasEdited))
+                .ToDictionary(f => f.Description.Name, f => f.Stored);
+            DataStore.Write(dataName, PrimaryKey, values, IsNew);
+            foreach (var f in Fields.Loaded())
+                f.MarkSaved();
+            IsNew = false;
+            Apartment.Register(this);
+            foreach (var list in Fields.Loaded().OfType<ChildList>())
+                list.SaveAdded();
+
+            VCLib.Common.Process.Notify(handlers, NotifyStage.Successfully, process, output);
+        }
+
+        /// <summary>Removes the object from the store and notifies the handlers; it then counts as new.</summary>
+        public void Delete()
+        {
+            var process = new VCLib.Common.Process("Delete", this);
+            var output = new VCLib.Common.ProcessOutput();
+            var handlers = Starter.FindNotifyHandlers(process, "Delete", "KERNEL_DELETE");
+            VCLib.Common.Process.Notify(handlers, NotifyStage.Prepare, process, output);
+            if (!IsNew)
+                DataStore.Remove(dataName, PrimaryKey);
+            IsNew = true;
+            VCLib.Common.Process.Notify(handlers, NotifyStage.Successfully, process, output);
+        }
+    }
+
+    /// <summary>The fields of one object, made from its description when first asked for.</summary>
+    public class FieldsCollection : IEnumerable<Field>
+    {
+        private readonly BaseObject owner;
+        private readonly Dictionary<string, Field> fields = new Dictionary<string, Field>(StringComparer.OrdinalIgnoreCase);
+
+        internal FieldsCollection(BaseObject owner)
+        {
+            this.owner = owner;
+        }
+
+        public Field this[string name]
+        {
+            get
+            {
+                if (TryGetField(name, out var field))
+                    return field;
+                throw new ArgumentException("Entity " + owner.DataName + " has no attribute '" + name + "'.");
+            }
+        }
+
+        public bool TryGetField(string name, out Field field)
+        {
+            if (fields.TryGetValue(name, out field))
+                return true;
+            var a = owner.Description.GetAttribute(name) as AttributeDescription;
+            if (a == null)
+                return false;
+            field = a.CreateField();
+            field.Bind(owner, a);
+            fields.Add(name, field);
+            return true;
+        }
+
+        internal IEnumerable<Field> Loaded() => fields.Values.Where(f => f.IsLoaded || f is ChildList).ToList();
+
+        public IEnumerator<Field> GetEnumerator() => owner.Description.Attributes.Select(a => this[a.Name]).GetEnumerator();
+        IEnumerator IEnumerable.GetEnumerator() => GetEnumerator();
+    }
+
+    /// <summary>Thrown by Save for an object that does not pass its validation.</summary>
+    public class ValidateException : Exception
+    {
+        public ValidateException(ValidateErrorsCollection errors)
+            : base(string.Join("; ", errors.Select(e => e.Path + ": " + e.Message)))
+        {
+            Errors = errors;
+        }
+
+        public ValidateErrorsCollection Errors { get; }
+    }
+}

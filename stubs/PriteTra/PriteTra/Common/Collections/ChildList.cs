@@ -1,0 +1,61 @@
+// Stand-in for the platform (not in the repository): a child list, the objects of another entity whose
+// link points back to the owner (see ObjectDescription for how the child entity is found). The store
+// keeps only the children's back links; objects added here are saved when the owner is saved.
+using System.Collections;
+using System.Collections.Generic;
+using System.Linq;
+using PriteTra.Common.Fields;
+using PriteTra.Description.Realization;
+using PriteTra.Expression;
+
+namespace PriteTra.Common.Collections
+{
+    public class ChildList : Field, IEnumerable
+    {
+        private readonly List<BaseObject> added = new List<BaseObject>();
+
+        internal override bool IsStored => false;
+        protected override object ToStored(object held) => null;
+        protected override object Read(object stored) => this;
+
+        public int Count => Items().Count;
+        public BaseObject this[int index] => Items()[index];
+
+        public void Add(BaseObject child)
+        {
+            child.Fields[BackLink.BackLinkName].Value = Owner;
+            if (!added.Contains(child))
+                added.Add(child);
+        }
+
+        public IEnumerator GetEnumerator() => Items().GetEnumerator();
+
+        private AttributeDescription BackLink
+        {
+            get
+            {
+                var d = (AttributeDescription)Description;
+                return d.LinkedDescription == null ? null : d;
+            }
+        }
+
+        internal List<BaseObject> Items()
+        {
+            var d = BackLink;
+            var items = new List<BaseObject>();
+            var key = Owner.PrimaryKey;
+            if (!Owner.IsNew && key != null)
+                items.AddRange(Query.Select((ObjectDescription)d.LinkedDescription, Owner.Apartment,
+                    c => Equals(((ObjectField)c.Fields[d.BackLinkName]).LinkedKey, key)));
+            items.AddRange(added.Where(a => !items.Contains(a)));
+            return items;
+        }
+
+        internal void SaveAdded()
+        {
+            foreach (var child in added.ToList())
+                child.Save();
+            added.Clear();
+        }
+    }
+}

@@ -1,0 +1,108 @@
+// Stand-in for the platform (not in the repository): holders, handlers that keep data in memory. The
+// starter loads a holder when it creates it; CI.Refresh() unloads and loads it again.
+using System.Collections.Generic;
+using System.Linq;
+using System.Threading;
+
+namespace PriteTra.Common
+{
+    public abstract class HolderBase : BaseHandler
+    {
+        private readonly ReaderWriterLockSlim rw = new ReaderWriterLockSlim(LockRecursionPolicy.SupportsRecursion);
+        private ComponentInfo ci;
+
+        public string Description { get; set; }
+        public bool IsLoaded { get; private set; }
+
+        /// <summary>The holder's entry in the starter (a standalone one for a holder made outside it).</summary>
+        public ComponentInfo CI
+        {
+            get { return ci ?? (ci = new ComponentInfo(null, GetType(), this)); }
+            internal set { ci = value; }
+        }
+
+        public void Load()
+        {
+            AcquireWriterLock();
+            try
+            {
+                OnLoad(new Dictionary<string, object>());
+                IsLoaded = true;
+            }
+            finally
+            {
+                ReleaseWriterLock();
+            }
+        }
+
+        public void Unload()
+        {
+            AcquireWriterLock();
+            try
+            {
+                OnUnload();
+                IsLoaded = false;
+            }
+            finally
+            {
+                ReleaseWriterLock();
+            }
+        }
+
+        protected virtual void OnLoad(Dictionary<string, object> data)
+        {
+        }
+
+        protected virtual void OnUnload()
+        {
+        }
+
+        protected void AcquireReaderLock() => rw.EnterReadLock();
+        protected void ReleaseReaderLock() => rw.ExitReadLock();
+        protected void AcquireWriterLock() => rw.EnterWriteLock();
+        protected void ReleaseWriterLock() => rw.ExitWriteLock();
+    }
+
+    /// <summary>A holder of a table of values by key, built by OnLoad and handed over with SetInnerHashtable.</summary>
+    public abstract class CachedDataHolder<K, V> : HolderBase
+    {
+        protected Dictionary<K, V> innerHashtable;
+
+        protected void SetInnerHashtable(Dictionary<string, object> data, Dictionary<K, V> table)
+        {
+            innerHashtable = table;
+            data["innerHashtable"] = table;
+        }
+
+        public bool TryGetValue(K key, out V value)
+        {
+            if (!IsLoaded)
+                Load();
+            AcquireReaderLock();
+            try
+            {
+                value = default(V);
+                return innerHashtable != null && innerHashtable.TryGetValue(key, out value);
+            }
+            finally
+            {
+                ReleaseReaderLock();
+            }
+        }
+
+        public List<V> GetValues()
+        {
+            if (!IsLoaded)
+                Load();
+            AcquireReaderLock();
+            try
+            {
+                return innerHashtable == null ? new List<V>() : innerHashtable.Values.ToList();
+            }
+            finally
+            {
+                ReleaseReaderLock();
+            }
+        }
+    }
+}

@@ -1,0 +1,39 @@
+// Stand-in for the platform (not in the repository): what an entity and its attributes look like. The
+// descriptions are read from the entity classes themselves (see Realization.ObjectDescription).
+using System;
+using System.Collections.Generic;
+
+namespace PriteTra.Description
+{
+    public enum AttributeKind { Value, Choice, Link, OwnedLink, ChildList }
+
+    public interface IObjectDescription
+    {
+        /// <summary>Full entity name, e.g. "ZENDEZO.APPEAL_TYPE".</summary>
+        string Name { get; }
+        string FullName { get; }
+        string ShortName { get; }
+        int Index { get; }
+        Type ObjectType { get; }
+        /// <summary>Null when the entity declares no key attribute (the store then keys it itself).</summary>
+        IAttributeDescription PrimaryKey { get; }
+        IList<IAttributeDescription> Attributes { get; }
+        /// <summary>Null when the entity declares no such attribute.</summary>
+        IAttributeDescription GetAttribute(string name);
+    }
+
+    public interface IAttributeDescription
+    {
+        string Name { get; }
+        IObjectDescription Owner { get; }
+        AttributeKind Kind { get; }
+        bool IsChoice { get; }
+        bool IsLink { get; }
+        /// <summary>The field class an object holds for this attribute (StringField, ObjectField, ChildList...).</summary>
+        Type FieldType { get; }
+        /// <summary>Value fields: the CLR value type; links: the entity class linked to.</summary>
+        Type ValueType { get; }
+        /// <summary>Links: the entity linked to; child lists: the entity of the children.</summary>
+        IObjectDescription LinkedDescription { get; }
+    }
+}

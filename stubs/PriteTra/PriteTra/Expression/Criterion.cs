@@ -1,0 +1,158 @@
+// Stand-in for the platform (not in the repository): conditions of queries, evaluated on objects.
+// A Criterion compares the values of its left side with those of its right side: it holds when any left
+// value (a path crossing a child list has one per child) compares true with the right side. Objects
+// compare by primary key, numbers by value whatever their type, text without regard to case.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Linq;
+using System.Text.RegularExpressions;
+using PriteTra.Common;
+
+namespace PriteTra.Expression
+{
+    public enum CriterionOperator
+    {
+        Equal,
+        NotEqual,
+        Less,
+        LessOrEqual,
+        Greater,
+        GreaterOrEqual,
+        /// <summary>Text matching a pattern with % (any text) and _ (one character).</summary>
+        Like,
+        /// <summary>Equal to one of the right side's values.</summary>
+        In,
+        NotIn,
+        /// <summary>Between the right side's two values, both included.</summary>
+        Between,
+        IsNull,
+        IsNotNull
+    }
+
+    public enum ConditionType { And, Or }
+
+    public class Criterion : Lexem
+    {
+        public Criterion(ILexem left, ILexem right, CriterionOperator op = CriterionOperator.Equal)
+        {
+            Left = left;
+            Right = right;
+            Operator = op;
+        }
+
+        public ILexem Left { get; }
+        public ILexem Right { get; }
+        public CriterionOperator Operator { get; }
+
+        public override object Evaluate(BaseObject obj, object parameters)
+        {
+            var lefts = Values(Left, obj).ToList();
+            var rights = Right == null ? new List<object>() : Values(Right, obj).ToList();
+            switch (Operator)
+            {
+                case CriterionOperator.NotEqual:
+                    return !lefts.Any(l => rights.Any(r => Same(l, r)));
+                case CriterionOperator.NotIn:
+                    return !lefts.Any(l => rights.Any(r => Same(l, r)));
+                case CriterionOperator.IsNull:
+                    return lefts.All(l => l == null);
+                case CriterionOperator.IsNotNull:
+                    return lefts.Any(l => l != null);
+                case CriterionOperator.Between:
+                    return lefts.Any(l => l != null && Compare(l, rights[0]) >= 0 && Compare(l, rights[1]) <= 0);
+                default:
+                    return lefts.Any(l => rights.Any(r => Holds(l, r)));
+            }
+        }
+
+        private bool Holds(object l, object r)
+        {
+            switch (Operator)
+            {
+                case CriterionOperator.Equal:
+                case CriterionOperator.In:
+                    return Same(l, r);
+                case CriterionOperator.Like:
+                    return l != null && r != null && Regex.IsMatch(l.ToString(),
+                        "^" + Regex.Escape(r.ToString()).Replace("%", ".*").Replace("_", ".") + "$",
+                        RegexOptions.IgnoreCase | RegexOptions.Singleline);
+                default:
+                    if (l == null || r == null)
+                        return false;
+                    int c = Compare(l, r);
+                    switch (Operator)
+                    {
+                        case CriterionOperator.Less: return c < 0;
+                        case CriterionOperator.LessOrEqual: return c <= 0;
+                        case CriterionOperator.Greater: return c > 0;
+                        case CriterionOperator.GreaterOrEqual: return c >= 0;
+                        default: throw new NotSupportedException(Operator.ToString());
+                    }
+            }
+        }
+
+        internal static object Plain(object v)
+        {
+            if (v is BaseObject bo) return bo.PrimaryKey;
+            if (v is Enum) return Convert.ToDecimal(v);
+            if (v is IConvertible && !(v is string) && !(v is DateTime) && !(v is bool) && !(v is char))
+                return Convert.ToDecimal(v);
+            return v;
+        }
+
+        internal static bool Same(object a, object b)
+        {
+            a = Plain(a);
+            b = Plain(b);
+            if (a is string sa && b is string sb)
+                return string.Equals(sa, sb, StringComparison.OrdinalIgnoreCase);
+            if (a is Guid && b is string)
+                return a.ToString().Equals((string)b, StringComparison.OrdinalIgnoreCase);
+            return Equals(a, b);
+        }
+
+        /// <summary>Orders values; null comes first.</summary>
+        internal static int Compare(object a, object b)
+        {
+            a = Plain(a);
+            b = Plain(b);
+            if (a == null || b == null)
+                return a == null ? (b == null ? 0 : -1) : 1;
+            if (a is string sa && b is string sb)
+                return string.Compare(sa, sb, StringComparison.CurrentCultureIgnoreCase);
+            return Comparer.Default.Compare(a, b);
+        }
+
+        public override string ToString() => Left + " " + Operator + " " + Right;
+    }
+
+    public class Criteria : Lexem, IEnumerable<ILexem>
+    {
+        private readonly List<ILexem> items = new List<ILexem>();
+
+        public Criteria()
+            : this(ConditionType.And)
+        {
+        }
+
+        public Criteria(ConditionType type)
+        {
+            Type = type;
+        }
+
+        public ConditionType Type { get; }
+        public int Count => items.Count;
+
+        public void Add(ILexem condition) => items.Add(condition);
+
+        /// <summary>And: every condition holds (none given: true); Or: one does.</summary>
+        public override object Evaluate(BaseObject obj, object parameters)
+        {
+            return Type == ConditionType.Or ? items.Any(i => IsTrue(i, obj)) : items.All(i => IsTrue(i, obj));
+        }
+
+        public IEnumerator<ILexem> GetEnumerator() => items.GetEnumerator();
+        IEnumerator IEnumerable.GetEnumerator() => GetEnumerator();
+    }
+}

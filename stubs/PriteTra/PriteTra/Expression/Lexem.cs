@@ -1,0 +1,186 @@
+// Stand-in for the platform (not in the repository): the expression language of queries and paths.
+// A path walks from an object: a StepString takes the attribute of that name (a link goes on to the
+// linked object, a child list to each child), StepAs keeps only objects of an entity, StepAll takes every
+// field. Evaluating a path gives the field it ends at (IObjectField); Lexem.Values gives the plain values.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Linq;
+using PriteTra.Common;
+using PriteTra.Common.Collections;
+using PriteTra.Common.Fields;
+using PriteTra.Description.Realization;
+
+namespace PriteTra.Expression
+{
+    public interface ILexem
+    {
+        object Evaluate(BaseObject obj, object parameters);
+    }
+
+    public abstract class Lexem : ILexem
+    {
+        public abstract object Evaluate(BaseObject obj, object parameters);
+
+        /// <summary>
+        /// The plain values of a lexem for an object: a path's values (one per child when it crosses a child
+        /// list; null when it ends nowhere), a constant's value (each element of a list), a condition's truth.
+        /// </summary>
+        public static IEnumerable<object> Values(ILexem lexem, BaseObject obj)
+        {
+            switch (lexem)
+            {
+                case ConstOperand c:
+                    return c.Value is IEnumerable list && !(c.Value is string) && !(c.Value is byte[])
+                        ? list.Cast<object>() : new[] { c.Value };
+                case LexemList l:
+                    return l.SelectMany(x => Values(x, obj));
+                case Step _:
+                case Path _:
+                    var items = Path.From(lexem).Walk(obj).Select(i => i is Field f ? f.Value : i).ToList();
+                    return items.Count == 0 ? new object[] { null } : items;
+                default:
+                    return new[] { lexem.Evaluate(obj, null) };
+            }
+        }
+
+        /// <summary>True when the condition holds for the object (a missing condition holds).</summary>
+        public static bool IsTrue(ILexem condition, BaseObject obj)
+        {
+            return condition == null || Equals(condition.Evaluate(obj, null), true);
+        }
+    }
+
+    public abstract class Step : Lexem
+    {
+        public override object Evaluate(BaseObject obj, object parameters) => Path.From(this).Evaluate(obj, parameters);
+
+        /// <summary>Where one step leads from an item (an object).</summary>
+        internal abstract IEnumerable<object> Next(BaseObject obj);
+    }
+
+    public class StepString : Step
+    {
+        public StepString(string name)
+        {
+            Name = name;
+        }
+
+        public string Name { get; }
+
+        internal override IEnumerable<object> Next(BaseObject obj)
+        {
+            if (!obj.Fields.TryGetField(Name, out var field))
+            {
+                if (Name == BaseObject.SSDisplayName.Name)
+                    return new object[] { obj.DisplayName };
+                throw new ArgumentException("Entity " + obj.DataName + " has no attribute " + Name + ".");
+            }
+            if (field is ChildList list)
+                return list.Items();
+            return new object[] { field };
+        }
+
+        public override bool Equals(object obj) => obj is StepString s && string.Equals(s.Name, Name, StringComparison.OrdinalIgnoreCase);
+        public override int GetHashCode() => StringComparer.OrdinalIgnoreCase.GetHashCode(Name);
+        public override string ToString() => Name;
+    }
+
+    /// <summary>Keeps the object only when it is of the entity (or derives from it).</summary>
+    public class StepAs : Step
+    {
+        public StepAs(string entity)
+        {
+            Entity = entity;
+        }
+
+        public string Entity { get; }
+
+        internal override IEnumerable<object> Next(BaseObject obj)
+        {
+            return ((ObjectDescription)obj.Description).Is(Entity) ? new object[] { obj } : new object[0];
+        }
+
+        public override bool Equals(object obj) => obj is StepAs s && string.Equals(s.Entity, Entity, StringComparison.OrdinalIgnoreCase);
+        public override int GetHashCode() => StringComparer.OrdinalIgnoreCase.GetHashCode(Entity);
+        public override string ToString() => "(" + Entity + ")";
+    }
+
+    /// <summary>Every field of the object.</summary>
+    public class StepAll : Step
+    {
+        internal override IEnumerable<object> Next(BaseObject obj) => obj.Fields.Cast<object>().ToList();
+        public override bool Equals(object obj) => obj is StepAll;
+        public override int GetHashCode() => 1;
+        public override string ToString() => "*";
+    }
+
+    public class Path : Lexem
+    {
+        private readonly List<ILexem> steps = new List<ILexem>();
+
+        public Path(params ILexem[] steps)
+        {
+            foreach (var s in steps)
+            {
+                if (s is Path p)
+                    this.steps.AddRange(p.steps);
+                else
+                    this.steps.Add(s);
+            }
+        }
+
+        public IList<ILexem> Steps => steps;
+
+        internal static Path From(ILexem lexem) => lexem as Path ?? new Path(lexem);
+
+        /// <summary>The items the path reaches from the object: fields at its end, or objects.</summary>
+        internal IEnumerable<object> Walk(BaseObject obj)
+        {
+            IEnumerable<object> items = new object[] { obj };
+            foreach (var step in steps)
+            {
+                var s = step as Step ?? throw new ArgumentException("A path holds steps, not " + step + ".");
+                items = items.Select(i => i is ObjectField link ? link.Value : i).OfType<BaseObject>()
+                    .SelectMany(s.Next).ToList();
+            }
+            return items;
+        }
+
+        /// <summary>The field the path ends at (the first one when it crosses a child list), or null.</summary>
+        public override object Evaluate(BaseObject obj, object parameters) => Walk(obj).FirstOrDefault();
+
+        public override bool Equals(object obj) => obj is Path p && p.steps.SequenceEqual(steps);
+        public override int GetHashCode() => steps.Aggregate(17, (h, s) => h * 31 + s.GetHashCode());
+        public override string ToString() => string.Join(".", steps);
+    }
+
+    public class ConstOperand : Lexem
+    {
+        public ConstOperand(object value)
+        {
+            Value = value;
+        }
+
+        public object Value { get; }
+        public override object Evaluate(BaseObject obj, object parameters) => Value;
+        public override string ToString() => Value?.ToString() ?? "null";
+    }
+
+    public class LexemList : Lexem, IEnumerable<ILexem>
+    {
+        protected readonly List<ILexem> items = new List<ILexem>();
+
+        public LexemList(params ILexem[] lexems)
+        {
+            items.AddRange(lexems);
+        }
+
+        public int Count => items.Count;
+        public ILexem this[int index] => items[index];
+        public void Add(ILexem lexem) => items.Add(lexem);
+        public override object Evaluate(BaseObject obj, object parameters) => items.Select(i => i.Evaluate(obj, parameters)).ToList();
+        public IEnumerator<ILexem> GetEnumerator() => items.GetEnumerator();
+        IEnumerator IEnumerable.GetEnumerator() => GetEnumerator();
+    }
+}

@@ -1,0 +1,89 @@
+// Stand-in for the platform (not in the repository): a process, a named request with an object and
+// parameters. Run() hands it to the handlers of the current starter that list its key (their Prepare
+// fills the output) and tells the handlers subscribed to it at each NotifyStage; a process that no
+// handler runs fails with an InvalidOperationException.
+using System;
+using System.Collections.Generic;
+using PriteTra.Common;
+
+namespace VCLib.Common
+{
+    public class Process
+    {
+        private readonly Dictionary<string, object> parameters = new Dictionary<string, object>();
+
+        public Process(string name)
+            : this(name, null)
+        {
+        }
+
+        public Process(string name, object obj)
+        {
+            Name = name;
+            Object = obj;
+        }
+
+        public string Name { get; }
+        /// <summary>What the process is about (an object, a list of keys, a setting name...).</summary>
+        public object Object { get; set; }
+
+        public void SetParameterValue(string name, object value)
+        {
+            parameters[name] = value;
+        }
+
+        /// <summary>The parameter's value, null when it was not set.</summary>
+        public object GetParameterValue(string name)
+        {
+            return parameters.TryGetValue(name, out var value) ? value : null;
+        }
+
+        public T GetParameterValue<T>(string name)
+        {
+            var value = GetParameterValue(name);
+            return value == null ? default(T) : (T)value;
+        }
+
+        public ProcessOutput Run()
+        {
+            var output = new ProcessOutput();
+            if (RunBuiltIn(output))
+                return output;
+            var handlers = Starter.FindProcessHandlers(this);
+            if (handlers.Count == 0)
+                throw new InvalidOperationException("No handler is registered for process '" + Name + "'.");
+            var notified = Starter.FindNotifyHandlers(this, Name);
+            Notify(notified, NotifyStage.Prepare, this, output);
+            foreach (var handler in handlers)
+                handler.Prepare(this, output);
+            Notify(notified, NotifyStage.Successfully, this, output);
+            return output;
+        }
+
+        /// <summary>Processes the platform runs itself return true here after filling the output.</summary>
+        protected virtual bool RunBuiltIn(ProcessOutput output)
+        {
+            return false;
+        }
+
+        internal static void Notify(IEnumerable<BaseHandler> handlers, NotifyStage stage, Process process, ProcessOutput output)
+        {
+            foreach (var handler in handlers)
+                handler.Notify(stage, process, output);
+        }
+
+        public override string ToString() => Name;
+    }
+
+    /// <summary>What the handlers of a process produced, by process.</summary>
+    public class ProcessOutput
+    {
+        private readonly Dictionary<Process, object> results = new Dictionary<Process, object>();
+
+        public object this[Process process]
+        {
+            get { return results.TryGetValue(process, out var value) ? value : null; }
+            set { results[process] = value; }
+        }
+    }
+}

@@ -1,0 +1,60 @@
+// Stand-in for the platform (not in the repository): the base schema's entity classes that the schemas
+// derive from, with the attributes their callers use.
+using System;
+using System.Runtime.Serialization;
+using PriteTra.Common;
+using PriteTra.Common.Fields;
+using PriteTra.Description;
+using PriteTra.Expression;
+
+namespace VCLib.Entities
+{
+    [Serializable]
+    public class VCLibDataObject : BaseObject
+    {
+        protected VCLibDataObject(string DataName) : base(DataName) { }
+        protected VCLibDataObject(IObjectDescription od, Apartment apartment, object pkValue) : base(od, apartment, pkValue) { }
+        protected VCLibDataObject(SerializationInfo info, StreamingContext context) : base(info, context) { }
+    }
+
+    /// <summary>A user of the system.</summary>
+    [Serializable]
+    public class BASE_USERS : VCLibDataObject
+    {
+        public const string aUserID = "UserID";
+        public static readonly StepString siaUserID = new StepString(aUserID);
+        public GuidField UserID { get { return (GuidField)Fields[aUserID]; } }
+
+        protected BASE_USERS(string DataName) : base(DataName) { }
+        protected BASE_USERS(IObjectDescription od, Apartment apartment, object pkValue) : base(od, apartment, pkValue) { }
+        protected BASE_USERS(SerializationInfo info, StreamingContext context) : base(info, context) { }
+    }
+
+    /// <summary>A stored file: its name and content.</summary>
+    [Serializable]
+    public class FILE : VCLibDataObject
+    {
+        public const string aFileID = "FileID";
+        public const string aName = "Name";
+        public const string aContent = "Content";
+        public static readonly StepString siaFileID = new StepString(aFileID);
+        public static readonly StepString siaName = new StepString(aName);
+        public static readonly StepString siaContent = new StepString(aContent);
+        public GuidField FileID { get { return (GuidField)Fields[aFileID]; } }
+        public StringField Name { get { return (StringField)Fields[aName]; } }
+        public ImageField Content { get { return (ImageField)Fields[aContent]; } }
+
+        protected FILE(string DataName) : base(DataName) { }
+        protected FILE(IObjectDescription od, Apartment apartment, object pkValue) : base(od, apartment, pkValue) { }
+        protected FILE(SerializationInfo info, StreamingContext context) : base(info, context) { }
+    }
+
+    /// <summary>A setting of a module feature.</summary>
+    [Serializable]
+    public class BASE_FEATURE_SETTINGS : VCLibDataObject
+    {
+        protected BASE_FEATURE_SETTINGS(string DataName) : base(DataName) { }
+        protected BASE_FEATURE_SETTINGS(IObjectDescription od, Apartment apartment, object pkValue) : base(od, apartment, pkValue) { }
+        protected BASE_FEATURE_SETTINGS(SerializationInfo info, StreamingContext context) : base(info, context) { }
+    }
+}

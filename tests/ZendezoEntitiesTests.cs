@@ -1,0 +1,257 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Runtime.Serialization;
+using PriteTra;
+using PriteTra.Common;
+using PriteTra.Description;
+using PriteTra.Expression;
+using VCLib.Common;
+using VCLib.Exceptions;
+using Xunit;
+using ZENDEZO.Entities;
+using ZENDEZO.Entities.Common;
+using ZENDEZO.Entities.Holders;
+using ZENDEZO.Processes;
+
+// APPEAL_TO_CALL_CENTER is abstract (each schema derives its own); the tests register this one, so
+// GetInstance of the ZENDEZO entity creates it.
+[Serializable]
+public class ZendezoTestAppeal : APPEAL_TO_CALL_CENTER
+{
+    public new const string _Entity = "ZENDEZO_TESTS.APPEAL_TO_CALL_CENTER";
+    protected ZendezoTestAppeal(string DataName) : base(DataName) { }
+    protected ZendezoTestAppeal(IObjectDescription od, Apartment apartment, object pkValue) : base(od, apartment, pkValue) { }
+    protected ZendezoTestAppeal(SerializationInfo info, StreamingContext context) : base(info, context) { }
+    public override string GenerateNumber(string organizationCode = null) => organizationCode + "-1";
+}
+
+static class ZendezoSetup
+{
+    // A server-side starter with the ZENDEZO entities and holders, as SchemaServerStarter sets them up.
+    public static Starter Start()
+    {
+        var starter = new Starter();
+        SchemaEntities.RegisterObjectTypes(starter);
+        starter.RegisterObjectType(ZendezoTestAppeal._Entity, typeof(ZendezoTestAppeal));
+        starter.AddComponent(AppealTypeHolder.Key, typeof(AppealTypeHolder));
+        starter.AddComponent(AppealWayHolder.Key, typeof(AppealWayHolder));
+        starter.Start();
+        return starter;
+    }
+
+    public static APPEAL_TYPE SaveType(string name, int themeBits)
+    {
+        var type = APPEAL_TYPE.GetInstance();
+        type.Name.Value = name;
+        type.IsActive.Value = true;
+        type.ThemeBitChoice.Value = themeBits;
+        type.Save();
+        return type;
+    }
+
+    public static APPEAL_TO_CALL_CENTER Appeal(APPEAL_TYPE type)
+    {
+        var appeal = APPEAL_TO_CALL_CENTER.GetInstance();
+        appeal.AppealType = type;
+        return appeal;
+    }
+}
+
+[CollectionDefinition("Zendezo", DisableParallelization = true)]
+public class ZendezoCollection { }
+
+[Collection("Zendezo")]
+public class ZendezoStoreTests
+{
+    [Fact]
+    public void SavedTypeIsReadBackByKeyAndFoundByQuery()
+    {
+        ZendezoSetup.Start();
+        var name = "Жалоба " + Guid.NewGuid();
+        var saved = ZendezoSetup.SaveType(name, 5);
+
+        var read = APPEAL_TYPE.GetInstance(saved.AppealTypeID.Value);
+        Assert.False(read.IsNew);
+        Assert.Equal(name, read.Name.Value);
+        Assert.Equal(5, read.ThemeBitChoice.Value);
+
+        var found = new Query(APPEAL_TYPE._Entity, new Criterion(APPEAL_TYPE.siaName, new ConstOperand(name))).Run();
+        Assert.Equal(saved.AppealTypeID.Value, ((APPEAL_TYPE)Assert.Single(found)).AppealTypeID.Value);
+
+        read.Delete();
+        Assert.Empty(new Query(APPEAL_TYPE._Entity, new Criterion(APPEAL_TYPE.siaName, new ConstOperand(name))).Run());
+    }
+
+    [Fact]
+    public void AppealIsFoundThroughItsLinkedType()
+    {
+        ZendezoSetup.Start();
+        var name = "Консультация " + Guid.NewGuid();
+        var appeal = ZendezoSetup.Appeal(ZendezoSetup.SaveType(name, 1));
+        appeal.Text.Value = "Вопрос о полисе";
+        appeal.Save();
+
+        var byType = new Query(APPEAL_TO_CALL_CENTER._Entity,
+            new Criterion(new Path(APPEAL_TO_CALL_CENTER.sipAppealType, APPEAL_TYPE.siaName), new ConstOperand(name))).Run();
+        var found = (APPEAL_TO_CALL_CENTER)Assert.Single(byType);
+        Assert.IsType<ZendezoTestAppeal>(found);
+        Assert.Equal("Вопрос о полисе", found.Text.Value);
+        Assert.Equal(name, found.AppealType.Name.Value);
+    }
+}
+
+[Collection("Zendezo")]
+public class ZendezoAppealRulesTests
+{
+    [Fact]
+    public void ClosedAppealNeedsTextResultAndChoices()
+    {
+        ZendezoSetup.Start();
+        var appeal = ZendezoSetup.Appeal(ZendezoSetup.SaveType("Жалоба " + Guid.NewGuid(), 2));
+        appeal.Status.Value = APPEAL_TO_CALL_CENTER._Status._15;
+
+        var errors = appeal.Validate(new ValidationContext());
+        Assert.Equal(4, errors.Count);
+        Assert.NotNull(errors[appeal, APPEAL_TO_CALL_CENTER.siaText]);
+        Assert.NotNull(errors[appeal, APPEAL_TO_CALL_CENTER.sichZh_d]);
+        Assert.Throws<ValidateException>(() => appeal.Save());
+
+        appeal.Text.Value = "Текст";
+        appeal.Result.Value = "Дан ответ";
+        appeal.ResultChoice.Value = APPEAL_TO_CALL_CENTER._ResultChoice._1;
+        appeal.Zh_d.Value = APPEAL_TO_CALL_CENTER._Zh_d._1;
+        Assert.Equal(0, appeal.Validate(new ValidationContext()).Count);
+        appeal.Save();
+        Assert.False(appeal.IsNew);
+    }
+
+    [Theory]
+    [InlineData(1, 0, 6)]
+    [InlineData(2, 0, 10)]
+    [InlineData(10, 0, 10)]
+    [InlineData(4, 0, 7)]
+    [InlineData(8, 3, 8)]
+    [InlineData(8, 1, 9)]
+    [InlineData(16, 0, 7)]
+    [InlineData(64, 0, 6)]
+    public void ClosingStatusFollowsLowestThemeBit(int themeBits, int resultChoice, int status)
+    {
+        ZendezoSetup.Start();
+        var appeal = ZendezoSetup.Appeal(ZendezoSetup.SaveType("Вид " + Guid.NewGuid(), themeBits));
+        appeal.ResultChoice.Value = resultChoice;
+        appeal.SetCloseStatus();
+        Assert.Equal(status, appeal.Status.Value);
+    }
+
+    [Fact]
+    public void ClosingWithoutTypeOrRedirectingUnknownWayIsRefused()
+    {
+        ZendezoSetup.Start();
+        Assert.Throws<ClientInformationException>(() => ZendezoSetup.Appeal(null).SetCloseStatus());
+        Assert.Equal(APPEAL_TO_CALL_CENTER._Status._2, APPEAL_TO_CALL_CENTER.AppealStatusStatusByRedirectType(0));
+        Assert.Equal(APPEAL_TO_CALL_CENTER._Status._5, APPEAL_TO_CALL_CENTER.AppealStatusStatusByRedirectType(3));
+        Assert.Throws<Exception>(() => APPEAL_TO_CALL_CENTER.AppealStatusStatusByRedirectType(4));
+    }
+
+    [Fact]
+    public void NewAppealStartsOpenAndWritingDependsOnHow()
+    {
+        ZendezoSetup.Start();
+        var appeal = ZendezoSetup.Appeal(null);
+        Assert.Equal(1, appeal.Status.Value);
+        Assert.False(appeal.Deleted.Value);
+        Assert.False(appeal.IsWriting);
+        foreach (var how in new[] { 1, 2, 4 })
+        {
+            appeal.How.Value = how;
+            Assert.True(appeal.IsWriting);
+        }
+        appeal.How.Value = 3;
+        Assert.False(appeal.IsWriting);
+    }
+
+    [Fact]
+    public void RequiredAttributesDependOnContext()
+    {
+        ZendezoSetup.Start();
+        var appeal = ZendezoSetup.Appeal(null);
+
+        var validation = appeal.GetRequiredAttributes(new ValidationContext());
+        Assert.True(validation.Contains(new Path(APPEAL_TO_CALL_CENTER.sipAppealType, APPEAL_TYPE.sichThemeBitChoice)));
+
+        var copy = appeal.GetRequiredAttributes(new CopyFieldsContext { Context = APPEAL_TO_CALL_CENTER.SendCopyOnRedirectContext });
+        Assert.True(copy.Contains(new Path(APPEAL_TO_CALL_CENTER.silPersonInfoZ, PERSON_INFO.siaENP)));
+        Assert.False(copy.Contains(new Path(APPEAL_TO_CALL_CENTER.silPersonInfoZ, PERSON_INFO.siaMOID)));
+
+        Assert.Equal(0, appeal.GetRequiredAttributes(new CopyFieldsContext { Context = "Other" }).Count);
+    }
+
+    [Fact]
+    public void StatusHistoryEntriesAreNumberedInOrder()
+    {
+        ZendezoSetup.Start();
+        var first = APPEAL_STATUSES.GetInstance();
+        var second = APPEAL_STATUSES.GetInstance();
+        Assert.Equal(APPEAL_STATUSES._Status._1, first.Status.Value);
+        Assert.True(second.StatusOrder.Value > first.StatusOrder.Value);
+    }
+
+    [Fact]
+    public void PersonInfoProvidesNameAndBirthday()
+    {
+        ZendezoSetup.Start();
+        var appeal = ZendezoSetup.Appeal(null);
+        var person = appeal.GetOrCreatePersonInfoIn<PERSON_INFO_IN>();
+        Assert.Same(person, appeal.PersonInfoIn);
+        person.FAM.Value = "Иванов";
+        person.IM.Value = "Пётр";
+        var info = (Insured.Common.IProvidePersonInfo)person;
+        Assert.Equal("Иванов", info.LastName);
+        Assert.Null(info.Birthday);
+        person.DR.Value = new DateTime(1980, 5, 1);
+        Assert.Equal(new DateTime(1980, 5, 1), info.Birthday);
+    }
+}
+
+[Collection("Zendezo")]
+public class ZendezoHolderTests
+{
+    [Fact]
+    public void AppealTypeHolderListsTypesUnderEachThemeBit()
+    {
+        ZendezoSetup.Start();
+        Starter.CurrentStarter.TryGetComponentInfo(AppealTypeHolder.Key, out var info);
+        var holder = (AppealTypeHolder)info.Component;
+        // Saved after the holder loaded: the save notification reloads it.
+        var both = ZendezoSetup.SaveType("Вид 1+4 " + Guid.NewGuid(), 1 | 4);
+        var second = ZendezoSetup.SaveType("Вид 2 " + Guid.NewGuid(), 2);
+
+        Func<int, List<Guid>> under = bit => holder.TryGetValue(bit, out var list) ? list.Select(t => t.AppealTypeID.Value).ToList() : new List<Guid>();
+        Assert.Contains(both.AppealTypeID.Value, under(1));
+        Assert.Contains(both.AppealTypeID.Value, under(4));
+        Assert.DoesNotContain(both.AppealTypeID.Value, under(2));
+        Assert.Contains(second.AppealTypeID.Value, under(2));
+        Assert.DoesNotContain(second.AppealTypeID.Value, under(8));
+    }
+
+    [Fact]
+    public void AppealWaysOfVendorZeroComeFromTheHolderProcess()
+    {
+        ZendezoSetup.Start();
+        var code = Guid.NewGuid().ToString("N");
+        foreach (var vendor in new[] { 0, 1 })
+        {
+            var way = APPEAL_WAY.GetInstance();
+            way.Code.Value = code;
+            way.Name.Value = "Телефон";
+            way.VendorID.Value = vendor;
+            way.Save();
+        }
+
+        var ways = AppealWayProcess.TryGetByVendorIdProcessRun().Where(w => w.Code.Value == code).ToList();
+        Assert.Equal(0, Assert.Single(ways).VendorID.Value);
+        // No handler of this process is registered here.
+        Assert.Throws<InvalidOperationException>(() => ChangeAppealStatusProcess.Run(ZendezoSetup.Appeal(null)));
+    }
+}
