@@ -10,6 +10,7 @@ using GraphicObjects;
 using GraphicObjects.XML;
 using Xunit;
 
+[Collection("WinForms")]
 public class GraphicObjectsTests
 {
 	// Two pages: a text, a line and a filled rectangle, then an ellipse.

@@ -8,6 +8,7 @@ using System.Xml.Serialization;
 using GraphicObjects;
 using Xunit;
 
+[Collection("WinForms")]
 public class LauncherTests
 {
 	// Runs Launcher2.Run(args) on a UI thread of its own; onIdle sees the open forms whenever the loop is idle.

@@ -48,6 +48,10 @@ static class TestPrinter
 	}
 }
 
+// Mono's WinForms runs one UI at a time: the classes that open forms or print do not run in parallel.
+[Xunit.CollectionDefinition("WinForms", DisableParallelization = true)]
+public class WinFormsCollection { }
+
 namespace System.Runtime.CompilerServices
 {
 	[AttributeUsage(AttributeTargets.Method)]
