@@ -1,5 +1,6 @@
     using System;
 using System.IO;
+using Path = PriteTra.Expression.Path; // not System.IO.Path
 using System.Linq;
 using PriteTra;
 using PriteTra.Common;

@@ -23,6 +23,7 @@ using ZENDEZO.Entities.ISZL;
 using System.Security.AccessControl;
 using System.Web;
 using System.IO;
+using Path = PriteTra.Expression.Path; // not System.IO.Path
 using Insured.Common;
 
 using ZENDEZO.Entities;

@@ -3,6 +3,7 @@ using PriteTra.Processes;
 using PriteTra.Common;
 using PriteTra.Entities;
 using System.IO;
+using Path = PriteTra.Expression.Path; // not System.IO.Path
 using System.Configuration;
 using PriteTra.Common.Holders;
 using PriteTra.Expression;

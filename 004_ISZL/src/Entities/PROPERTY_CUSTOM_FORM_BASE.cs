@@ -9,6 +9,7 @@ using PriteTra.Description;
 
 namespace ISZL.Entities
 {
+    using Expression = PriteTra.Expression; // the platform's, not ISZL.Expression
     /// <summary>
     /// Базовые настройки кастомной формы
     /// </summary>

@@ -7,6 +7,7 @@ using PriteTra.Description;
 
 namespace ISZL.Entities
 {
+    using Expression = PriteTra.Expression; // the platform's, not ISZL.Expression
     /// <summary>
     /// СМО
     /// </summary>

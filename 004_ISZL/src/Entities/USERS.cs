@@ -115,7 +115,7 @@ namespace ISZL.Entities
                 switch (LocalConfiguration.CurrentUser.Organization)
                 {
                     case FOND t:
-                        return ZENDEZO.Entities.OrganizationType.FIO;
+                        return ZENDEZO.Entities.OrganizationType.FOND;
                     case MO t:
                         return ZENDEZO.Entities.OrganizationType.MO;
                     case SMO t:

@@ -8,6 +8,7 @@ using PriteTra.Description;
 
 namespace ISZL.Entities
 {
+    using Expression = PriteTra.Expression; // the platform's, not ISZL.Expression
     /// <summary>
     /// Классификатор медицинских специальностей
     /// </summary>

@@ -20,7 +20,7 @@ namespace Insured.Common
         Gender? Gender { get; }
     }
 
-    public interface IProvideOmsInfo
+    public interface IProvideOmsInfo : IProvidePersonInfo
     {
         string PolicySeries { get; }
         string PolicyNumber { get; }

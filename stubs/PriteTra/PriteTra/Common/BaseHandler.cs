@@ -12,7 +12,8 @@ namespace PriteTra.Common
         /// <summary>Before the handlers run (before the store changes, for Save and Delete).</summary>
         Prepare,
         /// <summary>After the handlers ran (after the store changed) without an error.</summary>
-        Successfully
+        Successfully,
+        Before = Prepare
     }
 
     /// <summary>A process name, and the entity of the process's object when it is for one entity only.</summary>

@@ -125,6 +125,34 @@ namespace PriteTra.Common
                 null, new object[] { dataName }, null);
         }
 
+        /// <summary>
+        /// Fills a calculated attribute's field; entities override it for theirs. It runs each time a field the
+        /// object has not edited is read through a path (GetAttribute, queries), with the path's step.
+        /// </summary>
+        protected virtual void CalculateAttribute(IObjectField of, StepString step)
+        {
+        }
+
+        internal void Calculate(Field field, StepString step)
+        {
+            if (field.WasEdited)
+                return;
+            CalculateAttribute(field, step);
+            if (field.WasEdited)
+                field.MarkCalculated();
+        }
+
+        /// <summary>The style (e.g. "COLOR_TYPE") the object shows with in a context; none by default.</summary>
+        public virtual string GetStyle(string styleType, string context)
+        {
+            return null;
+        }
+
+        /// <summary>The commands the object offers in a context.</summary>
+        public virtual void DefineCommands(CommandCollection collection, BaseObject bo, string context, CommandsRequestType requestType)
+        {
+        }
+
         /// <summary>Gives a new object its defaults; runs once, when GetInstance creates it.</summary>
         protected virtual void Initialize()
         {
@@ -164,6 +192,54 @@ namespace PriteTra.Common
         public static BaseObject GetInstance(string entity, object primaryKey)
         {
             return new Apartment().GetInstance(entity, primaryKey);
+        }
+
+        public static BaseObject GetInstance(int objectIndex, object primaryKey)
+        {
+            return GetInstance(ObjectDescription.Get(objectIndex).Name, primaryKey);
+        }
+
+        /// <summary>The names of the standard commands an object offers (open its form, create, delete).</summary>
+        public const string OpenFormCommandName = "OpenForm";
+        public const string NewObjectCommandName = "NewObject";
+        public const string DeleteObjectCommandName = "DeleteObject";
+
+        /// <summary>The value at the end of the path as text (null when unset).</summary>
+        public string GetAttributeAsString(ILexem path)
+        {
+            return Lexem.AsString(GetAttribute(path));
+        }
+
+        /// <summary>Sets the field the path ends at (following links from this object).</summary>
+        public void SetAttribute(ILexem path, object value)
+        {
+            var field = Path.From(path).Evaluate(this, null) as Field
+                ?? throw new ArgumentException("The path " + path + " of " + dataName + " does not end at a field.");
+            field.Value = value is Field f ? f.Value : value;
+        }
+
+        /// <summary>The same record (entity and key) as another object.</summary>
+        public bool EqualsTo(BaseObject other)
+        {
+            return other != null && other.Description.Name == Description.Name && Equals(other.PrimaryKey, PrimaryKey);
+        }
+
+        /// <summary>A copy in a new apartment: the same record with this object's current values.</summary>
+        public BaseObject Clone()
+        {
+            var copy = IsNew ? new Apartment().GetInstance(dataName, true) : new Apartment().GetInstance(dataName, PrimaryKey);
+            foreach (var f in Fields.Loaded().Where(x => !(x is ChildList)))
+                if (f.WasEdited || IsNew)
+                    copy.Fields[f.Description.Name].Value = f.Value;
+            return copy;
+        }
+
+        /// <summary>Validates the objects in the child list at the step, adding their errors to the collection.</summary>
+        protected void Validate(ValidationContext context, StepString childList, ValidateErrorsCollection errors)
+        {
+            if (Fields[childList.Name] is ChildList list)
+                foreach (var child in list.Items())
+                    errors.Join(child.Validate(context));
         }
 
         public static IObjectDescription GetObjectDescription(string entity)
@@ -232,6 +308,9 @@ namespace PriteTra.Common
         /// Reloads from the store the FetchAttributes (all attributes when empty) that were not edited, and fetches
         /// the objects linked on longer paths. Fails for an object that is not new and is not in the store.
         /// </summary>
+        /// <summary>Fetch; the flag (the platform's cache use) changes nothing for the in-memory store.</summary>
+        public void Fetch(bool useCache) => Fetch();
+
         public void Fetch()
         {
             if (IsNew)
@@ -321,6 +400,8 @@ namespace PriteTra.Common
         {
             this.owner = owner;
         }
+
+        public Field this[StepString step] => this[step.Name];
 
         public Field this[string name]
         {

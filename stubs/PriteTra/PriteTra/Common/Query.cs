@@ -1,15 +1,15 @@
 // Stand-in for the platform (not in the repository): a query over the store. It reads the rows of the
 // entity and of every registered entity deriving from it, as objects of one new apartment (their fields
 // load when read, so ReturnAttributes need not be fetched ahead), keeps those meeting the condition, and
-// orders and cuts them.
+// orders and cuts them. It lives in PriteTra.Common, as PriteTra.Expression.Query is a namespace the files import.
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using PriteTra.Common;
+using PriteTra.Expression;
 using PriteTra.Data;
 using PriteTra.Description.Realization;
 
-namespace PriteTra.Expression
+namespace PriteTra.Common
 {
     public class Query
     {

@@ -40,6 +40,13 @@ namespace PriteTra.Common
 
         public int Count => errors.Count;
 
+        /// <summary>Drops the message for the object's attribute.</summary>
+        public void RemoveErrorMessage(BaseObject obj, string attribute)
+        {
+            var p = new Path(new StepString(attribute));
+            errors.RemoveAll(e => ReferenceEquals(e.Object, obj) && e.Path.Equals(p));
+        }
+
         public void Join(ValidateErrorsCollection other)
         {
             if (other != null)

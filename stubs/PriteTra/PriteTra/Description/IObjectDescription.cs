@@ -25,6 +25,8 @@ namespace PriteTra.Description
     public interface IAttributeDescription
     {
         string Name { get; }
+        /// <summary>The attribute as shown to people.</summary>
+        string Description { get; }
         IObjectDescription Owner { get; }
         AttributeKind Kind { get; }
         bool IsChoice { get; }

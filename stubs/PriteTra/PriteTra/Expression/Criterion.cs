@@ -27,7 +27,8 @@ namespace PriteTra.Expression
         /// <summary>Between the right side's two values, both included.</summary>
         Between,
         IsNull,
-        IsNotNull
+        IsNotNull,
+        GreaterEqual = GreaterOrEqual
     }
 
     public enum ConditionType { And, Or }
@@ -45,7 +46,7 @@ namespace PriteTra.Expression
         public ILexem Right { get; }
         public CriterionOperator Operator { get; }
 
-        public override object Evaluate(BaseObject obj, object parameters)
+        public override object Evaluate(object obj, object parameters)
         {
             var lefts = Values(Left, obj).ToList();
             var rights = Right == null ? new List<object>() : Values(Right, obj).ToList();
@@ -147,7 +148,7 @@ namespace PriteTra.Expression
         public void Add(ILexem condition) => items.Add(condition);
 
         /// <summary>And: every condition holds (none given: true); Or: one does.</summary>
-        public override object Evaluate(BaseObject obj, object parameters)
+        public override object Evaluate(object obj, object parameters)
         {
             return Type == ConditionType.Or ? items.Any(i => IsTrue(i, obj)) : items.All(i => IsTrue(i, obj));
         }

@@ -15,18 +15,18 @@ namespace PriteTra.Expression
 {
     public interface ILexem
     {
-        object Evaluate(BaseObject obj, object parameters);
+        object Evaluate(object obj, object parameters);
     }
 
     public abstract class Lexem : ILexem
     {
-        public abstract object Evaluate(BaseObject obj, object parameters);
+        public abstract object Evaluate(object obj, object parameters);
 
         /// <summary>
         /// The plain values of a lexem for an object: a path's values (one per child when it crosses a child
         /// list; null when it ends nowhere), a constant's value (each element of a list), a condition's truth.
         /// </summary>
-        public static IEnumerable<object> Values(ILexem lexem, BaseObject obj)
+        public static IEnumerable<object> Values(ILexem lexem, object obj)
         {
             switch (lexem)
             {
@@ -44,8 +44,20 @@ namespace PriteTra.Expression
             }
         }
 
+        /// <summary>A value as text: a field's value, a list's first value; null stays null.</summary>
+        public static string AsString(object value)
+        {
+            if (value is Field f) value = f.Value;
+            if (value is IEnumerable list && !(value is string)) value = list.Cast<object>().FirstOrDefault();
+            return value is Field g ? g.Value?.ToString() : value?.ToString();
+        }
+
+        /// <summary>a | b and a + b join steps (or paths) into one path.</summary>
+        public static Path operator |(Lexem a, Lexem b) => new Path(a, b);
+        public static Path operator +(Lexem a, Lexem b) => new Path(a, b);
+
         /// <summary>True when the condition holds for the object (a missing condition holds).</summary>
-        public static bool IsTrue(ILexem condition, BaseObject obj)
+        public static bool IsTrue(ILexem condition, object obj)
         {
             return condition == null || Equals(condition.Evaluate(obj, null), true);
         }
@@ -53,7 +65,10 @@ namespace PriteTra.Expression
 
     public abstract class Step : Lexem
     {
-        public override object Evaluate(BaseObject obj, object parameters) => Path.From(this).Evaluate(obj, parameters);
+        /// <summary>Every field of the object.</summary>
+        public static readonly StepAll All = new StepAll();
+
+        public override object Evaluate(object obj, object parameters) => Path.From(this).Evaluate(obj, parameters);
 
         /// <summary>Where one step leads from an item (an object).</summary>
         internal abstract IEnumerable<object> Next(BaseObject obj);
@@ -61,12 +76,18 @@ namespace PriteTra.Expression
 
     public class StepString : Step
     {
-        public StepString(string name)
+        private readonly ILexem[] parameters;
+
+        /// <summary>An attribute step; a calculated attribute may take parameters.</summary>
+        public StepString(string data, params ILexem[] parameters)
         {
-            Name = name;
+            Name = data;
+            this.parameters = parameters ?? new ILexem[0];
         }
 
         public string Name { get; }
+        public int ParametersCount => parameters.Length;
+        public ILexem GetParameter(int index) => parameters[index];
 
         internal override IEnumerable<object> Next(BaseObject obj)
         {
@@ -78,6 +99,7 @@ namespace PriteTra.Expression
             }
             if (field is ChildList list)
                 return list.Items();
+            obj.Calculate(field, this);
             return new object[] { field };
         }
 
@@ -135,7 +157,7 @@ namespace PriteTra.Expression
         internal static Path From(ILexem lexem) => lexem as Path ?? new Path(lexem);
 
         /// <summary>The items the path reaches from the object: fields at its end, or objects.</summary>
-        internal IEnumerable<object> Walk(BaseObject obj)
+        internal IEnumerable<object> Walk(object obj)
         {
             IEnumerable<object> items = new object[] { obj };
             foreach (var step in steps)
@@ -148,7 +170,7 @@ namespace PriteTra.Expression
         }
 
         /// <summary>The field the path ends at (the first one when it crosses a child list), or null.</summary>
-        public override object Evaluate(BaseObject obj, object parameters) => Walk(obj).FirstOrDefault();
+        public override object Evaluate(object obj, object parameters) => Walk(obj).FirstOrDefault();
 
         public override bool Equals(object obj) => obj is Path p && p.steps.SequenceEqual(steps);
         public override int GetHashCode() => steps.Aggregate(17, (h, s) => h * 31 + s.GetHashCode());
@@ -163,7 +185,7 @@ namespace PriteTra.Expression
         }
 
         public object Value { get; }
-        public override object Evaluate(BaseObject obj, object parameters) => Value;
+        public override object Evaluate(object obj, object parameters) => Value;
         public override string ToString() => Value?.ToString() ?? "null";
     }
 
@@ -179,8 +201,19 @@ namespace PriteTra.Expression
         public int Count => items.Count;
         public ILexem this[int index] => items[index];
         public void Add(ILexem lexem) => items.Add(lexem);
-        public override object Evaluate(BaseObject obj, object parameters) => items.Select(i => i.Evaluate(obj, parameters)).ToList();
+        public override object Evaluate(object obj, object parameters) => items.Select(i => i.Evaluate(obj, parameters)).ToList();
         public IEnumerator<ILexem> GetEnumerator() => items.GetEnumerator();
         IEnumerator IEnumerable.GetEnumerator() => GetEnumerator();
+    }
+}
+
+namespace PriteTra.Expression
+{
+    /// <summary>An object as an operand (compared by entity key with links); the path, when given, is where it stands.</summary>
+    public class BaseObjectOperand : ConstOperand
+    {
+        public BaseObjectOperand(BaseObject obj, ILexem path) : base(obj) { Path = path; }
+
+        public ILexem Path { get; }
     }
 }

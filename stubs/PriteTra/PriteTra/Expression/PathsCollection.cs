@@ -81,3 +81,12 @@ namespace PriteTra.Expression
         IEnumerator IEnumerable.GetEnumerator() => GetEnumerator();
     }
 }
+
+namespace PriteTra.Expression
+{
+    /// <summary>Paths in order (e.g. the keys a list is sorted by).</summary>
+    public class PathsList : List<Path>
+    {
+        public PathsList(params Path[] paths) : base(paths) { }
+    }
+}

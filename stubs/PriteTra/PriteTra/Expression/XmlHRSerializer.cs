@@ -9,6 +9,11 @@ namespace PriteTra.Expression
     {
         private static readonly Dictionary<string, Type> types = new Dictionary<string, Type>();
 
+        public XmlHRSerializer(System.Xml.XmlWriter writer) { Writer = writer; }
+
+        /// <summary>Where the expression is written.</summary>
+        public System.Xml.XmlWriter Writer { get; }
+
         public static void RegisterType(string group, string name, Type type)
         {
             lock (types)

@@ -1,5 +1,6 @@
 // Stand-in for the platform (not in the repository): the platform's own process that runs a query for a
 // list; its output for the process is the QueryResult.
+using PriteTra.Common;
 using PriteTra.Expression;
 using VCLib.Common;
 

@@ -3,6 +3,7 @@
 // fills the output) and tells the handlers subscribed to it at each NotifyStage; a process that no
 // handler runs fails with an InvalidOperationException.
 using System;
+using System.Collections;
 using System.Collections.Generic;
 using PriteTra.Common;
 
@@ -44,6 +45,36 @@ namespace VCLib.Common
             return value == null ? default(T) : (T)value;
         }
 
+        private readonly Dictionary<string, object> data = new Dictionary<string, object>();
+
+        /// <summary>Whether a client sends the process to the server; in the local mode both run here.</summary>
+        public bool SendOnServer { get; set; } = true;
+
+        /// <summary>How the client shows the process running (progress, cancel, text).</summary>
+        public bool ShowIndication { get; private set; }
+        public bool CanCancel { get; private set; }
+        public bool ShowProgress { get; private set; }
+        public string IndicationText { get; private set; }
+
+        public void SetIndicationMode(bool showIndication, bool canCancel, bool showProgress, string text)
+        {
+            ShowIndication = showIndication;
+            CanCancel = canCancel;
+            ShowProgress = showProgress;
+            IndicationText = text;
+        }
+
+        /// <summary>Bulk data (files) the process carries beside its parameters.</summary>
+        public void SetDataValue(string name, object value)
+        {
+            data[name] = value;
+        }
+
+        public object GetDataValue(string name)
+        {
+            return data.TryGetValue(name, out var value) ? value : null;
+        }
+
         public ProcessOutput Run()
         {
             var output = new ProcessOutput();
@@ -76,14 +107,12 @@ namespace VCLib.Common
     }
 
     /// <summary>What the handlers of a process produced, by process.</summary>
-    public class ProcessOutput
+    public class ProcessOutput : Hashtable
     {
-        private readonly Dictionary<Process, object> results = new Dictionary<Process, object>();
-
         public object this[Process process]
         {
-            get { return results.TryGetValue(process, out var value) ? value : null; }
-            set { results[process] = value; }
+            get { return base[process]; }
+            set { base[process] = value; }
         }
     }
 }

@@ -1,6 +1,7 @@
 // Stand-in for the platform (not in the repository): the base schema's entity classes that the schemas
 // derive from, with the attributes their callers use.
 using System;
+using System.Linq;
 using System.Runtime.Serialization;
 using PriteTra.Common;
 using PriteTra.Common.Fields;
@@ -25,6 +26,15 @@ namespace VCLib.Entities
         public static readonly StepString siaUserID = new StepString(aUserID);
         public GuidField UserID { get { return (GuidField)Fields[aUserID]; } }
 
+        /// <summary>The names of the user's roles, separated by ';'.</summary>
+        public const string aRoleNames = "RoleNames";
+        public StringField RoleNames { get { return (StringField)Fields[aRoleNames]; } }
+
+        public bool IsInRole(string roleName)
+        {
+            return (RoleNames.Value ?? "").Split(';').Any(r => string.Equals(r.Trim(), roleName, StringComparison.OrdinalIgnoreCase));
+        }
+
         protected BASE_USERS(string DataName) : base(DataName) { }
         protected BASE_USERS(IObjectDescription od, Apartment apartment, object pkValue) : base(od, apartment, pkValue) { }
         protected BASE_USERS(SerializationInfo info, StreamingContext context) : base(info, context) { }
@@ -43,6 +53,9 @@ namespace VCLib.Entities
         public GuidField FileID { get { return (GuidField)Fields[aFileID]; } }
         public StringField Name { get { return (StringField)Fields[aName]; } }
         public ImageField Content { get { return (ImageField)Fields[aContent]; } }
+        public const string aCreateDateTime = "CreateDateTime";
+        public static readonly StepString siaCreateDateTime = new StepString(aCreateDateTime);
+        public DateTimeField CreateDateTime { get { return (DateTimeField)Fields[aCreateDateTime]; } }
 
         protected FILE(string DataName) : base(DataName) { }
         protected FILE(IObjectDescription od, Apartment apartment, object pkValue) : base(od, apartment, pkValue) { }

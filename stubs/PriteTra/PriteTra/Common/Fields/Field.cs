@@ -25,6 +25,8 @@ namespace PriteTra.Common.Fields
         public BaseObject Owner { get; private set; }
         /// <summary>Set since the object was created, loaded or last saved.</summary>
         public bool WasEdited { get; private set; }
+        /// <summary>The value has been read from the store (or set).</summary>
+        public bool WasReaded => loaded;
 
         public object Value
         {
@@ -48,6 +50,11 @@ namespace PriteTra.Common.Fields
         }
 
         public override string ToString() => Convert.ToString(Value, CultureInfo.CurrentCulture) ?? "";
+
+        public string ToString(string format, IFormatProvider provider)
+        {
+            return Value is IFormattable f ? f.ToString(format, provider) : Convert.ToString(Value, provider ?? CultureInfo.CurrentCulture) ?? "";
+        }
 
         internal void Bind(BaseObject owner, IAttributeDescription description)
         {
@@ -82,6 +89,8 @@ namespace PriteTra.Common.Fields
         }
 
         internal void MarkSaved() => WasEdited = false;
+        /// <summary>A calculated value is held but is no edit.</summary>
+        internal void MarkCalculated() => WasEdited = false;
 
         /// <summary>Replaces the held value by an equivalent one (a resolved link) without marking an edit.</summary>
         protected void Cache(object equivalent) => value = equivalent;

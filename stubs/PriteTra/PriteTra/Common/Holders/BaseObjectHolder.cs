@@ -6,9 +6,13 @@ using VCLib.Common;
 
 namespace PriteTra.Common.Holders
 {
+    public enum RefreshMode { Full, Incremental }
+
     public abstract class BaseObjectHolder<K, V> : CachedDataHolder<K, V> where V : BaseObject
     {
         protected string storedEntity;
+        /// <summary>How the holder catches up after a change; the stand-in reloads in both modes.</summary>
+        protected RefreshMode refreshMode = RefreshMode.Full;
 
         protected abstract K GetHashKey(V bo);
 

@@ -14,7 +14,8 @@
 // A child list X holds the registered entities that link back to the owner's class; when several do, the
 // one whose CamelCase short name plus "s" starts X (APPEAL_STATUSES for "AppealStatusess").
 // An abstract entity is created as the last registered concrete entity deriving from it (later schema
-// layers override earlier ones, e.g. ISZL.APPEAL_TO_CALL_CENTER for ZENDEZO.APPEAL_TO_CALL_CENTER).
+// layers override earlier ones, e.g. ISZL.APPEAL_TO_CALL_CENTER for ZENDEZO.APPEAL_TO_CALL_CENTER); a
+// starter registering an entity again makes it the last registered.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -41,12 +42,19 @@ namespace PriteTra.Description.Realization
         }
 
         public string Name { get; }
+        /// <summary>The stand-in keeps no captions: the attribute's name.</summary>
+        public string Description => Name;
         public IObjectDescription Owner { get; }
         public AttributeKind Kind { get; }
         public Type FieldType { get; }
         public Type ValueType { get; }
         public bool IsChoice => Kind == AttributeKind.Choice;
         public bool IsLink => Kind == AttributeKind.Link || Kind == AttributeKind.OwnedLink;
+        public bool IsPrimaryKey => ReferenceEquals(Owner.PrimaryKey, this);
+        /// <summary>Kept in the entity's own row of the store (child lists are not).</summary>
+        public bool IsMappedToDB => Kind != AttributeKind.ChildList;
+        public AttributeMappingInfo MappingInfo => new AttributeMappingInfo(IsMappedToDB);
+
         /// <summary>Child lists: the link attribute of the child entity that points back to the owner.</summary>
         public string BackLinkName { get; private set; }
 
@@ -89,6 +97,14 @@ namespace PriteTra.Description.Realization
         }
     }
 
+    /// <summary>How an attribute maps to the store.</summary>
+    public class AttributeMappingInfo
+    {
+        public AttributeMappingInfo(bool isStored) { IsStored = isStored; }
+
+        public bool IsStored { get; }
+    }
+
     public class ChoiceAttributeDescription : AttributeDescription
     {
         private readonly List<KeyValuePair<int, string>> pairs;
@@ -109,6 +125,9 @@ namespace PriteTra.Description.Realization
         private static readonly Dictionary<string, ObjectDescription> byName = new Dictionary<string, ObjectDescription>(StringComparer.OrdinalIgnoreCase);
         private static readonly List<ObjectDescription> byIndex = new List<ObjectDescription>();
 
+        private static long registrations;
+        /// <summary>When the entity was last registered (each starter registers its schemas' entities again).</summary>
+        private long registered;
         private List<IAttributeDescription> attributes;
         private IAttributeDescription primaryKey;
         private BaseObject prototype;
@@ -146,13 +165,14 @@ namespace PriteTra.Description.Realization
             {
                 if (byName.TryGetValue(name, out var od))
                 {
+                    od.registered = ++registrations;
                     if (od.ObjectType == type)
                         return;
                     od.ObjectType = type;
                 }
                 else
                 {
-                    od = new ObjectDescription(name, type, byIndex.Count);
+                    od = new ObjectDescription(name, type, byIndex.Count) { registered = ++registrations };
                     byName.Add(name, od);
                     byIndex.Add(od);
                 }
@@ -211,7 +231,7 @@ namespace PriteTra.Description.Realization
             {
                 if (!ObjectType.IsAbstract)
                     return this;
-                return WithDescendants().LastOrDefault(d => !d.ObjectType.IsAbstract)
+                return WithDescendants().Where(d => !d.ObjectType.IsAbstract).OrderBy(d => d.registered).LastOrDefault()
                     ?? throw new InvalidOperationException("Entity " + Name + " is abstract and no registered entity derives from it.");
             }
         }
