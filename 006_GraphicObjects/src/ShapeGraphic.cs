@@ -9,7 +9,7 @@ namespace GraphicObjects
 	/// </summary>
 
 	[System.Serializable]
-	public abstract class ShapeGraphic : GraphicObject
+	public abstract partial class ShapeGraphic : GraphicObject
 	{
 		#region Fields
 
