@@ -65,6 +65,16 @@ public class LauncherTests
 	}
 
 	[Fact]
+	public void TpxPrint_SendsEveryPageToThePrinter()
+	{
+		string printer = TestPrinter.Name;
+		var before = Directory.GetFiles(TestPrinter.Spool, "d*");
+		RunLauncher(new[] { "tpx", "/p", SampleFile(), printer }, forms => Array.ForEach(forms, form => form.Close()));
+		string job = Assert.Single(Directory.GetFiles(TestPrinter.Spool, "d*").Except(before));
+		Assert.Contains("%%Pages: 3", File.ReadAllText(job));
+	}
+
+	[Fact]
 	public void MalformedTpx_ReachesHandleException()
 	{
 		string path = Path.GetTempFileName();
