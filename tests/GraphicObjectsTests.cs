@@ -28,7 +28,7 @@ public class GraphicObjectsTests
 		return doc;
 	}
 
-	static string Save(Document doc, SerializedFormat format = SerializedFormat.Document)
+	internal static string Save(Document doc, SerializedFormat format = SerializedFormat.Document)
 	{
 		string path = Path.GetTempFileName();
 		using (var stream = File.Create(path))

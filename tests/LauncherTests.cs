@@ -4,7 +4,6 @@ using System.IO;
 using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
-using System.Xml.Serialization;
 using GraphicObjects;
 using Xunit;
 
@@ -39,10 +38,7 @@ public class LauncherTests
 			page.Children.Add(new LineGraphic(10, 10, 100, 100));
 			doc.Children.Add(page);
 		}
-		string path = Path.GetTempFileName();
-		using (var stream = File.Create(path))
-			new XmlSerializer(typeof(Document)).Serialize(stream, doc);
-		return path;
+		return GraphicObjectsTests.Save(doc);
 	}
 
 	[Fact]

@@ -304,13 +304,13 @@ namespace PriteTra.Common
             return record.TryGetValue(attribute, out var v) ? v : null;
         }
 
+        /// <summary>Fetch; the flag (the platform's cache use) changes nothing for the in-memory store.</summary>
+        public void Fetch(bool useCache) => Fetch();
+
         /// <summary>
         /// Reloads from the store the FetchAttributes (all attributes when empty) that were not edited, and fetches
         /// the objects linked on longer paths. Fails for an object that is not new and is not in the store.
         /// </summary>
-        /// <summary>Fetch; the flag (the platform's cache use) changes nothing for the in-memory store.</summary>
-        public void Fetch(bool useCache) => Fetch();
-
         public void Fetch()
         {
             if (IsNew)
