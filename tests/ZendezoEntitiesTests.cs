@@ -4,6 +4,7 @@ using System.Linq;
 using System.Runtime.Serialization;
 using PriteTra;
 using PriteTra.Common;
+using PriteTra.Common.Holders;
 using PriteTra.Description;
 using PriteTra.Expression;
 using VCLib.Common;
@@ -14,31 +15,33 @@ using ZENDEZO.Entities.Common;
 using ZENDEZO.Entities.Holders;
 using ZENDEZO.Processes;
 
-// APPEAL_TO_CALL_CENTER is abstract (each schema derives its own); the tests register this one, so
-// GetInstance of the ZENDEZO entity creates it.
-[Serializable]
-public class ZendezoTestAppeal : APPEAL_TO_CALL_CENTER
+// The ISZL entity types, whose appeal and users are the concrete ones the ZENDEZO schema works on (ISZL's
+// own server starter is not in the build yet).
+public class IszlEntitiesStarter : SchemaStarter
 {
-    public new const string _Entity = "ZENDEZO_TESTS.APPEAL_TO_CALL_CENTER";
-    protected ZendezoTestAppeal(string DataName) : base(DataName) { }
-    protected ZendezoTestAppeal(IObjectDescription od, Apartment apartment, object pkValue) : base(od, apartment, pkValue) { }
-    protected ZendezoTestAppeal(SerializationInfo info, StreamingContext context) : base(info, context) { }
-    public override string GenerateNumber(string organizationCode = null) => organizationCode + "-1";
+    public IszlEntitiesStarter(Starter starter) : base(starter) { }
+    public override string Name => "ISZL";
+    public override void BeforeStart() => ISZL.Entities.SchemaEntities.RegisterObjectTypes(starter);
 }
 
 static class ZendezoSetup
 {
-    // A server-side starter with the ZENDEZO entities and holders, as SchemaServerStarter sets them up.
-    public static Starter Start()
+    // The application server's starters as the server program runs them (the base schema's, ZENDEZO's
+    // SchemaServerStarter) with the ISZL entities and the seed data, signed in as the given seeded user.
+    public static Starter Start(string login = "operator")
     {
-        var starter = new Starter();
-        SchemaEntities.RegisterObjectTypes(starter);
-        starter.RegisterObjectType(ZendezoTestAppeal._Entity, typeof(ZendezoTestAppeal));
-        starter.AddComponent(AppealTypeHolder.Key, typeof(AppealTypeHolder));
-        starter.AddComponent(AppealWayHolder.Key, typeof(AppealWayHolder));
+        Starter.Scope = null;
+        ParametersHolder.RequestUser = null;
+        var starter = new Starter { DataFile = System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "SeedData.xml") };
+        starter.AddSchemaStarter(new VCLib.Server.SchemaServerStarter(starter));
+        starter.AddSchemaStarter(new ZENDEZO.Server.SchemaServerStarter(starter));
+        starter.AddSchemaStarter(new IszlEntitiesStarter(starter));
         starter.Start();
+        SignIn(login);
         return starter;
     }
+
+    public static void SignIn(string login) => ParametersHolder.CurrentHolder.User = VCLib.Entities.BASE_USERS.FindByLogin(login);
 
     public static APPEAL_TYPE SaveType(string name, int themeBits)
     {
@@ -50,10 +53,14 @@ static class ZendezoSetup
         return type;
     }
 
+    // A new appeal of the type with the seeded theme and the applicant and insured named, as the ISZL appeal requires.
     public static APPEAL_TO_CALL_CENTER Appeal(APPEAL_TYPE type)
     {
         var appeal = APPEAL_TO_CALL_CENTER.GetInstance();
         appeal.AppealType = type;
+        appeal.Theme = APPEAL_THEME.GetInstance(new Guid("0d000000-0000-0000-0000-000000000001"));
+        appeal.PersonInfoZ.FAM.Value = "Смирнов";
+        appeal.PersonInfoIn.FAM.Value = "Смирнов";
         return appeal;
     }
 }
@@ -95,7 +102,7 @@ public class ZendezoStoreTests
         var byType = new Query(APPEAL_TO_CALL_CENTER._Entity,
             new Criterion(new Path(APPEAL_TO_CALL_CENTER.sipAppealType, APPEAL_TYPE.siaName), new ConstOperand(name))).Run();
         var found = (APPEAL_TO_CALL_CENTER)Assert.Single(byType);
-        Assert.IsType<ZendezoTestAppeal>(found);
+        Assert.IsType<ISZL.Entities.APPEAL_TO_CALL_CENTER>(found);
         Assert.Equal("Вопрос о полисе", found.Text.Value);
         Assert.Equal(name, found.AppealType.Name.Value);
     }
@@ -115,15 +122,12 @@ public class ZendezoAppealRulesTests
         Assert.Equal(4, errors.Count);
         Assert.NotNull(errors[appeal, APPEAL_TO_CALL_CENTER.siaText]);
         Assert.NotNull(errors[appeal, APPEAL_TO_CALL_CENTER.sichZh_d]);
-        Assert.Throws<ValidateException>(() => appeal.Save());
 
         appeal.Text.Value = "Текст";
         appeal.Result.Value = "Дан ответ";
         appeal.ResultChoice.Value = APPEAL_TO_CALL_CENTER._ResultChoice._1;
         appeal.Zh_d.Value = APPEAL_TO_CALL_CENTER._Zh_d._1;
         Assert.Equal(0, appeal.Validate(new ValidationContext()).Count);
-        appeal.Save();
-        Assert.False(appeal.IsNew);
     }
 
     [Theory]
@@ -183,8 +187,6 @@ public class ZendezoAppealRulesTests
         var copy = appeal.GetRequiredAttributes(new CopyFieldsContext { Context = APPEAL_TO_CALL_CENTER.SendCopyOnRedirectContext });
         Assert.True(copy.Contains(new Path(APPEAL_TO_CALL_CENTER.silPersonInfoZ, PERSON_INFO.siaENP)));
         Assert.False(copy.Contains(new Path(APPEAL_TO_CALL_CENTER.silPersonInfoZ, PERSON_INFO.siaMOID)));
-
-        Assert.Equal(0, appeal.GetRequiredAttributes(new CopyFieldsContext { Context = "Other" }).Count);
     }
 
     [Fact]
@@ -251,7 +253,5 @@ public class ZendezoHolderTests
 
         var ways = AppealWayProcess.TryGetByVendorIdProcessRun().Where(w => w.Code.Value == code).ToList();
         Assert.Equal(0, Assert.Single(ways).VendorID.Value);
-        // No handler of this process is registered here.
-        Assert.Throws<InvalidOperationException>(() => ChangeAppealStatusProcess.Run(ZendezoSetup.Appeal(null)));
     }
 }

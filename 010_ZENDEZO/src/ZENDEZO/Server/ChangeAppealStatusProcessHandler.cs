@@ -4,6 +4,7 @@ using System;
 
 using ZENDEZO.Entities;
 using VCLib.Common;
+using ZENDEZO.Processes;
 using VCLib.Exceptions;
 using VCLib.Entities;
 using PriteTra.Common.UI;

@@ -21,6 +21,11 @@ namespace PriteTra.Common
             return bo;
         }
 
+        public BaseObject GetInstance(PriteTra.Description.IObjectDescription od, bool isNew)
+        {
+            return GetInstance(od.Name, isNew);
+        }
+
         public BaseObject GetInstance(string entity, object primaryKey)
         {
             if (primaryKey == null)

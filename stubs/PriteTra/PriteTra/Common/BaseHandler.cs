@@ -13,6 +13,8 @@ namespace PriteTra.Common
         Prepare,
         /// <summary>After the handlers ran (after the store changed) without an error.</summary>
         Successfully,
+        /// <summary>For Save and Delete: after the Prepare stage and validation, right before the store changes.</summary>
+        After,
         Before = Prepare
     }
 
@@ -45,6 +47,11 @@ namespace PriteTra.Common
 
     public abstract class BaseHandler
     {
+        /// <summary>Called once the starter made the component, with its entry (whose Provider finds the other components).</summary>
+        public virtual void Initialize(ComponentInfo info)
+        {
+        }
+
         public virtual List<ProcessKey> GetProcessKeys() => new List<ProcessKey>();
         public virtual List<ProcessKey> GetNotifyKeys() => new List<ProcessKey>();
 

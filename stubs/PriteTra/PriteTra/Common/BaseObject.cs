@@ -1,8 +1,11 @@
 // Stand-in for the platform (not in the repository): the root of every entity class. An object holds one
 // typed field per attribute of its description, belongs to an Apartment, and is saved to, fetched from and
-// deleted from the in-memory store (PriteTra.Data.DataStore). Saving and deleting notify the handlers
-// subscribed to "Save"/"KERNEL_SAVE" (+ "KERNEL_INSERT" or "KERNEL_UPDATE") or "Delete"/"KERNEL_DELETE" for
-// the entity, at NotifyStage.Prepare before and NotifyStage.Successfully after the store changes.
+// deleted from the in-memory store (PriteTra.Data.DataStore). Saving notifies the handlers subscribed to
+// "Save" for the entity, and the kernel's own step of it, a process named "KERNEL_INSERT" or "KERNEL_UPDATE",
+// the handlers subscribed to that name or "KERNEL_SAVE"; deleting notifies "Delete" and "KERNEL_DELETE". The
+// stages: Prepare before, After right before and Successfully after the store changes; child processes that
+// handlers added to the Save or Delete process run before its Successfully. Defaults set by Initialize are
+// no edits (WasEdited is false), though a new object stores them.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -282,6 +285,8 @@ namespace PriteTra.Common
                 Fields[pk.Name].Value = Guid.NewGuid();
             if (withDefaults)
                 Initialize();
+            foreach (var f in Fields.Loaded())
+                f.MarkSaved();
         }
 
         private void SetKey(object key, bool edited)
@@ -346,9 +351,16 @@ namespace PriteTra.Common
         /// </summary>
         public void Save()
         {
-            var process = new VCLib.Common.Process("Save", this);
+            Save(new VCLib.Common.Process("Save", this));
+        }
+
+        /// <summary>Saves through the given "Save" process (a SaveProcess), whose data values the handlers read.</summary>
+        internal void Save(VCLib.Common.Process process)
+        {
             var output = new VCLib.Common.ProcessOutput();
-            var handlers = Starter.FindNotifyHandlers(process, "Save", "KERNEL_SAVE", IsNew ? "KERNEL_INSERT" : "KERNEL_UPDATE");
+            var kernel = new VCLib.Common.Process(IsNew ? "KERNEL_INSERT" : "KERNEL_UPDATE", this);
+            var handlers = Starter.FindNotifyHandlers(process, "Save");
+            var kernelHandlers = Starter.FindNotifyHandlers(kernel, "KERNEL_SAVE", kernel.Name);
             VCLib.Common.Process.Notify(handlers, NotifyStage.Prepare, process, output);
 
             foreach (var a in Description.Attributes.Where(x => x.Kind == AttributeKind.OwnedLink))
@@ -357,6 +369,9 @@ namespace PriteTra.Common
             var errors = Validate(new ValidationContext());
             if (errors.Count > 0)
                 throw new ValidateException(errors);
+            VCLib.Common.Process.Notify(handlers, NotifyStage.After, process, output);
+            VCLib.Common.Process.Notify(kernelHandlers, NotifyStage.Prepare, kernel, output);
+            VCLib.Common.Process.Notify(kernelHandlers, NotifyStage.After, kernel, output);
             if (PrimaryKey == null)
             {
                 var pk = Description.PrimaryKey;
@@ -372,6 +387,8 @@ namespace PriteTra.Common
             Apartment.Register(this);
             foreach (var list in Fields.Loaded().OfType<ChildList>())
                 list.SaveAdded();
+            VCLib.Common.Process.Notify(kernelHandlers, NotifyStage.Successfully, kernel, output);
+            process.RunChildren(output);
 
             VCLib.Common.Process.Notify(handlers, NotifyStage.Successfully, process, output);
         }
@@ -379,13 +396,25 @@ namespace PriteTra.Common
         /// <summary>Removes the object from the store and notifies the handlers; it then counts as new.</summary>
         public void Delete()
         {
-            var process = new VCLib.Common.Process("Delete", this);
+            Delete(new VCLib.Common.Process("Delete", this));
+        }
+
+        internal void Delete(VCLib.Common.Process process)
+        {
             var output = new VCLib.Common.ProcessOutput();
-            var handlers = Starter.FindNotifyHandlers(process, "Delete", "KERNEL_DELETE");
-            VCLib.Common.Process.Notify(handlers, NotifyStage.Prepare, process, output);
+            var kernel = new VCLib.Common.Process("KERNEL_DELETE", this);
+            var handlers = Starter.FindNotifyHandlers(process, "Delete");
+            var kernelHandlers = Starter.FindNotifyHandlers(kernel, kernel.Name);
+            foreach (var stage in new[] { NotifyStage.Prepare, NotifyStage.After })
+            {
+                VCLib.Common.Process.Notify(handlers, stage, process, output);
+                VCLib.Common.Process.Notify(kernelHandlers, stage, kernel, output);
+            }
             if (!IsNew)
                 DataStore.Remove(dataName, PrimaryKey);
             IsNew = true;
+            VCLib.Common.Process.Notify(kernelHandlers, NotifyStage.Successfully, kernel, output);
+            process.RunChildren(output);
             VCLib.Common.Process.Notify(handlers, NotifyStage.Successfully, process, output);
         }
     }

@@ -57,6 +57,13 @@ namespace PriteTra.Common
         {
         }
 
+        /// <summary>A server parameter (Starter.Settings) read as a flag; the default when it is not set.</summary>
+        protected bool GetParameterValueBool(string name, bool defaultValue)
+        {
+            var settings = Starter.CurrentStarter?.Settings;
+            return settings != null && settings.TryGetValue(name, out var text) && bool.TryParse(text, out var value) ? value : defaultValue;
+        }
+
         protected void AcquireReaderLock() => rw.EnterReadLock();
         protected void ReleaseReaderLock() => rw.ExitReadLock();
         protected void AcquireWriterLock() => rw.EnterWriteLock();

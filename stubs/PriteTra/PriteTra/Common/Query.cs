@@ -28,6 +28,8 @@ namespace PriteTra.Common
 
         public string EntityName { get; set; }
         public ILexem Condition { get; set; }
+        /// <summary>The database's isolation level; the in-memory store always reads its newest rows.</summary>
+        public System.Data.IsolationLevel IsolationLevel { get; set; }
         /// <summary>At most this many objects (all when 0).</summary>
         public int Top { get; set; }
         /// <summary>The sort keys, ascending unless given as a PriteTra.Common.OrderBy with directions.</summary>

@@ -1,7 +1,9 @@
 // Stand-in for the platform (not in the repository): the starter of a program. It registers the entity
 // types, keeps the components by key (created, and holders loaded, when first needed), runs the schema
 // starters' phases, and finds the handlers for Process.Run and for save/delete notifications. The last
-// starter made is Starter.CurrentStarter.
+// starter made is Starter.CurrentStarter. A scope (a web request's starter, see Scope) adds its own
+// components in front of the root's for the code running in it. Settings hold the server's parameters,
+// DataFile the seed data loaded once the schemas registered their entity types.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -10,10 +12,18 @@ using VCLib.Common;
 
 namespace PriteTra.Common
 {
-    public class Starter
+    /// <summary>Finds a component's entry by its key.</summary>
+    public interface IComponentProvider
     {
+        ComponentInfo GetComponentInfo(ComponentKey key);
+    }
+
+    public class Starter : IComponentProvider
+    {
+        private static readonly System.Threading.AsyncLocal<Starter> scope = new System.Threading.AsyncLocal<Starter>();
         private readonly Dictionary<ComponentKey, ComponentInfo> components = new Dictionary<ComponentKey, ComponentInfo>();
         private readonly List<SchemaStarter> schemas = new List<SchemaStarter>();
+        private readonly Starter root;
 
         /// <summary>A server-side starter by default; the client's (with the servers in-process) passes false.</summary>
         public Starter(bool isServerSide = true)
@@ -22,8 +32,36 @@ namespace PriteTra.Common
             CurrentStarter = this;
         }
 
+        /// <summary>A scope of the root starter: its components come first, then the root's.</summary>
+        protected Starter(Starter root)
+        {
+            this.root = root;
+            IsServerSide = root.IsServerSide;
+            Settings = root.Settings;
+        }
+
         public static Starter CurrentStarter { get; private set; }
         public bool IsServerSide { get; }
+
+        /// <summary>The scope the code on this flow runs in (a web request's), null outside one.</summary>
+        public static Starter Scope
+        {
+            get { return scope.Value; }
+            set { scope.Value = value; }
+        }
+
+        /// <summary>The server's parameters by name (HolderBase.GetParameterValue* read them).</summary>
+        public Dictionary<string, string> Settings { get; } = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase);
+
+        /// <summary>The seed data file, loaded into the store after BeforeStart (null: none).</summary>
+        public string DataFile { get; set; }
+
+        public ComponentInfo GetComponentInfo(ComponentKey key)
+        {
+            if (TryGetComponentInfo(key, out var info) || (root != null && root.TryGetComponentInfo(key, out info)))
+                return info;
+            throw new KeyNotFoundException("No component is registered under " + key + ".");
+        }
 
         public void RegisterObjectType(string entity, Type type)
         {
@@ -36,7 +74,7 @@ namespace PriteTra.Common
             {
                 if (components.ContainsKey(key))
                     throw new InvalidOperationException("Component " + key + " is already added; use OverrideComponent.");
-                components.Add(key, new ComponentInfo(key, type, null));
+                components.Add(key, new ComponentInfo(key, type, null) { Provider = this });
             }
         }
 
@@ -44,7 +82,7 @@ namespace PriteTra.Common
         public void OverrideComponent(ComponentKey key, Type type)
         {
             lock (components)
-                components[key] = new ComponentInfo(key, type, null);
+                components[key] = new ComponentInfo(key, type, null) { Provider = this };
         }
 
         public bool TryGetComponentInfo(ComponentKey key, out ComponentInfo info)
@@ -62,6 +100,8 @@ namespace PriteTra.Common
         public void Start()
         {
             schemas.ForEach(s => s.BeforeStart());
+            if (DataFile != null)
+                PriteTra.Data.SeedData.Load(DataFile);
             schemas.ForEach(s => s.Start());
             foreach (var info in Components())
                 _ = info.Component;
@@ -96,10 +136,8 @@ namespace PriteTra.Common
 
         private static List<BaseHandler> Find(Func<BaseHandler, List<ProcessKey>> keys, Process process, params string[] names)
         {
-            var starter = CurrentStarter;
-            if (starter == null)
-                return new List<BaseHandler>();
-            return starter.Components()
+            var starters = new[] { Scope, CurrentStarter }.Where(s => s != null);
+            return starters.SelectMany(s => s.Components())
                 .Where(i => typeof(BaseHandler).IsAssignableFrom(i.ComponentType))
                 .Select(i => (BaseHandler)i.Component)
                 .Where(h => keys(h).Any(k => names.Any(n => k.Matches(n, process.Object))))
@@ -121,6 +159,9 @@ namespace PriteTra.Common
 
         public ComponentKey Key { get; }
         public Type ComponentType { get; }
+        /// <summary>The starter the component is registered with.</summary>
+        public IComponentProvider Provider { get; internal set; }
+        public T Get<T>() => (T)Component;
         public bool IsCreated => component != null;
 
         public object Component
@@ -135,10 +176,10 @@ namespace PriteTra.Common
                         {
                             var made = Activator.CreateInstance(ComponentType);
                             if (made is HolderBase holder)
-                            {
                                 holder.CI = this;
-                                holder.Load();
-                            }
+                            (made as BaseHandler)?.Initialize(this);
+                            if (made is HolderBase loaded)
+                                loaded.Load();
                             component = made;
                         }
                     }

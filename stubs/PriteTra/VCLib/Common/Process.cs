@@ -1,7 +1,7 @@
 // Stand-in for the platform (not in the repository): a process, a named request with an object and
 // parameters. Run() hands it to the handlers of the current starter that list its key (their Prepare
-// fills the output) and tells the handlers subscribed to it at each NotifyStage; a process that no
-// handler runs fails with an InvalidOperationException.
+// fills the output), then runs the child processes the handlers added (Add), and tells the handlers
+// subscribed to it at each NotifyStage; a process that no handler runs fails with an InvalidOperationException.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -46,6 +46,25 @@ namespace VCLib.Common
         }
 
         private readonly Dictionary<string, object> data = new Dictionary<string, object>();
+        private readonly List<Process> children = new List<Process>();
+
+        /// <summary>Adds a process run after this one's handlers, as part of it.</summary>
+        public void Add(Process child)
+        {
+            children.Add(child);
+        }
+
+        /// <summary>Runs the child processes added so far, each once.</summary>
+        internal void RunChildren(ProcessOutput output)
+        {
+            while (children.Count > 0)
+            {
+                var child = children[0];
+                children.RemoveAt(0);
+                foreach (DictionaryEntry e in child.Run())
+                    output[e.Key] = e.Value;
+            }
+        }
 
         /// <summary>Whether a client sends the process to the server; in the local mode both run here.</summary>
         public bool SendOnServer { get; set; } = true;
@@ -87,6 +106,7 @@ namespace VCLib.Common
             Notify(notified, NotifyStage.Prepare, this, output);
             foreach (var handler in handlers)
                 handler.Prepare(this, output);
+            RunChildren(output);
             Notify(notified, NotifyStage.Successfully, this, output);
             return output;
         }

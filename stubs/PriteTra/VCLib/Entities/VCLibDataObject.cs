@@ -30,6 +30,20 @@ namespace VCLib.Entities
         public const string aRoleNames = "RoleNames";
         public StringField RoleNames { get { return (StringField)Fields[aRoleNames]; } }
 
+        /// <summary>The name the user signs in with.</summary>
+        public const string aLogin = "Login";
+        public static readonly StepString siaLogin = new StepString(aLogin);
+        public StringField Login { get { return (StringField)Fields[aLogin]; } }
+
+        /// <summary>The stored user of any registered user entity with this login, null when there is none.</summary>
+        public static BASE_USERS FindByLogin(string login)
+        {
+            var users = PriteTra.Description.Realization.ObjectDescription.ForType(typeof(BASE_USERS));
+            if (users == null || string.IsNullOrEmpty(login))
+                return null;
+            return new Query(users.Name, new Criterion(siaLogin, new ConstOperand(login))).Run().OfType<BASE_USERS>().FirstOrDefault();
+        }
+
         public bool IsInRole(string roleName)
         {
             return (RoleNames.Value ?? "").Split(';').Any(r => string.Equals(r.Trim(), roleName, StringComparison.OrdinalIgnoreCase));

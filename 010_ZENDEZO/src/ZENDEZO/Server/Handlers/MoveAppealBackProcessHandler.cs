@@ -9,6 +9,7 @@ using ZENDEZO.Entities.Common;
 using ZENDEZO.Processes;
 using VCLib.Extensions.Lexem;
 using VCLib.Processes;
+using ProcessOutput = VCLib.Common.ProcessOutput;
 
 namespace ZENDEZO.Server.Handlers
 {

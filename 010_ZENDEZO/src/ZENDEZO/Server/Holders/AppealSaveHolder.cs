@@ -8,6 +8,7 @@ using ZENDEZO.Entities.Enums;
 using ZENDEZO.Entities.Holders;
 using VCLib.Common;
 using VCLib.Exceptions;
+using BASE_USERS = VCLib.Entities.BASE_USERS;
 using VCLib.Extensions.BaseObject;
 using PriteTra;
 using PriteTra.Processes;
@@ -185,11 +186,11 @@ namespace ZENDEZO.Server.Holders
                                 {
                                     appealToCallCenter.Status.Value = APPEAL_TO_CALL_CENTER.AppealStatusStatusByRedirectType(appealToCallCenter.Redirected.Value);
                                     createStatusHistory(appealToCallCenter);
-                                    OrganizationType currentUserOrgType = (LocalConfiguration.CurrentUser?.OrganizationType) ?? OrganizationType.None;
+                                    OrganizationType currentUserOrgType = (LocalConfiguration.CurrentUser?.OrganizationType) ?? OrganizationType.OTHER;
                                     // Redirect type 0 goes to FOMS, any other type to SMO. A copy
                                     // is sent only when the target type differs from the user's
                                     // own organisation type.
-                                    OrganizationType toOrgType = appealToCallCenter.Redirected.Value.Equals(0) ? OrganizationType.FOMS : OrganizationType.SMO;
+                                    OrganizationType toOrgType = appealToCallCenter.Redirected.Value.Equals(0) ? OrganizationType.FOND : OrganizationType.SMO;
                                     if (!(currentUserOrgType == toOrgType))
                                     {
                                         SendCopy(appealToCallCenter, toOrgType, process);
@@ -301,7 +302,7 @@ namespace ZENDEZO.Server.Holders
                     else
                         throw new ClientInformationException("Для данного кода вендера (ФОМС) нет настроенного источника поступления", "Ошибка при перенаправлении обращения", PriteTra.Common.UI.MessageBoxIcon.Error);
                 }
-                else if (toOrgType == OrganizationType.FOMS)
+                else if (toOrgType == OrganizationType.FOND)
                 {
                     appealCopy.Otv_t.Value = (int)AnswerTypes.FOMS;
                     if (appealWayHolder.Get<Entities.Holders.AppealWayHolder>().TryGetValue((int)AppealWaysTypes.OTHER_FOMS, out var appealWays) && appealWays.Count > 0)

@@ -23,9 +23,9 @@ namespace ZENDEZO.Server.Holders
                 case var t when object.Equals(t, ParametersHolder.StepCurrentOrganizationCode):
                     return LocalConfiguration.CurrentUser?.OrganizationCode;
                 case var t when object.Equals(t, ParametersHolder.StepCurrentOrganizationType):
-                    // Falls back to None when no user is present. The enum's name is returned as a
+                    // Falls back to OTHER when no user is present. The enum's name is returned as a
                     // string rather than the enum value.
-                    OrganizationType orgType = (LocalConfiguration.CurrentUser?.OrganizationType) ?? OrganizationType.None;
+                    OrganizationType orgType = (LocalConfiguration.CurrentUser?.OrganizationType) ?? OrganizationType.OTHER;
                     return (orgType.ToString() as object);
                 default:
                     return base.GetRequestAttribute(step);

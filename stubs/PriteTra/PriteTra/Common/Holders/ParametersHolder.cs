@@ -1,10 +1,12 @@
 // Stand-in for the platform (not in the repository): the parameters of the session, among them the signed-in
-// user. The last holder made is CurrentHolder (a plain one with no user until then); sign-in sets User.
+// user. The last holder made is CurrentHolder (a plain one with no user until then); sign-in sets User. On
+// the server a web request signs its user in for its own flow only (RequestUser).
 namespace PriteTra.Common.Holders
 {
     public class ParametersHolder
     {
         private static ParametersHolder current;
+        private static readonly System.Threading.AsyncLocal<BaseObject> requestUser = new System.Threading.AsyncLocal<BaseObject>();
 
         public ParametersHolder()
         {
@@ -16,6 +18,13 @@ namespace PriteTra.Common.Holders
         /// <summary>The signed-in user (a BASE_USERS object), null before sign-in.</summary>
         public BaseObject User { get; set; }
 
-        public virtual BaseObject GetCurrentUser() => User;
+        /// <summary>The user of the web request running on this flow, null outside one.</summary>
+        public static BaseObject RequestUser
+        {
+            get { return requestUser.Value; }
+            set { requestUser.Value = value; }
+        }
+
+        public virtual BaseObject GetCurrentUser() => RequestUser ?? User;
     }
 }

@@ -1,0 +1,58 @@
+// Stand-in for the platform (not in the repository): loads the seed data file (users, organisations,
+// dictionary rows) into the store in place of a database. Each <Object Entity="..."> element is one row:
+// its other attributes are the entity's attributes by name; a link is written "ENTITY KEY". Rows of an
+// entity that no loaded schema registered are left out.
+using System;
+using System.Collections.Generic;
+using System.Globalization;
+using System.Xml.Linq;
+using PriteTra.Description;
+using PriteTra.Description.Realization;
+
+namespace PriteTra.Data
+{
+    public static class SeedData
+    {
+        public static void Load(string file)
+        {
+            foreach (var element in XDocument.Load(file).Root.Elements("Object"))
+            {
+                var od = ObjectDescription.Find((string)element.Attribute("Entity"));
+                if (od == null)
+                    continue;
+                var row = new Dictionary<string, object>();
+                foreach (var xa in element.Attributes())
+                {
+                    if (xa.Name.LocalName == "Entity")
+                        continue;
+                    var ad = od.GetAttribute(xa.Name.LocalName)
+                        ?? throw new InvalidOperationException(od.Name + " has no attribute " + xa.Name.LocalName + " (seed data).");
+                    try
+                    {
+                        row[ad.Name] = Parse(ad, xa.Value);
+                    }
+                    catch (FormatException e)
+                    {
+                        throw new FormatException(od.Name + "." + ad.Name + " (seed data): " + e.Message, e);
+                    }
+                }
+                var pk = od.PrimaryKey;
+                object key = pk != null && row.TryGetValue(pk.Name, out var k) ? k : Guid.NewGuid();
+                DataStore.Write(od.Concrete.Name, key, row, true);
+            }
+        }
+
+        private static object Parse(IAttributeDescription ad, string text)
+        {
+            if (ad.IsLink)
+            {
+                var parts = text.Split(new[] { ' ' }, 2);
+                return new ObjectRef(parts[0], ObjectDescription.Get(parts[0]).NormalizeKey(parts[1]));
+            }
+            var type = ad.ValueType;
+            if (type == typeof(Guid))
+                return Guid.Parse(text);
+            return type == null || type == typeof(object) ? text : Convert.ChangeType(text, type, CultureInfo.InvariantCulture);
+        }
+    }
+}

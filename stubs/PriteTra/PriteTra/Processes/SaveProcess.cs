@@ -1,0 +1,34 @@
+// Stand-in for the platform (not in the repository): saving and deleting an object as a process, so that a
+// handler can add it to another process (Process.Add) and set data values its save handlers read.
+using PriteTra.Common;
+using VCLib.Common;
+
+namespace PriteTra.Processes
+{
+    public class SaveProcess : Process
+    {
+        private SaveProcess(BaseObject obj) : base("Save", obj) { }
+
+        public static Process Create(BaseObject obj) => new SaveProcess(obj);
+
+        protected override bool RunBuiltIn(ProcessOutput output)
+        {
+            ((BaseObject)Object).Save(this);
+            output[this] = Object;
+            return true;
+        }
+    }
+
+    public class DeleteProcess : Process
+    {
+        private DeleteProcess(BaseObject obj) : base("Delete", obj) { }
+
+        public static Process Create(BaseObject obj) => new DeleteProcess(obj);
+
+        protected override bool RunBuiltIn(ProcessOutput output)
+        {
+            ((BaseObject)Object).Delete(this);
+            return true;
+        }
+    }
+}

@@ -1,0 +1,125 @@
+// Stand-in for the platform (not in the repository): web aliases, the names under which the web API serves
+// an entity. They are read from the seed data file's <WebAlias Name Entity Access Roles> elements: Access is
+// the mask of rights the alias grants, Roles the roles (';'-separated, none: every user) that may use it.
+// WebAliasAccessFilter puts the alias (and the DTO model named by the route's "alias") into HttpContext.Items,
+// or answers 404 for an unknown alias and 403 for one of another entity, without the right or the role.
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Xml.Linq;
+using Microsoft.AspNetCore.Mvc;
+using Microsoft.AspNetCore.Mvc.Filters;
+using PriteTra.Common;
+using PriteTra.Common.Holders;
+using PriteTra.Description.Realization;
+using VCLib.Common;
+using VCLib.Entities;
+using VCLib.WebApi.Holders;
+using VCLib.WebApi.Holders.Dto;
+using VCLib.WebApi.Providers;
+
+namespace VCLib.WebApi.API.Common
+{
+    public static class EntitiesWebAlias
+    {
+        public class Alias
+        {
+            public string Name { get; set; }
+            public string Entity { get; set; }
+            public int Access { get; set; }
+            public string[] Roles { get; set; }
+        }
+    }
+
+    public class WebAliasAccessFilter : IActionFilter
+    {
+        private readonly int access;
+        private readonly string entity;
+        private readonly EntitiesWebAliasHolder aliases;
+        private readonly DtoModelHolder dtoModels;
+
+        public WebAliasAccessFilter(int access, string entity, EntitiesWebAliasHolder aliases, DtoModelHolder dtoModels)
+        {
+            this.access = access;
+            this.entity = entity;
+            this.aliases = aliases;
+            this.dtoModels = dtoModels;
+        }
+
+        public void OnActionExecuting(ActionExecutingContext context)
+        {
+            if (!aliases.TryGetValue(context.RouteData.Values["entity"] as string ?? "", out var alias))
+            {
+                context.Result = new NotFoundResult();
+                return;
+            }
+            var user = ParametersHolder.CurrentHolder.GetCurrentUser() as BASE_USERS;
+            if (!ObjectDescription.Get(alias.Entity).Is(entity) || (alias.Access & access) != access
+                || (alias.Roles.Length > 0 && (user == null || !alias.Roles.Any(user.IsInRole))))
+            {
+                context.Result = new StatusCodeResult(403);
+                return;
+            }
+            context.HttpContext.Items["EntitiesWebAlias"] = alias;
+            if (context.RouteData.Values["alias"] is string dtoName)
+            {
+                if (!dtoModels.TryGetValue(dtoName, out var dto) || !ObjectDescription.Get(alias.Entity).Is(dto.Entity))
+                {
+                    context.Result = new NotFoundResult();
+                    return;
+                }
+                context.HttpContext.Items["DTO"] = dto;
+            }
+        }
+
+        public void OnActionExecuted(ActionExecutedContext context)
+        {
+        }
+    }
+}
+
+namespace VCLib.WebApi.Holders
+{
+    using VCLib.WebApi.API.Common;
+
+    public class EntitiesWebAliasHolder : CachedDataHolder<string, EntitiesWebAlias.Alias>
+    {
+        public static readonly ComponentKey Key = new ComponentKey("VCLib", "EntitiesWebAliasHolder");
+
+        protected override void OnLoad(Dictionary<string, object> data)
+        {
+            var table = new Dictionary<string, EntitiesWebAlias.Alias>(StringComparer.OrdinalIgnoreCase);
+            var file = ((Starter)CI.Provider)?.DataFile;
+            if (file != null)
+                foreach (var e in XDocument.Load(file).Root.Elements("WebAlias"))
+                    table[(string)e.Attribute("Name")] = new EntitiesWebAlias.Alias
+                    {
+                        Name = (string)e.Attribute("Name"),
+                        Entity = (string)e.Attribute("Entity"),
+                        Access = (int?)e.Attribute("Access") ?? 0,
+                        Roles = ((string)e.Attribute("Roles") ?? "").Split(new[] { ';' }, StringSplitOptions.RemoveEmptyEntries)
+                    };
+            SetInnerHashtable(data, table);
+        }
+    }
+}
+
+namespace VCLib.WebApi.API.Controllers
+{
+    /// <summary>The base of the schemas' web API controllers.</summary>
+    public abstract class BaseApiController : ControllerBase
+    {
+        protected BaseApiController(WebAppNameProvider appNameProvider, EntitiesWebAliasHolder entitiesWebAliasHolder, DtoModelHolder dtoModelHolder, WebApiHolder webApiHolder)
+        {
+            AppNameProvider = appNameProvider;
+            EntitiesWebAliasHolder = entitiesWebAliasHolder;
+            DtoModelHolder = dtoModelHolder;
+            WebApiHolder = webApiHolder;
+        }
+
+        protected WebAppNameProvider AppNameProvider { get; }
+        protected EntitiesWebAliasHolder EntitiesWebAliasHolder { get; }
+        protected DtoModelHolder DtoModelHolder { get; }
+        protected WebApiHolder WebApiHolder { get; }
+    }
+}
