@@ -7,15 +7,31 @@ using VCLib.Common;
 
 namespace PriteTra.Common
 {
+    /// <summary>
+    /// The stages at which subscribed handlers are told of a process. Process.Run: Prepare, (the handlers'
+    /// Prepare), AfterPrepare, Execute, (the handlers' Execute and the child processes), AfterExecute, Result,
+    /// Successfully. Save and Delete: Prepare, AfterPrepare, Result, (owned objects saved, validation),
+    /// Execute right before the store changes, AfterExecute after it, Successfully. The other names are the
+    /// same stages under the names the schemas use.
+    /// </summary>
     public enum NotifyStage
     {
-        /// <summary>Before the handlers run (before the store changes, for Save and Delete).</summary>
         Prepare,
-        /// <summary>After the handlers ran (after the store changed) without an error.</summary>
+        AfterPrepare,
+        Result,
+        Execute,
+        AfterExecute,
         Successfully,
-        /// <summary>For Save and Delete: after the Prepare stage and validation, right before the store changes.</summary>
-        After,
-        Before = Prepare
+        Before = Prepare,
+        Start = Prepare,
+        After = Execute,
+        Saving = Execute,
+        Process = Execute,
+        PostRun = AfterExecute,
+        Success = Successfully,
+        Completed = Successfully,
+        Done = Successfully,
+        AfterApply = Successfully
     }
 
     /// <summary>A process name, and the entity of the process's object when it is for one entity only.</summary>
@@ -56,6 +72,11 @@ namespace PriteTra.Common
         public virtual List<ProcessKey> GetNotifyKeys() => new List<ProcessKey>();
 
         public virtual void Prepare(Process process, ProcessOutput processOutput)
+        {
+        }
+
+        /// <summary>Runs after every handler's Prepare (the process's main work).</summary>
+        public virtual void Execute(Process process, ProcessOutput processOutput)
         {
         }
 

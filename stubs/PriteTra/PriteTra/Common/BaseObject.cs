@@ -2,10 +2,9 @@
 // typed field per attribute of its description, belongs to an Apartment, and is saved to, fetched from and
 // deleted from the in-memory store (PriteTra.Data.DataStore). Saving notifies the handlers subscribed to
 // "Save" for the entity, and the kernel's own step of it, a process named "KERNEL_INSERT" or "KERNEL_UPDATE",
-// the handlers subscribed to that name or "KERNEL_SAVE"; deleting notifies "Delete" and "KERNEL_DELETE". The
-// stages: Prepare before, After right before and Successfully after the store changes; child processes that
-// handlers added to the Save or Delete process run before its Successfully. Defaults set by Initialize are
-// no edits (WasEdited is false), though a new object stores them.
+// the handlers subscribed to that name or "KERNEL_SAVE"; deleting notifies "Delete" and "KERNEL_DELETE". Child processes that
+// handlers added to the Save or Delete process run before its Successfully (the stages: NotifyStage). Defaults
+// set by Initialize are no edits (WasEdited is false), though a new object stores them.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -361,7 +360,8 @@ namespace PriteTra.Common
             var kernel = new VCLib.Common.Process(IsNew ? "KERNEL_INSERT" : "KERNEL_UPDATE", this);
             var handlers = Starter.FindNotifyHandlers(process, "Save");
             var kernelHandlers = Starter.FindNotifyHandlers(kernel, "KERNEL_SAVE", kernel.Name);
-            VCLib.Common.Process.Notify(handlers, NotifyStage.Prepare, process, output);
+            foreach (var stage in new[] { NotifyStage.Prepare, NotifyStage.AfterPrepare, NotifyStage.Result })
+                VCLib.Common.Process.Notify(handlers, stage, process, output);
 
             foreach (var a in Description.Attributes.Where(x => x.Kind == AttributeKind.OwnedLink))
                 if (Fields[a.Name].IsLoaded && Fields[a.Name].Value is BaseObject owned && (owned.IsNew || owned.Fields.Loaded().Any(f => f.WasEdited)))
@@ -369,9 +369,9 @@ namespace PriteTra.Common
             var errors = Validate(new ValidationContext());
             if (errors.Count > 0)
                 throw new ValidateException(errors);
-            VCLib.Common.Process.Notify(handlers, NotifyStage.After, process, output);
-            VCLib.Common.Process.Notify(kernelHandlers, NotifyStage.Prepare, kernel, output);
-            VCLib.Common.Process.Notify(kernelHandlers, NotifyStage.After, kernel, output);
+            VCLib.Common.Process.Notify(handlers, NotifyStage.Execute, process, output);
+            foreach (var stage in new[] { NotifyStage.Prepare, NotifyStage.AfterPrepare, NotifyStage.Result, NotifyStage.Execute })
+                VCLib.Common.Process.Notify(kernelHandlers, stage, kernel, output);
             if (PrimaryKey == null)
             {
                 var pk = Description.PrimaryKey;
@@ -387,9 +387,11 @@ namespace PriteTra.Common
             Apartment.Register(this);
             foreach (var list in Fields.Loaded().OfType<ChildList>())
                 list.SaveAdded();
-            VCLib.Common.Process.Notify(kernelHandlers, NotifyStage.Successfully, kernel, output);
+            foreach (var stage in new[] { NotifyStage.AfterExecute, NotifyStage.Successfully })
+                VCLib.Common.Process.Notify(kernelHandlers, stage, kernel, output);
             process.RunChildren(output);
 
+            VCLib.Common.Process.Notify(handlers, NotifyStage.AfterExecute, process, output);
             VCLib.Common.Process.Notify(handlers, NotifyStage.Successfully, process, output);
         }
 
@@ -405,7 +407,7 @@ namespace PriteTra.Common
             var kernel = new VCLib.Common.Process("KERNEL_DELETE", this);
             var handlers = Starter.FindNotifyHandlers(process, "Delete");
             var kernelHandlers = Starter.FindNotifyHandlers(kernel, kernel.Name);
-            foreach (var stage in new[] { NotifyStage.Prepare, NotifyStage.After })
+            foreach (var stage in new[] { NotifyStage.Prepare, NotifyStage.AfterPrepare, NotifyStage.Result, NotifyStage.Execute })
             {
                 VCLib.Common.Process.Notify(handlers, stage, process, output);
                 VCLib.Common.Process.Notify(kernelHandlers, stage, kernel, output);
@@ -413,9 +415,11 @@ namespace PriteTra.Common
             if (!IsNew)
                 DataStore.Remove(dataName, PrimaryKey);
             IsNew = true;
-            VCLib.Common.Process.Notify(kernelHandlers, NotifyStage.Successfully, kernel, output);
+            foreach (var stage in new[] { NotifyStage.AfterExecute, NotifyStage.Successfully })
+                VCLib.Common.Process.Notify(kernelHandlers, stage, kernel, output);
             process.RunChildren(output);
-            VCLib.Common.Process.Notify(handlers, NotifyStage.Successfully, process, output);
+            foreach (var stage in new[] { NotifyStage.AfterExecute, NotifyStage.Successfully })
+                VCLib.Common.Process.Notify(handlers, stage, process, output);
         }
     }
 

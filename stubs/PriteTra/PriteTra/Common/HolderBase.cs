@@ -3,6 +3,7 @@
 using System.Collections.Generic;
 using System.Linq;
 using System.Threading;
+using VCLib.Common;
 
 namespace PriteTra.Common
 {
@@ -56,6 +57,30 @@ namespace PriteTra.Common
         protected virtual void OnUnload()
         {
         }
+
+        /// <summary>Starts the holder's work once the server's components are made (CI.State becomes Work).</summary>
+        public void Start()
+        {
+            OnStart(new Dictionary<string, object>());
+            CI.State = PriteTra.ExecutionState.Work;
+        }
+
+        public void Stop()
+        {
+            CI.State = PriteTra.ExecutionState.Stopped;
+            OnStop();
+        }
+
+        protected virtual void OnStart(Dictionary<string, object> data)
+        {
+        }
+
+        protected virtual void OnStop()
+        {
+        }
+
+        /// <summary>The components the holder uses.</summary>
+        public virtual IList<ComponentKey> GetReferences() => new List<ComponentKey>();
 
         /// <summary>A server parameter (Starter.Settings) read as a flag; the default when it is not set.</summary>
         protected bool GetParameterValueBool(string name, bool defaultValue)

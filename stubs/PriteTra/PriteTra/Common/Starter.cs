@@ -105,6 +105,8 @@ namespace PriteTra.Common
             schemas.ForEach(s => s.Start());
             foreach (var info in Components())
                 _ = info.Component;
+            foreach (var info in Components())
+                (info.Component as HolderBase)?.Start();
             schemas.ForEach(s => s.AfterStart());
         }
 
@@ -112,7 +114,10 @@ namespace PriteTra.Common
         {
             schemas.ForEach(s => s.BeforeStop());
             foreach (var info in Components().Where(i => i.IsCreated))
+            {
+                (info.Component as HolderBase)?.Stop();
                 (info.Component as HolderBase)?.Unload();
+            }
             schemas.ForEach(s => s.Stop());
         }
 
@@ -145,6 +150,43 @@ namespace PriteTra.Common
         }
     }
 
+    public abstract class SchemaStarter
+    {
+        protected Starter starter;
+
+        protected SchemaStarter(Starter starter)
+        {
+            this.starter = starter;
+        }
+
+        public abstract string Name { get; }
+
+        public virtual void BeforeStart()
+        {
+        }
+
+        public virtual void Start()
+        {
+        }
+
+        public virtual void AfterStart()
+        {
+        }
+
+        public virtual void BeforeStop()
+        {
+        }
+
+        public virtual void Stop()
+        {
+        }
+    }
+}
+
+namespace VCLib.Common
+{
+    using PriteTra.Common;
+
     /// <summary>A component of the starter: its key, class and instance (made, and loaded if a holder, when first asked for).</summary>
     public class ComponentInfo
     {
@@ -161,6 +203,19 @@ namespace PriteTra.Common
         public Type ComponentType { get; }
         /// <summary>The starter the component is registered with.</summary>
         public IComponentProvider Provider { get; internal set; }
+        public PriteTra.ExecutionState State { get; internal set; }
+
+        /// <summary>A parameter of the component: the server setting "SCHEMA.Component.name" (null when not set).</summary>
+        public string GetParameterValue(string name)
+        {
+            var settings = (Provider as Starter)?.Settings;
+            return settings != null && settings.TryGetValue(Key + "." + name, out var value) ? value : null;
+        }
+
+        public int GetParameterValueInt(string name, int defaultValue)
+        {
+            return int.TryParse(GetParameterValue(name), out var value) ? value : defaultValue;
+        }
         public T Get<T>() => (T)Component;
         public bool IsCreated => component != null;
 
@@ -198,36 +253,14 @@ namespace PriteTra.Common
             }
         }
     }
+}
 
-    public abstract class SchemaStarter
+namespace PriteTra
+{
+    /// <summary>Whether a started component works.</summary>
+    public enum ExecutionState
     {
-        protected Starter starter;
-
-        protected SchemaStarter(Starter starter)
-        {
-            this.starter = starter;
-        }
-
-        public abstract string Name { get; }
-
-        public virtual void BeforeStart()
-        {
-        }
-
-        public virtual void Start()
-        {
-        }
-
-        public virtual void AfterStart()
-        {
-        }
-
-        public virtual void BeforeStop()
-        {
-        }
-
-        public virtual void Stop()
-        {
-        }
+        Stopped,
+        Work
     }
 }

@@ -106,7 +106,13 @@ namespace VCLib.Common
             Notify(notified, NotifyStage.Prepare, this, output);
             foreach (var handler in handlers)
                 handler.Prepare(this, output);
+            Notify(notified, NotifyStage.AfterPrepare, this, output);
+            Notify(notified, NotifyStage.Execute, this, output);
+            foreach (var handler in handlers)
+                handler.Execute(this, output);
             RunChildren(output);
+            Notify(notified, NotifyStage.AfterExecute, this, output);
+            Notify(notified, NotifyStage.Result, this, output);
             Notify(notified, NotifyStage.Successfully, this, output);
             return output;
         }

@@ -1,0 +1,11 @@
+// Stand-in for the platform (not in the repository): the server's trace, written to System.Diagnostics.Trace.
+namespace VCLib.Common
+{
+    public static class TraceWrapper
+    {
+        public static void WriteLine(string message)
+        {
+            System.Diagnostics.Trace.WriteLine(message);
+        }
+    }
+}
