@@ -8,3 +8,4 @@ namespace VC.Server.API.Entities.Common.Additionals { internal static class Name
 namespace VC.Server.API.Entities.Exceptions { internal static class NamespaceMarker { } }
 namespace VC.Server.API.Entities.Models { internal static class NamespaceMarker { } }
 namespace VC.Server.API.Helpers.CoreServices { internal static class NamespaceMarker { } }
+namespace VCLib.WebApi { internal static class NamespaceMarker { } }

@@ -20,6 +20,7 @@ namespace ISZL.Entities
   [Serializable]
   public class FOND : ORGANIZATION
   {
+    public static readonly PriteTra.Description.EntityDataType DataType = new PriteTra.Description.EntityDataType(_Entity);
     #region Constants
 
     #region Наименования полей

@@ -11,6 +11,7 @@ namespace ISZL.Entities
 	[Serializable]
 	public class INTEGRATION_ERROR : ISZLDataObject
 	{
+		public static readonly PriteTra.Description.EntityDataType DataType = new PriteTra.Description.EntityDataType(_Entity);
 		/// <summary>
 		/// Each constant must match the attribute name registered for the entity, because the field
 		/// indexers and lookup steps below find values by this exact string.

@@ -12,6 +12,7 @@ namespace ISZL.Entities
 	[Serializable]
 	public class INTEGRATION_FOLDER_LOG : INTEGRATION_MESSAGE_LOG
 	{
+		public static readonly PriteTra.Description.EntityDataType DataType = new PriteTra.Description.EntityDataType(_Entity);
 		/// <summary>
 		/// A folder log adds the input and output file references to the common message log fields.
 		/// </summary>

@@ -11,6 +11,7 @@ namespace ISZL.Entities
 	[Serializable]
 	public class INTEGRATION_RABBIT_LOG : INTEGRATION_MESSAGE_LOG
 	{
+		public static readonly PriteTra.Description.EntityDataType DataType = new PriteTra.Description.EntityDataType(_Entity);
 		/// <summary>
 		/// A queue log links a received message and a sent message; the MCOD path in the base class
 		/// goes through InputMessage.

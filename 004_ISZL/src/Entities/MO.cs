@@ -14,6 +14,7 @@ namespace ISZL.Entities
 	[Serializable]
 	public class MO : ORGANIZATION
 	{
+		public static readonly PriteTra.Description.EntityDataType DataType = new PriteTra.Description.EntityDataType(_Entity);
 		#region Имена атрибутов
 
 		public const string pF003Mo = "F003Mo";

@@ -19,6 +19,7 @@ namespace ISZL.Entities
     [Serializable()]
     public class SERVERS_LINK_LPU : SERVERS_LINK
     {
+    	public static readonly PriteTra.Description.EntityDataType DataType = new PriteTra.Description.EntityDataType(_Entity);
     	public const string pOrganization = @"Organization";
     	
 	    /// <summary>

@@ -14,6 +14,7 @@ namespace ISZL.Entities
     [Serializable]
     public class SMO : ORGANIZATION
     {
+        public static readonly PriteTra.Description.EntityDataType DataType = new PriteTra.Description.EntityDataType(_Entity);
         /// <summary>
         /// Reference to the SMO directory record; declared here, but the class exposes no typed
         /// property for it.

@@ -19,6 +19,7 @@ namespace ISZL.Entities
     [Serializable()]
     public class SYNC_SERVERS : ISZLDataObject
     {
+		public static readonly PriteTra.Description.EntityDataType DataType = new PriteTra.Description.EntityDataType(_Entity);
 		public const string aSyncServersID = @"SyncServersID";
 		public const string aServerName = @"ServerName";
 		public const string aAppID = @"AppID";

@@ -15,6 +15,7 @@ namespace ISZL.Entities
     [Serializable]
     public class USERS : ZENDEZO.Entities.USERS
     {
+        public static readonly PriteTra.Description.EntityDataType DataType = new PriteTra.Description.EntityDataType(_Entity);
         #region constants
 
         public const string pBranch = "Branch";

@@ -67,6 +67,9 @@ namespace VCLib.Server
             starter.AddComponent(DtoModelHolder.Key, typeof(DtoModelHolder));
             starter.AddComponent(ProcessStatusListenersHolder.Key, typeof(ProcessStatusListenersHolder));
             starter.AddComponent(WebApiHolder.Key, typeof(WebApiHolder));
+            starter.AddComponent(new ComponentKey("VCLib", "ParametersHolder"), typeof(PriteTra.Server.Holders.ParametersHolder));
+            starter.AddComponent(PriteTra.Server.Holders.UsersHolder.Key, typeof(PriteTra.Server.Holders.UsersHolder));
+            starter.AddComponent(VCLib.Server.Holders.TempFileHolder.Key, typeof(VCLib.Server.Holders.TempFileHolder));
         }
     }
 }

@@ -30,6 +30,9 @@ namespace VCLib.Entities
         public const string aRoleNames = "RoleNames";
         public StringField RoleNames { get { return (StringField)Fields[aRoleNames]; } }
 
+        /// <summary>The user's roles (the stand-in keeps them as RoleNames).</summary>
+        public static readonly StepString sicUSER_ROLES = new StepString("USER_ROLES");
+
         /// <summary>The name the user signs in with.</summary>
         public const string aLogin = "Login";
         public static readonly StepString siaLogin = new StepString(aLogin);

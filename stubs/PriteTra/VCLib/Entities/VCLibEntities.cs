@@ -87,6 +87,36 @@ namespace VCLib.Entities
         protected ROLES(SerializationInfo info, StreamingContext context) : base(info, context) { }
     }
 
+    /// <summary>A role of a user (BASE_USERS.USER_ROLES).</summary>
+    [Serializable]
+    public class USERS_ROLES : VCLibDataObject
+    {
+        public static readonly StepString sipRoleID = new StepString("RoleID");
+        protected USERS_ROLES(string DataName) : base(DataName) { }
+        protected USERS_ROLES(IObjectDescription od, Apartment apartment, object pkValue) : base(od, apartment, pkValue) { }
+        protected USERS_ROLES(SerializationInfo info, StreamingContext context) : base(info, context) { }
+    }
+
+    /// <summary>A client module of a role (ROLES.ROLE_MODULES).</summary>
+    [Serializable]
+    public class ROLE_CLIENT_MODULES : VCLibDataObject
+    {
+        public static readonly StepString sipClientModuleID = new StepString("ClientModuleID");
+        protected ROLE_CLIENT_MODULES(string DataName) : base(DataName) { }
+        protected ROLE_CLIENT_MODULES(IObjectDescription od, Apartment apartment, object pkValue) : base(od, apartment, pkValue) { }
+        protected ROLE_CLIENT_MODULES(SerializationInfo info, StreamingContext context) : base(info, context) { }
+    }
+
+    /// <summary>A client module.</summary>
+    [Serializable]
+    public class CLIENT_MODULES : VCLibDataObject
+    {
+        public static readonly StepString siaModuleType = new StepString("ModuleType");
+        protected CLIENT_MODULES(string DataName) : base(DataName) { }
+        protected CLIENT_MODULES(IObjectDescription od, Apartment apartment, object pkValue) : base(od, apartment, pkValue) { }
+        protected CLIENT_MODULES(SerializationInfo info, StreamingContext context) : base(info, context) { }
+    }
+
     /// <summary>Number sequences by entity and prefix.</summary>
     [Serializable]
     public class COMMON_GEN_NUMBERS : VCLibDataObject
