@@ -41,6 +41,7 @@ using VCLib.Exceptions;
 using VCLib.Processes;
 using VCLib.Server;
 using File = ISZL.MessageObjects.File;
+using LocalConfiguration = ISZL.Entities.LocalConfiguration;
 using Path = System.IO.Path;
 using Process = VCLib.Common.Process;
 

@@ -1,4 +1,5 @@
 using PriteTra.Common;
+using VCLib.Common;
 using ISZL.Entities;
 using ISZL.Processes;
 using ISZL.Server.ImportData.SaveFileJobs;

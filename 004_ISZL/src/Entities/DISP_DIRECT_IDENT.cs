@@ -12,7 +12,7 @@ namespace ISZL.Entities
 	/// Файл идентификации направлений на диспансеризацию
 	/// </summary>
 	[Serializable]
-	public class DISP_DIRECT_IDENT : ISZLDataObject
+	public partial class DISP_DIRECT_IDENT : ISZLDataObject
 	{
 		#region Имена атрибутов
 

@@ -1,4 +1,8 @@
+using System;
+using System.Collections.Generic;
 using System.Data;
+using System.IO;
+using System.Threading;
 using PriteTra.Common;
 using PriteTra.Parsing;
 using PriteTra.Server.Processing;

@@ -186,6 +186,12 @@ namespace PriteTra.Common
             return Lexem.Values(path, this).FirstOrDefault();
         }
 
+        /// <summary>A new instance of the entity.</summary>
+        public static BaseObject GetInstance(string entity)
+        {
+            return GetInstance(entity, true);
+        }
+
         public static BaseObject GetInstance(string entity, bool isNew)
         {
             return new Apartment().GetInstance(entity, isNew);

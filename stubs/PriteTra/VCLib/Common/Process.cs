@@ -94,6 +94,46 @@ namespace VCLib.Common
             return data.TryGetValue(name, out var value) ? value : null;
         }
 
+        /// <summary>The progress the process reports (percent done and what it does) for the client's indication.</summary>
+        public int ProgressPercent { get; private set; }
+        public string ProgressStatus { get; private set; }
+
+        public void SetProcesStatus(int percent, string status)
+        {
+            ProgressPercent = percent;
+            ProgressStatus = status;
+        }
+
+        /// <summary>Set by a handler's Prepare: the process ends there (no further handlers, no children).</summary>
+        public bool StopProcessing { get; set; }
+
+        /// <summary>Whether the process's Execute runs in a database transaction.</summary>
+        public bool NeedTransaction { get; set; }
+
+        private Process transactionProcess;
+
+        /// <summary>The child process whose steps run together in one transaction; made and added (as a child)
+        /// on the first call with create, null before that otherwise.</summary>
+        public Process GetTransactionProcess(bool create)
+        {
+            if (transactionProcess == null && create)
+            {
+                transactionProcess = PriteTra.Processes.BlankProcess.CreateTransaction();
+                Add(transactionProcess);
+            }
+            return transactionProcess;
+        }
+
+        private readonly List<KeyValuePair<string, BaseObject>> dependencies = new List<KeyValuePair<string, BaseObject>>();
+
+        /// <summary>The steps (a process name such as KERNEL_INSERT, for an object) this process runs after.</summary>
+        public IList<KeyValuePair<string, BaseObject>> Dependencies => dependencies;
+
+        public void SetDependencyOn(string processName, BaseObject obj)
+        {
+            dependencies.Add(new KeyValuePair<string, BaseObject>(processName, obj));
+        }
+
         public ProcessOutput Run()
         {
             var output = new ProcessOutput();
@@ -105,7 +145,11 @@ namespace VCLib.Common
             var notified = Starter.FindNotifyHandlers(this, Name);
             Notify(notified, NotifyStage.Prepare, this, output);
             foreach (var handler in handlers)
+            {
                 handler.Prepare(this, output);
+                if (StopProcessing)
+                    return output;
+            }
             Notify(notified, NotifyStage.AfterPrepare, this, output);
             Notify(notified, NotifyStage.Execute, this, output);
             foreach (var handler in handlers)

@@ -7,5 +7,15 @@ namespace VCLib.Common
         {
             System.Diagnostics.Trace.WriteLine(message);
         }
+
+        public static void WriteLine(string message, string category)
+        {
+            System.Diagnostics.Trace.WriteLine(message, category);
+        }
+
+        public static void WriteLine(string message, string category, VCLib.Common.Logging.LogLevel level)
+        {
+            System.Diagnostics.Trace.WriteLine(message, category + " [" + level + "]");
+        }
     }
 }

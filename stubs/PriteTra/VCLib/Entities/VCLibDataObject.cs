@@ -25,6 +25,8 @@ namespace VCLib.Entities
         public const string aUserID = "UserID";
         public static readonly StepString siaUserID = new StepString(aUserID);
         public GuidField UserID { get { return (GuidField)Fields[aUserID]; } }
+        /// <summary>The same field as UserID, as some callers spell it.</summary>
+        public GuidField UserId { get { return UserID; } }
 
         /// <summary>The names of the user's roles, separated by ';'.</summary>
         public const string aRoleNames = "RoleNames";

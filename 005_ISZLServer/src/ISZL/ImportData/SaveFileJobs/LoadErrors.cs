@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using ISZL.Server.ImportData.LoadSchemes;
-using ISZL.Server.SynchronizationHolder;
+using static ISZL.Server.SynchronizationHolder;
 using System.Xml.Linq;
 
 namespace ISZL.ImportData.SaveFileJobs

@@ -1,0 +1,32 @@
+// Stand-in for the platform (not in the repository): a process with no work of its own, a container whose
+// run runs the child processes added to it, in order.
+using VCLib.Common;
+
+namespace PriteTra.Processes
+{
+    public class BlankProcess : Process
+    {
+        protected BlankProcess(string name)
+            : base(name)
+        {
+        }
+
+        public static BlankProcess Create()
+        {
+            return new BlankProcess("BlankProcess");
+        }
+
+        /// <summary>The container of the steps that run in one transaction (Process.GetTransactionProcess).</summary>
+        internal static BlankProcess CreateTransaction()
+        {
+            return new BlankProcess("TransactionProcess") { NeedTransaction = true };
+        }
+
+        protected override bool RunBuiltIn(ProcessOutput output)
+        {
+            output[this] = true;
+            RunChildren(output);
+            return true;
+        }
+    }
+}
