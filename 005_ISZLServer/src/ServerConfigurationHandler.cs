@@ -43,7 +43,7 @@ namespace ISZL.Server
                             var fomsCode = ConfigurationManager.AppSettings["TFomsRegional"];
                             if (!string.IsNullOrEmpty(fomsCode))
                             {
-                                var q = new PriteTra.Expression.Query("ISZL.FOND", new PriteTra.Expression.Criterion(ORGANIZATION.siaCode, new ConstOperand(fomsCode)));
+                                var q = new PriteTra.Common.Query("ISZL.FOND", new PriteTra.Expression.Criterion(ORGANIZATION.siaCode, new ConstOperand(fomsCode)));
                                 q.ReturnAttributes = new PathsCollection(Step.All);
                                 q.ReturnAttributes.Add(new Path(FOND.sipF_001_Tfoms, FOND.SSDisplayName));
                                 q.ReturnAttributes.Add(new Path(FOND.sipF_001_Tfoms, PriteTra.Expression.Step.All));

@@ -12,7 +12,7 @@ using Microsoft.Net.Http.Headers;
 
 namespace ISZL.Server
 {
-    class WebApiHolder : ZENDEZO.Server.WebApiHolder
+    public class WebApiHolder : ZENDEZO.Server.WebApiHolder
     {
         /// <summary>
         /// Adds this assembly as an MVC application part so its controllers are discovered

@@ -24,6 +24,7 @@ namespace ISZL.Entities
 			pIntegrationMessageLog = "IntegrationMessageLog", // ссылка
 			ObjectDescription = "Ошибка интеграции", // тип
 			_Entity = "ISZL.INTEGRATION_ERROR";
+		public static readonly DataType DataType = new DataType(_Entity);
 
         /// <summary>
         /// The public constructor binds to the entity name, and _Entity below repeats it; both must

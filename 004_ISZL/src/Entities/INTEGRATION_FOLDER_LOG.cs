@@ -20,6 +20,7 @@ namespace ISZL.Entities
 			pOutputFile = "OutputFile", // ссылка
 			ObjectDescription = "Лог сообщений из папки", // тип
 			_Entity = "ISZL.INTEGRATION_FOLDER_LOG";
+		public static readonly DataType DataType = new DataType(_Entity);
 
         public INTEGRATION_FOLDER_LOG() : base("ISZL.INTEGRATION_FOLDER_LOG") {}
         protected INTEGRATION_FOLDER_LOG(string DataName) : base(DataName) {  }

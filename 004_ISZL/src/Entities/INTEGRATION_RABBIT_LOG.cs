@@ -20,6 +20,7 @@ namespace ISZL.Entities
 			pOutputMessage = "OutputMessage", // ссылка
 			ObjectDescription = "Лог сообщений раббит", // тип
 			_Entity = "ISZL.INTEGRATION_RABBIT_LOG";
+		public static readonly DataType DataType = new DataType(_Entity);
 
         public INTEGRATION_RABBIT_LOG() : base("ISZL.INTEGRATION_RABBIT_LOG") {}
         protected INTEGRATION_RABBIT_LOG(string DataName) : base(DataName) {  }

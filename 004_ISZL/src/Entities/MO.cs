@@ -22,6 +22,7 @@ namespace ISZL.Entities
 
 		public new const string ObjectDescription = "Медицинская организация";
 		public new const string _Entity = "ISZL.MO";
+		public static readonly DataType DataType = new DataType(_Entity);
 
 		public static readonly StepString sipF003Mo = new StepString(pF003Mo);
 

@@ -27,6 +27,7 @@ namespace ISZL.Entities
 	    /// </summary>
 	    public new const string ObjectDescription = @"Связь между сервером и МО";
 		public new const string _Entity = @"ISZL.SERVERS_LINK_LPU";
+		public static readonly DataType DataType = new DataType(_Entity);
 
 		#region Const relation and data objects
 

@@ -31,6 +31,7 @@ namespace ISZL.Entities
     	
 	    public const string ObjectDescription = @"Сервера синхронизации";
 		public const string _Entity = @"ISZL.SYNC_SERVERS";
+		public static readonly DataType DataType = new DataType(_Entity);
 
 		#region Const relation and data objects
 

@@ -20,19 +20,20 @@ using VCLib.WebApi.Providers;
 
 namespace VCLib.WebApi.API.Common
 {
-    public static class EntitiesWebAlias
-    {
-        public class Alias
-        {
-            public string Name { get; set; }
-            public string Entity { get; set; }
-            public int Access { get; set; }
-            public string[] Roles { get; set; }
-        }
-    }
-
     public class WebAliasAccessFilter : IActionFilter
     {
+        /// <summary>The rights an alias grants (its Access mask is a sum of them).</summary>
+        [Flags]
+        public enum Access
+        {
+            Get = 1,
+            Save = 2,
+            Execute = 4,
+            Delete = 8,
+            /// <summary>Reading objects by filters, a read.</summary>
+            GetFilters = Get
+        }
+
         private readonly int access;
         private readonly string entity;
         private readonly EntitiesWebAliasHolder aliases;
@@ -46,6 +47,12 @@ namespace VCLib.WebApi.API.Common
             this.dtoModels = dtoModels;
         }
 
+        /// <summary>Without an entity the alias may be of any entity.</summary>
+        public WebAliasAccessFilter(Access access, EntitiesWebAliasHolder aliases, DtoModelHolder dtoModels, string entity = null)
+            : this((int)access, entity, aliases, dtoModels)
+        {
+        }
+
         public void OnActionExecuting(ActionExecutingContext context)
         {
             if (!aliases.TryGetValue(context.RouteData.Values["entity"] as string ?? "", out var alias))
@@ -54,7 +61,7 @@ namespace VCLib.WebApi.API.Common
                 return;
             }
             var user = ParametersHolder.CurrentHolder.GetCurrentUser() as BASE_USERS;
-            if (!ObjectDescription.Get(alias.Entity).Is(entity) || (alias.Access & access) != access
+            if ((entity != null && !ObjectDescription.Get(alias.Entity).Is(entity)) || (alias.Access & access) != access
                 || (alias.Roles.Length > 0 && (user == null || !alias.Roles.Any(user.IsInRole))))
             {
                 context.Result = new StatusCodeResult(403);
@@ -80,11 +87,51 @@ namespace VCLib.WebApi.API.Common
 
 namespace VCLib.WebApi.Holders
 {
+    using PriteTra.Expression;
     using VCLib.WebApi.API.Common;
+    using VCLib.WebApi.API.Models;
+
+    public static class EntitiesWebAlias
+    {
+        public class Alias
+        {
+            public string Name { get; set; }
+            public string Entity { get; set; }
+            public int Access { get; set; }
+            public string[] Roles { get; set; }
+        }
+    }
 
     public class EntitiesWebAliasHolder : CachedDataHolder<string, EntitiesWebAlias.Alias>
     {
         public static readonly ComponentKey Key = new ComponentKey("VCLib", "EntitiesWebAliasHolder");
+
+        /// <summary>
+        /// The entity's first alias by name, null when it has none. The stand-in serves one web application and
+        /// its aliases are all of the first level, so appName and level pick nothing further.
+        /// </summary>
+        public EntitiesWebAlias.Alias GetDefaultAlias(string appName, string entity, int level)
+        {
+            return GetValues().Where(a => string.Equals(a.Entity, entity, StringComparison.OrdinalIgnoreCase))
+                .OrderBy(a => a.Name, StringComparer.OrdinalIgnoreCase).FirstOrDefault();
+        }
+
+        /// <summary>
+        /// The conditions of a filter request on the alias's entity: each filter compares the attribute path
+        /// (e.g. "Way.Name") with its value. The DTO model, when given, limits them to its attributes; the
+        /// context (a code of the alias) adds none in the stand-in.
+        /// </summary>
+        public IEnumerable<ILexem> GetFilters(EntitiesWebAlias.Alias alias, DtoModel dto, FilterRequest filter, string context)
+        {
+            var result = new List<ILexem>();
+            foreach (var f in filter?.Filters ?? new List<FilterRequest.Filter>())
+            {
+                if (dto != null && !dto.Attributes.Contains(f.Attribute, StringComparer.OrdinalIgnoreCase))
+                    throw new ArgumentException("The attribute " + f.Attribute + " is not in the model " + dto.Name + ".");
+                result.Add(new Criterion(DtoModel.ToPath(f.Attribute), new ConstOperand(f.Value), f.Operator));
+            }
+            return result;
+        }
 
         protected override void OnLoad(Dictionary<string, object> data)
         {
@@ -121,5 +168,8 @@ namespace VCLib.WebApi.API.Controllers
         protected EntitiesWebAliasHolder EntitiesWebAliasHolder { get; }
         protected DtoModelHolder DtoModelHolder { get; }
         protected WebApiHolder WebApiHolder { get; }
+
+        /// <summary>The web application's name.</summary>
+        protected string AppName => AppNameProvider?.Name;
     }
 }

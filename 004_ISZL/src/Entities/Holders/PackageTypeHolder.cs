@@ -12,7 +12,7 @@ namespace ISZL.Entities.Holders
     /// Caches PACKAGE_TYPE records keyed by primary key string, hiding types the current user has
     /// no role for.
     /// </summary>
-    public class PackageTypeHolder : PriteTra.Common.Holders.BaseObjectHolder<string, PACKAGE_TYPE>
+    public partial class PackageTypeHolder : PriteTra.Common.Holders.BaseObjectHolder<string, PACKAGE_TYPE>
     {
         public static readonly VCLib.Common.ComponentKey Key = new VCLib.Common.ComponentKey("ISZL", "PackageTypeHolder");
         public PackageTypeHolder()

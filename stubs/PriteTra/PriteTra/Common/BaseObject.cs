@@ -24,6 +24,8 @@ namespace PriteTra.Common
     public abstract class BaseObject : ISerializable
     {
         public static readonly StepString SSDisplayName = new StepString("DisplayName");
+        /// <summary>The object's type (its entity's index) as a query value returns it.</summary>
+        public static readonly StepString SSObjectTypeID = new StepString("ObjectTypeID");
 
         private readonly string dataName;
         [NonSerialized] private ObjectDescription od;

@@ -93,17 +93,37 @@ namespace PriteTra.Common
         protected void ReleaseReaderLock() => rw.ExitReadLock();
         protected void AcquireWriterLock() => rw.EnterWriteLock();
         protected void ReleaseWriterLock() => rw.ExitWriteLock();
+
+        /// <summary>Trades the reader lock this thread holds for the writer lock (not atomically).</summary>
+        protected LockCookie UpgradeToWriterLock()
+        {
+            rw.ExitReadLock();
+            rw.EnterWriteLock();
+            return default(LockCookie);
+        }
+
+        /// <summary>Gives the writer lock back for the reader lock held before UpgradeToWriterLock.</summary>
+        protected void DowngradeFromWriterLock(ref LockCookie cookie)
+        {
+            rw.EnterReadLock();
+            rw.ExitWriteLock();
+        }
     }
 
     /// <summary>A holder of a table of values by key, built by OnLoad and handed over with SetInnerHashtable.</summary>
     public abstract class CachedDataHolder<K, V> : HolderBase
     {
-        protected Dictionary<K, V> innerHashtable;
+        protected Dictionary<K, V> innerHashtable = new Dictionary<K, V>();
 
         protected void SetInnerHashtable(Dictionary<string, object> data, Dictionary<K, V> table)
         {
             innerHashtable = table;
             data["innerHashtable"] = table;
+        }
+
+        protected void SetInnerHashtable(Dictionary<string, object> data, IDictionary<K, V> table)
+        {
+            SetInnerHashtable(data, table as Dictionary<K, V> ?? new Dictionary<K, V>(table));
         }
 
         public bool TryGetValue(K key, out V value)

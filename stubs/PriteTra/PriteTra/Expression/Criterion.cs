@@ -142,6 +142,13 @@ namespace PriteTra.Expression
             Type = type;
         }
 
+        /// <summary>All of the conditions (And).</summary>
+        public Criteria(IEnumerable<ILexem> conditions)
+            : this(ConditionType.And)
+        {
+            items.AddRange(conditions);
+        }
+
         public ConditionType Type { get; }
         public int Count => items.Count;
 

@@ -54,6 +54,16 @@ namespace PriteTra.Threading
             thread.Start();
         }
 
+        /// <summary>Between Start and Stop.</summary>
+        protected bool Started => thread != null && !stopped.WaitOne(0);
+
+        /// <summary>Stops the thread; false when it did not end within the timeout.</summary>
+        protected bool TryStop(TimeSpan timeout)
+        {
+            stopped.Set();
+            return thread == null || thread == Thread.CurrentThread || thread.Join(timeout);
+        }
+
         public void Stop()
         {
             stopped.Set();

@@ -39,6 +39,25 @@ namespace VCLib.Common
             return parameters.TryGetValue(name, out var value) ? value : null;
         }
 
+        /// <summary>The same as GetParameterValue.</summary>
+        public object GetParameter(string name) => GetParameterValue(name);
+
+        /// <summary>The progress the process reports (percent and text), for the client's indication.</summary>
+        public int StatusPercent { get; private set; }
+        public string StatusText { get; private set; }
+
+        public void SetProcesStatus(int percent, string text)
+        {
+            StatusPercent = percent;
+            StatusText = text;
+        }
+
+        /// <summary>Stops the process with the message (an InvalidOperationException).</summary>
+        public void Abort(string message)
+        {
+            throw new InvalidOperationException(message);
+        }
+
         public T GetParameterValue<T>(string name)
         {
             var value = GetParameterValue(name);

@@ -33,6 +33,8 @@ namespace VCLib.Entities
         public const string aIsAdditional = "IsAdditional";
         public static readonly StepString siaIsAdditional = new StepString(aIsAdditional);
         public BoolField IsAdditional { get { return (BoolField)Fields[aIsAdditional]; } }
+        /// <summary>The entity's full name with its schema (e.g. ISZL.PACKAGE_TYPE), as EntName holds it.</summary>
+        public string FullName => EntName.Value;
         public static readonly StepString sipSchema = new StepString("Schema");
         public static readonly StepString sipBaseEntity = new StepString("BaseEntity");
         public ENTITIES BaseEntity { get { return (ENTITIES)Fields["BaseEntity"].Value; } set { Fields["BaseEntity"].Value = value; } }

@@ -6,6 +6,11 @@ namespace VCLib.Extensions.BaseObject
     public static class BaseObjectExtensions
     {
         /// <summary>Another instance of the same stored object, in a new apartment: it reads the stored values.</summary>
+        public static PriteTra.Common.BaseObject GetTheSame(this PriteTra.Common.BaseObject obj)
+        {
+            return obj.GetTheSame<PriteTra.Common.BaseObject>();
+        }
+
         public static T GetTheSame<T>(this PriteTra.Common.BaseObject obj) where T : PriteTra.Common.BaseObject
         {
             return (T)PriteTra.Common.BaseObject.GetInstance(obj.DataName, obj.PrimaryKey);

@@ -6,7 +6,7 @@ using VCLib.Common;
 
 namespace PriteTra.Common.Holders
 {
-    public enum RefreshMode { Full, Incremental }
+    public enum RefreshMode { Full, Incremental, FullReload = Full }
 
     public abstract class BaseObjectHolder<K, V> : CachedDataHolder<K, V> where V : BaseObject
     {
