@@ -11,7 +11,6 @@ namespace ISZL.Entities
 	[Serializable]
 	public class INTEGRATION_ERROR : ISZLDataObject
 	{
-		public static readonly PriteTra.Description.EntityDataType DataType = new PriteTra.Description.EntityDataType(_Entity);
 		/// <summary>
 		/// Each constant must match the attribute name registered for the entity, because the field
 		/// indexers and lookup steps below find values by this exact string.
@@ -25,6 +24,7 @@ namespace ISZL.Entities
 			pIntegrationMessageLog = "IntegrationMessageLog", // ссылка
 			ObjectDescription = "Ошибка интеграции", // тип
 			_Entity = "ISZL.INTEGRATION_ERROR";
+		public static readonly DataType DataType = new DataType(_Entity);
 
         /// <summary>
         /// The public constructor binds to the entity name, and _Entity below repeats it; both must

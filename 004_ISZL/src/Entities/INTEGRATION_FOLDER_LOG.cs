@@ -12,7 +12,6 @@ namespace ISZL.Entities
 	[Serializable]
 	public class INTEGRATION_FOLDER_LOG : INTEGRATION_MESSAGE_LOG
 	{
-		public static readonly PriteTra.Description.EntityDataType DataType = new PriteTra.Description.EntityDataType(_Entity);
 		/// <summary>
 		/// A folder log adds the input and output file references to the common message log fields.
 		/// </summary>
@@ -21,6 +20,7 @@ namespace ISZL.Entities
 			pOutputFile = "OutputFile", // ссылка
 			ObjectDescription = "Лог сообщений из папки", // тип
 			_Entity = "ISZL.INTEGRATION_FOLDER_LOG";
+		public static readonly DataType DataType = new DataType(_Entity);
 
         public INTEGRATION_FOLDER_LOG() : base("ISZL.INTEGRATION_FOLDER_LOG") {}
         protected INTEGRATION_FOLDER_LOG(string DataName) : base(DataName) {  }

@@ -11,7 +11,6 @@ namespace ISZL.Entities
 	[Serializable]
 	public class INTEGRATION_RABBIT_LOG : INTEGRATION_MESSAGE_LOG
 	{
-		public static readonly PriteTra.Description.EntityDataType DataType = new PriteTra.Description.EntityDataType(_Entity);
 		/// <summary>
 		/// A queue log links a received message and a sent message; the MCOD path in the base class
 		/// goes through InputMessage.
@@ -21,6 +20,7 @@ namespace ISZL.Entities
 			pOutputMessage = "OutputMessage", // ссылка
 			ObjectDescription = "Лог сообщений раббит", // тип
 			_Entity = "ISZL.INTEGRATION_RABBIT_LOG";
+		public static readonly DataType DataType = new DataType(_Entity);
 
         public INTEGRATION_RABBIT_LOG() : base("ISZL.INTEGRATION_RABBIT_LOG") {}
         protected INTEGRATION_RABBIT_LOG(string DataName) : base(DataName) {  }

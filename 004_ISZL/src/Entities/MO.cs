@@ -14,7 +14,6 @@ namespace ISZL.Entities
 	[Serializable]
 	public class MO : ORGANIZATION
 	{
-		public static readonly PriteTra.Description.EntityDataType DataType = new PriteTra.Description.EntityDataType(_Entity);
 		#region Имена атрибутов
 
 		public const string pF003Mo = "F003Mo";
@@ -23,6 +22,7 @@ namespace ISZL.Entities
 
 		public new const string ObjectDescription = "Медицинская организация";
 		public new const string _Entity = "ISZL.MO";
+		public static readonly DataType DataType = new DataType(_Entity);
 
 		public static readonly StepString sipF003Mo = new StepString(pF003Mo);
 

@@ -19,7 +19,6 @@ namespace ISZL.Entities
     [Serializable()]
     public class SYNC_SERVERS : ISZLDataObject
     {
-		public static readonly PriteTra.Description.EntityDataType DataType = new PriteTra.Description.EntityDataType(_Entity);
 		public const string aSyncServersID = @"SyncServersID";
 		public const string aServerName = @"ServerName";
 		public const string aAppID = @"AppID";
@@ -32,6 +31,7 @@ namespace ISZL.Entities
     	
 	    public const string ObjectDescription = @"Сервера синхронизации";
 		public const string _Entity = @"ISZL.SYNC_SERVERS";
+		public static readonly DataType DataType = new DataType(_Entity);
 
 		#region Const relation and data objects
 

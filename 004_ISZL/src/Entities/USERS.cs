@@ -15,7 +15,7 @@ namespace ISZL.Entities
     [Serializable]
     public class USERS : ZENDEZO.Entities.USERS
     {
-        public static readonly PriteTra.Description.EntityDataType DataType = new PriteTra.Description.EntityDataType(_Entity);
+        public static readonly DataType DataType = new DataType(_Entity);
         #region constants
 
         public const string pBranch = "Branch";

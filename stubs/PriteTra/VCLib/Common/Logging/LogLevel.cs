@@ -4,10 +4,8 @@ namespace VCLib.Common.Logging
     public enum LogLevel
     {
         Trace,
-        Debug,
         Information,
         Warning,
-        Error,
-        Critical
+        Error
     }
 }
