@@ -54,7 +54,7 @@ namespace ISZL.Server
 						}
 						catch (Exception ex)
 						{
-							PriteTra.Common.TraceWrapper.WriteLine(ex.ToString(), @"Установка регионального номера направления", VCLib.Common.Logging.LogLevel.Error);
+							VCLib.Common.TraceWrapper.WriteLine(ex.ToString(), @"Установка регионального номера направления", VCLib.Common.Logging.LogLevel.Error);
 							processOutput[@"SaveWarningMessage"] = new Process(@"GenerateMessageBoxOnClient", new ClientMessageBoxInfo()
 							{
 								Buttons = PriteTra.Common.UI.MessageBoxButtons.OK,

@@ -13,6 +13,8 @@ using ZENDEZO.Entities;
 using PriteTra.Common.UI;
 using ISZL.Entities;
 using ISZL.Processes;
+using PERSON_INFO_IN = ISZL.Entities.PERSON_INFO_IN;
+using PERSON_INFO_Z = ISZL.Entities.PERSON_INFO_Z;
 
 namespace ISZL.Server
 {
@@ -79,10 +81,10 @@ namespace ISZL.Server
                                     branch.FetchAttributes.Add(new Path(BRANCH.sicDivisions, DIVISION.sicAmountBeds));
                                     branch.Fetch(false);
                                     if (branch.BR_CODE.WasEdited)
-                                        foreach (var division in branch.Divisions)
+                                        foreach (DIVISION division in branch.Divisions)
                                         {
                                             division.BR_CODE.Value = branch.BR_CODE.Value;
-                                            foreach (var amountBed in division.AmountBeds)
+                                            foreach (AMOUNT_BED amountBed in division.AmountBeds)
                                             {
                                                 amountBed.BR_CODE.Value = branch.BR_CODE.Value;
                                             }
@@ -124,7 +126,7 @@ namespace ISZL.Server
                                         break;
                                     
                                     int s = 0;
-                                    foreach (var item in dispdirectinfo.DispDirect.DispDirectInfos)
+                                    foreach (DISP_DIRECT_INFO item in dispdirectinfo.DispDirect.DispDirectInfos)
                                     {
                                         if(item.Equals(dispdirectinfo))
                                             continue;
@@ -166,7 +168,7 @@ namespace ISZL.Server
                                         break;
 
                                     int s = 0;
-                                    foreach (var item in dnitem.Insured.DnItems)
+                                    foreach (DN_ITEM item in dnitem.Insured.DnItems)
                                     {
                                         if (item.Equals(dnitem))
                                             continue;

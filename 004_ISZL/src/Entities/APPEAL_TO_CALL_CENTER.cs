@@ -13,7 +13,7 @@ using ZENDEZO.Entities;
 namespace ISZL.Entities
 {
 	[Serializable]
-	public class APPEAL_TO_CALL_CENTER
+	public partial class APPEAL_TO_CALL_CENTER
 		: ZENDEZO.Entities.APPEAL_TO_CALL_CENTER
 	{
 		public const string pWayOrganization = "WayOrganization";

@@ -12,7 +12,7 @@ namespace ISZL.Entities
 	/// Информирование о диспансеризации
 	/// </summary>
 	[Serializable]
-	public class DISP_DIRECT_INFO : ISZLDataObject
+	public partial class DISP_DIRECT_INFO : ISZLDataObject
 	{
 		#region Имена атрибутов
 

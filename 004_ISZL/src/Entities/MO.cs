@@ -12,7 +12,7 @@ namespace ISZL.Entities
 	/// Медицинская организация
 	/// </summary>
 	[Serializable]
-	public class MO : ORGANIZATION
+	public partial class MO : ORGANIZATION
 	{
 		#region Имена атрибутов
 

@@ -7,7 +7,7 @@ using ISZL.Entities;
 
 namespace ISZL.Processes
 {
-    public static class ImportDataProcess
+    public static partial class ImportDataProcess
     {
         #region Constants
 

@@ -12,6 +12,8 @@ using PriteTra.Expression;
 using ZENDEZO.Entities;
 //
 using Insured.Common;
+using PERSON_INFO_IN = ISZL.Entities.PERSON_INFO_IN;
+using PERSON_INFO_Z = ISZL.Entities.PERSON_INFO_Z;
 
 namespace ISZL.Server.Handlers
 {

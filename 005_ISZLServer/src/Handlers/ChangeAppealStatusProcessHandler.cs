@@ -10,6 +10,7 @@ using PriteTra.Common;
 using PriteTra.DataAccess;
 using PriteTra.Expression;
 using ISZL.Entities;
+using LocalConfiguration = ISZL.Entities.LocalConfiguration;
 
 namespace ISZL.Server.Handlers
 {

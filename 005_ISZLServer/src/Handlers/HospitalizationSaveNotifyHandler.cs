@@ -1,3 +1,5 @@
+using System;
+using System.Collections.Generic;
 using PriteTra.Common;
 using PriteTra.Common.Fields;
 using PriteTra.Common.UI;

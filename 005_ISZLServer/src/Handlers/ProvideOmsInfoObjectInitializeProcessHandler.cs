@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using PriteTra.Common;
 using Insured.Common;
 using ISZL.Entities;

@@ -8,6 +8,7 @@ using VCLib.Common;
 using VCLib.EntitiesKernelData;
 using VCLib.Processes;
 using APPEAL_TO_CALL_CENTER = ISZL.Entities.APPEAL_TO_CALL_CENTER;
+using LocalConfiguration = ISZL.Entities.LocalConfiguration;
 
 namespace ISZL.Server.Holders
 {
@@ -25,7 +26,7 @@ namespace ISZL.Server.Holders
                     switch (stage)
                     {
                         case NotifyStage.Before:
-                            IObject obj = process.Object;
+                            var obj = process.Object;
                             if (obj is APPEAL_TO_CALL_CENTER)
                             {
                                 var appeal = obj as APPEAL_TO_CALL_CENTER;

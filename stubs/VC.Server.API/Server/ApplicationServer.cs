@@ -90,6 +90,12 @@ namespace VCLib.Server.ProcessTaskExtensions
 {
     public static class ProcessTaskExtensions
     {
+        /// <summary>Runs the process in the background with no cancellation token (null).</summary>
+        public static Task RunProcessAsync(this Process process, object noToken, ProcessStatusListenersHolder listeners)
+        {
+            return process.RunProcessAsync(CancellationToken.None, listeners);
+        }
+
         /// <summary>Runs the process in the background, its state kept by the listeners holder.</summary>
         public static Task RunProcessAsync(this Process process, CancellationToken token, ProcessStatusListenersHolder listeners)
         {

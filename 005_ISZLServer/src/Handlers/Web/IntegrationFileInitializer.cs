@@ -100,7 +100,7 @@ namespace ISZL.Server.Handlers.Web
                     {
                         // Wraps the lookup failure with the entity name so the log shows which
                         // upload failed.
-                        throw new Exception($"Не удалось получить тип пакета загрузки для сущности {process.Object.DataName}",
+                        throw new Exception($"Не удалось получить тип пакета загрузки для сущности {((BaseObject)process.Object).DataName}",
                             exc);
                     }
                     

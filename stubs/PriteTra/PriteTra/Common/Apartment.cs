@@ -14,11 +14,17 @@ namespace PriteTra.Common
     {
         private readonly Dictionary<string, BaseObject> objects = new Dictionary<string, BaseObject>(StringComparer.OrdinalIgnoreCase);
 
-        public BaseObject GetInstance(string entity, bool isNew)
+        public BaseObject GetInstance(string entity, bool createNew)
         {
             var bo = BaseObject.Create(ObjectDescription.Get(entity), this, null);
-            bo.InitializeNew(isNew);
+            bo.InitializeNew(createNew);
             return bo;
+        }
+
+        /// <summary>A new object of the entity.</summary>
+        public BaseObject GetInstance(string entity)
+        {
+            return GetInstance(entity, true);
         }
 
         public BaseObject GetInstance(PriteTra.Description.IObjectDescription od, bool isNew)

@@ -24,6 +24,18 @@ namespace PriteTra.Common
     public abstract class BaseObject : ISerializable
     {
         public static readonly StepString SSDisplayName = new StepString("DisplayName");
+        /// <summary>The step to the object's entity number (its description's index).</summary>
+        public static readonly StepString SSObjectTypeID = new StepString("ObjectTypeID");
+
+        /// <summary>True when the entity is the other one or derives from it (with direct, only its direct base counts).</summary>
+        public static bool IsInheritedFrom(IObjectDescription description, IObjectDescription baseDescription, bool direct)
+        {
+            if (description == null || baseDescription == null)
+                return false;
+            if (direct)
+                return description.ObjectType.BaseType == baseDescription.ObjectType;
+            return ((ObjectDescription)description).Is(baseDescription.Name);
+        }
 
         private readonly string dataName;
         [NonSerialized] private ObjectDescription od;
@@ -76,6 +88,8 @@ namespace PriteTra.Common
         }
 
         public string DataName => dataName;
+        /// <summary>The object as the kernel names it in logs: entity and key.</summary>
+        public string KernelId => dataName + ":" + PrimaryKeyAsString;
         public IObjectDescription Description => od ?? (od = ObjectDescription.Get(dataName));
         public int DataIndex => Description.Index;
         public Apartment Apartment => apartment ?? (apartment = new Apartment());
@@ -186,9 +200,9 @@ namespace PriteTra.Common
             return Lexem.Values(path, this).FirstOrDefault();
         }
 
-        public static BaseObject GetInstance(string entity, bool isNew)
+        public static BaseObject GetInstance(string entity, bool createNew)
         {
-            return new Apartment().GetInstance(entity, isNew);
+            return new Apartment().GetInstance(entity, createNew);
         }
 
         public static BaseObject GetInstance(string entity, object primaryKey)
@@ -247,6 +261,16 @@ namespace PriteTra.Common
         public static IObjectDescription GetObjectDescription(string entity)
         {
             return ObjectDescription.Get(entity);
+        }
+
+        public static PathsCollection GetRequiredAttributes(IObjectDescription description, RequiredAttributeContext context)
+        {
+            return GetRequiredAttributes(description.Name, context);
+        }
+
+        public static IObjectDescription GetObjectDescription(int objectIndex)
+        {
+            return ObjectDescription.Get(objectIndex);
         }
 
         /// <summary>The attribute the path ends at, following links from the entity of the given index.</summary>
@@ -310,6 +334,9 @@ namespace PriteTra.Common
 
         /// <summary>Fetch; the flag (the platform's cache use) changes nothing for the in-memory store.</summary>
         public void Fetch(bool useCache) => Fetch();
+
+        /// <summary>Fetch at an isolation level of the database; the in-memory store always reads its newest rows.</summary>
+        public void Fetch(bool useCache, System.Data.IsolationLevel isolationLevel) => Fetch();
 
         /// <summary>
         /// Reloads from the store the FetchAttributes (all attributes when empty) that were not edited, and fetches
@@ -395,6 +422,32 @@ namespace PriteTra.Common
             VCLib.Common.Process.Notify(handlers, NotifyStage.Successfully, process, output);
         }
 
+        /// <summary>
+        /// The kernel write of the low-level processes (KernelInsertProcess, KernelUpdateProcess): the object's
+        /// values go to the store with only the KERNEL_INSERT/KERNEL_UPDATE handlers told, no Save handlers.
+        /// </summary>
+        internal void KernelWrite(VCLib.Common.Process kernel)
+        {
+            var output = new VCLib.Common.ProcessOutput();
+            var kernelHandlers = Starter.FindNotifyHandlers(kernel, "KERNEL_SAVE", kernel.Name);
+            foreach (var stage in new[] { NotifyStage.Prepare, NotifyStage.AfterPrepare, NotifyStage.Result, NotifyStage.Execute })
+                VCLib.Common.Process.Notify(kernelHandlers, stage, kernel, output);
+            if (PrimaryKey == null)
+            {
+                var pk = Description.PrimaryKey;
+                SetKey(pk == null || pk.ValueType == typeof(Guid) ? (object)Guid.NewGuid() : DataStore.NextNumber(dataName, pk.Name), true);
+            }
+            var values = Fields.Loaded().Where(f => f.IsStored && (IsNew || f.WasEdited))
+                .ToDictionary(f => f.Description.Name, f => f.Stored);
+            DataStore.Write(dataName, PrimaryKey, values, IsNew);
+            foreach (var f in Fields.Loaded())
+                f.MarkSaved();
+            IsNew = false;
+            Apartment.Register(this);
+            foreach (var stage in new[] { NotifyStage.AfterExecute, NotifyStage.Successfully })
+                VCLib.Common.Process.Notify(kernelHandlers, stage, kernel, output);
+        }
+
         /// <summary>Removes the object from the store and notifies the handlers; it then counts as new.</summary>
         public void Delete()
         {
@@ -435,6 +488,7 @@ namespace PriteTra.Common
         }
 
         public Field this[StepString step] => this[step.Name];
+        public Field this[IAttributeDescription attribute] => this[attribute.Name];
 
         public Field this[string name]
         {

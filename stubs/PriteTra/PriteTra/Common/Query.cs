@@ -41,6 +41,13 @@ namespace PriteTra.Common
             set { returnAttributes = value ?? new PathsCollection(); }
         }
 
+        /// <summary>The database's table hints; the in-memory store has no use for them.</summary>
+        public VCLib.Expressions.Queries.HintsEnum? Hints { get; private set; }
+        public void SetHints(VCLib.Expressions.Queries.HintsEnum hints) => Hints = hints;
+
+        /// <summary>Whether the database reads through a temporary table; the in-memory store reads directly.</summary>
+        public bool TempTableMode { get; set; }
+
         public void AddLexemToOrderBy(ILexem lexem, bool descending = false)
         {
             var order = OrderBy as PriteTra.Common.OrderBy ?? new PriteTra.Common.OrderBy(OrderBy);

@@ -11,6 +11,12 @@ namespace PriteTra.Common
             : base(objects)
         {
         }
+
+        /// <summary>The objects as the entity class they are of.</summary>
+        public List<T> ToList<T>() where T : BaseObject
+        {
+            return ConvertAll(o => (T)o);
+        }
     }
 
     public class OrderBy : LexemList

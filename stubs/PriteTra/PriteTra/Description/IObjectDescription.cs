@@ -20,6 +20,8 @@ namespace PriteTra.Description
         IList<IAttributeDescription> Attributes { get; }
         /// <summary>Null when the entity declares no such attribute.</summary>
         IAttributeDescription GetAttribute(string name);
+        /// <summary>The entity's custom settings by name (set in the entity's configuration).</summary>
+        CustomAttributes Custom { get; }
     }
 
     public interface IAttributeDescription

@@ -28,10 +28,15 @@ namespace PriteTra.Expression
         Between,
         IsNull,
         IsNotNull,
-        GreaterEqual = GreaterOrEqual
+        GreaterEqual = GreaterOrEqual,
+        GreateOrEquals = GreaterOrEqual,
+        MoreOrEquals = GreaterOrEqual,
+        LessOrEquals = LessOrEqual,
+        LessThan = Less,
+        InList = In
     }
 
-    public enum ConditionType { And, Or }
+    public enum ConditionType { And, Or, Any = Or }
 
     public class Criterion : Lexem
     {
@@ -40,6 +45,12 @@ namespace PriteTra.Expression
             Left = left;
             Right = right;
             Operator = op;
+        }
+
+        /// <summary>Equality, or with not the inequality, of the two sides.</summary>
+        public Criterion(ILexem left, ILexem right, bool not)
+            : this(left, right, not ? CriterionOperator.NotEqual : CriterionOperator.Equal)
+        {
         }
 
         public ILexem Left { get; }
@@ -142,10 +153,28 @@ namespace PriteTra.Expression
             Type = type;
         }
 
+        /// <summary>A copy of the other conditions (an And of them when null is given, none).</summary>
+        public Criteria(Criteria source)
+            : this(source?.Type ?? ConditionType.And)
+        {
+            if (source != null)
+                items.AddRange(source.items);
+        }
+
         public ConditionType Type { get; }
         public int Count => items.Count;
 
         public void Add(ILexem condition) => items.Add(condition);
+
+        /// <summary>These conditions and the other one, as a new And.</summary>
+        public Criteria And(ILexem condition)
+        {
+            var result = new Criteria();
+            result.Add(this);
+            if (condition != null)
+                result.Add(condition);
+            return result;
+        }
 
         /// <summary>And: every condition holds (none given: true); Or: one does.</summary>
         public override object Evaluate(object obj, object parameters)

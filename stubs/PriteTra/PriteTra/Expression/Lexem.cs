@@ -9,6 +9,7 @@ using System.Linq;
 using PriteTra.Common;
 using PriteTra.Common.Collections;
 using PriteTra.Common.Fields;
+using PriteTra.Description;
 using PriteTra.Description.Realization;
 
 namespace PriteTra.Expression
@@ -52,6 +53,12 @@ namespace PriteTra.Expression
             return value is Field g ? g.Value?.ToString() : value?.ToString();
         }
 
+        /// <summary>A value as a lexem: a lexem stays itself, anything else becomes a constant.</summary>
+        public static ILexem AsValue(object value)
+        {
+            return value as ILexem ?? new ConstOperand(value);
+        }
+
         /// <summary>a | b and a + b join steps (or paths) into one path.</summary>
         public static Path operator |(Lexem a, Lexem b) => new Path(a, b);
         public static Path operator +(Lexem a, Lexem b) => new Path(a, b);
@@ -67,6 +74,8 @@ namespace PriteTra.Expression
     {
         /// <summary>Every field of the object.</summary>
         public static readonly StepAll All = new StepAll();
+        /// <summary>The object itself.</summary>
+        public static readonly Step CurrentObject = new StepCurrentObject();
 
         public override object Evaluate(object obj, object parameters) => Path.From(this).Evaluate(obj, parameters);
 
@@ -95,6 +104,8 @@ namespace PriteTra.Expression
             {
                 if (Name == BaseObject.SSDisplayName.Name)
                     return new object[] { obj.DisplayName };
+                if (Name == BaseObject.SSObjectTypeID.Name)
+                    return new object[] { obj.DataIndex };
                 throw new ArgumentException("Entity " + obj.DataName + " has no attribute " + Name + ".");
             }
             if (field is ChildList list)
@@ -128,6 +139,15 @@ namespace PriteTra.Expression
         public override string ToString() => "(" + Entity + ")";
     }
 
+    /// <summary>The object itself.</summary>
+    public class StepCurrentObject : Step
+    {
+        internal override IEnumerable<object> Next(BaseObject obj) => new object[] { obj };
+        public override bool Equals(object obj) => obj is StepCurrentObject;
+        public override int GetHashCode() => 2;
+        public override string ToString() => "this";
+    }
+
     /// <summary>Every field of the object.</summary>
     public class StepAll : Step
     {
@@ -153,12 +173,19 @@ namespace PriteTra.Expression
         }
 
         public IList<ILexem> Steps => steps;
+        public int Count => steps.Count;
+        public ILexem this[int index] => steps[index];
+
+        /// <summary>How many queries out the path starts (1: the object of the query holding a CriterionExists).</summary>
+        public int OwnerQueryLevel { get; set; }
 
         internal static Path From(ILexem lexem) => lexem as Path ?? new Path(lexem);
 
         /// <summary>The items the path reaches from the object: fields at its end, or objects.</summary>
         internal IEnumerable<object> Walk(object obj)
         {
+            if (OwnerQueryLevel > 0)
+                obj = CriterionExists.Outer(OwnerQueryLevel);
             IEnumerable<object> items = new object[] { obj };
             foreach (var step in steps)
             {
@@ -167,6 +194,34 @@ namespace PriteTra.Expression
                     .SelectMany(s.Next).ToList();
             }
             return items;
+        }
+
+        /// <summary>The entity the path ends at from the given one (the linked entity of its last link or child list), or null.</summary>
+        public IObjectDescription GetResultDescription(IObjectDescription root)
+        {
+            var current = root;
+            foreach (var step in steps)
+            {
+                if (current == null)
+                    return null;
+                switch (step)
+                {
+                    case StepString s:
+                        var a = current.GetAttribute(s.Name);
+                        if (a == null)
+                            return null;
+                        current = a.IsLink || a.Kind == AttributeKind.ChildList ? a.LinkedDescription : null;
+                        break;
+                    case StepAs sa:
+                        current = ObjectDescription.Find(sa.Entity);
+                        break;
+                    case StepCurrentObject _:
+                        break;
+                    default:
+                        return null;
+                }
+            }
+            return current;
         }
 
         /// <summary>The field the path ends at (the first one when it crosses a child list), or null.</summary>
@@ -179,9 +234,9 @@ namespace PriteTra.Expression
 
     public class ConstOperand : Lexem
     {
-        public ConstOperand(object value)
+        public ConstOperand(object data)
         {
-            Value = value;
+            Value = data;
         }
 
         public object Value { get; }
@@ -194,6 +249,11 @@ namespace PriteTra.Expression
         protected readonly List<ILexem> items = new List<ILexem>();
 
         public LexemList(params ILexem[] lexems)
+        {
+            items.AddRange(lexems);
+        }
+
+        public LexemList(IEnumerable<ILexem> lexems)
         {
             items.AddRange(lexems);
         }
@@ -213,6 +273,16 @@ namespace PriteTra.Expression
     public class BaseObjectOperand : ConstOperand
     {
         public BaseObjectOperand(BaseObject obj, ILexem path) : base(obj) { Path = path; }
+        public BaseObjectOperand(BaseObject obj) : base(obj) { }
+        /// <summary>No object of the entity (null): a link compared with it is empty.</summary>
+        public BaseObjectOperand(string entity) : base(null) { Entity = entity; }
+        /// <summary>The object of the entity with the key (null when the key is).</summary>
+        public BaseObjectOperand(string entity, object primaryKey)
+            : base(primaryKey == null ? null : BaseObject.GetInstance(entity, primaryKey)) { Entity = entity; }
+        public BaseObjectOperand(string entity, object primaryKey, ILexem path) : this(entity, primaryKey) { Path = path; }
+
+        /// <summary>The entity named, when the operand was made from a name.</summary>
+        public string Entity { get; }
 
         public ILexem Path { get; }
     }

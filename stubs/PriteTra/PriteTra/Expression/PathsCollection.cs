@@ -18,6 +18,12 @@ namespace PriteTra.Expression
                 Add(p);
         }
 
+        /// <summary>A copy of the other collection's paths.</summary>
+        public PathsCollection(PathsCollection paths)
+        {
+            Add(paths);
+        }
+
         /// <summary>Adds a step or a path.</summary>
         public void Add(ILexem path)
         {

@@ -14,6 +14,12 @@ namespace PriteTra.Expression
         /// <summary>Where the expression is written.</summary>
         public System.Xml.XmlWriter Writer { get; }
 
+        /// <summary>An expression read from its XML form (see LexemProcessor.ParseXml).</summary>
+        public static object ReadString(string xml)
+        {
+            return LexemProcessor.ParseXml(xml);
+        }
+
         public static void RegisterType(string group, string name, Type type)
         {
             lock (types)

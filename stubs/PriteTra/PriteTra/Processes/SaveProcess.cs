@@ -25,6 +25,9 @@ namespace PriteTra.Processes
 
         public static Process Create(BaseObject obj) => new DeleteProcess(obj);
 
+        /// <summary>Deletes the object at once.</summary>
+        public static void Run(BaseObject obj) => new DeleteProcess(obj).Run();
+
         protected override bool RunBuiltIn(ProcessOutput output)
         {
             ((BaseObject)Object).Delete(this);

@@ -9,7 +9,7 @@ using PriteTra.Common;
 
 namespace VCLib.Common
 {
-    public class Process
+    public partial class Process
     {
         private readonly Dictionary<string, object> parameters = new Dictionary<string, object>();
 

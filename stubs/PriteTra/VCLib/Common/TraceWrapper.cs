@@ -7,5 +7,11 @@ namespace VCLib.Common
         {
             System.Diagnostics.Trace.WriteLine(message);
         }
+
+        /// <summary>A message of a category at a level.</summary>
+        public static void WriteLine(string message, string category, VCLib.Common.Logging.LogLevel level)
+        {
+            System.Diagnostics.Trace.WriteLine("[" + level + "] " + message, category);
+        }
     }
 }

@@ -1,6 +1,7 @@
 // Stand-in for the platform (not in the repository): the base schema's dictionary entities that the
 // ISZL entities link to, with the attributes their callers use.
 using System;
+using System.Linq;
 using System.Runtime.Serialization;
 using PriteTra.Common;
 using PriteTra.Common.Fields;
@@ -30,6 +31,24 @@ namespace VCLib.Entities
         public const string aEntName = "EntName";
         public static readonly StepString siaEntName = new StepString(aEntName);
         public StringField EntName { get { return (StringField)Fields[aEntName]; } }
+        public const string aEntityID = "EntityID";
+        public static readonly StepString siaEntityID = new StepString(aEntityID);
+        /// <summary>The entity's number (the index of its description).</summary>
+        public IntField EntityID { get { return (IntField)Fields[aEntityID]; } }
+
+        /// <summary>The full name (schema and entity) of the entity: by its number when set, else the registered entity of that short name.</summary>
+        public string FullName
+        {
+            get
+            {
+                if (!EntityID.IsNull)
+                    return PriteTra.Description.Realization.ObjectDescription.Get(EntityID.Value).Name;
+                var name = EntName.Value;
+                var od = PriteTra.Description.Realization.ObjectDescription.All
+                    .FirstOrDefault(d => string.Equals(d.ShortName, name, StringComparison.OrdinalIgnoreCase) || string.Equals(d.Name, name, StringComparison.OrdinalIgnoreCase));
+                return od != null ? od.Name : name;
+            }
+        }
         public const string aIsAdditional = "IsAdditional";
         public static readonly StepString siaIsAdditional = new StepString(aIsAdditional);
         public BoolField IsAdditional { get { return (BoolField)Fields[aIsAdditional]; } }

@@ -10,6 +10,15 @@ namespace VCLib.Extensions.BaseObject
         {
             return (T)PriteTra.Common.BaseObject.GetInstance(obj.DataName, obj.PrimaryKey);
         }
+
+        /// <summary>Another instance of the same stored object with the paths fetched.</summary>
+        public static T GetTheSame<T>(this PriteTra.Common.BaseObject obj, PathsCollection paths) where T : PriteTra.Common.BaseObject
+        {
+            var other = obj.GetTheSame<T>();
+            other.FetchAttributes = paths;
+            other.Fetch();
+            return other;
+        }
     }
 }
 

@@ -7,6 +7,12 @@ namespace VCLib.SDProcessing
 
     public static class U
     {
+        /// <summary>Guid.TryParse that takes null (false).</summary>
+        public static bool GuidTryParse(string text, out Guid value)
+        {
+            return Guid.TryParse(text, out value);
+        }
+
         /// <summary>Whole date parts from one moment to another (negative when the second is earlier).</summary>
         public static long GetDateTimeDiff(DatePartEnum part, DateTime from, DateTime to)
         {

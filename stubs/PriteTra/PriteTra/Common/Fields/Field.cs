@@ -129,7 +129,11 @@ namespace PriteTra.Common.Fields
     public class BoolField : Field<bool> { }
     public class ByteField : Field<byte> { }
     public class GuidField : Field<Guid> { }
-    public class DateTimeField : Field<DateTime> { }
+    public class DateTimeField : Field<DateTime>
+    {
+        /// <summary>The day of the value (its time dropped).</summary>
+        public DateTime Date => Value.Date;
+    }
     public class ImageField : Field<byte[]> { }
 
     /// <summary>A choice: an int from the attribute's (value, label) pairs.</summary>

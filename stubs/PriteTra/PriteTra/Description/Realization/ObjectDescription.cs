@@ -27,7 +27,7 @@ using PriteTra.Expression;
 
 namespace PriteTra.Description.Realization
 {
-    public class AttributeDescription : IAttributeDescription
+    public class AttributeDescription : IAttributeDescription, IChildAttributeDescription
     {
         private IObjectDescription linked;
         private bool linkedResolved;
@@ -49,6 +49,19 @@ namespace PriteTra.Description.Realization
         public Type FieldType { get; }
         public Type ValueType { get; }
         public bool IsChoice => Kind == AttributeKind.Choice;
+        /// <summary>A child list of the entity.</summary>
+        public bool IsChild => Kind == AttributeKind.ChildList;
+        /// <summary>The entity the attribute leads to (links and child lists).</summary>
+        public IObjectDescription RelatedObjectDescription => LinkedDescription;
+        /// <summary>Child lists: the child entity's attribute that links back to the owner.</summary>
+        public IAttributeDescription RelatedAttributeDescription
+        {
+            get
+            {
+                var related = LinkedDescription;
+                return related != null && BackLinkName != null ? related.GetAttribute(BackLinkName) : null;
+            }
+        }
         public bool IsLink => Kind == AttributeKind.Link || Kind == AttributeKind.OwnedLink;
         public bool IsPrimaryKey => ReferenceEquals(Owner.PrimaryKey, this);
         /// <summary>Kept in the entity's own row of the store (child lists are not).</summary>
@@ -151,6 +164,8 @@ namespace PriteTra.Description.Realization
         {
             return Attributes.FirstOrDefault(a => string.Equals(a.Name, name, StringComparison.OrdinalIgnoreCase));
         }
+
+        public CustomAttributes Custom { get; } = new CustomAttributes();
 
         public override string ToString() => Name;
 
