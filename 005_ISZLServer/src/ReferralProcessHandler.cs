@@ -350,7 +350,7 @@ namespace ISZL.Server
                                 {
                                     //кол-во свободных мест на указанную дату из оповещения
                                     int notification = 0;
-                                    foreach (var amountBed in division.AmountBeds)
+                                    foreach (AMOUNT_BED amountBed in division.AmountBeds)
                                     {
                                         if (BaseObject.Equals(amountBed.V020StructureBed, referral.V020StructureBed))
                                         {

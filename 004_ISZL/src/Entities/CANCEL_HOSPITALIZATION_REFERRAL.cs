@@ -11,7 +11,7 @@ namespace ISZL.Entities
 	/// Отмена направления на госпитализацию
 	/// </summary>
 	[Serializable()]
-	public  class CANCEL_HOSPITALIZATION_REFERRAL : ISZLDataObject
+	public  partial class CANCEL_HOSPITALIZATION_REFERRAL : ISZLDataObject
 	{
 		//Static string variables for field names:
 

@@ -14,7 +14,7 @@ namespace ISZL.Entities
 	///Отделение
 	///</summary>
 	[Serializable]
-	public class DIVISION : ISZLDataObject
+	public partial class DIVISION : ISZLDataObject
 	{
 		#region Constants
 			/// <summary>

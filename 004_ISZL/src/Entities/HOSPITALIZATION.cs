@@ -16,7 +16,7 @@ namespace ISZL.Entities
 	/// Госпитализация
 	/// </summary>
 	[Serializable]
-    public class HOSPITALIZATION : ISZLDataObject, IProvideInsuredInfo, IProvideOmsInfo, IProvidePersonInfo, IInitializeFromOmsInfo
+    public partial class HOSPITALIZATION : ISZLDataObject, IProvideInsuredInfo, IProvideOmsInfo, IProvidePersonInfo, IInitializeFromOmsInfo
     {
         #region Описание атрибутов
 		public const string aHospitalizationID = "HospitalizationID";

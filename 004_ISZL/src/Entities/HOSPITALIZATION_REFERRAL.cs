@@ -13,7 +13,7 @@ namespace ISZL.Entities
 {
     [Serializable]
     
-	public class HOSPITALIZATION_REFERRAL : ISZLDataObject
+	public partial class HOSPITALIZATION_REFERRAL : ISZLDataObject
         , IProvideInsuredInfo
         , IInitializeFromOmsInfo
     {

@@ -16,7 +16,7 @@ namespace ISZL.Entities
     /// reached through the StructureBed reference.
     /// </summary>
     [Serializable]
-    public class V020_STRUCTURE_BED : ISZLDataObject
+    public partial class V020_STRUCTURE_BED : ISZLDataObject
     {
         #region Constructors
 		

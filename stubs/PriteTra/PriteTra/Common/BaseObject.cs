@@ -338,6 +338,9 @@ namespace PriteTra.Common
         /// <summary>Fetch at an isolation level of the database; the in-memory store always reads its newest rows.</summary>
         public void Fetch(bool useCache, System.Data.IsolationLevel isolationLevel) => Fetch();
 
+        /// <summary>Fetch; the flags (the platform's cache use and uncommitted reads) change nothing for the in-memory store.</summary>
+        public void Fetch(bool useCache, bool readUncommitted) => Fetch();
+
         /// <summary>
         /// Reloads from the store the FetchAttributes (all attributes when empty) that were not edited, and fetches
         /// the objects linked on longer paths. Fails for an object that is not new and is not in the store.

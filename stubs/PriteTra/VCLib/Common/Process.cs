@@ -135,6 +135,15 @@ namespace VCLib.Common
     /// <summary>What the handlers of a process produced, by process.</summary>
     public class ProcessOutput : Hashtable
     {
+        /// <summary>Adds the other output's entries (its values win for the same key).</summary>
+        public void Merge(ProcessOutput other)
+        {
+            if (other == null)
+                return;
+            foreach (DictionaryEntry e in other)
+                this[e.Key] = e.Value;
+        }
+
         public object this[Process process]
         {
             get { return base[process]; }

@@ -1,0 +1,10 @@
+namespace ISZL.Entities
+{
+	public partial class DIVISION
+	{
+		/// <summary>
+		/// Имя сущности (метакласса), как его называют запросы
+		/// </summary>
+		public const string MetaClassName = _Entity;
+	}
+}
