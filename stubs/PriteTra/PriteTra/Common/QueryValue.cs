@@ -23,8 +23,8 @@ namespace PriteTra.Common
 
         public string EntityName { get; set; }
         public ILexem Condition { get; set; }
-        /// <summary>The value of each row: a lexem, or a LexemList of the row's columns.</summary>
-        public ILexem Value { get; set; }
+        /// <summary>The value of each row: a lexem, or a list of lexems (LexemList, PathsList...) for the row's columns.</summary>
+        public object Value { get; set; }
         /// <summary>At most this many rows (all when 0).</summary>
         public int Top { get; set; }
         /// <summary>The database's isolation level; the in-memory store always reads its newest rows.</summary>
@@ -54,12 +54,12 @@ namespace PriteTra.Common
             return columns;
         }
 
-        private static void Flatten(ILexem lexem, List<ILexem> columns)
+        private static void Flatten(object value, List<ILexem> columns)
         {
-            if (lexem is LexemList list && !(lexem is Criteria))
+            if (value is System.Collections.IEnumerable list && !(value is Criteria) && !(value is string))
                 foreach (var item in list)
                     Flatten(item, columns);
-            else if (lexem != null)
+            else if (value is ILexem lexem)
                 columns.Add(lexem);
         }
 
