@@ -21,6 +21,10 @@ namespace ISZL.Server
         /// Interval of the RABBIT_SEND_OBJECT sending thread, in minutes.
         /// </summary>
         private static double rabbitSendObjectTimeSpan;
+        /// <summary>
+        /// Whether the server keeps the appeal status diagram (StateDiagramHolder).
+        /// </summary>
+        private static bool stateDiagramEnabled;
 
         static Configuration()
         {
@@ -43,6 +47,7 @@ namespace ISZL.Server
             rabbitSendObjectTimeSpan = 1;
             connectionFactory = null;
             snzApiUrl = null;
+            stateDiagramEnabled = false;
             isInitialized = true;
         }
 
@@ -54,6 +59,13 @@ namespace ISZL.Server
             get { return longCommandTimeout; }
         }
 
+        /// <summary>
+        /// Whether StateDiagramHolder is registered (the StateDiagramEnabled setting, off by default).
+        /// </summary>
+        public static bool StateDiagramEnabled
+        {
+            get { return stateDiagramEnabled; }
+        }
         /// <summary>
         /// Pause between two passes of the RABBIT_SEND_OBJECT sending thread, in minutes.
         /// </summary>
@@ -102,6 +114,9 @@ namespace ISZL.Server
                     connectionFactory = new RabbitMQ.Client.ConnectionFactory() { Uri = new Uri(ampq) };
 
                 snzApiUrl = Read(section, "SnzApiUrl") ?? snzApiUrl;
+                var stateDiagram = Read(section, "StateDiagramEnabled");
+                if (stateDiagram != null)
+                    stateDiagramEnabled = bool.Parse(stateDiagram);
                 isLoaded = true;
             }
             if (loadingSwitch.Enabled)

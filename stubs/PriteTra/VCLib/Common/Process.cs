@@ -9,7 +9,7 @@ using PriteTra.Common;
 
 namespace VCLib.Common
 {
-    public class Process
+    public partial class Process
     {
         private readonly Dictionary<string, object> parameters = new Dictionary<string, object>();
 
@@ -52,10 +52,10 @@ namespace VCLib.Common
             StatusText = text;
         }
 
-        /// <summary>Stops the process with the message (an InvalidOperationException).</summary>
+        /// <summary>Stops the process and tells the user why.</summary>
         public void Abort(string message)
         {
-            throw new InvalidOperationException(message);
+            throw new VCLib.Exceptions.ClientInformationException(message);
         }
 
         public T GetParameterValue<T>(string name)
@@ -67,10 +67,11 @@ namespace VCLib.Common
         private readonly Dictionary<string, object> data = new Dictionary<string, object>();
         private readonly List<Process> children = new List<Process>();
 
-        /// <summary>Adds a process run after this one's handlers, as part of it.</summary>
-        public void Add(Process child)
+        /// <summary>Adds a process run after this one's handlers, as part of it, and gives it back.</summary>
+        public Process Add(Process child)
         {
             children.Add(child);
+            return child;
         }
 
         /// <summary>Runs the child processes added so far, each once.</summary>
@@ -188,6 +189,15 @@ namespace VCLib.Common
     /// <summary>What the handlers of a process produced, by process.</summary>
     public class ProcessOutput : Hashtable
     {
+        /// <summary>Adds the other output's entries (its values win for the same key).</summary>
+        public void Merge(ProcessOutput other)
+        {
+            if (other == null)
+                return;
+            foreach (DictionaryEntry e in other)
+                this[e.Key] = e.Value;
+        }
+
         public object this[Process process]
         {
             get { return base[process]; }
