@@ -182,6 +182,7 @@ namespace ISZL.Server
             starter.AddComponent(new ComponentKey(Name, "DnInfoLoadInitializer"), typeof(Handlers.Web.DnInfoLoadInitializer));
             starter.AddComponent(new ComponentKey(Name, "DnListLoadInitializer"), typeof(Handlers.Web.DnListLoadInitializer));
             ////////////////WEB API/////////////////////
+            starter.AddComponent(ISZL.Entities.Holders.PackageTypeHolder.Key, typeof(ISZL.Entities.Holders.PackageTypeHolder));
             VCLib.Server.Holders.WebServiceHolder.CurrentHolder.AddService("ISZL.Server.Services.MsgService", "MsgService", typeof(Services.MsgService));
 
             // Replaces the library WebApiHolder with one whose MVC setup includes this assembly's
