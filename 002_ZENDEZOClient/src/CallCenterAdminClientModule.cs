@@ -9,6 +9,7 @@ using System.Collections.Generic;
 using VCLib.Client;
 using VCLib.Common;
 using DataForm = PriteTra.UI.Common.IForm;
+using CommandsRequestType = PriteTra.CommandsRequestType;
 
 namespace ZENDEZO.Client
 {

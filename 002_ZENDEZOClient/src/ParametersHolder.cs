@@ -41,8 +41,8 @@ namespace ZENDEZO.Client
 			// With no current user, the ID and code become null constants.
 			SetLocalParameter(StepCurrentOrganization.Name, new ConstOperand(this.OrganizationID));
 			SetLocalParameter(StepCurrentOrganizationCode.Name, new ConstOperand(this.OrganizationCode));
-			// With no current user the type falls back to OrganizationType.None, so the string
-			// value is "None" rather than null.
+			// With no current user the type falls back to OrganizationType.OTHER, so the string
+			// value is "OTHER" rather than null.
 			SetLocalParameter(StepCurrentOrganizationType.Name, new ConstOperand(this.OrganizationType.ToString()));
 		}
 
@@ -59,7 +59,7 @@ namespace ZENDEZO.Client
 		public OrganizationType OrganizationType
 		{
 			// The ?? makes this property never null, unlike OrganizationID and OrganizationCode.
-			get { return LocalConfiguration.CurrentUser?.OrganizationType ?? OrganizationType.None; }
+			get { return LocalConfiguration.CurrentUser?.OrganizationType ?? OrganizationType.OTHER; }
 		}
 	}
 }

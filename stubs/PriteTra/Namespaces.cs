@@ -144,3 +144,17 @@ namespace VCLib.Server.Holders { internal static class NamespaceMarker { } }
 namespace VCLib.Server.Processing { internal static class NamespaceMarker { } }
 namespace VCLib.Server.Search { internal static class NamespaceMarker { } }
 namespace VCLib.Tools { internal static class NamespaceMarker { } }
+namespace PriteTra.ClientInfrastructure { internal static class NamespaceMarker { } }
+namespace PriteTra.Plugin.Common { internal static class NamespaceMarker { } }
+namespace PriteTra.RemoteCall { internal static class NamespaceMarker { } }
+namespace PriteTra.UI { internal static class NamespaceMarker { } }
+namespace PriteTra.UI.Common { internal static class NamespaceMarker { } }
+namespace PriteTra.Utils { internal static class NamespaceMarker { } }
+namespace PriteTra.WinForms { internal static class NamespaceMarker { } }
+namespace PriteTra.Client.ClientModules { internal static class NamespaceMarker { } }
+namespace PriteTra.Client.Holders { internal static class NamespaceMarker { } }
+namespace PriteTra.Processes.UI { internal static class NamespaceMarker { } }
+namespace VCLib.Client { internal static class NamespaceMarker { } }
+namespace VCLib.Client.DataForms.Administration { internal static class NamespaceMarker { } }
+namespace VCLib.Common.Calculator { internal static class NamespaceMarker { } }
+namespace VCLib.Entities.Processes { internal static class NamespaceMarker { } }

@@ -26,5 +26,22 @@ namespace PriteTra.Common.Holders
         }
 
         public virtual BaseObject GetCurrentUser() => RequestUser ?? User;
+
+        /// <summary>A parameter the session offers (for the filters the user builds): its name, text and type.</summary>
+        public class ParamDescription
+        {
+            public ParamDescription(string name, string description, DataType type, object defaultValue)
+            {
+                Name = name;
+                Description = description;
+                Type = type;
+                DefaultValue = defaultValue;
+            }
+
+            public string Name { get; }
+            public string Description { get; }
+            public DataType Type { get; }
+            public object DefaultValue { get; }
+        }
     }
 }

@@ -1,0 +1,44 @@
+// Stand-in for the platform (not in the repository): the client's holders and form contracts: the session
+// parameters the client offers (their values set at start as lexems), a form, and a provider of commands.
+using System.Collections.Generic;
+using PriteTra.Common;
+using PriteTra.Expression;
+
+namespace PriteTra.Client.Holders
+{
+    public class ParameterHolder : HolderBase
+    {
+        private readonly Dictionary<string, ILexem> parameters = new Dictionary<string, ILexem>();
+
+        /// <summary>The parameters the user may use in a context.</summary>
+        public virtual List<PriteTra.Common.Holders.ParametersHolder.ParamDescription> GetAccessibleParams(string user, string context)
+        {
+            return new List<PriteTra.Common.Holders.ParametersHolder.ParamDescription>();
+        }
+
+        protected void SetLocalParameter(string name, ILexem value)
+        {
+            parameters[name] = value;
+        }
+
+        /// <summary>The value of a parameter set at start, null when there is none.</summary>
+        public object GetParameterValue(string name)
+        {
+            return parameters.TryGetValue(name, out var value) ? value.Evaluate(null, null) : null;
+        }
+    }
+}
+
+namespace PriteTra.UI.Common
+{
+    /// <summary>A form of the client.</summary>
+    public interface IForm
+    {
+    }
+
+    /// <summary>Gives the commands of an object in a context.</summary>
+    public interface ICommandsProvider
+    {
+        void DefineCommands(CommandCollection collection, BaseObject bo, string context, CommandsRequestType requestType);
+    }
+}
