@@ -769,8 +769,9 @@ namespace ISZL.Server
                 }
 
                 // The settings file name comes from the SettingsFileName app setting and is
-                // resolved under the "Import Settings" folder.
-                string xmlFileNameWithPath = GetXmlFileNameWithPath(ConfigurationManager.AppSettings["SettingsFileName"]);
+                // resolved under the "Import Settings" folder (fileNameSettings.xml when it is unset, as in
+                // ImportDataProcess.FilenameSettingsPath).
+                string xmlFileNameWithPath = GetXmlFileNameWithPath(ConfigurationManager.AppSettings["SettingsFileName"] ?? "fileNameSettings.xml");
                 var xDocument = XDocument.Load(xmlFileNameWithPath);
                 var fileVersion = "1.0";
                 // An empty archive is rejected before any pattern is tried.
