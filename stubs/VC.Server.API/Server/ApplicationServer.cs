@@ -61,6 +61,13 @@ namespace VCLib.Server
 
         public override string Name => "VCLib";
 
+        /// <summary>Registers the base schema's own entities that the schemas' rows link to (entities, roles).</summary>
+        public override void BeforeStart()
+        {
+            starter.RegisterObjectType("VCLib.ENTITIES", typeof(VCLib.Entities.ENTITIES));
+            starter.RegisterObjectType("VCLib.ROLES", typeof(VCLib.Entities.ROLES));
+        }
+
         public override void Start()
         {
             starter.AddComponent(EntitiesWebAliasHolder.Key, typeof(EntitiesWebAliasHolder));

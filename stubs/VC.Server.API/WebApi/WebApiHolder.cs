@@ -46,10 +46,15 @@ namespace VCLib.WebApi.Holders
             starter.AddComponent(ClientModulesHolder.Key, typeof(ClientModulesHolder));
         }
 
-        /// <summary>Signs the user in and starts a request scope, for the code that runs on this flow from here.</summary>
+        /// <summary>
+        /// Signs the user in and starts a request scope, for the code that runs on this flow from here; the thread's
+        /// principal is the connected user (key, login and role names).
+        /// </summary>
         public ScopedStarter BeginScope(BASE_USERS user)
         {
             ParametersHolder.RequestUser = user;
+            System.Threading.Thread.CurrentPrincipal = new PriteTra.Authentication.ConnectedUser(user.PrimaryKey is Guid id ? id : Guid.Empty,
+                user.Login.Value, (user.RoleNames.Value ?? "").Split(new[] { ';' }, StringSplitOptions.RemoveEmptyEntries));
             var scope = new ScopedStarter((Starter)CI.Provider);
             AddSchemaScope(scope);
             Starter.Scope = scope;

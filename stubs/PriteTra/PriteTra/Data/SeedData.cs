@@ -1,7 +1,8 @@
 // Stand-in for the platform (not in the repository): loads the seed data file (users, organisations,
 // dictionary rows) into the store in place of a database. Each <Object Entity="..."> element is one row:
-// its other attributes are the entity's attributes by name; a link is written "ENTITY KEY". Rows of an
-// entity that no loaded schema registered are left out.
+// its other attributes are the entity's attributes by name; a link is written "ENTITY KEY". A row of an
+// entity without a key attribute may give its (Guid) key as Key="...", so that other rows can link to it.
+// Rows of an entity that no loaded schema registered are left out.
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -21,10 +22,16 @@ namespace PriteTra.Data
                 if (od == null)
                     continue;
                 var row = new Dictionary<string, object>();
+                object hiddenKey = null;
                 foreach (var xa in element.Attributes())
                 {
                     if (xa.Name.LocalName == "Entity")
                         continue;
+                    if (xa.Name.LocalName == "Key" && od.PrimaryKey == null)
+                    {
+                        hiddenKey = Guid.Parse(xa.Value);
+                        continue;
+                    }
                     var ad = od.GetAttribute(xa.Name.LocalName)
                         ?? throw new InvalidOperationException(od.Name + " has no attribute " + xa.Name.LocalName + " (seed data).");
                     try
@@ -37,7 +44,7 @@ namespace PriteTra.Data
                     }
                 }
                 var pk = od.PrimaryKey;
-                object key = pk != null && row.TryGetValue(pk.Name, out var k) ? k : Guid.NewGuid();
+                object key = pk != null && row.TryGetValue(pk.Name, out var k) ? k : hiddenKey ?? Guid.NewGuid();
                 DataStore.Write(od.Concrete.Name, key, row, true);
             }
         }

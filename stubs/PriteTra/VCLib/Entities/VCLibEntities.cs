@@ -36,12 +36,15 @@ namespace VCLib.Entities
         /// <summary>The entity's number (the index of its description).</summary>
         public IntField EntityID { get { return (IntField)Fields[aEntityID]; } }
 
-        /// <summary>The full name (schema and entity) of the entity: by its number when set, else the registered entity of that short name.</summary>
+        /// <summary>
+        /// The full name (schema and entity) of the entity: the registered entity of its name (short or full) when
+        /// set, else by its number (the stand-in's numbers follow the order of registration, so rows name it).
+        /// </summary>
         public string FullName
         {
             get
             {
-                if (!EntityID.IsNull)
+                if (EntName.IsNull && !EntityID.IsNull)
                     return PriteTra.Description.Realization.ObjectDescription.Get(EntityID.Value).Name;
                 var name = EntName.Value;
                 var od = PriteTra.Description.Realization.ObjectDescription.All
