@@ -1,10 +1,13 @@
 // Stand-in for the platform (not in the repository): loads the seed data file (users, organisations,
 // dictionary rows) into the store in place of a database. Each <Object Entity="..."> element is one row:
 // its other attributes are the entity's attributes by name; a link is written "ENTITY KEY". Rows of an
-// entity that no loaded schema registered are left out.
+// entity that no loaded schema registered are left out. A <Custom Entity="..." Name="value"/> element gives the
+// entity's description its custom attributes (the schema metadata the platform keeps with each entity, e.g.
+// IsStoredMappingAttributes).
 using System;
 using System.Collections.Generic;
 using System.Globalization;
+using System.Linq;
 using System.Xml.Linq;
 using PriteTra.Description;
 using PriteTra.Description.Realization;
@@ -15,7 +18,14 @@ namespace PriteTra.Data
     {
         public static void Load(string file)
         {
-            foreach (var element in XDocument.Load(file).Root.Elements("Object"))
+            var document = XDocument.Load(file);
+            foreach (var element in document.Root.Elements("Custom"))
+            {
+                var od = ObjectDescription.Find((string)element.Attribute("Entity"));
+                foreach (var xa in element.Attributes().Where(a => od != null && a.Name.LocalName != "Entity"))
+                    od.Custom[xa.Name.LocalName] = xa.Value;
+            }
+            foreach (var element in document.Root.Elements("Object"))
             {
                 var od = ObjectDescription.Find((string)element.Attribute("Entity"));
                 if (od == null)

@@ -326,7 +326,13 @@ namespace PriteTra.Description.Realization
                 }
                 var found = decls.Select(d => Make(d, chain)).ToList();
                 primaryKey = found.FirstOrDefault(a => a.Name.EndsWith("ID", StringComparison.Ordinal)
-                    && (a.FieldType == typeof(GuidField) || a.FieldType == typeof(IntField) || a.FieldType == typeof(LongField)));
+                    && (a.FieldType == typeof(GuidField) || a.FieldType == typeof(IntField) || a.FieldType == typeof(LongField)))
+                    // A federal dictionary (F003_MO, V006, V020...) has no *ID key: it is keyed by its code (MCOD, IDUMP, IDK_PR),
+                    // as the callers compare its links with code constants.
+                    ?? found.FirstOrDefault(a => a.Name == "MCOD" && a.FieldType == typeof(StringField))
+                    ?? (ShortName.Length > 4 && ShortName[0] == 'V' && char.IsDigit(ShortName[1]) && ShortName[4] == '_'
+                        ? found.FirstOrDefault(a => a.Name.StartsWith("ID", StringComparison.Ordinal)
+                            && (a.FieldType == typeof(IntField) || a.FieldType == typeof(StringField))) : null);
                 attributes = found;
                 return found;
             }

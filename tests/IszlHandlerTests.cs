@@ -1,0 +1,191 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Linq;
+using ISZL.Entities;
+using ISZL.Expression;
+using ISZL.Processes;
+using PriteTra.Common;
+using PriteTra.Expression;
+using PriteTra.Parsing;
+using VCLib.Common;
+using VCLib.Exceptions;
+using VCLib.Processes;
+using Xunit;
+
+static class IszlSeed
+{
+    public static Guid Id(int n) => new Guid("30000000-0000-0000-0000-" + n.ToString("D12"));
+    public static readonly Guid Branch = Id(2), Division = Id(3), CancelHosp = Id(9), DictPlan = Id(11), Insured = Id(14);
+
+    public static ProcessOutput Run(string name, object obj = null, params (string, object)[] parameters)
+    {
+        var process = new Process(name, obj);
+        foreach (var (key, value) in parameters)
+            process.SetParameterValue(key, value);
+        return process.Run();
+    }
+}
+
+[Collection("Zendezo")]
+public class IszlHandlerNotifyTests
+{
+    [Fact]
+    public void NewDivisionTakesItsBranchCodeAndMo()
+    {
+        IszlServerSetup.Start();
+        var division = DIVISION.GetInstance();
+        division.NAME.Value = "Терапия";
+        division.Branch = BRANCH.GetInstance(IszlSeed.Branch);
+        division.Save();
+
+        var saved = DIVISION.GetInstance(division.DivisionID.Value);
+        Assert.Equal("4600011", saved.BR_CODE.Value);
+        Assert.Equal("460001", saved.F003Mo.MCOD.Value);
+    }
+
+    [Fact]
+    public void PlanWithASelectionAndCancellationsAreNotDeleted()
+    {
+        IszlServerSetup.Start();
+        var plan = Assert.Throws<ClientInformationException>(() => DICT_PLAN_PM.GetInstance(IszlSeed.DictPlan).Delete());
+        Assert.Equal("Удаление запрещено из-за существующего отбора для данного плана профилактических мероприятий.", plan.Message);
+        Assert.Equal(1200, DICT_PLAN_PM.GetInstance(IszlSeed.DictPlan).PlanYear.Value);
+
+        var cancel = Assert.Throws<ClientInformationException>(() => BaseObject.GetInstance("ISZL.CANCEL_HOSPITALIZATION", IszlSeed.CancelHosp).Delete());
+        Assert.Equal("Удаление запрещено!", cancel.Message);
+    }
+
+    [Fact]
+    public void HospitalizationTimeJoinsItsDateAndARepeatedCardIsRefused()
+    {
+        IszlServerSetup.Start();
+        HOSPITALIZATION New(string card)
+        {
+            var h = HOSPITALIZATION.GetInstance();
+            h.DivisionObj = DIVISION.GetInstance(IszlSeed.Division);
+            h.LpuMain = F003_MO.GetInstance("460001");
+            h.MED_CARD_NUMBER.Value = card;
+            h.LAST_NAME.Value = "Смирнова"; h.FIRST_NAME.Value = "Анна"; h.BIRTHDAY.Value = new DateTime(1980, 5, 6); h.SEX.Value = 2;
+            h.HOSPITALIZATION_DATE.Value = new DateTime(2026, 3, 2);
+            h.HOSPITALIZATION_TIME.Value = new DateTime(2000, 1, 1, 14, 30, 0);
+            return h;
+        }
+        var first = New("101");
+        first.Save();
+
+        var saved = HOSPITALIZATION.GetInstance(first.HospitalizationID.Value);
+        Assert.Equal(new DateTime(2026, 3, 2, 14, 30, 0), saved.HOSPITALIZATION_TIME.Value);
+        Assert.False(saved.CreateDateTime.IsNull);
+
+        var again = Assert.Throws<ClientInformationException>(() => New("101").Save());
+        Assert.Equal("Существует история болезни с таким номером", again.Message);
+    }
+
+    [Fact]
+    public void ReferralGetsItsCreateDateAndCannotPrecedeThePlannedDate()
+    {
+        IszlServerSetup.Start();
+        var referral = HOSPITALIZATION_REFERRAL.GetInstance();
+        referral.REFERRAL_NUMBER.Value = "N-1";
+        referral.DIVISION_TO.Value = "01"; referral.DOC_CODE.Value = "1"; referral.V020_STRUCTURE_BED.Value = 5;
+        referral.REFERRAL_DATE.Value = new DateTime(2026, 3, 1);
+        referral.PLANNED_DATE.Value = new DateTime(2026, 3, 10);
+        referral.Save();
+        var saved = HOSPITALIZATION_REFERRAL.GetInstance(referral.HospitalizationReferralID.Value);
+        Assert.False(saved.CreateDate.IsNull);
+        Assert.True(saved.RegRefNumber.IsNull);
+
+        saved.PLANNED_DATE.Value = new DateTime(2026, 2, 1);
+        var late = Assert.Throws<ClientInformationException>(() => saved.Save());
+        Assert.Equal("Дата направления не может быть больше плановой даты госпитализации!", late.Message);
+    }
+
+    [Fact]
+    public void WebFormsFillTheStoredCodesOfTheirLinks()
+    {
+        IszlServerSetup.Start();
+        var hospitalization = HOSPITALIZATION.GetInstance();
+        hospitalization.LpuMain = F003_MO.GetInstance("460001");
+        hospitalization.V006MedicalTerms = V006_MEDICAL_TERMS.GetInstance(1);
+        WebObjectProcess.InitObject(hospitalization).Run();
+        Assert.Equal("460001", hospitalization.MO.Value);
+        Assert.Equal(1, hospitalization.USL_OK.Value);
+        Assert.True(hospitalization.V020_STRUCTURE_BED.IsNull);
+
+        var appeal = (ISZL.Entities.APPEAL_TO_CALL_CENTER)ZendezoSeed.Read(ZendezoSeed.Appeal);
+        appeal.ComplaintOrganization = (ORGANIZATION)BaseObject.GetInstance("ISZL.MO", IszlSeed.Id(1));
+        WebObjectProcess.CreateObject(appeal).Run();
+        Assert.Equal(IszlSeed.Id(1), appeal.ComplaintOrganizationID.Value);
+    }
+
+    [Fact]
+    public void WebCreatedApplicantIsFilledFromItsInsured()
+    {
+        IszlServerSetup.Start();
+        var person = PERSON_INFO_Z.GetInstance();
+        person.Insured = INSURED.GetInstance(IszlSeed.Insured);
+
+        var output = WebObjectProcess.CreateObject(person).Run();
+
+        Assert.Same(person, output.Values.OfType<PERSON_INFO_Z>().First());
+        Assert.Equal("Смирнова", person.FAM.Value);
+        Assert.Equal("Анна", person.IM.Value);
+        Assert.Equal(new DateTime(1980, 5, 6), person.DR.Value);
+        Assert.Equal("4650000000000014", person.ENP.Value);
+    }
+}
+
+[Collection("Zendezo")]
+public class IszlHandlerProcessTests
+{
+    [Fact]
+    public void BedsOfAnMoAreFoundByItsCode()
+    {
+        IszlServerSetup.Start();
+        var beds = (List<AMOUNT_BED>)IszlSeed.Run("FindAmountBedByMo", null, ("MoCodeParam", "460001")).Values.Cast<object>().First();
+        Assert.Equal(new[] { IszlSeed.Id(4) }, beds.Select(b => b.AmountBedID.Value));
+        Assert.Equal("Хирургические", beds[0].V020StructureBed.K_PRNAME.Value);
+
+        var none = (List<AMOUNT_BED>)IszlSeed.Run("FindAmountBedByMo", null, ("MoCodeParam", "999999")).Values.Cast<object>().First();
+        Assert.Empty(none);
+    }
+
+    [Fact]
+    public void OverwrittenOncologyCasesAreDeleted()
+    {
+        IszlServerSetup.Start();
+        IszlSeed.Run("DeleteOnkOverwrittenCases");
+        var left = new Query("ISZL.ONK_COMPLETE_TREATMEN_CASE").Run().Cast<ONK_COMPLETE_TREATMEN_CASE>().Select(c => c.OnkCompleteTreatmenCaseID.Value);
+        Assert.Equal(new[] { IszlSeed.Id(16) }, left);
+    }
+}
+
+[Collection("Zendezo")]
+public class IszlHandlerHolderTests
+{
+    [Fact]
+    public void IsInMkbNamedRangeChecksACodeAgainstTheSeededRange()
+    {
+        IszlServerSetup.Start();
+        Assert.True(Parser.TryGetLexemParser(typeof(IsInMkbNamedRange), out _));
+        var lexem = new IsInMkbNamedRange(new Path(MKB.siaMCBCode), "Модуль ССЗ");
+        Assert.Equal(true, lexem.Evaluate(MKB.GetInstance(IszlSeed.Id(6)), new Hashtable()));
+        Assert.Equal(false, lexem.Evaluate(MKB.GetInstance(IszlSeed.Id(7)), new Hashtable()));
+    }
+
+    [Fact]
+    public void DictPlanIsFoundForTheSelectionsYearKindAndMo()
+    {
+        IszlServerSetup.Start();
+        var selection = SELECTION.GetInstance();
+        selection.Year.Value = 2026;
+        selection.V016Dispt = V016_DISPT.GetInstance(IszlSeed.Id(10));
+        selection.MO = (MO)BaseObject.GetInstance("ISZL.MO", IszlSeed.Id(1));
+        var plan = (DICT_PLAN_PM)IszlSeed.Run("GetDictPlanProcess", null, ("SelectionParameter", selection)).Values.Cast<object>().First();
+        Assert.Equal(IszlSeed.DictPlan, plan.DictPlanPmID.Value);
+
+        selection.Year.Value = 2025;
+        Assert.Null(IszlSeed.Run("GetDictPlanProcess", null, ("SelectionParameter", selection)).Values.Cast<object>().First());
+    }
+}
