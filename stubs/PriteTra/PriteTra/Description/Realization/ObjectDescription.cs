@@ -281,6 +281,11 @@ namespace PriteTra.Description.Realization
                 .Select(p => char.ToUpperInvariant(p[0]) + p.Substring(1).ToLowerInvariant()));
         }
 
+        private static bool IsFederalDictionary(string shortName) =>
+            shortName.Length > 4 && (shortName[0] == 'F' || shortName[0] == 'V') && shortName.Skip(1).Take(3).All(char.IsDigit) && shortName[4] == '_';
+
+        private static bool IsCode(IAttributeDescription a) => a.FieldType == typeof(IntField) || a.FieldType == typeof(StringField);
+
         private sealed class Declaration
         {
             public string Name;
@@ -327,12 +332,12 @@ namespace PriteTra.Description.Realization
                 var found = decls.Select(d => Make(d, chain)).ToList();
                 primaryKey = found.FirstOrDefault(a => a.Name.EndsWith("ID", StringComparison.Ordinal)
                     && (a.FieldType == typeof(GuidField) || a.FieldType == typeof(IntField) || a.FieldType == typeof(LongField)))
-                    // A federal dictionary (F003_MO, V006, V020...) has no *ID key: it is keyed by its code (MCOD, IDUMP, IDK_PR),
-                    // as the callers compare its links with code constants.
-                    ?? found.FirstOrDefault(a => a.Name == "MCOD" && a.FieldType == typeof(StringField))
-                    ?? (ShortName.Length > 4 && ShortName[0] == 'V' && char.IsDigit(ShortName[1]) && ShortName[4] == '_'
-                        ? found.FirstOrDefault(a => a.Name.StartsWith("ID", StringComparison.Ordinal)
-                            && (a.FieldType == typeof(IntField) || a.FieldType == typeof(StringField))) : null);
+                    // A federal dictionary (F003_MO, F002_SMO, V006_..., V020_...) has no *ID key: it is keyed by its code
+                    // (IDUMP, IDK_PR, IDDOC; else MCOD, SMOCOD), as the callers compare its links with code constants.
+                    ?? (IsFederalDictionary(ShortName)
+                        ? found.FirstOrDefault(a => a.Name.StartsWith("ID", StringComparison.Ordinal) && IsCode(a))
+                            ?? found.FirstOrDefault(a => a.Name.EndsWith("COD", StringComparison.Ordinal) && IsCode(a))
+                        : null);
                 attributes = found;
                 return found;
             }
