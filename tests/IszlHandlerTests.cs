@@ -234,6 +234,25 @@ public class IszlHandlerProcessTests
     }
 
     [Fact]
+    public void PlannedCheckUpsAreGeneratedForTheInsuredOfThePlansGroups()
+    {
+        IszlServerSetup.Start();
+        var plan = DICT_PLAN_PM.GetInstance(IszlSeed.Id(21));
+        var selection = SELECTION.GetInstance();
+        selection.Year.Value = 2027;
+        selection.V016Dispt = V016_DISPT.GetInstance(IszlSeed.Id(10));
+        selection.MO = (MO)BaseObject.GetInstance("ISZL.MO", IszlSeed.Id(1));
+        var message = (Process)IszlSeed.Run("DispDirectGenerationProcess", null, ("SelectionParameter", selection), ("DictPlanPmParameter", plan)).Values.Cast<object>().First();
+
+        Assert.EndsWith("Создано: 1, Актуализировано: 0.", ((ClientMessageBoxInfo)message.Object).Text);
+        var link = new Query("ISZL.DISP_DIRECT_LINK").Run().Cast<DISP_DIRECT_LINK>().Single();
+        Assert.Equal(selection.SelectionID.Value, link.Selection.SelectionID.Value);
+        Assert.Equal(IszlSeed.Insured, link.DispDirect.Insured.InsuredID.Value);
+        Assert.Equal(2027, link.DispDirect.YEAR.Value);
+        Assert.Equal("Смирнова", link.DispDirect.FAM.Value);
+    }
+
+    [Fact]
     public void OverwrittenOncologyCasesAreDeleted()
     {
         IszlServerSetup.Start();
