@@ -45,12 +45,14 @@ public class IszlHandlerNotifyTests
     }
 
     [Fact]
-    public void PlanWithASelectionAndCancellationsAreNotDeleted()
+    public void OnlyAPlanWithoutASelectionIsDeletedAndCancellationsNever()
     {
         IszlServerSetup.Start();
         var plan = Assert.Throws<ClientInformationException>(() => DICT_PLAN_PM.GetInstance(IszlSeed.DictPlan).Delete());
         Assert.Equal("Удаление запрещено из-за существующего отбора для данного плана профилактических мероприятий.", plan.Message);
         Assert.Equal(1200, DICT_PLAN_PM.GetInstance(IszlSeed.DictPlan).PlanYear.Value);
+        DICT_PLAN_PM.GetInstance(IszlSeed.Id(21)).Delete();
+        Assert.Equal(new[] { IszlSeed.DictPlan }, new Query("ISZL.DICT_PLAN_PM").Run().Cast<DICT_PLAN_PM>().Select(p => p.DictPlanPmID.Value));
 
         var cancel = Assert.Throws<ClientInformationException>(() => BaseObject.GetInstance("ISZL.CANCEL_HOSPITALIZATION", IszlSeed.CancelHosp).Delete());
         Assert.Equal("Удаление запрещено!", cancel.Message);
@@ -309,5 +311,16 @@ public class IszlHandlerHolderTests
         appeal.Save();
         var saved = ZendezoSeed.Read(appeal.AppealToCallCenterID.Value);
         Assert.Equal($"46_{saved.DateTimeCreate.Value:yyMMdd}_1", saved.Number.Value);
+    }
+
+    [Fact]
+    public void ViolationCasesStillOpenTakeTheNewState()
+    {
+        IszlServerSetup.Start();
+        var process = new Process("ChangeViolationCasesStatus", new Criteria());
+        process.SetParameterValue("CaseState", 2);
+        process.Run();
+        Assert.Equal(2, ((VIOLATION_CASE)BaseObject.GetInstance("ISZL.ONK_VIOLATION_CASE", IszlSeed.Id(23))).CaseState.Value);
+        Assert.Equal(1, ((VIOLATION_CASE)BaseObject.GetInstance("ISZL.ONK_VIOLATION_CASE", IszlSeed.Id(24))).CaseState.Value);
     }
 }
