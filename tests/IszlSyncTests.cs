@@ -112,8 +112,15 @@ public class IszlSyncHolderTests
         ((PriteTra.Common.Fields.StringField)twin.Fields["Code"]).Value = "46";
         ((PriteTra.Common.Fields.StringField)twin.Fields["Name"]).Value = "ТФОМС-2";
         twin.Save();
-        var refused = Assert.Throws<ClientInformationException>(() => ServerConfigurationProcess.Run("TFomsRegional"));
-        Assert.Equal("В базе найдено более одного объекта FOND с кодом 46", refused.Message);
+        try
+        {
+            var refused = Assert.Throws<ClientInformationException>(() => ServerConfigurationProcess.Run("TFomsRegional"));
+            Assert.Equal("В базе найдено более одного объекта FOND с кодом 46", refused.Message);
+        }
+        finally
+        {
+            twin.Delete();
+        }
     }
 }
 
