@@ -395,7 +395,6 @@ namespace PriteTra.Common
             var output = new VCLib.Common.ProcessOutput();
             var kernel = new VCLib.Common.Process(IsNew ? "KERNEL_INSERT" : "KERNEL_UPDATE", this);
             var handlers = Starter.FindNotifyHandlers(process, "Save");
-            var kernelHandlers = Starter.FindNotifyHandlers(kernel, "KERNEL_SAVE", kernel.Name);
             foreach (var stage in new[] { NotifyStage.Prepare, NotifyStage.AfterPrepare, NotifyStage.Result })
                 VCLib.Common.Process.Notify(handlers, stage, process, output);
 
@@ -406,25 +405,7 @@ namespace PriteTra.Common
             if (errors.Count > 0)
                 throw new ValidateException(errors);
             VCLib.Common.Process.Notify(handlers, NotifyStage.Execute, process, output);
-            foreach (var stage in new[] { NotifyStage.Prepare, NotifyStage.AfterPrepare, NotifyStage.Result, NotifyStage.Execute })
-                VCLib.Common.Process.Notify(kernelHandlers, stage, kernel, output);
-            if (PrimaryKey == null)
-            {
-                var pk = Description.PrimaryKey;
-                SetKey(pk == null || pk.ValueType == typeof(Guid) ? (object)Guid.NewGuid() : DataStore.NextNumber(dataName, pk.Name), true);
-            }
-
-            var values = Fields.Loaded().Where(f => f.IsStored && (IsNew || f.WasEdited))
-                .ToDictionary(f => f.Description.Name, f => f.Stored);
-            DataStore.Write(dataName, PrimaryKey, values, IsNew);
-            foreach (var f in Fields.Loaded())
-                f.MarkSaved();
-            IsNew = false;
-            Apartment.Register(this);
-            foreach (var list in Fields.Loaded().OfType<ChildList>())
-                list.SaveAdded();
-            foreach (var stage in new[] { NotifyStage.AfterExecute, NotifyStage.Successfully })
-                VCLib.Common.Process.Notify(kernelHandlers, stage, kernel, output);
+            KernelWrite(kernel, output);
             process.RunChildren(output);
 
             VCLib.Common.Process.Notify(handlers, NotifyStage.AfterExecute, process, output);
@@ -432,12 +413,13 @@ namespace PriteTra.Common
         }
 
         /// <summary>
-        /// The kernel write of the low-level processes (KernelInsertProcess, KernelUpdateProcess): the object's
-        /// values go to the store with only the KERNEL_INSERT/KERNEL_UPDATE handlers told, no Save handlers.
+        /// The kernel write (of a save, and of the low-level KernelInsertProcess, KernelUpdateProcess): the object's
+        /// values and the children added to its lists go to the store with the KERNEL_INSERT/KERNEL_UPDATE (and
+        /// KERNEL_SAVE) handlers told.
         /// </summary>
-        internal void KernelWrite(VCLib.Common.Process kernel)
+        internal void KernelWrite(VCLib.Common.Process kernel, VCLib.Common.ProcessOutput output = null)
         {
-            var output = new VCLib.Common.ProcessOutput();
+            output = output ?? new VCLib.Common.ProcessOutput();
             var kernelHandlers = Starter.FindNotifyHandlers(kernel, "KERNEL_SAVE", kernel.Name);
             foreach (var stage in new[] { NotifyStage.Prepare, NotifyStage.AfterPrepare, NotifyStage.Result, NotifyStage.Execute })
                 VCLib.Common.Process.Notify(kernelHandlers, stage, kernel, output);
@@ -453,6 +435,8 @@ namespace PriteTra.Common
                 f.MarkSaved();
             IsNew = false;
             Apartment.Register(this);
+            foreach (var list in Fields.Loaded().OfType<ChildList>())
+                list.SaveAdded();
             foreach (var stage in new[] { NotifyStage.AfterExecute, NotifyStage.Successfully })
                 VCLib.Common.Process.Notify(kernelHandlers, stage, kernel, output);
         }
