@@ -121,6 +121,12 @@ namespace PriteTra.Common
             schemas.ForEach(s => s.Stop());
         }
 
+        /// <summary>The registered components whose class is or derives from the type.</summary>
+        public IEnumerable<ComponentInfo> ComponentsOf(Type type)
+        {
+            return Components().Where(i => type.IsAssignableFrom(i.ComponentType));
+        }
+
         private List<ComponentInfo> Components()
         {
             lock (components)

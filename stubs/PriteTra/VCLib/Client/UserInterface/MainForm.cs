@@ -1,0 +1,125 @@
+// Stand-in for the platform (not in the repository): the main window of the client. It registers the data
+// forms of the entities (RegisterForms), and on start gives each client module of the signed-in user (a role
+// named by the module's key) a menu of the commands its InitializeModule adds; a command runs its process.
+// Help > About calls ShowAbout.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Linq;
+using System.Windows.Forms;
+using PriteTra.Common;
+using PriteTra.Common.Holders;
+using VCLib.Entities;
+
+namespace VCLib.Client.Interfaces
+{
+    /// <summary>A data form the main window opens for objects of an entity.</summary>
+    public interface IDataForm
+    {
+    }
+}
+
+namespace VCLib.Client.UserInterface
+{
+    public class MainForm : Form
+    {
+        private static readonly List<RegisteredForm> forms = new List<RegisteredForm>();
+        private readonly MenuStrip menu = new MenuStrip();
+
+        public MainForm()
+        {
+            Text = "PriteTra.Client";
+            Width = 1024;
+            Height = 700;
+            MainMenuStrip = menu;
+            Controls.Add(menu);
+        }
+
+        /// <summary>The application's name (the schema set it belongs to).</summary>
+        public string AppName { get; set; }
+
+        /// <summary>The data forms registered for the entities, newest last.</summary>
+        public static IReadOnlyList<RegisteredForm> Forms
+        {
+            get { lock (forms) return forms.ToList(); }
+        }
+
+        /// <summary>Registers the forms, builds the menus of the user's modules and runs OnStart.</summary>
+        public void Start()
+        {
+            RegisterForms();
+            foreach (var info in UserModules())
+            {
+                var commands = new CommandCollection();
+                var module = (ClientModuleBase)info.Component;
+                module.InitializeModule(commands, new Hashtable());
+                var item = new ToolStripMenuItem(info.Key.ToString());
+                foreach (var entry in commands.Where(c => c.InMenu))
+                {
+                    var command = entry.Command;
+                    item.DropDownItems.Add(new ToolStripMenuItem(command.Name, null, (s, e) => RunCommand(command)));
+                }
+                menu.Items.Add(item);
+            }
+            var help = new ToolStripMenuItem("?");
+            help.DropDownItems.Add(new ToolStripMenuItem("О программе", null, (s, e) => ShowAbout()));
+            menu.Items.Add(help);
+            OnStart();
+        }
+
+        protected virtual void OnStart()
+        {
+        }
+
+        protected virtual void RegisterForms()
+        {
+        }
+
+        protected void RegisterForm<T>(string schema, string formName, Type type, string entity)
+        {
+            lock (forms)
+                forms.Add(new RegisteredForm(schema, formName, type, entity));
+        }
+
+        protected virtual void ShowAbout()
+        {
+            MessageBox.Show(this, AppName ?? Text, "О программе");
+        }
+
+        /// <summary>The client modules of the current starter the signed-in user has.</summary>
+        private static IEnumerable<VCLib.Common.ComponentInfo> UserModules()
+        {
+            var user = ParametersHolder.CurrentHolder.GetCurrentUser() as BASE_USERS;
+            return Starter.CurrentStarter.ComponentsOf(typeof(ClientModuleBase))
+                .Where(i => user != null && user.IsInRole(i.Key.ToString()));
+        }
+
+        private void RunCommand(ProcessCommand command)
+        {
+            try
+            {
+                command.Process?.Run();
+            }
+            catch (Exception e)
+            {
+                MessageBox.Show(this, e.Message, command.Name, MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
+        }
+
+        public class RegisteredForm
+        {
+            public RegisteredForm(string schema, string name, Type type, string entity)
+            {
+                Schema = schema;
+                Name = name;
+                Type = type;
+                Entity = entity;
+            }
+
+            public string Schema { get; }
+            public string Name { get; }
+            public Type Type { get; }
+            public string Entity { get; }
+        }
+    }
+}
