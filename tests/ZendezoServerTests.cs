@@ -193,7 +193,7 @@ public class ZendezoServerProgramTests
         listener.Stop();
         var host = RENNEDOR.ServerApp.Program.CreateHostBuilder(new[]
         {
-            "--SchemaStarters", "ZENDEZO.Server.SchemaServerStarter, ZENDEZO.Server;IszlEntitiesStarter, Tests",
+            "--SchemaStarters", "ZENDEZO.Server.SchemaServerStarter, ZENDEZO.Server;ISZL.Server.SchemaServerStarter, ISZL.Server",
             "--SeedData", "SeedData.xml", "--WebApiPort", port.ToString()
         }).Build();
         host.StartAsync().Wait();

@@ -1,6 +1,6 @@
 // Stand-in for the platform (not in the repository): the web API of the application server. The holder runs
 // ASP.NET Core MVC on Kestrel at http://127.0.0.1:<WebApiPort> (a server setting; no setting, no web
-// server). Each request signs its user in (HTTP Basic: the login of a seeded user), runs in its own scope
+// server; the web host logs to the console). Each request signs its user in (HTTP Basic: the login of a seeded user), runs in its own scope
 // (a ScopedStarter with the schemas' scoped components, e.g. the user's client modules) and 401s for an
 // unknown user. Schemas derive from the holder to add their controllers and scopes.
 using System;
@@ -70,6 +70,7 @@ namespace VCLib.WebApi.Holders
                 return;
             host = new WebHostBuilder()
                 .UseKestrel()
+                .ConfigureLogging(logging => logging.AddConsole())
                 .UseUrls("http://127.0.0.1:" + port)
                 .ConfigureServices(services =>
                 {
@@ -79,8 +80,8 @@ namespace VCLib.WebApi.Holders
                     services.AddSingleton(new WebAppNameProvider(root.Settings.TryGetValue("WebAppName", out var name) ? name : "RENNEDOR"));
                     services.AddSingleton(root.GetComponentInfo(EntitiesWebAliasHolder.Key).Get<EntitiesWebAliasHolder>());
                     services.AddSingleton(root.GetComponentInfo(DtoModelHolder.Key).Get<DtoModelHolder>());
-                    services.AddSingleton(typeof(WebApiHolder), this);
-                    services.AddSingleton(GetType(), this);
+                    for (var type = GetType(); typeof(WebApiHolder).IsAssignableFrom(type); type = type.BaseType)
+                        services.AddSingleton(type, this);
                     services.AddSingleton<JsonTransformationService>();
                     services.AddScoped(sp => (IComponentProvider)sp.GetRequiredService<IHttpContextAccessor>().HttpContext.Items[typeof(ScopedStarter)]);
                     ConfigureMvc(services.AddMvc());
