@@ -13,6 +13,7 @@ using VCLib.WebApi.Holders;
 using Xunit;
 using ZENDEZO.Entities;
 using ZENDEZO.Entities.Enums;
+using APPEAL_STATUS = ZENDEZO.Entities.Enums.APPEAL_STATUS;
 using ZENDEZO.Entities.Processes;
 using ZENDEZO.Processes;
 

@@ -22,6 +22,9 @@ using VCLib.Entities.Processes;
 using FILE = VCLib.Entities.FILE;
 using Path = PriteTra.Expression.Path;
 using Process = VCLib.Common.Process;
+using MessageBoxButtons = System.Windows.Forms.MessageBoxButtons;
+using MessageBoxIcon = System.Windows.Forms.MessageBoxIcon;
+using OpenFormProcess = VCLib.Processes.UI.OpenFormProcess;
 
 namespace ZENDEZO.Client
 {
@@ -665,7 +668,7 @@ namespace ZENDEZO.Client
             // before InitializeModule. Otherwise _parametersHolderCI is still null here.
             switch (holder.OrganizationType)
             {
-                case OrganizationType.TFOMSCallCenter :
+                case OrganizationType.FOND :
                     // Each criterion here uses the trailing true, so it excludes one status. The
                     // statuses are ANDed, and a matching status row must be in none of them.
                     _existsLinkCrit.Add(new Criterion(new Path(APPEAL_STATUSES.sichStatus),
@@ -675,7 +678,7 @@ namespace ZENDEZO.Client
                     _existsLinkCrit.Add(new Criterion(new Path(APPEAL_STATUSES.sichStatus),
                         new ChoiceOperand((int)APPEAL_STATUSES.StatusAppealStatuses.OnThirdLevelTfoms, APPEAL_STATUSES.EntityName, "Status"), true));
                     break;
-                case OrganizationType.SMOCallCenter:
+                case OrganizationType.SMO:
                     _existsLinkCrit.Add(new Criterion(new Path(APPEAL_STATUSES.sichStatus),
                         new ChoiceOperand((int)APPEAL_STATUSES.StatusAppealStatuses.WorkInSmo, APPEAL_STATUSES.EntityName, "Status"), true));
                     break;

@@ -4,5 +4,4 @@ namespace ZENDEZO.Entities.ISZL { internal static class NamespaceMarker { } }
 namespace ZENDEZO.EntityConfig { internal static class NamespaceMarker { } }
 namespace ZENDEZO.EntityConfig.Interfaces { internal static class NamespaceMarker { } }
 namespace ZENDEZO.Proceed.Datasets { internal static class NamespaceMarker { } }
-namespace ZENDEZO.Utils { internal static class NamespaceMarker { } }
 namespace ZENDEZO.Common { internal static class NamespaceMarker { } }

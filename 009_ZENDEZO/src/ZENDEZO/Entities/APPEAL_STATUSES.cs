@@ -12,7 +12,7 @@ namespace ZENDEZO.Entities
     /// position in the sequence.
     /// </summary>
     [Serializable]
-    public class APPEAL_STATUSES : ZENDEZODataObject
+    public partial class APPEAL_STATUSES : ZENDEZODataObject
     {
         public APPEAL_STATUSES() : base(_Entity) { }
         protected APPEAL_STATUSES(string DataName) : base(DataName) { }

@@ -10,7 +10,7 @@ namespace ZENDEZO.Entities
     /// The catalogue of appeal themes. Each theme has a current code, a previous code and a type.
     /// </summary>
     [Serializable]
-    public class APPEAL_THEME : ZENDEZODataObject
+    public partial class APPEAL_THEME : ZENDEZODataObject
     {
         public APPEAL_THEME() : base(_Entity) { }
         protected APPEAL_THEME(string DataName) : base(DataName) { }

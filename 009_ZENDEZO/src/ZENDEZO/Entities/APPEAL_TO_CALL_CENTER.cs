@@ -13,7 +13,7 @@ using VCLib.Exceptions;
 namespace ZENDEZO.Entities
 {
 	[Serializable]
-	public abstract class APPEAL_TO_CALL_CENTER : ZENDEZODataObject
+	public abstract partial class APPEAL_TO_CALL_CENTER : ZENDEZODataObject
 	{
 		// Поля связей
 		public const String pTheme = "Theme";

@@ -34,7 +34,7 @@ namespace ZENDEZO.Entities
     /// Пользователи системы
     /// </summary>
     [Serializable]
-    public abstract class USERS : VCLib.Entities.BASE_USERS, ICallCenterUser
+    public abstract partial class USERS : VCLib.Entities.BASE_USERS, ICallCenterUser
     {
         #region Списки коллекций объектов под которых имеются связи в классе
         public const string pDictInsuranceAgent = "DictInsuranceAgent";

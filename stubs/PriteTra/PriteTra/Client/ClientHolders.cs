@@ -8,7 +8,18 @@ namespace PriteTra.Client.Holders
 {
     public class ParameterHolder : HolderBase
     {
+        /// <summary>The client's parameter holder component (a schema overrides it with its own holder).</summary>
+        public static readonly VCLib.Common.ComponentKey Key = new VCLib.Common.ComponentKey("PriteTra", "ParameterHolder");
+
         private readonly Dictionary<string, ILexem> parameters = new Dictionary<string, ILexem>();
+
+        public ParameterHolder()
+        {
+            Current = this;
+        }
+
+        /// <summary>The client's holder (the last one made), whose parameters the list filters read.</summary>
+        public static ParameterHolder Current { get; private set; }
 
         /// <summary>The parameters the user may use in a context.</summary>
         public virtual List<PriteTra.Common.Holders.ParametersHolder.ParamDescription> GetAccessibleParams(string user, string context)
@@ -34,6 +45,12 @@ namespace PriteTra.UI.Common
     /// <summary>A form of the client.</summary>
     public interface IForm
     {
+        /// <summary>The object the form shows.</summary>
+        PriteTra.Common.BaseObject Data { get; set; }
+        /// <summary>The component (client module) that opened the form.</summary>
+        object SchemaComponent { get; set; }
+        /// <summary>The context the form was opened in.</summary>
+        string Context { get; set; }
     }
 
     /// <summary>Gives the commands of an object in a context.</summary>

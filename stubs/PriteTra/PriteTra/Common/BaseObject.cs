@@ -256,6 +256,30 @@ namespace PriteTra.Common
             return copy;
         }
 
+        /// <summary>
+        /// Takes another object's values (a clone's edits): its edited fields (all with AlwaysOverwrite, only
+        /// the empty ones here with OnlyEmpty) and the children it added to its child lists. The paths, when
+        /// given, limit the merge to those attributes.
+        /// </summary>
+        public void MergeFrom(BaseObject source, MergeOverwriteMode mode, PathsCollection paths)
+        {
+            var names = paths == null ? null : new HashSet<string>(paths.Select(p => p.Steps.OfType<StepString>().FirstOrDefault()?.Name));
+            foreach (var f in source.Fields.Loaded().ToList())
+            {
+                var name = f.Description.Name;
+                if (names != null && !names.Contains(name))
+                    continue;
+                if (f is ChildList children)
+                {
+                    var mine = (ChildList)Fields[name];
+                    foreach (var child in children.Items().Where(c => c.IsNew).ToList())
+                        mine.Add(child);
+                }
+                else if ((f.WasEdited || source.IsNew) && (mode == MergeOverwriteMode.AlwaysOverwrite || Fields[name].IsNull))
+                    Fields[name].Value = f.Value;
+            }
+        }
+
         /// <summary>Validates the objects in the child list at the step, adding their errors to the collection.</summary>
         protected void Validate(ValidationContext context, StepString childList, ValidateErrorsCollection errors)
         {
@@ -523,4 +547,10 @@ namespace PriteTra.Common
 
         public ValidateErrorsCollection Errors { get; }
     }
+}
+
+namespace PriteTra.Common
+{
+    /// <summary>How MergeFrom treats values the object already has.</summary>
+    public enum MergeOverwriteMode { AlwaysOverwrite, OnlyEmpty }
 }

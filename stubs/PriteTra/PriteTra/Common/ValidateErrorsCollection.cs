@@ -38,6 +38,13 @@ namespace PriteTra.Common
             }
         }
 
+        /// <summary>The message for the object's attribute of that name.</summary>
+        public string this[BaseObject obj, string attribute]
+        {
+            get { return this[obj, new StepString(attribute)]; }
+            set { this[obj, new StepString(attribute)] = value; }
+        }
+
         public int Count => errors.Count;
 
         /// <summary>Drops the message for the object's attribute.</summary>

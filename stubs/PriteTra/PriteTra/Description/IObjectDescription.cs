@@ -41,3 +41,12 @@ namespace PriteTra.Description
         IObjectDescription LinkedDescription { get; }
     }
 }
+
+namespace PriteTra.Description
+{
+    /// <summary>A choice attribute: its values' labels.</summary>
+    public interface IChoiceAttributeDescription : IAttributeDescription
+    {
+        string GetString(int value);
+    }
+}

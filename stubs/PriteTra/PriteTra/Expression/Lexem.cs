@@ -240,6 +240,8 @@ namespace PriteTra.Expression
         }
 
         public object Value { get; }
+        /// <summary>The same value, as some callers name it.</summary>
+        public object Obj => Value;
         public override object Evaluate(object obj, object parameters) => Value;
         public override string ToString() => Value?.ToString() ?? "null";
     }

@@ -2,6 +2,8 @@
 // control shows the value at its data path of the form's object (SetDataPath, then the form's Connect) and
 // writes the user's input back to that field: text, numbers, dates, flags, choices (the attribute's value and
 // label pairs), links (the linked entity's stored objects) and bit sets (flags of the choice's values).
+// Connected to a form, a control reads its value again on RefreshData, writes the user's edit to the form's
+// object at once and then tells OnEdited; ForceReadOnly locks it. A list shows the objects of a child list.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -12,9 +14,59 @@ using PriteTra.Common;
 using PriteTra.Common.Fields;
 using PriteTra.Description;
 using PriteTra.Expression;
+using System.Runtime.CompilerServices;
 
 namespace PriteTra.UI
 {
+    /// <summary>How a combo box offers an attribute's values.</summary>
+    public enum ComboBoxAttributeMode { Default, None }
+
+    /// <summary>What a form fetches of its object: its required attributes, or only those its controls show.</summary>
+    public enum FetchMode { Default, Controls }
+
+    /// <summary>A control that its form can lock.</summary>
+    public interface IReadOnlyControl
+    {
+        bool ForceReadOnly { get; set; }
+    }
+
+    /// <summary>Which form object a connected control shows (set when the form connects it).</summary>
+    public static class DataBinding
+    {
+        private static readonly ConditionalWeakTable<IDataControl, Func<BaseObject>> sources = new ConditionalWeakTable<IDataControl, Func<BaseObject>>();
+
+        public static void Bind(IDataControl control, Func<BaseObject> source)
+        {
+            sources.Remove(control);
+            sources.Add(control, source);
+        }
+
+        /// <summary>The object the control's form shows (null when it is not connected or the form has none).</summary>
+        public static BaseObject SourceOf(IDataControl control) => sources.TryGetValue(control, out var source) ? source() : null;
+
+        /// <summary>Shows the value at the control's data path of its form's object again.</summary>
+        public static void RefreshData(this IDataControl control)
+        {
+            var obj = SourceOf(control);
+            if (obj != null && control.DataPath != null)
+                control.ReadValue(obj);
+        }
+
+        /// <summary>Binds the control to the path of its steps (one step, or a path through them).</summary>
+        public static void SetDataPath(this IDataControl control, ILexem first, params ILexem[] more)
+        {
+            control.SetDataPath(more.Length == 0 ? first : new Path(new[] { first }.Concat(more).ToArray()));
+        }
+
+        /// <summary>Writes the user's edit to the form's object (when connected).</summary>
+        internal static void Write(IDataControl control)
+        {
+            var obj = SourceOf(control);
+            if (obj != null && control.DataPath != null)
+                control.WriteValue(obj);
+        }
+    }
+
     /// <summary>A control bound to a field of the form's object.</summary>
     public interface IDataControl
     {
@@ -46,18 +98,36 @@ namespace PriteTra.UI
         }
     }
 
-    public class DbcTextBox : TextBox, IDataControl
+    public class DbcTextBox : TextBox, IDataControl, IReadOnlyControl
     {
+        protected bool reading;
+
         public ILexem DataPath { get; private set; }
         public Control ParentControl { get; set; }
         public event EventHandler ValueChanged;
+        /// <summary>The user changed the value (it is written to the object first).</summary>
+        public event EventHandler OnEdited;
 
         public void SetDataPath(ILexem path) => DataPath = path;
+
+        public bool ForceReadOnly
+        {
+            get { return ReadOnly; }
+            set { ReadOnly = value; }
+        }
 
         public virtual void ReadValue(BaseObject obj)
         {
             var value = DataPaths.FieldOf(obj, DataPath)?.Value;
-            Text = value == null ? "" : Convert.ToString(value, CultureInfo.CurrentCulture);
+            reading = true;
+            try
+            {
+                Text = value == null ? "" : Convert.ToString(value, CultureInfo.CurrentCulture);
+            }
+            finally
+            {
+                reading = false;
+            }
         }
 
         public virtual void WriteValue(BaseObject obj)
@@ -72,18 +142,35 @@ namespace PriteTra.UI
             base.OnTextChanged(e);
             ValueChanged?.Invoke(this, e);
         }
+
+        protected override void OnValidated(EventArgs e)
+        {
+            base.OnValidated(e);
+            if (!reading && Modified)
+            {
+                DataBinding.Write(this);
+                Modified = false;
+                OnEdited?.Invoke(this, e);
+            }
+        }
     }
 
-    /// <summary>A number: the text is read as the field's number type.</summary>
+    /// <summary>A number: the text is read as the field's number type, within MinValue and MaxValue.</summary>
     public class DbcNumBox : DbcTextBox
     {
+        public decimal MinValue { get; set; } = decimal.MinValue;
+        public decimal MaxValue { get; set; } = decimal.MaxValue;
+
         public override void WriteValue(BaseObject obj)
         {
             var field = DataPaths.FieldOf(obj, DataPath);
             if (field == null)
                 return;
             var type = field.Description.ValueType ?? typeof(decimal);
-            var value = Text.Trim().Length == 0 ? null : Convert.ChangeType(decimal.Parse(Text.Trim().Replace(',', '.'), CultureInfo.InvariantCulture), type, CultureInfo.InvariantCulture);
+            var number = Text.Trim().Length == 0 ? (decimal?)null : decimal.Parse(Text.Trim().Replace(',', '.'), CultureInfo.InvariantCulture);
+            if (number.HasValue)
+                number = Math.Min(MaxValue, Math.Max(MinValue, number.Value));
+            var value = number.HasValue ? Convert.ChangeType(number.Value, type, CultureInfo.InvariantCulture) : null;
             if (!Equals(field.Value, value))
                 field.Value = value;
         }
@@ -99,14 +186,36 @@ namespace PriteTra.UI
         public void WriteValue(BaseObject obj) { }
     }
 
-    public class DbcCheckBox : CheckBox, IDataControl
+    public class DbcCheckBox : CheckBox, IDataControl, IReadOnlyControl
     {
+        private bool reading;
+
         public ILexem DataPath { get; private set; }
         public Control ParentControl { get; set; }
         public event EventHandler ValueChanged;
+        /// <summary>The user changed the flag (it is written to the object first).</summary>
+        public event EventHandler OnEdited;
 
         public void SetDataPath(ILexem path) => DataPath = path;
-        public void ReadValue(BaseObject obj) => Checked = DataPaths.FieldOf(obj, DataPath)?.Value as bool? ?? false;
+
+        public bool ForceReadOnly
+        {
+            get { return !Enabled; }
+            set { Enabled = !value; }
+        }
+
+        public void ReadValue(BaseObject obj)
+        {
+            reading = true;
+            try
+            {
+                Checked = DataPaths.FieldOf(obj, DataPath)?.Value as bool? ?? false;
+            }
+            finally
+            {
+                reading = false;
+            }
+        }
 
         public void WriteValue(BaseObject obj)
         {
@@ -119,12 +228,19 @@ namespace PriteTra.UI
         {
             base.OnCheckedChanged(e);
             ValueChanged?.Invoke(this, e);
+            if (!reading)
+            {
+                DataBinding.Write(this);
+                OnEdited?.Invoke(this, e);
+            }
         }
     }
 
     /// <summary>A date (and time): empty when the field is.</summary>
-    public class DbcDateBox2 : DateTimePicker, IDataControl
+    public class DbcDateBox2 : DateTimePicker, IDataControl, IReadOnlyControl
     {
+        private bool reading;
+
         public DbcDateBox2()
         {
             ShowCheckBox = true;
@@ -133,15 +249,41 @@ namespace PriteTra.UI
         public ILexem DataPath { get; private set; }
         public Control ParentControl { get; set; }
         public event EventHandler ValueChanged;
+        /// <summary>The user changed the date (it is written to the object first).</summary>
+        public event EventHandler OnEdited;
+
+        /// <summary>The frame of the box (the picker draws its own; kept for the designer).</summary>
+        public BorderStyle BorderStyle { get; set; } = BorderStyle.Fixed3D;
+
+        /// <summary>The date is edited as a short date.</summary>
+        public bool EditTextInShortDateFromat
+        {
+            get { return Format == DateTimePickerFormat.Short; }
+            set { Format = value ? DateTimePickerFormat.Short : DateTimePickerFormat.Long; }
+        }
 
         public void SetDataPath(ILexem path) => DataPath = path;
+
+        public bool ForceReadOnly
+        {
+            get { return !Enabled; }
+            set { Enabled = !value; }
+        }
 
         public void ReadValue(BaseObject obj)
         {
             var value = DataPaths.FieldOf(obj, DataPath)?.Value as DateTime?;
-            Checked = value.HasValue;
-            if (value.HasValue)
-                Value = value.Value;
+            reading = true;
+            try
+            {
+                Checked = value.HasValue;
+                if (value.HasValue)
+                    Value = value.Value;
+            }
+            finally
+            {
+                reading = false;
+            }
         }
 
         public void WriteValue(BaseObject obj)
@@ -156,6 +298,11 @@ namespace PriteTra.UI
         {
             base.OnValueChanged(eventargs);
             ValueChanged?.Invoke(this, eventargs);
+            if (!reading)
+            {
+                DataBinding.Write(this);
+                OnEdited?.Invoke(this, eventargs);
+            }
         }
     }
 
@@ -174,12 +321,24 @@ namespace PriteTra.UI
 
         public object Value { get; }
         public string Text { get; }
+        /// <summary>The value, as the combo box's callers name it.</summary>
+        public object Object => Value;
         public override string ToString() => Text;
     }
 
-    /// <summary>A choice: the attribute's value and label pairs (or ItemsList when given).</summary>
-    public class DbcComboBoxTbl : ComboBox, IDataControl
+    /// <summary>An item of a DbcComboBoxTbl (a value and its text).</summary>
+    public class DbcComboBoxItem : DataItem
     {
+        public DbcComboBoxItem(object value, string text) : base(value, text)
+        {
+        }
+    }
+
+    /// <summary>A choice: the attribute's value and label pairs (or ItemsList when given).</summary>
+    public class DbcComboBoxTbl : ComboBox, IDataControl, IReadOnlyControl
+    {
+        private bool reading;
+
         public DbcComboBoxTbl()
         {
             DropDownStyle = ComboBoxStyle.DropDownList;
@@ -188,8 +347,18 @@ namespace PriteTra.UI
         public ILexem DataPath { get; private set; }
         public Control ParentControl { get; set; }
         public event EventHandler ValueChanged;
+        /// <summary>The user chose a value (it is written to the object first).</summary>
+        public event EventHandler OnEdited;
+
+        public ComboBoxAttributeMode AttributeMode { get; set; }
 
         public void SetDataPath(ILexem path) => DataPath = path;
+
+        public bool ForceReadOnly
+        {
+            get { return !Enabled; }
+            set { Enabled = !value; }
+        }
 
         protected virtual IEnumerable<DataItem> ItemsOf(BaseObject obj)
         {
@@ -197,17 +366,25 @@ namespace PriteTra.UI
             {
                 var pairs = choice.Pairs;
                 while (pairs.MoveNext())
-                    yield return new DataItem(pairs.Current.Key, pairs.Current.Value);
+                    yield return new DbcComboBoxItem(pairs.Current.Key, pairs.Current.Value);
             }
         }
 
         public virtual void ReadValue(BaseObject obj)
         {
-            Items.Clear();
-            foreach (var item in ItemsOf(obj))
-                Items.Add(item);
-            var value = DataPaths.FieldOf(obj, DataPath)?.Value;
-            SelectedItem = Items.Cast<DataItem>().FirstOrDefault(i => Equals(Key(i.Value), Key(value)));
+            reading = true;
+            try
+            {
+                Items.Clear();
+                foreach (var item in ItemsOf(obj))
+                    Items.Add(item);
+                var value = DataPaths.FieldOf(obj, DataPath)?.Value;
+                SelectedItem = Items.Cast<DataItem>().FirstOrDefault(i => Equals(Key(i.Value), Key(value)));
+            }
+            finally
+            {
+                reading = false;
+            }
         }
 
         public virtual void WriteValue(BaseObject obj)
@@ -224,18 +401,37 @@ namespace PriteTra.UI
         {
             base.OnSelectedIndexChanged(e);
             ValueChanged?.Invoke(this, e);
+            if (!reading)
+            {
+                DataBinding.Write(this);
+                OnEdited?.Invoke(this, e);
+            }
         }
     }
 
-    /// <summary>A link: the stored objects of the linked entity.</summary>
+    /// <summary>A link: the stored objects of the linked entity (those meeting HiddenFilter when it is set).</summary>
     public class DbcLinkBox : DbcComboBoxTbl
     {
+        /// <summary>The condition the offered objects meet (null: all).</summary>
+        public ILexem HiddenFilter { get; set; }
+
+        /// <summary>The frame of the box (a combo box draws its own; kept for the designer).</summary>
+        public BorderStyle BorderStyle { get; set; } = BorderStyle.Fixed3D;
+
+        /// <summary>The text typed in the box.</summary>
+        public string EnteredText
+        {
+            get { return Text; }
+            set { Text = value ?? ""; }
+        }
+
         protected override IEnumerable<DataItem> ItemsOf(BaseObject obj)
         {
             var linked = DataPaths.AttributeOf(obj, DataPath)?.LinkedDescription;
             if (linked == null)
                 return Enumerable.Empty<DataItem>();
-            return new Query(linked.Name).Run().Cast<BaseObject>().Select(o => new DataItem(o, o.DisplayName));
+            var query = HiddenFilter == null ? new Query(linked.Name) : new Query(linked.Name, HiddenFilter);
+            return query.Run().Cast<BaseObject>().Select(o => (DataItem)new DbcComboBoxItem(o, o.DisplayName));
         }
     }
 
@@ -280,9 +476,16 @@ namespace PriteTra.UI
         }
     }
 
-    /// <summary>A list of objects (a child list or a query's result) with its columns.</summary>
-    public class DbcListView : ListView
+    /// <summary>
+    /// A list of objects (the child list at the data path) with its columns (Attributes, one path each); a row's Tag
+    /// is its object. Double-clicking a row opens the object's data form (CanOpenObjects); the delete button set by
+    /// SetDelButton drops the selected object from the list (CanDeleteObjects).
+    /// </summary>
+    public class DbcListView : ListView, IDataControl, IReadOnlyControl
     {
+        private Control delButton;
+        private bool readOnly;
+
         public DbcListView()
         {
             View = View.Details;
@@ -290,6 +493,151 @@ namespace PriteTra.UI
         }
 
         public Control ParentControl { get; set; }
+        public ILexem DataPath { get; private set; }
+        /// <summary>The columns' paths, from each listed object.</summary>
+        public PathsList Attributes { get; set; } = new PathsList();
+        /// <summary>Only the objects meeting it are listed (null: all).</summary>
+        public ILexem ViewFilter { get; set; }
+        /// <summary>The name of the rows' colour style.</summary>
+        public string StyleType { get; set; }
+        public ImageList HeaderImages { get; set; }
+        public bool CanAddObjects { get; set; } = true;
+        public bool CanOpenObjects { get; set; } = true;
+        public bool CanDeleteObjects { get; set; } = true;
+        public event EventHandler ValueChanged;
+
+        public void SetDataPath(ILexem path) => DataPath = path;
+
+        public bool ForceReadOnly
+        {
+            get { return readOnly; }
+            set
+            {
+                readOnly = value;
+                if (delButton != null)
+                    delButton.Enabled = !value && CanDeleteObjects;
+            }
+        }
+
+        /// <summary>The object of the selected row (setting one selects its row).</summary>
+        public BaseObject SelectedObject
+        {
+            get { return SelectedItems.Count == 0 ? null : SelectedItems[0].Tag as BaseObject; }
+            set
+            {
+                foreach (ListViewItem item in Items)
+                    item.Selected = value != null && ReferenceEquals(item.Tag, value);
+            }
+        }
+
+        /// <summary>The button (or link) that deletes the selected object.</summary>
+        public void SetDelButton(Control button)
+        {
+            if (delButton != null)
+                delButton.Click -= DeleteSelected;
+            delButton = button;
+            if (button != null)
+                button.Click += DeleteSelected;
+        }
+
+        private void DeleteSelected(object sender, EventArgs e)
+        {
+            var obj = SelectedObject;
+            var owner = DataBinding.SourceOf(this);
+            if (obj == null || owner == null || readOnly || !CanDeleteObjects)
+                return;
+            if (DataPaths.FieldOf(owner, DataPath) is PriteTra.Common.Collections.ChildList list)
+            {
+                list.Remove(obj);
+                ReadValue(owner);
+                ValueChanged?.Invoke(this, EventArgs.Empty);
+            }
+        }
+
+        public void ReadValue(BaseObject obj)
+        {
+            BeginUpdate();
+            try
+            {
+                Items.Clear();
+                var paths = Attributes ?? new PathsList();
+                while (Columns.Count < paths.Count)
+                    Columns.Add(paths[Columns.Count].ToString(), 120);
+                var objects = obj == null ? Enumerable.Empty<BaseObject>() : Path.From(DataPath).Walk(obj).OfType<BaseObject>();
+                foreach (var o in objects.Where(o => Lexem.IsTrue(ViewFilter, o)))
+                {
+                    var texts = paths.Select(p => TextOf(o, p)).ToList();
+                    var item = new ListViewItem(texts.Count == 0 ? o.DisplayName : texts[0]) { Tag = o };
+                    foreach (var text in texts.Skip(1))
+                        item.SubItems.Add(text);
+                    Items.Add(item);
+                }
+                if (ListViewItemSorter != null)
+                    Sort();
+            }
+            finally
+            {
+                EndUpdate();
+            }
+        }
+
+        public void WriteValue(BaseObject obj)
+        {
+        }
+
+        /// <summary>The shown text of the value at the path (a choice's label, a linked object's name).</summary>
+        internal static string TextOf(BaseObject obj, Path path)
+        {
+            try
+            {
+                var value = obj.GetAttribute(path);
+                if (value is Field f)
+                    value = f.Value;
+                if (value is BaseObject bo)
+                    return bo.DisplayName;
+                var attribute = BaseObject.GetAttributeDescription(obj.DataIndex, path) as IChoiceAttributeDescription;
+                if (attribute != null && value != null)
+                    return attribute.GetString(Convert.ToInt32(value, CultureInfo.InvariantCulture));
+                return value is DateTime d ? d.ToString("g", CultureInfo.CurrentCulture) : Convert.ToString(value, CultureInfo.CurrentCulture) ?? "";
+            }
+            catch (Exception)
+            {
+                return "";
+            }
+        }
+
+        protected override void OnDoubleClick(EventArgs e)
+        {
+            base.OnDoubleClick(e);
+            var obj = SelectedObject;
+            if (obj != null && CanOpenObjects)
+                StandardListForm.OpenDataForm(obj, null, FindForm());
+        }
+    }
+
+    /// <summary>Orders a list's rows by the values of their objects (the Tag) at the order's paths.</summary>
+    public class VCLibListViewComparer : IComparer
+    {
+        private readonly OrderBy orderBy;
+
+        public VCLibListViewComparer(OrderBy orderBy)
+        {
+            this.orderBy = orderBy;
+        }
+
+        public int Compare(object x, object y)
+        {
+            var a = (x as ListViewItem)?.Tag as BaseObject;
+            var b = (y as ListViewItem)?.Tag as BaseObject;
+            for (int i = 0; i < orderBy.Count; i++)
+            {
+                int c = Criterion.Compare(a == null ? null : Lexem.Values(orderBy[i], a).FirstOrDefault(),
+                    b == null ? null : Lexem.Values(orderBy[i], b).FirstOrDefault());
+                if (c != 0)
+                    return orderBy.IsDescending(i) ? -c : c;
+            }
+            return 0;
+        }
     }
 
     public class DbcListView2 : DbcListView

@@ -4,6 +4,7 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
+using System.ComponentModel;
 using System.Linq;
 using System.Windows.Forms;
 using PriteTra;
@@ -16,21 +17,112 @@ namespace VCLib.Client
 {
     public abstract class ClientModuleBase : BaseHandler
     {
+        /// <summary>The module's entry in the starter (set when the starter initializes it).</summary>
+        public ComponentInfo CI { get; private set; }
+
+        public override void Initialize(ComponentInfo info)
+        {
+            base.Initialize(info);
+            CI = info;
+        }
+
         /// <summary>Adds the module's commands; features are the module's settings for the user.</summary>
         public virtual void InitializeModule(CommandCollection commands, Hashtable features)
         {
         }
     }
 
-    /// <summary>A form that shows and edits one object (DataObjectAtPath) through its bound controls.</summary>
+    /// <summary>The platform's provider of preset values of a form's controls (none in the stand-in).</summary>
+    public class PresetProvider : Component, ISupportInitialize
+    {
+        public void BeginInit()
+        {
+        }
+
+        public void EndInit()
+        {
+        }
+    }
+
+    /// <summary>The help provider of a form (a WinForms help provider the designer may initialize).</summary>
+    public class VCLibHelpProvider : HelpProvider, ISupportInitialize
+    {
+        public void BeginInit()
+        {
+        }
+
+        public void EndInit()
+        {
+        }
+    }
+
+    /// <summary>
+    /// A form that shows and edits one object (DataObjectAtPath) through its bound controls: RefreshData shows the
+    /// object's values, an edit in a control is written to the object at once (the form is then dirty), DoValidate
+    /// collects the object's errors in validationResult, ShowErrors marks them, DoSave validates and saves.
+    /// </summary>
     public class VCLibDataForm : Form, PriteTra.UI.Common.IForm
     {
         private readonly List<IDataControl> controls = new List<IDataControl>();
         private bool controlsInitialized;
+        private bool refreshing;
+        private bool forceReadOnly;
+
+        protected ErrorProvider errorProvider;
+        protected PresetProvider presetProvider;
+        protected VCLibHelpProvider helpProvider;
+        /// <summary>The errors DoValidate found (callers may add their own before ShowErrors).</summary>
+        protected ValidateErrorsCollection validationResult = new ValidateErrorsCollection();
+
+        public VCLibDataForm()
+        {
+            errorProvider = new ErrorProvider { ContainerControl = this };
+            presetProvider = new PresetProvider();
+            helpProvider = new VCLibHelpProvider();
+        }
 
         public BaseObject DataObjectAtPath { get; set; }
 
+        /// <summary>The same object as DataObjectAtPath.</summary>
+        public BaseObject Data
+        {
+            get { return DataObjectAtPath; }
+            set { DataObjectAtPath = value; }
+        }
+
+        /// <summary>The component (client module) that opened the form.</summary>
+        public object SchemaComponent { get; set; }
+
+        /// <summary>The context the form was opened in.</summary>
+        public string Context { get; set; }
+
+        /// <summary>The context in which the form validates its object.</summary>
+        public ValidationContext ValidationContext { get; } = new ValidationContext();
+
+        /// <summary>What the form fetches of its object.</summary>
+        public FetchMode FetchMode { get; set; }
+
         public virtual string Caption => Text;
+
+        /// <summary>The object was edited on the form since it was shown or saved.</summary>
+        public bool IsDirty { get; private set; }
+
+        public void SetDirty()
+        {
+            IsDirty = true;
+        }
+
+        /// <summary>Locks (or unlocks) every connected control.</summary>
+        public bool ForceReadOnly
+        {
+            get { return forceReadOnly; }
+            set
+            {
+                forceReadOnly = value;
+                foreach (var control in controls.OfType<IReadOnlyControl>())
+                    control.ForceReadOnly = value;
+            }
+        }
 
         /// <summary>The commands the form offers for its object.</summary>
         public virtual CommandCollection ContextCommands => new CommandCollection();
@@ -48,8 +140,17 @@ namespace VCLib.Client
 
         protected void Connect(IDataControl control)
         {
-            if (!controls.Contains(control))
-                controls.Add(control);
+            if (controls.Contains(control))
+                return;
+            controls.Add(control);
+            DataBinding.Bind(control, () => DataObjectAtPath);
+            control.ValueChanged += (sender, e) =>
+            {
+                if (!refreshing)
+                    IsDirty = true;
+            };
+            if (forceReadOnly && control is IReadOnlyControl locked)
+                locked.ForceReadOnly = true;
         }
 
         /// <summary>Shows the object's values in the controls.</summary>
@@ -60,9 +161,28 @@ namespace VCLib.Client
                 CustomInitControls();
                 controlsInitialized = true;
             }
-            if (DataObjectAtPath != null)
+            if (DataObjectAtPath == null)
+                return;
+            refreshing = true;
+            try
+            {
                 foreach (var control in controls)
-                    control.ReadValue(DataObjectAtPath);
+                    if (control.DataPath != null)
+                        control.ReadValue(DataObjectAtPath);
+            }
+            finally
+            {
+                refreshing = false;
+            }
+        }
+
+        /// <summary>Reads the stored object again (dropping unsaved edits) and shows it.</summary>
+        public virtual void DoRefresh()
+        {
+            if (DataObjectAtPath != null && !DataObjectAtPath.IsNew)
+                DataObjectAtPath = new Apartment().GetInstance(DataObjectAtPath.Description.Name, DataObjectAtPath.PrimaryKey);
+            IsDirty = false;
+            RefreshData();
         }
 
         /// <summary>Writes the controls' values to the object.</summary>
@@ -70,7 +190,91 @@ namespace VCLib.Client
         {
             if (DataObjectAtPath != null)
                 foreach (var control in controls)
-                    control.WriteValue(DataObjectAtPath);
+                    if (control.DataPath != null)
+                        control.WriteValue(DataObjectAtPath);
+        }
+
+        /// <summary>Collects the object's errors in validationResult (none for a form without an object).</summary>
+        public virtual void DoValidate()
+        {
+            errorProvider.Clear();
+            ApplyControls();
+            validationResult = DataObjectAtPath?.Validate(ValidationContext) ?? new ValidateErrorsCollection();
+        }
+
+        /// <summary>Marks the controls of the fields with errors and lists the messages.</summary>
+        public virtual void ShowErrors()
+        {
+            errorProvider.Clear();
+            if (validationResult.Count == 0)
+                return;
+            var text = new List<string>();
+            foreach (var error in validationResult)
+            {
+                var control = controls.FirstOrDefault(c => c.DataPath != null && Path.From(c.DataPath).Equals(error.Path)) as Control;
+                if (control != null)
+                    errorProvider.SetError(control, error.Message);
+                text.Add(error.Path + ": " + error.Message);
+            }
+            MessageBox.Show(this, string.Join(Environment.NewLine, text), Caption, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+        }
+
+        /// <summary>Saves the object (without validating it on the form first).</summary>
+        public virtual bool Save()
+        {
+            if (DataObjectAtPath == null)
+                return false;
+            ApplyControls();
+            DataObjectAtPath.Save();
+            IsDirty = false;
+            return true;
+        }
+
+        /// <summary>Validates and saves the object; false (after telling the user) when it is not saved.</summary>
+        public virtual bool DoSave()
+        {
+            DoValidate();
+            if (validationResult.Count > 0)
+            {
+                ShowErrors();
+                return false;
+            }
+            try
+            {
+                if (!Save())
+                    return false;
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show(this, ex.Message, Caption, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return false;
+            }
+            RefreshData();
+            return true;
+        }
+
+        protected override void OnLoad(EventArgs e)
+        {
+            base.OnLoad(e);
+            if (!string.IsNullOrEmpty(Caption))
+                Text = Caption;
+            RefreshData();
+            IsDirty = false;
+        }
+    }
+
+    /// <summary>The client's folders.</summary>
+    public static class Utils
+    {
+        /// <summary>The user's folder for temporary documents (made when missing).</summary>
+        public static string UserTempDirectory
+        {
+            get
+            {
+                var path = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "PriteTra", Environment.UserName);
+                System.IO.Directory.CreateDirectory(path);
+                return path;
+            }
         }
     }
 }

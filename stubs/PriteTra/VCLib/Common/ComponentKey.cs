@@ -12,6 +12,8 @@ namespace VCLib.Common
 
         public string SchemaName { get; }
         public string Name { get; }
+        /// <summary>The component name (the same as Name).</summary>
+        public string ComponentName => Name;
 
         public override bool Equals(object obj) => obj is ComponentKey k && k.SchemaName == SchemaName && k.Name == Name;
         public override int GetHashCode() => (SchemaName ?? "").GetHashCode() * 31 + (Name ?? "").GetHashCode();

@@ -5,6 +5,7 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
+using System.Linq;
 using PriteTra.Common;
 
 namespace VCLib.Common
@@ -171,10 +172,23 @@ namespace VCLib.Common
             return output;
         }
 
-        /// <summary>Processes the platform runs itself return true here after filling the output.</summary>
+        /// <summary>
+        /// Processes the platform runs itself return true here after filling the output. On the client, a
+        /// COMMAND_OPEN_FORM that carries a form (a module's Prepare adds one) shows it.
+        /// </summary>
         protected virtual bool RunBuiltIn(ProcessOutput output)
         {
-            return false;
+            return Name == "COMMAND_OPEN_FORM" && Object is PriteTra.UI.Common.IForm form && PriteTra.UI.StandardListForm.ShowForm(form);
+        }
+
+        /// <summary>The process's objects of the type: its object, or the items of the list it holds.</summary>
+        public List<T> ExtractProcessObjects<T>()
+        {
+            if (Object is T one)
+                return new List<T> { one };
+            if (Object is IEnumerable items && !(Object is string))
+                return items.OfType<T>().ToList();
+            return new List<T>();
         }
 
         internal static void Notify(IEnumerable<BaseHandler> handlers, NotifyStage stage, Process process, ProcessOutput output)

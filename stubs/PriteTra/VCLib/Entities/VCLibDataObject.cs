@@ -35,6 +35,9 @@ namespace VCLib.Entities
         /// <summary>The user's roles (the stand-in keeps them as RoleNames).</summary>
         public static readonly StepString sicUSER_ROLES = new StepString("USER_ROLES");
 
+        /// <summary>The user's identity (the account it signs in with: IDENTITY.IdentityName).</summary>
+        public static readonly StepString sipIdentity = new StepString("Identity");
+
         /// <summary>The name the user signs in with.</summary>
         public const string aLogin = "Login";
         public static readonly StepString siaLogin = new StepString(aLogin);
@@ -57,6 +60,19 @@ namespace VCLib.Entities
         protected BASE_USERS(string DataName) : base(DataName) { }
         protected BASE_USERS(IObjectDescription od, Apartment apartment, object pkValue) : base(od, apartment, pkValue) { }
         protected BASE_USERS(SerializationInfo info, StreamingContext context) : base(info, context) { }
+    }
+
+    /// <summary>An identity (account) of a user: its name.</summary>
+    [Serializable]
+    public class IDENTITY : VCLibDataObject
+    {
+        public const string aIdentityName = "IdentityName";
+        public static readonly StepString siaIdentityName = new StepString(aIdentityName);
+        public StringField IdentityName { get { return (StringField)Fields[aIdentityName]; } }
+
+        protected IDENTITY(string DataName) : base(DataName) { }
+        protected IDENTITY(IObjectDescription od, Apartment apartment, object pkValue) : base(od, apartment, pkValue) { }
+        protected IDENTITY(SerializationInfo info, StreamingContext context) : base(info, context) { }
     }
 
     /// <summary>A stored file: its name and content.</summary>

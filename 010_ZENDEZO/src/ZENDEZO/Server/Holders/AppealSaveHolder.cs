@@ -5,6 +5,7 @@ using PriteTra.Common;
 using ZENDEZO.Entities;
 using ZENDEZO.Entities.Common;
 using ZENDEZO.Entities.Enums;
+using APPEAL_STATUS = ZENDEZO.Entities.Enums.APPEAL_STATUS;
 using ZENDEZO.Entities.Holders;
 using VCLib.Common;
 using VCLib.Exceptions;

@@ -40,6 +40,14 @@ namespace PriteTra.Common.Collections
             return child;
         }
 
+        /// <summary>Drops a child added to the list, or deletes a stored one.</summary>
+        public void Remove(BaseObject child)
+        {
+            if (!added.Remove(child) && !child.IsNew)
+                child.Delete();
+            sorted = null;
+        }
+
         /// <summary>Deletes the stored children and drops the added ones.</summary>
         public void RemoveAll()
         {

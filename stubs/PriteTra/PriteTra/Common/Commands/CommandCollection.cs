@@ -1,6 +1,7 @@
 // Stand-in for the platform (not in the repository): the commands an object offers in its forms and lists.
 // A command runs a process (or a process named by a string) on the object or the entity; the collection
-// keeps where each is shown (menu, toolbar) with its icon.
+// keeps where each is shown (menu, toolbar) with its icon. The main window's commands are a tree of named
+// collections (GetCollection) of root commands; a command may open an entity's standard list.
 using System.Collections.Generic;
 using System.Linq;
 using PriteTra.Common.UI;
@@ -13,7 +14,7 @@ namespace PriteTra
 
 namespace PriteTra.Common.UI
 {
-    public enum CommandDisplayStyle { Default, Group }
+    public enum CommandDisplayStyle { Default, Group, ImageAndText }
 }
 
 namespace PriteTra.Common
@@ -26,6 +27,12 @@ namespace PriteTra.Common
 
     public class ProcessCommand
     {
+        /// <summary>A command that runs the process of that name (with no object).</summary>
+        public ProcessCommand(string name, string processName)
+            : this(name, null, processName, false, false, ProcessCommandPurpose.Default)
+        {
+        }
+
         private ProcessCommand(string name, Process process, string processName, bool forEntity, bool isDefault, ProcessCommandPurpose purpose)
         {
             Name = name;
@@ -57,6 +64,33 @@ namespace PriteTra.Common
         public static ProcessCommand CreateForEntity(string name, Process process, ProcessCommandPurpose purpose = ProcessCommandPurpose.Default)
             => new ProcessCommand(name, process, null, true, false, purpose);
 
+        /// <summary>The parameters of the standard list the command opens (null for other commands).</summary>
+        public PriteTra.Processes.UI.StandardListFormParameters ListParameters { get; private set; }
+
+        /// <summary>A command that opens the standard list of the parameters' entity.</summary>
+        public static ProcessCommand CreateOpenListCommand(PriteTra.Processes.UI.StandardListFormParameters parameters)
+        {
+            return new ProcessCommand(parameters.Caption, null, "COMMAND_OPEN_LIST", true, false, ProcessCommandPurpose.Open)
+            {
+                ListParameters = parameters
+            };
+        }
+
+        /// <summary>
+        /// Runs the command: opens its standard list, or runs its process (the one it holds, or a new one of its
+        /// process name on the object given).
+        /// </summary>
+        public void Execute(object obj = null)
+        {
+            if (ListParameters != null)
+            {
+                PriteTra.UI.StandardListForm.Open(ListParameters);
+                return;
+            }
+            var process = Process ?? new Process(ProcessName, obj);
+            process.Run();
+        }
+
         public override string ToString() => Name;
     }
 
@@ -71,8 +105,46 @@ namespace PriteTra.Common
         public CommandDisplayStyle Style { get; internal set; }
     }
 
+    /// <summary>A command of the main window (in a named collection of the command tree).</summary>
+    public class RootCommand : CommandEntry
+    {
+        /// <summary>A root command that runs the action (shown in the menu).</summary>
+        public static RootCommand CreateForAction(ProcessCommand command)
+        {
+            return new RootCommand { Command = command, InMenu = true };
+        }
+
+        public void Execute() => Command.Execute();
+    }
+
     public class CommandCollection : List<CommandEntry>
     {
+        private readonly List<CommandCollection> collections = new List<CommandCollection>();
+
+        public CommandCollection()
+        {
+        }
+
+        public CommandCollection(string name)
+        {
+            Name = name;
+        }
+
+        /// <summary>The collection's name in the command tree (null for the root).</summary>
+        public string Name { get; }
+
+        /// <summary>The named collections under this one, in the order they were first asked for.</summary>
+        public IReadOnlyList<CommandCollection> Collections => collections;
+
+        /// <summary>The collection of that name under this one (made when missing).</summary>
+        public CommandCollection GetCollection(string name)
+        {
+            var found = collections.FirstOrDefault(c => c.Name == name);
+            if (found == null)
+                collections.Add(found = new CommandCollection(name));
+            return found;
+        }
+
         public CommandEntry this[string name] => this.FirstOrDefault(e => e.Command.Name == name);
 
         public void RemoveByName(string name) => RemoveAll(e => e.Command.Name == name);

@@ -27,6 +27,8 @@ namespace PriteTra.Common.Fields
         public bool WasEdited { get; private set; }
         /// <summary>The value has been read from the store (or set).</summary>
         public bool WasReaded => loaded;
+        /// <summary>The same as WasReaded: the field holds its value (read or set).</summary>
+        public bool HasValue => loaded;
 
         public object Value
         {

@@ -118,7 +118,7 @@ namespace PriteTra.Description.Realization
         public bool IsStored { get; }
     }
 
-    public class ChoiceAttributeDescription : AttributeDescription
+    public class ChoiceAttributeDescription : AttributeDescription, IChoiceAttributeDescription
     {
         private readonly List<KeyValuePair<int, string>> pairs;
 
@@ -130,6 +130,15 @@ namespace PriteTra.Description.Realization
 
         /// <summary>The allowed (value, label) pairs, by value.</summary>
         public IEnumerator<KeyValuePair<int, string>> Pairs => pairs.GetEnumerator();
+
+        /// <summary>The label of the value (the value itself when it has none).</summary>
+        public string GetString(int value)
+        {
+            foreach (var pair in pairs)
+                if (pair.Key == value)
+                    return pair.Value;
+            return value.ToString(System.Globalization.CultureInfo.InvariantCulture);
+        }
     }
 
     public class ObjectDescription : IObjectDescription

@@ -1,6 +1,6 @@
 // Stand-in for the platform (not in the repository): the client processes that open an object's data
 // form ("COMMAND_OPEN_FORM", the object and whether it is being created) and an entity's list form to
-// create one ("ListCreateProcess"); the client's handlers answer them.
+// create one ("ListCreateProcess"); the client's handlers answer them. Run shows a form itself.
 using PriteTra.Common;
 using VCLib.Common;
 
@@ -16,6 +16,16 @@ namespace VCLib.Processes.UI
             process.SetParameterValue("IsCreate", isCreate);
             process.SetParameterValue("Context", context);
             return process;
+        }
+
+        /// <summary>Shows the form (as a dialog when modal) and gives back its result (IResultForm), if any.</summary>
+        public static object Run(System.Windows.Forms.Form form, bool modal)
+        {
+            if (modal)
+                form.ShowDialog();
+            else
+                form.Show();
+            return (form as PriteTra.UI.Common.IResultForm)?.Result;
         }
     }
 }

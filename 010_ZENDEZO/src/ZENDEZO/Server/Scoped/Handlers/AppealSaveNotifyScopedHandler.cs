@@ -4,6 +4,7 @@ using System;
 using System.Collections.Generic;
 using ZENDEZO.Entities;
 using ZENDEZO.Entities.Enums;
+using APPEAL_STATUS = ZENDEZO.Entities.Enums.APPEAL_STATUS;
 using VCLib.Common;
 using VCLib.Common.Holders.ClientModules;
 using VCLib.Exceptions;

@@ -1,0 +1,263 @@
+// Stand-in for the platform (not in the repository): the client's standard forms: the standard list of an
+// entity (its stored objects meeting the list's hidden filter; a row opens the entity's registered data form),
+// the automatic data form of an object (a bound control per attribute), the opening of a form as a process,
+// and the dialog that picks a document file (VCLib.Processes.UI.OpenFormProcess.Run shows it and gives its result).
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.Linq;
+using System.Windows.Forms;
+using PriteTra.Common;
+using PriteTra.Description;
+using PriteTra.Expression;
+using PriteTra.Processes.UI;
+using PriteTra.UI.Common;
+using VCLib.Client;
+
+namespace PriteTra.Processes.UI
+{
+    /// <summary>What a standard list shows: the entity's objects meeting the hidden filter, in a context.</summary>
+    public class StandardListFormParameters
+    {
+        public string Caption { get; set; }
+        public string Entity { get; set; }
+        public bool MultiSelect { get; set; }
+        /// <summary>The name of the rows' colour style.</summary>
+        public string StyleType { get; set; }
+        /// <summary>The context the list's objects are opened (and their commands asked) in.</summary>
+        public string Context { get; set; }
+        /// <summary>The condition every listed object meets (null: all).</summary>
+        public ILexem HiddenFilterLexem { get; set; }
+    }
+}
+
+namespace PriteTra.UI.Common
+{
+    /// <summary>A form that gives back a result when it closes (e.g. the file the user picked).</summary>
+    public interface IResultForm
+    {
+        object Result { get; }
+    }
+
+    /// <summary>A data form built from the object's description: a label and a bound control per attribute.</summary>
+    public class AutoDataForm : VCLibDataForm
+    {
+        private readonly TableLayoutPanel table = new TableLayoutPanel { Dock = DockStyle.Fill, ColumnCount = 2, AutoScroll = true };
+
+        public AutoDataForm()
+        {
+            Width = 520;
+            Height = 420;
+            StartPosition = FormStartPosition.CenterParent;
+            table.ColumnStyles.Add(new ColumnStyle(SizeType.Absolute, 180));
+            table.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 100));
+            var buttons = new FlowLayoutPanel { Dock = DockStyle.Bottom, FlowDirection = FlowDirection.RightToLeft, Height = 36 };
+            var close = new Button { Text = "Закрыть" };
+            close.Click += (s, e) => Close();
+            var save = new Button { Text = "Сохранить" };
+            save.Click += (s, e) => DoSave();
+            buttons.Controls.Add(close);
+            buttons.Controls.Add(save);
+            Controls.Add(table);
+            Controls.Add(buttons);
+        }
+
+        public override string Caption => DataObjectAtPath?.Description.Name ?? base.Caption;
+
+        protected override void CustomInitControls()
+        {
+            if (DataObjectAtPath == null)
+                return;
+            var description = DataObjectAtPath.Description;
+            foreach (var attribute in description.Attributes)
+            {
+                if (attribute == description.PrimaryKey || attribute.Kind == AttributeKind.ChildList || attribute.Kind == AttributeKind.OwnedLink)
+                    continue;
+                var control = ControlFor(attribute);
+                control.SetDataPath(new StepString(attribute.Name));
+                var shown = (Control)control;
+                shown.Dock = DockStyle.Fill;
+                table.Controls.Add(new Label { Text = string.IsNullOrEmpty(attribute.Description) ? attribute.Name : attribute.Description, AutoSize = true, Anchor = AnchorStyles.Left });
+                table.Controls.Add(shown);
+                Connect(control);
+            }
+        }
+
+        private static IDataControl ControlFor(IAttributeDescription attribute)
+        {
+            if (attribute.Kind == AttributeKind.Choice)
+                return new DbcComboBoxTbl();
+            if (attribute.Kind == AttributeKind.Link)
+                return new DbcLinkBox();
+            var type = attribute.ValueType;
+            if (type == typeof(bool))
+                return new DbcCheckBox();
+            if (type == typeof(DateTime))
+                return new DbcDateBox2();
+            if (type == typeof(int) || type == typeof(long) || type == typeof(decimal) || type == typeof(short) || type == typeof(byte) || type == typeof(double))
+                return new DbcNumBox();
+            return new DbcTextBox();
+        }
+    }
+}
+
+namespace PriteTra.UI
+{
+    /// <summary>
+    /// The standard list of an entity: its stored objects that meet the hidden filter, a column per value, choice
+    /// and link attribute. Double-clicking a row (or Enter) opens the object's data form.
+    /// </summary>
+    public class StandardListForm : Form
+    {
+        private static int formsShown;
+        private readonly ListView list = new ListView { Dock = DockStyle.Fill, View = View.Details, FullRowSelect = true, HideSelection = false };
+        private readonly List<IAttributeDescription> columns;
+
+        public StandardListForm(StandardListFormParameters parameters)
+        {
+            Parameters = parameters;
+            Text = parameters.Caption ?? parameters.Entity;
+            Width = 900;
+            Height = 500;
+            list.MultiSelect = parameters.MultiSelect;
+            var description = BaseObject.GetObjectDescription(parameters.Entity);
+            columns = description.Attributes
+                .Where(a => a != description.PrimaryKey && (a.Kind == AttributeKind.Value || a.Kind == AttributeKind.Choice || a.Kind == AttributeKind.Link))
+                .Take(12).ToList();
+            foreach (var a in columns)
+                list.Columns.Add(string.IsNullOrEmpty(a.Description) ? a.Name : a.Description, 120);
+            var tools = new ToolStrip();
+            tools.Items.Add("Обновить", null, (s, e) => RefreshList());
+            tools.Items.Add("Открыть", null, (s, e) => OpenSelected());
+            list.DoubleClick += (s, e) => OpenSelected();
+            list.KeyDown += (s, e) =>
+            {
+                if (e.KeyCode == Keys.Enter)
+                    OpenSelected();
+            };
+            Controls.Add(list);
+            Controls.Add(tools);
+            RefreshList();
+        }
+
+        public StandardListFormParameters Parameters { get; }
+
+        /// <summary>The objects listed now.</summary>
+        public IList<BaseObject> Objects => list.Items.Cast<ListViewItem>().Select(i => (BaseObject)i.Tag).ToList();
+
+        /// <summary>The entity's stored objects that meet the hidden filter.</summary>
+        public static List<BaseObject> Select(StandardListFormParameters parameters)
+        {
+            var query = parameters.HiddenFilterLexem == null ? new Query(parameters.Entity) : new Query(parameters.Entity, parameters.HiddenFilterLexem);
+            return query.Run().Cast<BaseObject>().ToList();
+        }
+
+        public void RefreshList()
+        {
+            list.BeginUpdate();
+            try
+            {
+                list.Items.Clear();
+                foreach (var obj in Select(Parameters))
+                {
+                    var texts = columns.Select(a => DbcListView.TextOf(obj, new Path(new StepString(a.Name)))).ToList();
+                    var item = new ListViewItem(texts.Count == 0 ? obj.DisplayName : texts[0]) { Tag = obj };
+                    foreach (var text in texts.Skip(1))
+                        item.SubItems.Add(text);
+                    list.Items.Add(item);
+                }
+            }
+            finally
+            {
+                list.EndUpdate();
+            }
+        }
+
+        private void OpenSelected()
+        {
+            if (list.SelectedItems.Count > 0)
+                OpenDataForm((BaseObject)list.SelectedItems[0].Tag, Parameters.Context, this);
+        }
+
+        /// <summary>Opens the standard list the parameters describe.</summary>
+        public static StandardListForm Open(StandardListFormParameters parameters)
+        {
+            var form = new StandardListForm(parameters);
+            form.Show();
+            return form;
+        }
+
+        /// <summary>
+        /// Opens the object's data form: runs COMMAND_OPEN_FORM for it (the client module registered for its entity
+        /// adds the form), or shows its automatic data form when no module gives one.
+        /// </summary>
+        public static void OpenDataForm(BaseObject obj, string context, Form owner)
+        {
+            int before = formsShown;
+            try
+            {
+                VCLib.Processes.UI.OpenFormProcess.Create(obj, false, context).Run();
+            }
+            catch (InvalidOperationException)
+            {
+                // No handler is registered for the entity's forms.
+            }
+            if (formsShown == before)
+                ShowForm(new AutoDataForm { Data = obj, Context = context });
+        }
+
+        /// <summary>Shows a form a process carries (COMMAND_OPEN_FORM with the form as its object).</summary>
+        public static bool ShowForm(IForm form)
+        {
+            var shown = form as Form;
+            if (shown == null)
+                return false;
+            formsShown++;
+            shown.Show();
+            return true;
+        }
+    }
+}
+
+namespace VCLib.Client.DataForms.Administration
+{
+    /// <summary>Picks a document: a file chosen with the filter (the stand-in has no scanner).</summary>
+    public class ChoiceInsertDocMetodForm : Form, IResultForm
+    {
+        private readonly string filter;
+
+        public ChoiceInsertDocMetodForm(string filter, bool allowScan)
+        {
+            this.filter = filter;
+            AllowScan = allowScan;
+            Text = "Добавление документа";
+            Width = 320;
+            Height = 120;
+            StartPosition = FormStartPosition.CenterParent;
+            var file = new Button { Text = "Выбрать файл...", Dock = DockStyle.Top, Height = 32 };
+            file.Click += (s, e) => PickFile();
+            var cancel = new Button { Text = "Отмена", Dock = DockStyle.Bottom, Height = 32, DialogResult = DialogResult.Cancel };
+            Controls.Add(file);
+            Controls.Add(cancel);
+            CancelButton = cancel;
+        }
+
+        public bool AllowScan { get; }
+
+        /// <summary>The chosen file's path (null when the user cancelled).</summary>
+        public object Result { get; private set; }
+
+        private void PickFile()
+        {
+            using (var dialog = new OpenFileDialog { Filter = filter })
+            {
+                if (dialog.ShowDialog(this) == DialogResult.OK)
+                {
+                    Result = dialog.FileName;
+                    DialogResult = DialogResult.OK;
+                    Close();
+                }
+            }
+        }
+    }
+}
