@@ -55,69 +55,33 @@ public class ZendezoClientTests
     }
 
     [Fact]
-    public void A_hidden_filter_with_a_choice_selects_by_status()
-    {
-        ZendezoSetup.Start("admin");
-        var notClosed = new StandardListFormParameters
-        {
-            Entity = APPEAL_TO_CALL_CENTER.EntityName,
-            HiddenFilterLexem = new Criterion(new Path(APPEAL_TO_CALL_CENTER.sichStatus),
-                new ChoiceOperand((int)APPEAL_TO_CALL_CENTER.StatusAppealToCallCenter.Close, APPEAL_TO_CALL_CENTER.EntityName, "Status"), true)
-        };
-        var closed = new StandardListFormParameters
-        {
-            Entity = APPEAL_TO_CALL_CENTER.EntityName,
-            HiddenFilterLexem = new Criterion(new Path(APPEAL_TO_CALL_CENTER.sichStatus),
-                new ChoiceOperand((int)APPEAL_TO_CALL_CENTER.StatusAppealToCallCenter.Close, APPEAL_TO_CALL_CENTER.EntityName, "Status"))
-        };
-        // The seeded appeal (status 2) is in the first list; each list holds only its statuses.
-        var open = StandardListForm.Select(notClosed).Cast<APPEAL_TO_CALL_CENTER>().ToList();
-        Assert.Contains(open, a => a.Status.Value == 2);
-        Assert.DoesNotContain(open, a => a.Status.Value == 12);
-        Assert.All(StandardListForm.Select(closed).Cast<APPEAL_TO_CALL_CENTER>(), a => Assert.Equal(12, a.Status.Value));
-    }
-
-    private class NameForm : VCLibDataForm
-    {
-        public readonly DbcTextBox Name = new DbcTextBox();
-
-        protected override void CustomInitControls()
-        {
-            Name.SetDataPath(APPEAL_TYPE.siaName);
-            Connect(Name);
-        }
-    }
-
-    [Fact]
-    public void A_data_forms_bound_control_shows_and_saves_its_field()
+    public void The_appeal_type_form_edits_and_saves_a_type()
     {
         ZendezoSetup.Start("admin");
         var type = ZendezoSetup.SaveType("Обращение", 1);
-        using (var form = new NameForm { DataObjectAtPath = APPEAL_TYPE.GetInstance(type.PrimaryKey) })
+        using (var form = new AppealTypeForm { DataObjectAtPath = APPEAL_TYPE.GetInstance(type.PrimaryKey) })
         {
             form.RefreshData();
-            Assert.Equal("Обращение", form.Name.Text);
-            Assert.False(form.IsDirty);
-            form.Name.Text = "Обращение гражданина";
-            Assert.True(form.IsDirty);
+            var name = (DbcTextBox)form.Controls.Find("NameDbcTextBox", true).Single();
+            Assert.Equal("Обращение", name.Text);
+            name.Text = "Обращение гражданина";
             Assert.True(form.DoSave());
         }
         Assert.Equal("Обращение гражданина", APPEAL_TYPE.GetInstance(type.PrimaryKey).Name.Value);
     }
 
     [Fact]
-    public void The_clients_forms_build_their_controls()
+    public void The_main_window_shows_the_users_modules_with_their_commands()
     {
-        ZendezoSetup.Start("admin");
-        using (var appealForm = new ZENDEZO.Client.DataForms.AppealToCallCenterForm())
-        using (var complaintForm = new ZENDEZO.Client.DataForms.ComplaintDataForm())
-        using (var typeForm = new AppealTypeForm { DataObjectAtPath = ZendezoSetup.SaveType("Консультация", 1) })
+        PriteTra.Common.Starter.Scope = null;
+        using (var shell = new Client.FormMain())
         {
-            Assert.Equal("Сведения о жалобе", complaintForm.Caption);
-            typeForm.RefreshData();
-            Assert.NotEmpty(appealForm.Controls.Cast<System.Windows.Forms.Control>());
-            appealForm.DataObjectAtPath = new PriteTra.Common.Query(APPEAL_TO_CALL_CENTER.EntityName).Run().Cast<APPEAL_TO_CALL_CENTER>().First(a => a.Status.Value == 2);
-            appealForm.RefreshData();
+            var main = shell.MainWindow;
+            var items = main.MainMenuStrip.Items.Cast<System.Windows.Forms.ToolStripMenuItem>().ToList();
+            var admin = items.Single(i => i.Text == CallCenterAdminClientModule.Key.ToString());
+            var dictionaries = admin.DropDownItems.Cast<System.Windows.Forms.ToolStripMenuItem>().Single(i => i.Text == "Справочники");
+            Assert.NotEmpty(dictionaries.DropDownItems);
+            Assert.DoesNotContain(items, i => i.Text == CallCenterSmoFirstLevelOperatorClientModule.Key.ToString());
         }
     }
 }

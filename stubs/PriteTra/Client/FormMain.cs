@@ -24,6 +24,7 @@ namespace Client
             var seed = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, settings["SeedData"] ?? "SeedData.xml");
             if (File.Exists(seed))
                 starter.DataFile = seed;
+            starter.AddComponent(PriteTra.Client.Holders.ParameterHolder.Key, typeof(PriteTra.Client.Holders.ParameterHolder));
             foreach (var names in new[] { settings["ServerSchemaStarters"], settings["ClientSchemaStarters"] })
                 foreach (var name in (names ?? "").Split(new[] { ';' }, StringSplitOptions.RemoveEmptyEntries))
                     starter.AddSchemaStarter((SchemaStarter)Activator.CreateInstance(Type.GetType(name.Trim(), true), starter));

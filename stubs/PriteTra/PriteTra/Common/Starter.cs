@@ -72,7 +72,11 @@ namespace PriteTra.Common
         {
             lock (components)
             {
-                if (components.ContainsKey(key))
+                // The same class under the same key is added once (the local mode runs the client's and the
+                // server's schemas in one starter, and both register their shared holders).
+                if (components.TryGetValue(key, out var added) && added.ComponentType == type)
+                    return;
+                if (added != null)
                     throw new InvalidOperationException("Component " + key + " is already added; use OverrideComponent.");
                 components.Add(key, new ComponentInfo(key, type, null) { Provider = this });
             }
@@ -103,9 +107,10 @@ namespace PriteTra.Common
             if (DataFile != null)
                 PriteTra.Data.SeedData.Load(DataFile);
             schemas.ForEach(s => s.Start());
-            foreach (var info in Components())
+            // An abstract component stands for one that a later schema puts in its place (OverrideComponent).
+            foreach (var info in Components().Where(i => !i.ComponentType.IsAbstract))
                 _ = info.Component;
-            foreach (var info in Components())
+            foreach (var info in Components().Where(i => !i.ComponentType.IsAbstract))
                 (info.Component as HolderBase)?.Start();
             schemas.ForEach(s => s.AfterStart());
         }
@@ -149,7 +154,7 @@ namespace PriteTra.Common
         {
             var starters = new[] { Scope, CurrentStarter }.Where(s => s != null);
             return starters.SelectMany(s => s.Components())
-                .Where(i => typeof(BaseHandler).IsAssignableFrom(i.ComponentType))
+                .Where(i => typeof(BaseHandler).IsAssignableFrom(i.ComponentType) && !i.ComponentType.IsAbstract)
                 .Select(i => (BaseHandler)i.Component)
                 .Where(h => keys(h).Any(k => names.Any(n => k.Matches(n, process.Object))))
                 .ToList();

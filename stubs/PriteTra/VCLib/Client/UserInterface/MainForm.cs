@@ -1,7 +1,7 @@
 // Stand-in for the platform (not in the repository): the main window of the client. It registers the data
 // forms of the entities (RegisterForms), and on start gives each client module of the signed-in user (a role
-// named by the module's key) a menu of the commands its InitializeModule adds; a command runs its process.
-// Help > About calls ShowAbout.
+// named by the module's key) a menu of the commands its InitializeModule adds, a submenu per named group of
+// commands; a command runs (a list command opens its list). Help > About calls ShowAbout.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -53,13 +53,7 @@ namespace VCLib.Client.UserInterface
                 var commands = new CommandCollection();
                 var module = (ClientModuleBase)info.Component;
                 module.InitializeModule(commands, new Hashtable());
-                var item = new ToolStripMenuItem(info.Key.ToString());
-                foreach (var entry in commands.Where(c => c.InMenu))
-                {
-                    var command = entry.Command;
-                    item.DropDownItems.Add(new ToolStripMenuItem(command.Name, null, (s, e) => RunCommand(command)));
-                }
-                menu.Items.Add(item);
+                menu.Items.Add(MenuOf(info.Key.ToString(), commands));
             }
             var help = new ToolStripMenuItem("?");
             help.DropDownItems.Add(new ToolStripMenuItem("О программе", null, (s, e) => ShowAbout()));
@@ -91,14 +85,28 @@ namespace VCLib.Client.UserInterface
         {
             var user = ParametersHolder.CurrentHolder.GetCurrentUser() as BASE_USERS;
             return Starter.CurrentStarter.ComponentsOf(typeof(ClientModuleBase))
-                .Where(i => user != null && user.IsInRole(i.Key.ToString()));
+                .Where(i => !i.ComponentType.IsAbstract && user != null && user.IsInRole(i.Key.ToString()));
+        }
+
+        /// <summary>A menu item of the commands (those shown in menus) and, below them, of each named group.</summary>
+        private ToolStripMenuItem MenuOf(string text, CommandCollection commands)
+        {
+            var item = new ToolStripMenuItem(text);
+            foreach (var entry in commands.Where(c => c.InMenu))
+            {
+                var command = entry.Command;
+                item.DropDownItems.Add(new ToolStripMenuItem(command.Name, null, (s, e) => RunCommand(command)));
+            }
+            foreach (var group in commands.Collections)
+                item.DropDownItems.Add(MenuOf(group.Name, group));
+            return item;
         }
 
         private void RunCommand(ProcessCommand command)
         {
             try
             {
-                command.Process?.Run();
+                command.Execute();
             }
             catch (Exception e)
             {
