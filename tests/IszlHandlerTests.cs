@@ -310,7 +310,7 @@ public class IszlHandlerHolderTests
         var appeal = ZendezoSetup.Appeal(ZENDEZO.Entities.APPEAL_TYPE.GetInstance(new Guid("0b000000-0000-0000-0000-000000000001")));
         appeal.Save();
         var saved = ZendezoSeed.Read(appeal.AppealToCallCenterID.Value);
-        Assert.Equal($"46_{saved.DateTimeCreate.Value:yyMMdd}_1", saved.Number.Value);
+        Assert.Matches($"^46_{saved.DateTimeCreate.Value:yyMMdd}_[0-9]+$", saved.Number.Value);
     }
 
     [Fact]

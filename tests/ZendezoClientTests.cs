@@ -84,4 +84,79 @@ public class ZendezoClientTests
             Assert.DoesNotContain(items, i => i.Text == CallCenterSmoFirstLevelOperatorClientModule.Key.ToString());
         }
     }
+
+    // The appeal form as the user drives it: its buttons' handlers, and the errors it collected.
+    private class AppealForm : ZENDEZO.Client.DataForms.AppealToCallCenterForm
+    {
+        public ValidateErrorsCollection Errors => validationResult;
+        public void TakeIntoWork() => GetToWorkButton_Click(this, System.EventArgs.Empty);
+        public void CloseAppeal() => CloseAppealButton_Click(this, System.EventArgs.Empty);
+        public void SaveAppeal() => SaveButton_Click(this, System.EventArgs.Empty);
+    }
+
+    // Answers the message boxes the form shows (modal, on this thread) with their first button: Yes or OK.
+    private static System.Windows.Forms.Timer AnswerDialogs()
+    {
+        var timer = new System.Windows.Forms.Timer { Interval = 200 };
+        timer.Tick += (s, e) =>
+        {
+            foreach (var box in System.Windows.Forms.Application.OpenForms.Cast<System.Windows.Forms.Form>().Where(f => f.Modal).ToList())
+                box.Controls.OfType<System.Windows.Forms.Button>().First().PerformClick();
+        };
+        timer.Start();
+        return timer;
+    }
+
+    [Fact]
+    public void The_appeal_form_takes_an_appeal_into_work_and_refuses_to_close_it_without_a_text()
+    {
+        PriteTra.Common.Starter.Scope = null;
+        using (new Client.FormMain())
+        using (var dialogs = AnswerDialogs())
+        using (var form = new AppealForm { DataObjectAtPath = ZendezoSeed.Read(ZendezoSeed.Appeal) })
+        {
+            form.RefreshData();
+            form.TakeIntoWork();
+            var taken = ZendezoSeed.Read(ZendezoSeed.Appeal);
+            Assert.Equal((int)AppealStatus.PROCESSED, taken.Status.Value);
+            Assert.Equal("admin", taken.ResponsibleUser.Login.Value);
+
+            ((DbcTextBox)form.Controls.Find("TextDbcTextBox", true).Single()).Text = "";
+            form.CloseAppeal();
+            Assert.Equal("Обязательное поле при закрытии обращение", form.Errors[form.DataObjectAtPath, "Text"]);
+            Assert.Equal((int)AppealStatus.PROCESSED, ZendezoSeed.Read(ZendezoSeed.Appeal).Status.Value);
+        }
+    }
+
+    [Fact]
+    public void A_new_appeal_is_filled_in_the_form_and_saved()
+    {
+        PriteTra.Common.Starter.Scope = null;
+        using (new Client.FormMain())
+        using (var dialogs = AnswerDialogs())
+        using (var form = new AppealForm { DataObjectAtPath = ZendezoSetup.Appeal(APPEAL_TYPE.GetInstance(new System.Guid("0b000000-0000-0000-0000-000000000001"))) })
+        {
+            form.RefreshData();
+            ((DbcTextBox)form.Controls.Find("TextDbcTextBox", true).Single()).Text = "Как получить полис?";
+            form.SaveAppeal();
+            var saved = ZendezoSeed.Read(((APPEAL_TO_CALL_CENTER)form.DataObjectAtPath).AppealToCallCenterID.Value);
+            Assert.False(saved.IsNew);
+            Assert.Equal("Как получить полис?", saved.Text.Value);
+            Assert.StartsWith("46_", saved.Number.Value);
+        }
+    }
+
+    [Fact]
+    public void The_complaint_form_edits_and_saves_the_appeals_complaint_data()
+    {
+        PriteTra.Common.Starter.Scope = null;
+        using (new Client.FormMain())
+        using (var form = new ZENDEZO.Client.DataForms.ComplaintDataForm { DataObjectAtPath = ZendezoSeed.Read(ZendezoSeed.Appeal) })
+        {
+            form.RefreshData();
+            ((DbcNumBox)form.Controls.Find("SumReturnIszlNumBox", true).Single()).Text = "75";
+            Assert.True(form.DoSave());
+        }
+        Assert.Equal(75m, ZendezoSeed.Read(ZendezoSeed.Appeal).SumReturn.Value);
+    }
 }

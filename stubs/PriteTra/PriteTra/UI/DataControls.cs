@@ -391,7 +391,10 @@ namespace PriteTra.UI
         {
             var field = DataPaths.FieldOf(obj, DataPath);
             var value = (SelectedItem as DataItem)?.Value;
-            if (field != null && !Equals(Key(field.Value), Key(value)))
+            // A value the box does not offer (e.g. outside its HiddenFilter) is not cleared by showing nothing.
+            if (field == null || (value == null && field.Value != null && !Items.Cast<DataItem>().Any(i => Equals(Key(i.Value), Key(field.Value)))))
+                return;
+            if (!Equals(Key(field.Value), Key(value)))
                 field.Value = value;
         }
 
