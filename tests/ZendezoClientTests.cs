@@ -71,7 +71,7 @@ public class ZendezoClientTests
     }
 
     [Fact]
-    public void The_main_window_shows_the_users_modules_with_their_commands()
+    public void The_main_window_shows_the_users_modules_with_their_commands_and_features()
     {
         PriteTra.Common.Starter.Scope = null;
         using (var shell = new Client.FormMain())
@@ -82,6 +82,14 @@ public class ZendezoClientTests
             var dictionaries = admin.DropDownItems.Cast<System.Windows.Forms.ToolStripMenuItem>().Single(i => i.Text == "Справочники");
             Assert.NotEmpty(dictionaries.DropDownItems);
             Assert.DoesNotContain(items, i => i.Text == CallCenterSmoFirstLevelOperatorClientModule.Key.ToString());
+        }
+
+        // The fund operator's module gets its seeded feature: the default appeal type.
+        ZendezoSetup.SignIn("operator");
+        using (var main = new VCLib.Client.UserInterface.MainForm())
+        {
+            main.Start();
+            Assert.Equal("Консультация", CallCenterFondFirstLevelOperatorClientModule.DefaultAppealType.Name.Value);
         }
     }
 

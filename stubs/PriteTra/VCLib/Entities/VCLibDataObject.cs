@@ -101,6 +101,24 @@ namespace VCLib.Entities
     [Serializable]
     public class BASE_FEATURE_SETTINGS : VCLibDataObject
     {
+        /// <summary>The client module (its key, "SCHEMA.Module") and the name under which it reads the setting.</summary>
+        public const string aModule = "Module";
+        public const string aFeatureName = "FeatureName";
+        public static readonly StepString siaModule = new StepString(aModule);
+        public static readonly StepString siaFeatureName = new StepString(aFeatureName);
+        public StringField Module { get { return (StringField)Fields[aModule]; } }
+        public StringField FeatureName { get { return (StringField)Fields[aFeatureName]; } }
+
+        /// <summary>The stored settings of the module (of every registered setting entity), by feature name.</summary>
+        public static System.Collections.Hashtable FeaturesOf(string module)
+        {
+            var features = new System.Collections.Hashtable();
+            foreach (var od in PriteTra.Description.Realization.ObjectDescription.All.Where(d => typeof(BASE_FEATURE_SETTINGS).IsAssignableFrom(d.ObjectType) && !d.ObjectType.IsAbstract))
+                foreach (BASE_FEATURE_SETTINGS feature in new Query(od.Name, new Criterion(siaModule, new ConstOperand(module))).Run())
+                    features[feature.FeatureName.Value] = feature;
+            return features;
+        }
+
         protected BASE_FEATURE_SETTINGS(string DataName) : base(DataName) { }
         protected BASE_FEATURE_SETTINGS(IObjectDescription od, Apartment apartment, object pkValue) : base(od, apartment, pkValue) { }
         protected BASE_FEATURE_SETTINGS(SerializationInfo info, StreamingContext context) : base(info, context) { }
