@@ -189,7 +189,7 @@ namespace PriteTra.UI
 
         /// <summary>
         /// Opens the object's data form: runs COMMAND_OPEN_FORM for it (the client module registered for its entity
-        /// adds the form), or shows its automatic data form when no module gives one.
+        /// adds the form), else shows the form the main window registered for its entity, else its automatic one.
         /// </summary>
         public static void OpenDataForm(BaseObject obj, string context, Form owner)
         {
@@ -203,7 +203,20 @@ namespace PriteTra.UI
                 // No handler is registered for the entity's forms.
             }
             if (formsShown == before)
-                ShowForm(new AutoDataForm { Data = obj, Context = context });
+                ShowForm(RegisteredFormOf(obj) ?? new AutoDataForm { Data = obj, Context = context });
+        }
+
+        /// <summary>The newest data form the main window registered for the object's entity or a base of it, on the object.</summary>
+        private static IForm RegisteredFormOf(BaseObject obj)
+        {
+            var od = (PriteTra.Description.Realization.ObjectDescription)obj.Description;
+            var registered = VCLib.Client.UserInterface.MainForm.Forms.LastOrDefault(f => f.Entity != null && od.Is(f.Entity));
+            if (registered == null || !typeof(VCLib.Client.VCLibDataForm).IsAssignableFrom(registered.Type))
+                return null;
+            var form = (VCLib.Client.VCLibDataForm)Activator.CreateInstance(registered.Type);
+            form.DataObjectAtPath = obj;
+            form.RefreshData();
+            return form as IForm;
         }
 
         /// <summary>Shows a form a process carries (COMMAND_OPEN_FORM with the form as its object).</summary>
