@@ -19,7 +19,7 @@ namespace ISZL.Entities
 	/// <para>Sопутствующие заболевания.</para>
 	/// </summary>
 	[System.Serializable]
-	public class ONK_ACCOMPANYING_DISEASES : ISZLDataObject
+	public partial class ONK_ACCOMPANYING_DISEASES : ISZLDataObject
 	{
 		#region Members
 

@@ -27,7 +27,7 @@ namespace ISZL.Entities
     /// Сведения о законченном случае
     /// </summary>
     [Serializable]
-    public class ONK_COMPLETE_TREATMEN_CASE : ISZLDataObject
+    public partial class ONK_COMPLETE_TREATMEN_CASE : ISZLDataObject
     {
 
 		/// <summary>
@@ -570,7 +570,7 @@ namespace ISZL.Entities
     /// Сведения о проведении консилиума
     /// </summary>
     [Serializable]
-    public class ONK_CONS : ISZLDataObject
+    public partial class ONK_CONS : ISZLDataObject
     {
 
 		/// <summary>
@@ -1254,7 +1254,7 @@ namespace ISZL.Entities
     /// Сведения о введенном противоопухолевом лекарственном препарате
     /// </summary>
     [Serializable]
-    public class ONK_LEK_PR : ISZLDataObject
+    public partial class ONK_LEK_PR : ISZLDataObject
     {
 
 		/// <summary>

@@ -12,7 +12,7 @@ namespace  ISZL.Entities
    /// code as an integer, and the N001 classifier link is reachable only by its parameter name.
    /// </summary>
    [Serializable]
-   public class ONK_PROT : ISZLDataObject
+   public partial class ONK_PROT : ISZLDataObject
    {
   /// <summary>Код записи</summary>
      public const string aOnkProtID = "OnkProtID";

@@ -25,7 +25,7 @@ namespace ISZL.Entities
     /// read.
     /// </summary>
     [Serializable]
-    public class SCHET :
+    public partial class SCHET :
         ISZLDataObject
     {
         #region A

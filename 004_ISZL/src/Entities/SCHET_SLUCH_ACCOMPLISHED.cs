@@ -19,7 +19,7 @@ namespace ISZL.Entities
   /// constants below.
   /// </summary>
   [Serializable()]
-  public class SCHET_SLUCH_ACCOMPLISHED: ISZLDataObject
+  public partial class SCHET_SLUCH_ACCOMPLISHED: ISZLDataObject
   {
 
     #region Constants

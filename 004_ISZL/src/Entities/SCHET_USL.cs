@@ -16,7 +16,7 @@ namespace ISZL.Entities
 {
 	/// <summary>Базовый счет-реестр услуг</summary>
 	[Serializable]
-	public class SCHET_USL : ISZLDataObject
+	public partial class SCHET_USL : ISZLDataObject
 	{
 		#region constants
 

@@ -1,6 +1,7 @@
 using System.Collections;
 using System.Collections.Generic;
 
+using PriteTra;
 using PriteTra.Client;
 using PriteTra.Client.ClientModules;
 using PriteTra.Client.Configuration;
@@ -14,8 +15,11 @@ using VCLib.Client;
 using VCLib.Common;
 using VCLib.Entities;
 
-using RENNEDOR.Client.DataForms;
+using ISZL.Client;
+using ISZL.Client.DataForms;
+using ISZL.Entities;
 using RENNEDOR.Entities;
+using OpenFormProcess = VCLib.Processes.UI.OpenFormProcess;
 
 namespace RENNEDOR.Client
 {

@@ -1,15 +1,19 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
+using PriteTra;
 using PriteTra.Common;
 using PriteTra.Common.UI;
 using PriteTra.Client;
 using PriteTra.Client.ClientModules;
 using PriteTra.Client.Configuration;
 using PriteTra.UI.Common;
+using StandardListFormParameters = PriteTra.Processes.UI.StandardListFormParameters;
 using VCLib.Client;
 using VCLib.Common;
 using VCLib.Entities;
+using ISZL.Client;
+using ISZL.Entities;
 using RENNEDOR.Entities;
 
 namespace RENNEDOR.Client

@@ -33,12 +33,16 @@ namespace PriteTra.Client.ClientModules
     }
 }
 
-namespace PriteTra.Client
+namespace PriteTra.Client.Configuration
 {
-    /// <summary>The client's configuration.</summary>
-    public static class Configuration
+    /// <summary>The client's configuration: the placements the client modules add (the main window shows them with
+    /// their collection). Configuration is a namespace: modules import it and call CommandPlacements.Add.</summary>
+    public static class CommandPlacements
     {
-        /// <summary>The placements the client modules add (the main window shows them with their collection).</summary>
-        public static List<ClientModules.CommandPlacement> CommandPlacements { get; } = new List<ClientModules.CommandPlacement>();
+        private static readonly List<ClientModules.CommandPlacement> items = new List<ClientModules.CommandPlacement>();
+
+        public static void Add(ClientModules.CommandPlacement placement) { items.Add(placement); }
+
+        public static IReadOnlyList<ClientModules.CommandPlacement> Items => items;
     }
 }

@@ -117,7 +117,7 @@ namespace PriteTra.Common
         public void Execute() => Command.Execute();
     }
 
-    public class CommandCollection : List<CommandEntry>
+    public partial class CommandCollection : List<CommandEntry>
     {
         private readonly List<CommandCollection> collections = new List<CommandCollection>();
 
