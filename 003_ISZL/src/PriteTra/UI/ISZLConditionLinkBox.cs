@@ -4,6 +4,7 @@ using PriteTra.Common;
 using PriteTra.Client;
 using PriteTra.Expression;
 using PriteTra.Processes.UI;
+using OpenFormProcess = VCLib.Processes.UI.OpenFormProcess;
 using System.ComponentModel;
 using System.Collections.Generic;
 using PriteTra.UI.Common;

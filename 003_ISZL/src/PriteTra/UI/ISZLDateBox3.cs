@@ -17,7 +17,7 @@ namespace PriteTra.UI
     /// Элемент ввода/выбора даты и времени. Представляет собой элемент для ввода даты/времени
     /// справа от которого расположен контрол для выбора даты из выпадающего календаря.
     /// </summary>
-    public class ISZLDateBox3 : UserControl, IDataControl, IRequiredAttributes, IDataControlProperties, IEmbeddedControl, IErrorVisualizationParameters
+    public partial class ISZLDateBox3 : UserControl, IDataControl, IRequiredAttributes, IDataControlProperties, IEmbeddedControl, IErrorVisualizationParameters
     {
         /// <summary>
         /// Selects which compact typed form TryFormat accepts when the text does not parse as a

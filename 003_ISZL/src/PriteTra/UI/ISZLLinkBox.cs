@@ -5,6 +5,7 @@ using PriteTra.Common;
 using PriteTra.Common.UI;
 using PriteTra.Expression;
 using PriteTra.Processes.UI;
+using OpenFormProcess = VCLib.Processes.UI.OpenFormProcess;
 using Entity = ISZL.Entities;
 
 namespace PriteTra.UI

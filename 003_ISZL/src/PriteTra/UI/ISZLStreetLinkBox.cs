@@ -16,12 +16,12 @@ namespace PriteTra.UI
       /// </summary>
       public void SetDependedControls(LinkBox cityControl, LinkBox districtControl)
       {
-          this.AddDependedControl(cityControl, Entity.STREET.sipCity);
+          this.AddDependedControl(cityControl, ISZL.Entities.STREET.sipCity);
           cityDependedControl = cityControl;
 
           if (districtControl != null)
           {
-              this.AddDependedControl(districtControl, Entity.STREET.sipDistrict);
+              this.AddDependedControl(districtControl, ISZL.Entities.STREET.sipDistrict);
               districtDependedControl = districtControl;
           }
       }
@@ -46,14 +46,14 @@ namespace PriteTra.UI
               if (MessageBox.Show("Улицы '" + streetName + "' не существует, вы действительно хотите ее добавить?", "Подтверждение операции", MessageBoxButtons.OKCancel, MessageBoxIcon.Question) == DialogResult.OK)
               {
                   // создаем новую улицу
-                  Entity.STREET newStreet = (Entity.STREET)PriteTra.Common.BaseObject.GetInstance(Entity.STREET.EntityName, true);
+                  ISZL.Entities.STREET newStreet = (ISZL.Entities.STREET)PriteTra.Common.BaseObject.GetInstance(ISZL.Entities.STREET.EntityName, true);
                   PriteTra.Common.Holders.ParametersHolder parametersHolder = (PriteTra.Common.Holders.ParametersHolder)PriteTra.UI.Common.UIHelper.GetComponent<ISZL.Client.ParametersHolder>(this, PriteTra.Common.Holders.ParametersHolder.Key);
-                  newStreet.CreatorUser = ((Entity.USERS)parametersHolder.GetCurrentUser()).GetTheSame((PriteTra.Common.Apartment)null);
-                  newStreet.City = (Entity.CITY)cityDependedControl.SelectedObject;
+                  newStreet.CreatorUser = ((ISZL.Entities.USERS)parametersHolder.GetCurrentUser()).GetTheSame((PriteTra.Common.Apartment)null);
+                  newStreet.City = (ISZL.Entities.CITY)cityDependedControl.SelectedObject;
 
                   // The district is set only when a district box was registered.
                   if (districtDependedControl != null)
-                      newStreet.District = (Entity.DISTRICT)districtDependedControl.SelectedObject;
+                      newStreet.District = (ISZL.Entities.DISTRICT)districtDependedControl.SelectedObject;
 
                   // The street type is always set to this fixed value here.
                   newStreet.StreetType.Value = "ул";

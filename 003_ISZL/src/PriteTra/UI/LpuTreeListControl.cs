@@ -5,11 +5,11 @@ using RaldaVia.Entities;
 using PriteTra.Expression;
 using PriteTra.Common;
 using PriteTra.Common.UI;
-using Entity = ISZL.Entities;
 using RaldaVia.Extensions.BaseObject;
 
 namespace PriteTra.UI
 {
+    using Entity = ISZL.Entities;
     /// <summary>
     /// Контрол, отображающий в виде дерева список лечебных учреждений с разделением по районам
     /// {4c8b18ec-2350-416d-8cd6-21c37ebc9762}

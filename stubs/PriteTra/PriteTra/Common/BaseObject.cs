@@ -21,7 +21,7 @@ using PriteTra.Expression;
 namespace PriteTra.Common
 {
     [Serializable]
-    public abstract class BaseObject : ISerializable
+    public abstract partial class BaseObject : ISerializable
     {
         public static readonly StepString SSDisplayName = new StepString("DisplayName");
         /// <summary>The step to the object's entity number (its description's index).</summary>

@@ -104,7 +104,7 @@ namespace PriteTra.Expression
     }
 
     /// <summary>Operand1 Sign Operand2 with Sign one of + - * / % &amp; |.</summary>
-    public class MathOperator : Lexem
+    public partial class MathOperator : Lexem
     {
         public string Sign { get; set; }
         public ILexem Operand1 { get; set; }

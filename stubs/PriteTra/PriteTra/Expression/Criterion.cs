@@ -33,10 +33,17 @@ namespace PriteTra.Expression
         MoreOrEquals = GreaterOrEqual,
         LessOrEquals = LessOrEqual,
         LessThan = Less,
-        InList = In
+        InList = In,
+        Ge = GreaterOrEqual,
+        Le = LessOrEqual,
+        Lt = Less,
+        EqualOp = Equal,
+        LessOrEqualOp = LessOrEqual,
+        GreaterOrEqualOp = GreaterOrEqual,
+        IN = In
     }
 
-    public enum ConditionType { And, Or, Any = Or }
+    public enum ConditionType { And, Or, Any = Or, OR = Or }
 
     public class Criterion : Lexem
     {
@@ -107,7 +114,7 @@ namespace PriteTra.Expression
         internal static object Plain(object v)
         {
             if (v is BaseObject bo) return bo.PrimaryKey;
-            if (v is Enum) return Convert.ToDecimal(v);
+            if (v is System.Enum) return Convert.ToDecimal(v);
             if (v is IConvertible && !(v is string) && !(v is DateTime) && !(v is bool) && !(v is char))
                 return Convert.ToDecimal(v);
             return v;

@@ -157,7 +157,7 @@ namespace PriteTra.Expression
         public override string ToString() => "*";
     }
 
-    public class Path : Lexem
+    public partial class Path : Lexem
     {
         private readonly List<ILexem> steps = new List<ILexem>();
 
@@ -246,7 +246,7 @@ namespace PriteTra.Expression
         public override string ToString() => Value?.ToString() ?? "null";
     }
 
-    public class LexemList : Lexem, IEnumerable<ILexem>
+    public partial class LexemList : Lexem, IEnumerable<ILexem>
     {
         protected readonly List<ILexem> items = new List<ILexem>();
 

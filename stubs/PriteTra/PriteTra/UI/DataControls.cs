@@ -77,6 +77,8 @@ namespace PriteTra.UI
         /// <summary>Writes the shown value to the object at the data path.</summary>
         void WriteValue(BaseObject obj);
         event EventHandler ValueChanged;
+        /// <summary>The object the control shows (its form's, unless one was set).</summary>
+        BaseObject DataObject { get; set; }
     }
 
     internal static class DataPaths
@@ -153,6 +155,9 @@ namespace PriteTra.UI
                 OnEdited?.Invoke(this, e);
             }
         }
+
+        /// <summary>The object the control shows (its form's, unless one was set).</summary>
+        public BaseObject DataObject { get { return DataBinding.SourceOf(this); } set { DataBinding.Bind(this, () => value); } }
     }
 
     /// <summary>A number: the text is read as the field's number type, within MinValue and MaxValue.</summary>
@@ -184,6 +189,9 @@ namespace PriteTra.UI
         public void SetDataPath(ILexem path) => DataPath = path;
         public void ReadValue(BaseObject obj) => Text = Convert.ToString(obj?.GetAttribute(DataPath), CultureInfo.CurrentCulture);
         public void WriteValue(BaseObject obj) { }
+
+        /// <summary>The object the control shows (its form's, unless one was set).</summary>
+        public BaseObject DataObject { get { return DataBinding.SourceOf(this); } set { DataBinding.Bind(this, () => value); } }
     }
 
     public class DbcCheckBox : CheckBox, IDataControl, IReadOnlyControl
@@ -234,6 +242,9 @@ namespace PriteTra.UI
                 OnEdited?.Invoke(this, e);
             }
         }
+
+        /// <summary>The object the control shows (its form's, unless one was set).</summary>
+        public BaseObject DataObject { get { return DataBinding.SourceOf(this); } set { DataBinding.Bind(this, () => value); } }
     }
 
     /// <summary>A date (and time): empty when the field is.</summary>
@@ -304,6 +315,9 @@ namespace PriteTra.UI
                 OnEdited?.Invoke(this, eventargs);
             }
         }
+
+        /// <summary>The object the control shows (its form's, unless one was set).</summary>
+        public BaseObject DataObject { get { return DataBinding.SourceOf(this); } set { DataBinding.Bind(this, () => value); } }
     }
 
     public class VCLibDateBox : DbcDateBox2
@@ -410,6 +424,9 @@ namespace PriteTra.UI
                 OnEdited?.Invoke(this, e);
             }
         }
+
+        /// <summary>The object the control shows (its form's, unless one was set).</summary>
+        public BaseObject DataObject { get { return DataBinding.SourceOf(this); } set { DataBinding.Bind(this, () => value); } }
     }
 
     /// <summary>A link: the stored objects of the linked entity (those meeting HiddenFilter when it is set).</summary>
@@ -477,6 +494,9 @@ namespace PriteTra.UI
             base.OnItemCheck(ice);
             ValueChanged?.Invoke(this, ice);
         }
+
+        /// <summary>The object the control shows (its form's, unless one was set).</summary>
+        public BaseObject DataObject { get { return DataBinding.SourceOf(this); } set { DataBinding.Bind(this, () => value); } }
     }
 
     /// <summary>
@@ -616,6 +636,9 @@ namespace PriteTra.UI
             if (obj != null && CanOpenObjects)
                 StandardListForm.OpenDataForm(obj, null, FindForm());
         }
+
+        /// <summary>The object the control shows (its form's, unless one was set).</summary>
+        public BaseObject DataObject { get { return DataBinding.SourceOf(this); } set { DataBinding.Bind(this, () => value); } }
     }
 
     /// <summary>Orders a list's rows by the values of their objects (the Tag) at the order's paths.</summary>

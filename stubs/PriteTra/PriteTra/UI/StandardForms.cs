@@ -17,7 +17,7 @@ using VCLib.Client;
 namespace PriteTra.Processes.UI
 {
     /// <summary>What a standard list shows: the entity's objects meeting the hidden filter, in a context.</summary>
-    public class StandardListFormParameters
+    public partial class StandardListFormParameters
     {
         public string Caption { get; set; }
         public string Entity { get; set; }
@@ -107,7 +107,7 @@ namespace PriteTra.UI
     /// The standard list of an entity: its stored objects that meet the hidden filter, a column per value, choice
     /// and link attribute. Double-clicking a row (or Enter) opens the object's data form.
     /// </summary>
-    public class StandardListForm : Form
+    public partial class StandardListForm : Form
     {
         private static int formsShown;
         private readonly ListView list = new ListView { Dock = DockStyle.Fill, View = View.Details, FullRowSelect = true, HideSelection = false };

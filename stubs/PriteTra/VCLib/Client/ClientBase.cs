@@ -61,7 +61,7 @@ namespace VCLib.Client
     /// object's values, an edit in a control is written to the object at once (the form is then dirty), DoValidate
     /// collects the object's errors in validationResult, ShowErrors marks them, DoSave validates and saves.
     /// </summary>
-    public class VCLibDataForm : Form, PriteTra.UI.Common.IForm
+    public partial class VCLibDataForm : Form, PriteTra.UI.Common.IForm
     {
         private readonly List<IDataControl> controls = new List<IDataControl>();
         private bool controlsInitialized;

@@ -1,4 +1,5 @@
 using PriteTra.Expression;
+using Query = PriteTra.Common.Query;
 using ISZL.Entities;
 using ZENDEZO.Client.CustomControls;
 using ZENDEZO.Entities;

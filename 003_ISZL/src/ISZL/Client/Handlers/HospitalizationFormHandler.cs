@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using PriteTra.Common;
 using PriteTra.Processes.UI;
 using ISZL.Entities;
-using VCLib.Client.UserInterface.MainForm;
+using static VCLib.Client.UserInterface.MainForm;
 using VCLib.Common;
 using VCLib.Extensions.BaseObject;
 

@@ -3,7 +3,7 @@ using PriteTra.Expression;
 using PriteTra.Processes.UI;
 using ISZL.Entities;
 using System.Collections.Generic;
-using VCLib.Client.UserInterface.MainForm;
+using static VCLib.Client.UserInterface.MainForm;
 using VCLib.Common;
 using VCLib.Exceptions;
 

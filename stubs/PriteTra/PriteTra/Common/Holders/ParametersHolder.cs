@@ -3,7 +3,7 @@
 // the server a web request signs its user in for its own flow only (RequestUser).
 namespace PriteTra.Common.Holders
 {
-    public class ParametersHolder
+    public partial class ParametersHolder
     {
         private static ParametersHolder current;
         private static readonly System.Threading.AsyncLocal<BaseObject> requestUser = new System.Threading.AsyncLocal<BaseObject>();

@@ -17,6 +17,10 @@ namespace VCLib.Client.Interfaces
     /// <summary>A data form the main window opens for objects of an entity.</summary>
     public interface IDataForm
     {
+        /// <summary>The object the form was opened for.</summary>
+        PriteTra.Common.BaseObject DataObject { get; }
+        /// <summary>The path from DataObject to the object the form shows.</summary>
+        PriteTra.Expression.Path DataPath { get; }
     }
 }
 

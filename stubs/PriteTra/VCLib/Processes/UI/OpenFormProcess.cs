@@ -6,7 +6,7 @@ using VCLib.Common;
 
 namespace VCLib.Processes.UI
 {
-    public static class OpenFormProcess
+    public static partial class OpenFormProcess
     {
         public const string Name = "COMMAND_OPEN_FORM";
 

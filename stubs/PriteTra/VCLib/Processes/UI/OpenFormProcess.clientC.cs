@@ -1,0 +1,17 @@
+// Stand-in for the platform (not in the repository): opening an object's data form from a bound control.
+using PriteTra.Common;
+using PriteTra.Expression;
+
+namespace VCLib.Processes.UI
+{
+    public static partial class OpenFormProcess
+    {
+        /// <summary>Opens the object's data form in the context (its owner: the form the control is on) and gives
+        /// back the object.</summary>
+        public static object Run(BaseObject obj, bool modal, string context, object owner, Path pathFromOwner)
+        {
+            PriteTra.UI.StandardListForm.OpenDataForm(obj, context, owner as System.Windows.Forms.Form);
+            return obj;
+        }
+    }
+}
