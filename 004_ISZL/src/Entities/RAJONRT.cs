@@ -10,7 +10,7 @@ namespace ISZL.Entities
 	/// <summary>Класс, реализующий объект:
 	/// Район РТ</summary>
 	[Serializable]
-	public class RAJONRT : ISZLDataObject
+	public partial class RAJONRT : ISZLDataObject
 	{
 		/// <summary>Аттрибут RajonrtID объекта Район РТ</summary>
 		public const string aRajonrtID = "RajonrtID";

@@ -10,7 +10,7 @@ namespace ISZL.Entities
 	/// <summary>Класс, реализующий объект:
 	/// Улица</summary>
 	[Serializable]
-	public class STREET : ISZLDataObject
+	public partial class STREET : ISZLDataObject
 	{
 		/// <summary>Аттрибут StreetID объекта Улица</summary>
 		public const string aStreetID = "StreetID";

@@ -16,7 +16,7 @@ namespace ISZL.Entities
 	/// Classifier of care forms. It is the smallest dated classifier here, with no regional code.
 	/// </summary>
 	[Serializable]
-	public class V014_MEDICAL_FORM : ISZLDataObject
+	public partial class V014_MEDICAL_FORM : ISZLDataObject
 	{
 		protected V014_MEDICAL_FORM(string DataName) : base(DataName)
 		{

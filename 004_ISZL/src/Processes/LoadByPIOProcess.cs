@@ -4,7 +4,7 @@ using PriteTra.Arrays;
 
 namespace ISZL.Processes
 {
-    public class LoadByPIOProcess
+    public partial class LoadByPIOProcess
     {
         #region static Fields
 

@@ -9,7 +9,7 @@ using PriteTra.Expression;
 
 namespace PriteTra.Common
 {
-    public class QueryValue
+    public partial class QueryValue
     {
         public QueryValue()
         {

@@ -17,11 +17,13 @@ namespace PriteTra.Description
         Type ObjectType { get; }
         /// <summary>Null when the entity declares no key attribute (the store then keys it itself).</summary>
         IAttributeDescription PrimaryKey { get; }
-        IList<IAttributeDescription> Attributes { get; }
+        AttributeDescriptionList Attributes { get; }
         /// <summary>Null when the entity declares no such attribute.</summary>
         IAttributeDescription GetAttribute(string name);
         /// <summary>The entity's custom settings by name (set in the entity's configuration).</summary>
         CustomAttributes Custom { get; }
+        /// <summary>The entity is a tree kept with nested-set indexes (LeftIndex, RightIndex, TreeLevel).</summary>
+        bool IsHierarchical { get; }
     }
 
     public interface IAttributeDescription

@@ -137,7 +137,7 @@ namespace PriteTra.Expression
     }
 
     /// <summary>A value the user is asked for (a caption and the value's type).</summary>
-    public class UserQueryOperand : Lexem
+    public partial class UserQueryOperand : Lexem
     {
         public UserQueryOperand(DataType type, string caption)
         {

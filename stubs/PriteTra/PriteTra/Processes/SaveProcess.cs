@@ -5,7 +5,7 @@ using VCLib.Common;
 
 namespace PriteTra.Processes
 {
-    public class SaveProcess : Process
+    public partial class SaveProcess : Process
     {
         private SaveProcess(BaseObject obj) : base("Save", obj) { }
 

@@ -200,6 +200,15 @@ namespace PriteTra.Common.UI
 
 namespace PriteTra.UI
 {
+    public static class DataControlExtensions
+    {
+        /// <summary>Whether the control's parent must fetch more of the object first (the stand-in's store has it all).</summary>
+        public static bool NeedMoreData(this IDataControl control)
+        {
+            return false;
+        }
+    }
+
     /// <summary>The form's side of a bound control's error (the stand-in's forms keep no validation errors).</summary>
     public static class DataFormErrors
     {
@@ -226,6 +235,7 @@ namespace PriteTra.UI
         protected readonly Button button = new Button { Dock = DockStyle.Right, Width = 22, Text = "..." };
         protected readonly CommonDCProcessing dc;
         private ILexem searchPath;
+        private BaseObject selectedObject;
         private bool reading;
 
         public LinkBox()
@@ -269,7 +279,11 @@ namespace PriteTra.UI
         public string FormContext { get; set; }
         public object FormOwner { get; set; }
         public RequiredAttributeContext TargetObjectContext { get; } = new RequiredAttributeContext();
-        public BaseObject SelectedObject { get; private set; }
+        public BaseObject SelectedObject
+        {
+            get { return selectedObject; }
+            set { SelectObject(value, false); }
+        }
         public bool ForceReadOnly { get; set; }
 
         public string EnteredText
@@ -338,7 +352,7 @@ namespace PriteTra.UI
         /// <summary>Shows the object (keeping the typed text when asked).</summary>
         protected void InternalSelectObject(BaseObject obj, bool preserveText)
         {
-            SelectedObject = obj;
+            selectedObject = obj;
             reading = true;
             try
             {

@@ -167,9 +167,9 @@ namespace RaldaVia.Extensions.BaseObject
     public static class BaseObjectExtensions
     {
         /// <summary>The same stored object in the apartment (null: a new one).</summary>
-        public static PriteTra.Common.BaseObject GetTheSame(this PriteTra.Common.BaseObject obj, Apartment apartment)
+        public static T GetTheSame<T>(this T obj, Apartment apartment) where T : PriteTra.Common.BaseObject
         {
-            return (apartment ?? new Apartment()).GetInstance(obj.DataName, obj.PrimaryKey);
+            return (T)(apartment ?? new Apartment()).GetInstance(obj.DataName, obj.PrimaryKey);
         }
     }
 }

@@ -110,4 +110,3 @@ namespace VCLib.Common
 
 namespace PriteTra.Enum { internal static class NamespaceMarker { } }
 namespace PriteTra.UI.Controls { internal static class NamespaceMarker { } }
-namespace VCLib.Common.Collections { internal static class NamespaceMarker { } }

@@ -1,5 +1,6 @@
 using PriteTra.Expression;
 using Query = PriteTra.Common.Query;
+using QueryValue = PriteTra.Common.QueryValue;
 using ISZL.Entities;
 using ZENDEZO.Client.CustomControls;
 using ZENDEZO.Entities;

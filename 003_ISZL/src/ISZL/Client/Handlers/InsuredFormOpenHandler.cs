@@ -1,6 +1,7 @@
 using PriteTra.Common;
 using PriteTra.Expression;
 using PriteTra.Processes.UI;
+using OpenFormProcess = VCLib.Processes.UI.OpenFormProcess;
 using ISZL.Entities;
 using System.Collections.Generic;
 using static VCLib.Client.UserInterface.MainForm;

@@ -25,7 +25,7 @@ namespace PriteTra.Common
         Delete, ListAction, Actions, ObjectOperations, UI
     }
 
-    public class ProcessCommand
+    public partial class ProcessCommand
     {
         /// <summary>A command that runs the process of that name (with no object).</summary>
         public ProcessCommand(string name, string processName)
@@ -106,7 +106,7 @@ namespace PriteTra.Common
     }
 
     /// <summary>A command of the main window (in a named collection of the command tree).</summary>
-    public class RootCommand : CommandEntry
+    public partial class RootCommand : CommandEntry
     {
         /// <summary>A root command that runs the action (shown in the menu).</summary>
         public static RootCommand CreateForAction(ProcessCommand command)
@@ -117,7 +117,7 @@ namespace PriteTra.Common
         public void Execute() => Command.Execute();
     }
 
-    public class CommandCollection : List<CommandEntry>
+    public partial class CommandCollection : List<CommandEntry>
     {
         private readonly List<CommandCollection> collections = new List<CommandCollection>();
 

@@ -141,7 +141,7 @@ namespace PriteTra.Description.Realization
         }
     }
 
-    public class ObjectDescription : IObjectDescription
+    public partial class ObjectDescription : IObjectDescription
     {
         private static readonly object sync = new object();
         private static readonly Dictionary<string, ObjectDescription> byName = new Dictionary<string, ObjectDescription>(StringComparer.OrdinalIgnoreCase);
@@ -166,7 +166,7 @@ namespace PriteTra.Description.Realization
         public string ShortName => Name.Substring(Name.LastIndexOf('.') + 1);
         public int Index { get; }
         public Type ObjectType { get; private set; }
-        public IList<IAttributeDescription> Attributes => Build();
+        public AttributeDescriptionList Attributes => new AttributeDescriptionList(Build());
         public IAttributeDescription PrimaryKey { get { lock (sync) { Build(); return primaryKey; } } }
 
         public IAttributeDescription GetAttribute(string name)

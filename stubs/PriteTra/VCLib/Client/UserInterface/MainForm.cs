@@ -26,7 +26,7 @@ namespace VCLib.Client.Interfaces
 
 namespace VCLib.Client.UserInterface
 {
-    public class MainForm : Form
+    public partial class MainForm : Form
     {
         private static readonly List<RegisteredForm> forms = new List<RegisteredForm>();
         private readonly MenuStrip menu = new MenuStrip();

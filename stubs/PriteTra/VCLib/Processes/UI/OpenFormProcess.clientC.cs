@@ -6,6 +6,15 @@ namespace VCLib.Processes.UI
 {
     public static partial class OpenFormProcess
     {
+        /// <summary>The open-form process for a form descriptor (e.g. a schema's named form for an object).</summary>
+        public static VCLib.Common.Process Create(object form, bool isCreate, string context = null)
+        {
+            var process = new VCLib.Common.Process(Name, form);
+            process.SetParameterValue("IsCreate", isCreate);
+            process.SetParameterValue("Context", context);
+            return process;
+        }
+
         /// <summary>Opens the object's data form in the context (its owner: the form the control is on) and gives
         /// back the object.</summary>
         public static object Run(BaseObject obj, bool modal, string context, object owner, Path pathFromOwner)
