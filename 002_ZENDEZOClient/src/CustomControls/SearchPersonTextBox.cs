@@ -70,8 +70,19 @@ namespace ZENDEZO.Client.CustomControls
         /// <summary>The person found (null when nothing was found or the text did not change and force is off).</summary>
         public BaseObject SearchObject(bool force)
         {
+            return SearchObject(force, out var found) ? found : null;
+        }
+
+        /// <summary>
+        /// Searches for the typed text: false, without running anything, when the text is empty or unchanged
+        /// since the last search and force is off (or the input is not valid); true otherwise, even when nothing
+        /// was found (then the object is null).
+        /// </summary>
+        public bool SearchObject(bool force, out BaseObject baseObject)
+        {
+            baseObject = null;
             if (string.IsNullOrEmpty(Text) || (!force && searchText == Text))
-                return null;
+                return false;
             searchText = Text;
             BaseObject result = null;
             try
@@ -79,7 +90,7 @@ namespace ZENDEZO.Client.CustomControls
                 foreach (var query in CreateQueries() ?? Enumerable.Empty<Query>())
                 {
                     if (query == null)
-                        return null;
+                        return false;
                     BackColor = Color.Gray;
                     Cursor = Cursors.WaitCursor;
                     Application.DoEvents();
@@ -110,7 +121,8 @@ namespace ZENDEZO.Client.CustomControls
                 BackColor = result == null ? Color.Red : Color.LightGreen;
                 timer.Start();
             }
-            return result;
+            baseObject = result;
+            return true;
         }
     }
 }

@@ -1,4 +1,5 @@
-// Stand-in for the platform (not in the repository): more of the expression path (appending a path to it).
+// Stand-in for the platform (not in the repository): more of the expression path (appending a path to it), and
+// the constructors of the condition that a child exists.
 namespace PriteTra.Expression
 {
     public partial class Path
@@ -12,6 +13,24 @@ namespace PriteTra.Expression
             else
                 target.steps.Add(tail);
             return target;
+        }
+    }
+}
+
+namespace PriteTra.Expression
+{
+    public partial class CriterionChildExists
+    {
+        public CriterionChildExists()
+        {
+        }
+
+        /// <summary>Children of the entity along the path that meet the condition (null: any child).</summary>
+        public CriterionChildExists(string entityName, ILexem path, ILexem condition)
+        {
+            EntityName = entityName;
+            Path = path;
+            Condition = condition;
         }
     }
 }

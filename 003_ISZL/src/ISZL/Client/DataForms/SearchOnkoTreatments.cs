@@ -5,6 +5,7 @@ using PriteTra.Common.UI;
 using PriteTra.Controls.ObjectList;
 using PriteTra.Expression;
 using PriteTra.Processes.UI;
+using OpenFormProcess = VCLib.Processes.UI.OpenFormProcess;
 using PriteTra.UI;
 using ISZL.Client.CustomControls;
 using ISZL.Controls.Common;

@@ -94,7 +94,7 @@ namespace PriteTra.Common
         public override string ToString() => Name;
     }
 
-    public class CommandEntry
+    public partial class CommandEntry
     {
         public ProcessCommand Command { get; internal set; }
         public bool InMenu { get; internal set; }
