@@ -32,15 +32,27 @@ namespace PriteTra.UI
             public bool ChildrenLoaded { get; set; }
         }
 
-        protected string _orderBy;
+        protected LexemList _orderBy;
         protected bool _orderByDescending;
+        /// <summary>The index of the chosen way the leaves list shows a node's objects.</summary>
+        protected int _childrenListType;
 
         public VCLibTreeListControl()
         {
             TopPanel = new Panel { Dock = DockStyle.Top, Height = 28 };
-            TreeView = new TreeView { Dock = DockStyle.Fill, HideSelection = false };
+            TreeView = new TreeView { Dock = DockStyle.Left, Width = 300, HideSelection = false };
+            ChildrenListType = new ComboBox { Dock = DockStyle.Left, Width = 200, DropDownStyle = ComboBoxStyle.DropDownList };
+            ObjectList = new ObjectList { Dock = DockStyle.Fill };
+            TopPanel.Controls.Add(ChildrenListType);
+            Controls.Add(ObjectList);
             Controls.Add(TreeView);
             Controls.Add(TopPanel);
+            TreeView.AfterSelect += (s, e) => ShowLeaves();
+            ChildrenListType.SelectedIndexChanged += (s, e) =>
+            {
+                _childrenListType = ChildrenListType.SelectedIndex;
+                ShowLeaves();
+            };
             TreeView.BeforeExpand += (s, e) =>
             {
                 try
@@ -70,11 +82,18 @@ namespace PriteTra.UI
 
         public Panel TopPanel { get; }
         public TreeView TreeView { get; }
+        /// <summary>The objects of the selected node (its leaves).</summary>
+        public ObjectList ObjectList { get; }
+        /// <summary>How the leaves list shows a node's objects (the node's own, or all below it).</summary>
+        public ComboBox ChildrenListType { get; }
+        /// <summary>The tree was opened modally (to choose an object).</summary>
+        public bool InModalState => Modal;
         public string EntityName { get; set; }
         /// <summary>The entity of the leaves (the same entity unless the tree groups leaves of another one).</summary>
         public string LeafEntityName { get; set; }
         public bool Modal { get; }
-        public bool LoadNodesOnDemand { get; set; } = true;
+        /// <summary>A node's children are read when it opens (false: the whole tree at once).</summary>
+        protected virtual bool LoadNodesOnDemand => true;
         public IObjectDescription Description { get; set; }
         public IObjectDescription LeafDescription { get; set; }
         /// <summary>The node of each shown object, by its key.</summary>
@@ -84,9 +103,48 @@ namespace PriteTra.UI
         /// <summary>The object of the selected node.</summary>
         public BaseObject SelectedObject => (TreeView.SelectedNode?.Tag as NodeTag)?.Data;
 
+        /// <summary>Orders the objects of each level also by the lexem.</summary>
+        public void AddLexemToOrderBy(ILexem lexem, bool descending)
+        {
+            if (_orderBy == null)
+                _orderBy = new LexemList();
+            _orderBy.Add(lexem);
+            _orderByDescending = descending;
+        }
+
+        /// <summary>The ways the leaves list may show a node's objects.</summary>
+        protected virtual void SetupChildrenListType()
+        {
+            ChildrenListType.Items.Clear();
+            ChildrenListType.Items.AddRange(new object[] { "Объекты узла", "Объекты узла и вложенных узлов" });
+            ChildrenListType.SelectedIndex = Math.Min(_childrenListType, ChildrenListType.Items.Count - 1);
+        }
+
+        /// <summary>Runs a command of the tree on the selected object.</summary>
+        public virtual object ExecCommand(Command command)
+        {
+            command?.Command?.Execute(SelectedObject);
+            return null;
+        }
+
+        /// <summary>Shows the objects of the leaf entity under the selected node.</summary>
+        private void ShowLeaves()
+        {
+            var node = SelectedObject;
+            if (node == null || LeafEntityName == null || LeafEntityName == EntityName)
+                return;
+            var parent = LeafDescription?.Attributes.FirstOrDefault(a => a.LinkedDescription != null && a.LinkedDescription.Name == EntityName);
+            if (parent == null)
+                return;
+            ObjectList.Initialize(new PriteTra.Processes.UI.StandardListFormParameters { Entity = LeafEntityName }, false);
+            ObjectList.SetHiddenFilter(new Criterion(new Path(new StepString(parent.Name)), new BaseObjectOperand(node)));
+            ObjectList.RefreshList();
+        }
+
         /// <summary>Sets the descriptions up and shows the roots.</summary>
         public virtual void Initialize()
         {
+            SetupChildrenListType();
             if (LeafEntityName == null)
                 LeafEntityName = EntityName;
             if (EntityName != null)
@@ -142,6 +200,38 @@ namespace PriteTra.UI
             var parent = GetParentStep();
             var query = parent == null ? new Query(EntityName) : new Query(EntityName, new Criterion(parent, new ConstOperand(null)));
             FillTreeNode(TreeView.Nodes[0].Nodes, query.Run(), null);
+        }
+    }
+}
+
+namespace PriteTra.UI
+{
+    /// <summary>The object list of a tree list (the leaves of its selected node); it may run processes on them.</summary>
+    public class ObjectList : PriteTra.Controls.ObjectList.BaseObjectList
+    {
+        public delegate void RunProcessesEventHandler(object sender, RunProcessesEventArgs e);
+
+        /// <summary>The processes the list is about to run on its objects (a handler may cancel them).</summary>
+        public class RunProcessesEventArgs : System.ComponentModel.CancelEventArgs
+        {
+            public RunProcessesEventArgs(IList<VCLib.Common.Process> processes)
+            {
+                Processes = processes;
+            }
+
+            public IList<VCLib.Common.Process> Processes { get; }
+        }
+
+        public event RunProcessesEventHandler RunProcesses;
+
+        /// <summary>Runs the processes unless a RunProcesses handler cancels them.</summary>
+        public void Run(IList<VCLib.Common.Process> processes)
+        {
+            var e = new RunProcessesEventArgs(processes);
+            RunProcesses?.Invoke(this, e);
+            if (!e.Cancel)
+                foreach (var process in processes)
+                    process.Run();
         }
     }
 }
@@ -242,7 +332,7 @@ namespace PriteTra.Expression
     /// <summary>A step to the objects below (or above) in the tree: the "Children" lists followed down.</summary>
     public class StepTree : Step
     {
-        public StepTree(StepTreeType type, StepLevelType levelType, int level, string orderBy, bool orderByDescending)
+        public StepTree(StepTreeType type, StepLevelType levelType, int level, LexemList orderBy, bool orderByDescending)
         {
             Type = type;
             LevelType = levelType;

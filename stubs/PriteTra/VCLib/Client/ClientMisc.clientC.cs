@@ -110,3 +110,4 @@ namespace VCLib.Common
 
 namespace PriteTra.Enum { internal static class NamespaceMarker { } }
 namespace PriteTra.UI.Controls { internal static class NamespaceMarker { } }
+namespace PriteTra.Common.DB { internal static class NamespaceMarker { } }

@@ -24,3 +24,18 @@ namespace VCLib.Processes.UI
         }
     }
 }
+
+namespace PriteTra.Processes.UI
+{
+    public static partial class ListCreateProcess
+    {
+        /// <summary>The process that creates an object of the entity from a list (modal or not; owner: the list).</summary>
+        public static VCLib.Common.Process Create(string entity, bool modal, string context, object owner)
+        {
+            var process = Create(entity, false, context);
+            process.SetParameterValue("Modal", modal);
+            process.SetParameterValue("Owner", owner);
+            return process;
+        }
+    }
+}
