@@ -109,7 +109,7 @@ namespace PriteTra.UI.Common
         /// <summary>The object shown (the form's bound object when none was set).</summary>
         public BaseObject DataObject
         {
-            get { return dataObject ?? DataBinding.SourceOf(owner as IDataControl); }
+            get { return dataObject ?? (owner is IDataControl control ? DataBinding.SourceOf(control) : null); }
             set { dataObject = value; }
         }
 
