@@ -104,7 +104,7 @@ namespace PriteTra.Expression
     }
 
     /// <summary>Operand1 Sign Operand2 with Sign one of + - * / % &amp; |.</summary>
-    public class MathOperator : Lexem
+    public partial class MathOperator : Lexem
     {
         public string Sign { get; set; }
         public ILexem Operand1 { get; set; }
@@ -137,7 +137,7 @@ namespace PriteTra.Expression
     }
 
     /// <summary>A value the user is asked for (a caption and the value's type).</summary>
-    public class UserQueryOperand : Lexem
+    public partial class UserQueryOperand : Lexem
     {
         public UserQueryOperand(DataType type, string caption)
         {

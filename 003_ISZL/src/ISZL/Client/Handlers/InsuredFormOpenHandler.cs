@@ -1,9 +1,10 @@
 using PriteTra.Common;
 using PriteTra.Expression;
 using PriteTra.Processes.UI;
+using OpenFormProcess = VCLib.Processes.UI.OpenFormProcess;
 using ISZL.Entities;
 using System.Collections.Generic;
-using VCLib.Client.UserInterface.MainForm;
+using static VCLib.Client.UserInterface.MainForm;
 using VCLib.Common;
 using VCLib.Exceptions;
 

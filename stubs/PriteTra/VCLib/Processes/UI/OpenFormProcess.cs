@@ -6,7 +6,7 @@ using VCLib.Common;
 
 namespace VCLib.Processes.UI
 {
-    public static class OpenFormProcess
+    public static partial class OpenFormProcess
     {
         public const string Name = "COMMAND_OPEN_FORM";
 
@@ -32,7 +32,7 @@ namespace VCLib.Processes.UI
 
 namespace PriteTra.Processes.UI
 {
-    public static class ListCreateProcess
+    public static partial class ListCreateProcess
     {
         public const string Name = "ListCreateProcess";
 
