@@ -28,7 +28,7 @@ using OpenFormProcess = VCLib.Processes.UI.OpenFormProcess;
 
 namespace ZENDEZO.Client
 {
-    public abstract class CallCenterBaseClientModule : ClientModuleBase, ICommandsProvider
+    public abstract partial class CallCenterBaseClientModule : ClientModuleBase, ICommandsProvider
     {
         #region *** Поля ***
 

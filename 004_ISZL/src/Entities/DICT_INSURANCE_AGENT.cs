@@ -17,7 +17,7 @@ namespace ISZL.Entities
     /// ORGANIZATION and tags new entries with the local organization.
     /// </summary>
     [Serializable]
-    public class DICT_INSURANCE_AGENT : ZENDEZO.Entities.DICT_INSURANCE_AGENT
+    public partial class DICT_INSURANCE_AGENT : ZENDEZO.Entities.DICT_INSURANCE_AGENT
     {
         public const string pOrganization = "Organization";
         /// <summary>

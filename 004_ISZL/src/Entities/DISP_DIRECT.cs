@@ -18,7 +18,7 @@ namespace ISZL.Entities
 	/// Код: [DISP_DIRECT]
 	/// </summary>
 	[Serializable]
-	public class DISP_DIRECT : DISP_DIRECT_BASE
+	public partial class DISP_DIRECT : DISP_DIRECT_BASE
 	{
 		#region PredefinedMetadata
 		#region Attributes

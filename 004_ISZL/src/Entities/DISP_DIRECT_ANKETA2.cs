@@ -14,7 +14,7 @@ namespace ISZL.Entities
 	/// Код: [DISP_DIRECT_ANKETA2]
 	/// </summary>
 	[Serializable]
-	public class DISP_DIRECT_ANKETA2 : DISP_DIRECT_QUESTIONING
+	public partial class DISP_DIRECT_ANKETA2 : DISP_DIRECT_QUESTIONING
 	{
 		#region PredefinedMetadata
 		#region Choices

@@ -5,7 +5,7 @@ namespace ISZL.Entities
 	/// Факт прохождения ПМ
 	/// </summary>
 	[Serializable]
-	public class DISP_DIRECT_FACT : ISZLDataObject
+	public partial class DISP_DIRECT_FACT : ISZLDataObject
 	{
 	
 	#region Имена полей

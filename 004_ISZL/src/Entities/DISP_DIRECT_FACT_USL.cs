@@ -16,7 +16,7 @@ namespace ISZL.Entities
   /// through DispDirectFact.
   /// </summary>
   [Serializable]
-  public class DISP_DIRECT_FACT_USL: ISZLDataObject
+  public partial class DISP_DIRECT_FACT_USL: ISZLDataObject
   {
     public const string aDispDirectFactUslID = "DispDirectFactUslID"; // Уникальный идентификатор услуги по факту прохождения ПМ
     public const string aDATE_IN = "DATE_IN"; // Дата начала услуги

@@ -12,7 +12,7 @@ namespace ISZL.Entities
     /// Справочник форм информирования
     /// </summary>
     [Serializable()]
-    public class DISP_DIRECT_INFO_TYPE : ISZLDataObject
+    public partial class DISP_DIRECT_INFO_TYPE : ISZLDataObject
     {
         /// <summary>
         /// 

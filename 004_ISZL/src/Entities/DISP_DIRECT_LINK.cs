@@ -12,7 +12,7 @@ namespace ISZL.Entities
     /// Связка отбора с профмероприятием
     /// </summary>
     [Serializable()]
-    public class DISP_DIRECT_LINK : ISZLDataObject
+    public partial class DISP_DIRECT_LINK : ISZLDataObject
     {
         /// <summary>
         /// 

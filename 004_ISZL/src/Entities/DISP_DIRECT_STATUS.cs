@@ -25,7 +25,7 @@ namespace ISZL.Entities
 	/// the referral it belongs to.
 	/// </summary>
 	[Serializable]
-	public class DISP_DIRECT_STATUS : ISZLDataObject
+	public partial class DISP_DIRECT_STATUS : ISZLDataObject
 	{
 		#region Поля
 		public const string aDispDirectStatusID = "DispDirectStatusID";

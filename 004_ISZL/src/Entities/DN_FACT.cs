@@ -16,7 +16,7 @@ namespace ISZL.Entities
     /// organisation, billed case and presence record.
     /// </summary>
     [Serializable]
-    public class DN_FACT : ISZLDataObject
+    public partial class DN_FACT : ISZLDataObject
     {
         public const string aDnFactID = "DnFactID";
         public static readonly StepString siaDnFactID = new StepString("DnFactID");

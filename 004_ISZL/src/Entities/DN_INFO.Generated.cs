@@ -22,7 +22,7 @@ namespace ISZL.Entities
 		/// diagnosis rows.
 		/// </summary>
 		[Serializable]
-	public class DN_INFO : ISZLDataObject
+	public partial class DN_INFO : ISZLDataObject
 	{
 				public DN_INFO() : base(_Entity) 
 		{

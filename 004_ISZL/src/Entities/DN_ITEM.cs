@@ -19,7 +19,7 @@ namespace ISZL.Entities
     /// <%Description%>
     /// </summary>
     [Serializable]
-    public class DN_ITEM: ISZLDataObject
+    public partial class DN_ITEM: ISZLDataObject
     {
 
 		#region Получение экземпляра объекта

@@ -19,7 +19,7 @@ namespace ISZL.Entities
     /// <%Description%>
     /// </summary>
     [Serializable]
-    public class DN_PERIODICITY: ISZLDataObject
+    public partial class DN_PERIODICITY: ISZLDataObject
     {
 
 		#region Получение экземпляра объекта

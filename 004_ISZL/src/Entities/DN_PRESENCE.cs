@@ -19,7 +19,7 @@ namespace ISZL.Entities
     /// <%Description%>
     /// </summary>
     [Serializable]
-    public class DN_PRESENCE: ISZLDataObject
+    public partial class DN_PRESENCE: ISZLDataObject
     {
 
 		#region Получение экземпляра объекта

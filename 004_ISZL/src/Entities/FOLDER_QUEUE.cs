@@ -24,7 +24,7 @@ namespace ISZL.Entities
 	/// and thread settings from INTEGRATION_QUEUE and adds folder-specific options.
 	/// </summary>
 	[Serializable]
-	public class FOLDER_QUEUE : INTEGRATION_QUEUE
+	public partial class FOLDER_QUEUE : INTEGRATION_QUEUE
 	{
 		#region Поля
 		/// <summary>

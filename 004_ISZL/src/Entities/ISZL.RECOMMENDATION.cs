@@ -24,6 +24,7 @@ using System.Security.AccessControl;
 using System.Web;
 using System.IO;
 using Path = PriteTra.Expression.Path; // not System.IO.Path
+using OpenFormProcess = VCLib.Processes.UI.OpenFormProcess; // the stand-in holds the client's PriteTra.Processes.UI one in the same assembly
 using Insured.Common;
 
 using ZENDEZO.Entities;

@@ -23,7 +23,7 @@ namespace ISZL.Entities
 	/// <para>Канцрегистр.</para>
 	/// </summary>
 	[System.Serializable]
-	public class ONK_CANCREGISTER : ISZLDataObject, IProvideInsuredInfo, IProvideOmsInfo, IProvidePersonInfo
+	public partial class ONK_CANCREGISTER : ISZLDataObject, IProvideInsuredInfo, IProvideOmsInfo, IProvidePersonInfo
 	{
 		#region Members
 

@@ -13,7 +13,7 @@ namespace ISZL.Entities
     /// Иные организации
     /// </summary>
     [Serializable]
-    public class OTHER_ORGANIZATION : ORGANIZATION
+    public partial class OTHER_ORGANIZATION : ORGANIZATION
     {
         /// <summary>
         /// A prefix of ch marks a choice field; its allowed values are the constants in _Type.

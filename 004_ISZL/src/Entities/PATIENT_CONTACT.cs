@@ -15,7 +15,7 @@ namespace ISZL.Entities
   /// Контакты
   /// </summary>
   [Serializable]
-  public class PATIENT_CONTACT : ISZLDataObject
+  public partial class PATIENT_CONTACT : ISZLDataObject
   {
     /// <summary>
     /// Имя атрибута PatientContactID 

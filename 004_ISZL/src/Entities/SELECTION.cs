@@ -13,7 +13,7 @@ namespace ISZL.Entities
     /// Отбор.
     /// </summary>
     [System.Serializable]
-    public class SELECTION : ISZL.Entities.ISZLDataObject
+    public partial class SELECTION : ISZL.Entities.ISZLDataObject
     {
         /// <summary>
         /// Имя атрибута SelectionID - Идентификатор.

@@ -16,7 +16,7 @@ namespace ISZL.Entities
   /// Контроль выполнения плана проф. мероприятий
   /// </summary>
   [Serializable]
-  public class SELECTION_CONTROL : ISZLDataObject
+  public partial class SELECTION_CONTROL : ISZLDataObject
   {
     /// <summary>
     /// Имя атрибута SelectionControlID 

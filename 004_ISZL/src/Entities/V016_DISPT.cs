@@ -17,7 +17,7 @@ namespace ISZL.Entities
 	/// also has a GUID id, an active flag and a filter string.
 	/// </summary>
 	[Serializable]
-	public class V016_DISPT : ISZLDataObject
+	public partial class V016_DISPT : ISZLDataObject
 	{
 		protected V016_DISPT(string DataName) : base(DataName)
 		{

@@ -28,8 +28,11 @@ using VCLib.Common;
 using VCLib.Expressions;
 using VCLib.SDProcessing;
 using APPEAL_TO_CALL_CENTER = ISZL.Entities.APPEAL_TO_CALL_CENTER;
+using LocalConfiguration = ISZL.Entities.LocalConfiguration;
 using USERS = ISZL.Entities.USERS;
 using ORGANIZATION = ISZL.Entities.ORGANIZATION;
+using MessageBoxIcon = System.Windows.Forms.MessageBoxIcon;
+using MessageBoxButtons = System.Windows.Forms.MessageBoxButtons; // not the platform's PriteTra.Common.UI ones
 
 namespace ISZL.Client
 {

@@ -191,7 +191,7 @@ namespace ISZL.Client
             // The trailing separator is appended so that a sibling such as "C:\out2\a.zip" is not
             // accepted as lying under "C:\out". Without it, a plain prefix test would let it
             // through.
-            string prefix = System.IO.Path.EndsInDirectorySeparator(baseFull) ? baseFull : baseFull + System.IO.Path.DirectorySeparatorChar;
+            string prefix = baseFull.EndsWith(System.IO.Path.DirectorySeparatorChar.ToString()) ? baseFull : baseFull + System.IO.Path.DirectorySeparatorChar;
             // The comparison ignores case because Windows paths are case-insensitive.
             // "C:\OUT\a.zip" and "c:\out\a.zip" name the same file.
             if (!full.StartsWith(prefix, StringComparison.OrdinalIgnoreCase))

@@ -8,6 +8,8 @@ using PriteTra.Common;
 using PriteTra.Common.UI;
 using PriteTra.Processes.UI;
 using ISZL.Entities;
+using MessageBoxIcon = System.Windows.Forms.MessageBoxIcon;
+using MessageBoxButtons = System.Windows.Forms.MessageBoxButtons; // not the platform's PriteTra.Common.UI ones
 
 namespace ISZL.Client
 {

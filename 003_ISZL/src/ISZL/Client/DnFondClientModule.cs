@@ -17,7 +17,10 @@ using System.Windows.Forms;
 using System;
 
 using Window = PriteTra.Processes.UI.Abstract.IWindow;
+using OncologyClientModule = RENNEDOR.Client.OncologyClientModule;
 using System.Data;
+using MessageBoxIcon = System.Windows.Forms.MessageBoxIcon;
+using MessageBoxButtons = System.Windows.Forms.MessageBoxButtons; // not the platform's PriteTra.Common.UI ones
 
 namespace ISZL.Client
 {

@@ -12,6 +12,9 @@ using VCLib.Client;
 using VCLib.Client.Search;
 using VCLib.Common;
 using static PriteTra.Client.ClientModules.ClientModulesProcessor;
+using OncologyClientModule = RENNEDOR.Client.OncologyClientModule;
+using MessageBoxIcon = System.Windows.Forms.MessageBoxIcon;
+using MessageBoxButtons = System.Windows.Forms.MessageBoxButtons; // not the platform's PriteTra.Common.UI ones
 
 namespace ISZL.Client
 {

@@ -37,6 +37,9 @@ namespace PriteTra.Client.Holders
         {
             return parameters.TryGetValue(name, out var value) ? value.Evaluate(null, null) : null;
         }
+
+        /// <summary>The current date as a parameter (@CURRENT_DATE).</summary>
+        public static readonly PriteTra.Expression.StepString StepCurrentDate = new PriteTra.Expression.StepString("CURRENT_DATE");
     }
 }
 
@@ -51,8 +54,14 @@ namespace PriteTra.UI.Common
         object SchemaComponent { get; set; }
         /// <summary>The context the form was opened in.</summary>
         string Context { get; set; }
+        /// <summary>The form only shows its object (its controls are locked).</summary>
+        bool ForceReadOnly { get; set; }
     }
 
+}
+
+namespace PriteTra
+{
     /// <summary>Gives the commands of an object in a context.</summary>
     public interface ICommandsProvider
     {

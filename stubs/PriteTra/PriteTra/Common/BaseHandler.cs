@@ -31,7 +31,9 @@ namespace PriteTra.Common
         Success = Successfully,
         Completed = Successfully,
         Done = Successfully,
-        AfterApply = Successfully
+        AfterApply = Successfully,
+        /// <summary>On the client, before a process is sent to the server (the stand-in runs it here: its Prepare).</summary>
+        ClientBeforeSendingClientProcess = Prepare
     }
 
     /// <summary>A process name, and the entity of the process's object when it is for one entity only.</summary>

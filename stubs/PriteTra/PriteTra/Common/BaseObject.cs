@@ -261,6 +261,9 @@ namespace PriteTra.Common
         /// the empty ones here with OnlyEmpty) and the children it added to its child lists. The paths, when
         /// given, limit the merge to those attributes.
         /// </summary>
+        /// <summary>Takes all the source's values (overwriting).</summary>
+        public void MergeFrom(BaseObject source) => MergeFrom(source, MergeOverwriteMode.AlwaysOverwrite, null);
+
         public void MergeFrom(BaseObject source, MergeOverwriteMode mode, PathsCollection paths)
         {
             var names = paths == null ? null : new HashSet<string>(paths.Select(p => p.Steps.OfType<StepString>().FirstOrDefault()?.Name));

@@ -48,6 +48,11 @@ namespace PriteTra.Common
         /// <summary>Whether the database reads through a temporary table; the in-memory store reads directly.</summary>
         public bool TempTableMode { get; set; }
 
+        /// <summary>One flag per OrderBy entry: true sorts that entry descending.</summary>
+        public System.Collections.ArrayList OrderByDescending { get; set; }
+
+        private bool IsDescending(int index) => OrderByDescending != null && index < OrderByDescending.Count && System.Convert.ToBoolean(OrderByDescending[index]);
+
         public void AddLexemToOrderBy(ILexem lexem, bool descending = false)
         {
             var order = OrderBy as PriteTra.Common.OrderBy ?? new PriteTra.Common.OrderBy(OrderBy);
@@ -67,7 +72,7 @@ namespace PriteTra.Common
                     {
                         int c = Criterion.Compare(Lexem.Values(OrderBy[i], a).FirstOrDefault(), Lexem.Values(OrderBy[i], b).FirstOrDefault());
                         if (c != 0)
-                            return order != null && order.IsDescending(i) ? -c : c;
+                            return (order != null && order.IsDescending(i)) || IsDescending(i) ? -c : c;
                     }
                     return 0;
                 });

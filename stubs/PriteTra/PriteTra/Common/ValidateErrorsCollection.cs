@@ -47,6 +47,9 @@ namespace PriteTra.Common
 
         public int Count => errors.Count;
 
+        /// <summary>There is an error for the object's path.</summary>
+        public bool Contains(BaseObject obj, ILexem path) => Find(obj, Path.From(path)) != null;
+
         /// <summary>Drops the message for the object's attribute.</summary>
         public void RemoveErrorMessage(BaseObject obj, string attribute)
         {

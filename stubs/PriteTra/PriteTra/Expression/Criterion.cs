@@ -33,10 +33,21 @@ namespace PriteTra.Expression
         MoreOrEquals = GreaterOrEqual,
         LessOrEquals = LessOrEqual,
         LessThan = Less,
-        InList = In
+        InList = In,
+        Unequal = NotEqual,
+        NotEQ = NotEqual,
+        /// <summary>"Is not": not equal (to null: has a value).</summary>
+        isNot = NotEqual,
+        OP_LIKE = Like,
+        More = Greater,
+        gt = Greater,
+        OP_GT = Greater,
+        lt = Less,
+        OP_IS_NULL = IsNull,
+        OP_IS_NOT_NULL = IsNotNull
     }
 
-    public enum ConditionType { And, Or, Any = Or }
+    public enum ConditionType { And, Or, Any = Or, OR = Or, ctOR = Or }
 
     public class Criterion : Lexem
     {

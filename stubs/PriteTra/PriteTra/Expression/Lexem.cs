@@ -94,6 +94,11 @@ namespace PriteTra.Expression
             this.parameters = parameters ?? new ILexem[0];
         }
 
+        /// <summary>A step of the same attribute as the other step.</summary>
+        public StepString(StepString other) : this(other.Name)
+        {
+        }
+
         public string Name { get; }
         public int ParametersCount => parameters.Length;
         public ILexem GetParameter(int index) => parameters[index];
@@ -173,6 +178,18 @@ namespace PriteTra.Expression
         }
 
         public IList<ILexem> Steps => steps;
+
+        /// <summary>Adds the steps (of paths: their steps) at the end: to a copy of the path when clone, else to this one; gives that path back.</summary>
+        public Path Add(bool clone, params ILexem[] more)
+        {
+            var target = clone ? new Path(steps.ToArray()) : this;
+            foreach (var step in more)
+                if (step is Path p)
+                    target.steps.AddRange(p.Steps);
+                else
+                    target.steps.Add(step);
+            return target;
+        }
         public int Count => steps.Count;
         public ILexem this[int index] => steps[index];
 

@@ -12,6 +12,11 @@ namespace PriteTra.Expression
         private readonly List<ILexem> steps = new List<ILexem>();
         private readonly List<PathsCollection> children = new List<PathsCollection>();
 
+        /// <summary>The paths of the list.</summary>
+        public PathsCollection(PathsList paths) : this(paths.Cast<ILexem>().ToArray())
+        {
+        }
+
         public PathsCollection(params ILexem[] paths)
         {
             foreach (var p in paths)
@@ -94,5 +99,8 @@ namespace PriteTra.Expression
     public class PathsList : List<Path>
     {
         public PathsList(params Path[] paths) : base(paths) { }
+
+        /// <summary>Adds the path of a step (or of a path).</summary>
+        public void Add(ILexem lexem) => base.Add(Path.From(lexem));
     }
 }

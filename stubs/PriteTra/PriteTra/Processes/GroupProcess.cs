@@ -13,6 +13,7 @@ namespace PriteTra.Processes
         private GroupProcess(IEnumerable<Process> processes) : base("GroupProcess", null)
         {
             this.processes = new List<Process>(processes);
+            this.processes.ForEach(p => p.ParentProcess = this);
         }
 
         public static Process Create(IEnumerable<Process> processes) => new GroupProcess(processes);

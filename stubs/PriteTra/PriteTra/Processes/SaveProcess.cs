@@ -9,6 +9,9 @@ namespace PriteTra.Processes
     {
         private SaveProcess(BaseObject obj) : base("Save", obj) { }
 
+        /// <summary>Saves the object as a process.</summary>
+        public static ProcessOutput Run(BaseObject obj) => Create(obj).Run();
+
         public static Process Create(BaseObject obj) => new SaveProcess(obj);
 
         protected override bool RunBuiltIn(ProcessOutput output)

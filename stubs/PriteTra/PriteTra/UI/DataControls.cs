@@ -22,7 +22,7 @@ namespace PriteTra.UI
     public enum ComboBoxAttributeMode { Default, None }
 
     /// <summary>What a form fetches of its object: its required attributes, or only those its controls show.</summary>
-    public enum FetchMode { Default, Controls }
+    public enum FetchMode { Default, Controls, Auto, ValidAttributes, ToRead, Selected, Parent, Normal, None, Manual, Chain }
 
     /// <summary>A control that its form can lock.</summary>
     public interface IReadOnlyControl
@@ -152,6 +152,11 @@ namespace PriteTra.UI
                 Modified = false;
                 OnEdited?.Invoke(this, e);
             }
+        }
+
+        /// <summary>Prepares the box for the description of the object it shows (called when its form connects it).</summary>
+        public virtual void InitControls(IObjectDescription od)
+        {
         }
     }
 
@@ -308,6 +313,8 @@ namespace PriteTra.UI
 
     public class VCLibDateBox : DbcDateBox2
     {
+        /// <summary>The box may be edited even when its form is read-only.</summary>
+        public bool ForceEditable { get; set; }
     }
 
     /// <summary>An item of a combo box: a value and its text.</summary>
@@ -410,6 +417,9 @@ namespace PriteTra.UI
                 OnEdited?.Invoke(this, e);
             }
         }
+
+        /// <summary>The box offers the choice values of its attribute (what the stand-in's box always does).</summary>
+        public bool ChoiceAttributeMode { get; set; }
     }
 
     /// <summary>A link: the stored objects of the linked entity (those meeting HiddenFilter when it is set).</summary>
@@ -484,7 +494,7 @@ namespace PriteTra.UI
     /// is its object. Double-clicking a row opens the object's data form (CanOpenObjects); the delete button set by
     /// SetDelButton drops the selected object from the list (CanDeleteObjects).
     /// </summary>
-    public class DbcListView : ListView, IDataControl, IReadOnlyControl
+    public partial class DbcListView : ListView, IDataControl, IReadOnlyControl
     {
         private Control delButton;
         private bool readOnly;

@@ -10,11 +10,12 @@ using System.Windows.Forms;
 using PriteTra.Common;
 using PriteTra.Description;
 using PriteTra.Expression;
+using PriteTra.Common.UI;
 using PriteTra.Processes.UI;
 using PriteTra.UI.Common;
 using VCLib.Client;
 
-namespace PriteTra.Processes.UI
+namespace PriteTra.Common.UI
 {
     /// <summary>What a standard list shows: the entity's objects meeting the hidden filter, in a context.</summary>
     public class StandardListFormParameters
@@ -28,6 +29,12 @@ namespace PriteTra.Processes.UI
         public string Context { get; set; }
         /// <summary>The condition every listed object meets (null: all).</summary>
         public ILexem HiddenFilterLexem { get; set; }
+        /// <summary>The condition the user's filter starts with (the stand-in lists what HiddenFilterLexem allows).</summary>
+        public ILexem PreferedFilterLexem { get; set; }
+        /// <summary>The list keeps its columns and filter between sessions.</summary>
+        public bool SaveListState { get; set; } = true;
+        /// <summary>The list opens without searching until the user asks.</summary>
+        public bool PreventFirstSearch { get; set; }
     }
 }
 
@@ -223,6 +230,13 @@ namespace PriteTra.UI
         public static bool ShowForm(IForm form)
         {
             var shown = form as Form;
+            if (shown == null && form is Control control)
+            {
+                // A form made as a control (a user form) is shown in a window of its own.
+                shown = new Form { Text = control.Text, Width = Math.Max(control.Width, 640), Height = Math.Max(control.Height, 480), StartPosition = FormStartPosition.CenterScreen };
+                control.Dock = DockStyle.Fill;
+                shown.Controls.Add(control);
+            }
             if (shown == null)
                 return false;
             formsShown++;

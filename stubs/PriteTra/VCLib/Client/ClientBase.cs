@@ -15,7 +15,7 @@ using VCLib.Common;
 
 namespace VCLib.Client
 {
-    public abstract class ClientModuleBase : BaseHandler
+    public abstract partial class ClientModuleBase : BaseHandler
     {
         /// <summary>The module's entry in the starter (set when the starter initializes it).</summary>
         public ComponentInfo CI { get; private set; }
@@ -61,7 +61,7 @@ namespace VCLib.Client
     /// object's values, an edit in a control is written to the object at once (the form is then dirty), DoValidate
     /// collects the object's errors in validationResult, ShowErrors marks them, DoSave validates and saves.
     /// </summary>
-    public class VCLibDataForm : Form, PriteTra.UI.Common.IForm
+    public partial class VCLibDataForm : Form, PriteTra.UI.Common.IForm
     {
         private readonly List<IDataControl> controls = new List<IDataControl>();
         private bool controlsInitialized;
@@ -195,7 +195,7 @@ namespace VCLib.Client
         }
 
         /// <summary>Collects the object's errors in validationResult (none for a form without an object).</summary>
-        public virtual void DoValidate()
+        protected virtual void DoValidate()
         {
             errorProvider.Clear();
             ApplyControls();
@@ -219,15 +219,14 @@ namespace VCLib.Client
             MessageBox.Show(this, string.Join(Environment.NewLine, text), Caption, MessageBoxButtons.OK, MessageBoxIcon.Warning);
         }
 
-        /// <summary>Saves the object (without validating it on the form first).</summary>
-        public virtual bool Save()
+        /// <summary>Saves the object (without validating it on the form first; nothing without an object).</summary>
+        protected virtual void Save()
         {
             if (DataObjectAtPath == null)
-                return false;
+                return;
             ApplyControls();
             DataObjectAtPath.Save();
             IsDirty = false;
-            return true;
         }
 
         /// <summary>Validates and saves the object; false (after telling the user) when it is not saved.</summary>
@@ -241,8 +240,9 @@ namespace VCLib.Client
             }
             try
             {
-                if (!Save())
+                if (DataObjectAtPath == null)
                     return false;
+                Save();
             }
             catch (Exception ex)
             {
@@ -250,6 +250,7 @@ namespace VCLib.Client
                 return false;
             }
             RefreshData();
+            AfterSave();
             return true;
         }
 

@@ -71,6 +71,7 @@ namespace VCLib.Common
         /// <summary>Adds a process run after this one's handlers, as part of it, and gives it back.</summary>
         public Process Add(Process child)
         {
+            child.ParentProcess = this;
             children.Add(child);
             return child;
         }

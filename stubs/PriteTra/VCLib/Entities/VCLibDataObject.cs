@@ -37,6 +37,7 @@ namespace VCLib.Entities
 
         /// <summary>The user's identity (the account it signs in with: IDENTITY.IdentityName).</summary>
         public static readonly StepString sipIdentity = new StepString("Identity");
+        public IDENTITY Identity { get { return (IDENTITY)Fields["Identity"].Value; } set { Fields["Identity"].Value = value; } }
 
         /// <summary>The name the user signs in with.</summary>
         public const string aLogin = "Login";
@@ -60,6 +61,11 @@ namespace VCLib.Entities
         protected BASE_USERS(string DataName) : base(DataName) { }
         protected BASE_USERS(IObjectDescription od, Apartment apartment, object pkValue) : base(od, apartment, pkValue) { }
         protected BASE_USERS(SerializationInfo info, StreamingContext context) : base(info, context) { }
+
+        /// <summary>The user's division (DIVISIONS).</summary>
+        public static readonly StepString sipDivisionID = new StepString("DivisionID");
+        /// <summary>The user's flags (a set of choice bits).</summary>
+        public static readonly StepString sichFlags = new StepString("Flags");
     }
 
     /// <summary>An identity (account) of a user: its name.</summary>
@@ -87,6 +93,9 @@ namespace VCLib.Entities
         public static readonly StepString siaContent = new StepString(aContent);
         public GuidField FileID { get { return (GuidField)Fields[aFileID]; } }
         public StringField Name { get { return (StringField)Fields[aName]; } }
+        public const string aFileDescription = "FileDescription";
+        /// <summary>The description of the file (its file name, as callers set it).</summary>
+        public StringField FileDescription { get { return (StringField)Fields[aFileDescription]; } }
         public ImageField Content { get { return (ImageField)Fields[aContent]; } }
         public const string aCreateDateTime = "CreateDateTime";
         public static readonly StepString siaCreateDateTime = new StepString(aCreateDateTime);

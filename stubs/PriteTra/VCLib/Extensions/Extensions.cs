@@ -6,9 +6,9 @@ namespace VCLib.Extensions.BaseObject
     public static class BaseObjectExtensions
     {
         /// <summary>Another instance of the same stored object, in a new apartment: it reads the stored values.</summary>
-        public static PriteTra.Common.BaseObject GetTheSame(this PriteTra.Common.BaseObject obj)
+        public static T GetTheSame<T>(this T obj) where T : PriteTra.Common.BaseObject
         {
-            return obj.GetTheSame<PriteTra.Common.BaseObject>();
+            return GetTheSame<T>((PriteTra.Common.BaseObject)obj);
         }
 
         public static T GetTheSame<T>(this PriteTra.Common.BaseObject obj) where T : PriteTra.Common.BaseObject

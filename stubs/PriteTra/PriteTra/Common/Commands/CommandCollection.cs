@@ -14,7 +14,7 @@ namespace PriteTra
 
 namespace PriteTra.Common.UI
 {
-    public enum CommandDisplayStyle { Default, Group, ImageAndText }
+    public enum CommandDisplayStyle { Default, Group, ImageAndText, Large, Both = ImageAndText, Definition }
 }
 
 namespace PriteTra.Common
@@ -22,10 +22,10 @@ namespace PriteTra.Common
     public enum ProcessCommandPurpose
     {
         Default, Any, All, Other, Open, ShowObjectForm, EditPurpose, EditExisting, View, Modifier, Choice,
-        Delete, ListAction, Actions, ObjectOperations, UI
+        Delete, ListAction, Actions, ObjectOperations, UI, Operation
     }
 
-    public class ProcessCommand
+    public class ProcessCommand : Command
     {
         /// <summary>A command that runs the process of that name (with no object).</summary>
         public ProcessCommand(string name, string processName)
@@ -65,10 +65,10 @@ namespace PriteTra.Common
             => new ProcessCommand(name, process, null, true, false, purpose);
 
         /// <summary>The parameters of the standard list the command opens (null for other commands).</summary>
-        public PriteTra.Processes.UI.StandardListFormParameters ListParameters { get; private set; }
+        public PriteTra.Common.UI.StandardListFormParameters ListParameters { get; private set; }
 
         /// <summary>A command that opens the standard list of the parameters' entity.</summary>
-        public static ProcessCommand CreateOpenListCommand(PriteTra.Processes.UI.StandardListFormParameters parameters)
+        public static ProcessCommand CreateOpenListCommand(PriteTra.Common.UI.StandardListFormParameters parameters)
         {
             return new ProcessCommand(parameters.Caption, null, "COMMAND_OPEN_LIST", true, false, ProcessCommandPurpose.Open)
             {
@@ -92,9 +92,19 @@ namespace PriteTra.Common
         }
 
         public override string ToString() => Name;
+
+        /// <summary>A command that runs the process of that name on the list's parameters (its object).</summary>
+        public ProcessCommand(string name, string processName, PriteTra.Common.UI.StandardListFormParameters parameters)
+            : this(name, new Process(processName, parameters), null, false, false, ProcessCommandPurpose.Default)
+        {
+        }
+
+        /// <summary>A command for the entity that runs the process of that name on the list's parameters (its object).</summary>
+        public static ProcessCommand CreateForEntity(string name, string processName, PriteTra.Common.UI.StandardListFormParameters parameters)
+            => new ProcessCommand(name, new Process(processName, parameters), null, true, false, ProcessCommandPurpose.Default);
     }
 
-    public class CommandEntry
+    public class CommandEntry : Command
     {
         public ProcessCommand Command { get; internal set; }
         public bool InMenu { get; internal set; }
@@ -146,6 +156,17 @@ namespace PriteTra.Common
         }
 
         public CommandEntry this[string name] => this.FirstOrDefault(e => e.Command.Name == name);
+
+        /// <summary>Adds a command: an entry (a root command) as it is, a process command as a menu entry.</summary>
+        public void Add(Command command)
+        {
+            if (command is CommandEntry entry)
+                base.Add(entry);
+            else if (command is ProcessCommand processCommand)
+                AddToMenu(processCommand);
+            else if (command != null)
+                throw new System.ArgumentException("Not a command of a collection: " + command.GetType().Name);
+        }
 
         public void RemoveByName(string name) => RemoveAll(e => e.Command.Name == name);
 

@@ -130,5 +130,8 @@ namespace VCLib.Client.UserInterface
             public Type Type { get; }
             public string Entity { get; }
         }
+
+        /// <summary>The client's main window (null before it is shown).</summary>
+        public static Form Form => Application.OpenForms.OfType<MainForm>().FirstOrDefault();
     }
 }
