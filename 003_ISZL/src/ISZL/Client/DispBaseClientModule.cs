@@ -23,6 +23,7 @@ using VCLib.Expressions;
 using PriteTra.Common.Logic;
 using ZENDEZO.Extensions;
 using System.Configuration;
+using DispDirectListForm = ISZL.Client.DataForms.DispDirect.DispDirectListForm;
 
 namespace ISZL.Client
 {

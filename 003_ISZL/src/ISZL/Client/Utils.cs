@@ -13,7 +13,7 @@ namespace ISZL.Client
     /// <summary>
     /// Вспомогательные функции 
     /// </summary>
-    public static class Utils
+    public static partial class Utils
     {
         private static string location;
         private static string Location

@@ -2,6 +2,7 @@
 // element types it may read, by group and element name.
 using System;
 using System.Collections.Generic;
+using System.Linq;
 
 namespace PriteTra.Expression
 {
@@ -24,6 +25,22 @@ namespace PriteTra.Expression
         {
             lock (types)
                 types[group + ":" + name] = type;
+        }
+
+        /// <summary>A serializer that gives the XML form as text (WriteXml).</summary>
+        public XmlHRSerializer()
+        {
+        }
+
+        /// <summary>
+        /// The XML form of the expression: empty for an empty condition (ReadString reads it back as one), else the
+        /// expression's text in a Lexem element (the stand-in does not read that form back).
+        /// </summary>
+        public string WriteXml(object lexem)
+        {
+            if (lexem == null || (lexem is Criteria criteria && !criteria.Any()))
+                return "";
+            return new System.Xml.Linq.XElement("Lexem", lexem.ToString()).ToString();
         }
     }
 }

@@ -14,7 +14,7 @@ using ISZL.Entities;
 
 namespace ISZL.Client.DataForms.DispDirect
 {
-    public class DispDirectListForm: ISZLDataForm
+    public partial class DispDirectListForm: ISZLDataForm
     {
         private const string _profListName = "Профмероприятия";
         private const string _selectionListName = "Формирование";
