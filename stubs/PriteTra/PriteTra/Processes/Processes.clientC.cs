@@ -10,11 +10,6 @@ using VCLib.Common;
 
 namespace PriteTra.Processes
 {
-    public partial class SaveProcess
-    {
-        /// <summary>Saves the object at once.</summary>
-        public static void Run(BaseObject obj) => Create(obj).Run();
-    }
 
     public partial class GroupProcess
     {

@@ -10,6 +10,7 @@ using System.Windows.Forms;
 using PriteTra.Common;
 using PriteTra.Description;
 using PriteTra.Expression;
+using PriteTra.Common.UI;
 using PriteTra.Processes.UI;
 using PriteTra.UI.Common;
 using VCLib.Client;
@@ -28,6 +29,8 @@ namespace PriteTra.Processes.UI
         public string Context { get; set; }
         /// <summary>The condition every listed object meets (null: all).</summary>
         public ILexem HiddenFilterLexem { get; set; }
+        /// <summary>The list opens without searching until the user asks.</summary>
+        public bool PreventFirstSearch { get; set; }
     }
 }
 
@@ -223,6 +226,13 @@ namespace PriteTra.UI
         public static bool ShowForm(IForm form)
         {
             var shown = form as Form;
+            if (shown == null && form is Control control)
+            {
+                // A form made as a control (a user form) is shown in a window of its own.
+                shown = new Form { Text = control.Text, Width = Math.Max(control.Width, 640), Height = Math.Max(control.Height, 480), StartPosition = FormStartPosition.CenterScreen };
+                control.Dock = DockStyle.Fill;
+                shown.Controls.Add(control);
+            }
             if (shown == null)
                 return false;
             formsShown++;

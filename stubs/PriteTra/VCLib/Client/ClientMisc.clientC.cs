@@ -39,11 +39,10 @@ namespace VCLib.Client
 {
     public partial class VCLibDataForm : VCLib.Client.Interfaces.IDataForm
     {
-        /// <summary>The object the form was opened for.</summary>
-        public BaseObject DataObject => Data;
+        BaseObject VCLib.Client.Interfaces.IDataForm.DataObject => DataObject;
 
-        /// <summary>The form shows its object itself.</summary>
-        public Path DataPath => new Path(Step.CurrentObject);
+        /// <summary>The form shows its object itself, unless it is embedded at a path.</summary>
+        Path VCLib.Client.Interfaces.IDataForm.DataPath => DataPath == null ? new Path(Step.CurrentObject) : Path.From(DataPath);
     }
 }
 

@@ -14,7 +14,7 @@ namespace PriteTra
 
 namespace PriteTra.Common.UI
 {
-    public enum CommandDisplayStyle { Default, Group, ImageAndText }
+    public enum CommandDisplayStyle { Default, Group, ImageAndText, Large, Both = ImageAndText, Definition }
 }
 
 namespace PriteTra.Common
@@ -22,7 +22,7 @@ namespace PriteTra.Common
     public enum ProcessCommandPurpose
     {
         Default, Any, All, Other, Open, ShowObjectForm, EditPurpose, EditExisting, View, Modifier, Choice,
-        Delete, ListAction, Actions, ObjectOperations, UI
+        Delete, ListAction, Actions, ObjectOperations, UI, Operation
     }
 
     public partial class ProcessCommand
@@ -92,6 +92,16 @@ namespace PriteTra.Common
         }
 
         public override string ToString() => Name;
+
+        /// <summary>A command that runs the process of that name on the list's parameters (its object).</summary>
+        public ProcessCommand(string name, string processName, PriteTra.Processes.UI.StandardListFormParameters parameters)
+            : this(name, new Process(processName, parameters), null, false, false, ProcessCommandPurpose.Default)
+        {
+        }
+
+        /// <summary>A command for the entity that runs the process of that name on the list's parameters (its object).</summary>
+        public static ProcessCommand CreateForEntity(string name, string processName, PriteTra.Processes.UI.StandardListFormParameters parameters)
+            => new ProcessCommand(name, new Process(processName, parameters), null, true, false, ProcessCommandPurpose.Default);
     }
 
     public partial class CommandEntry
@@ -146,6 +156,12 @@ namespace PriteTra.Common
         }
 
         public CommandEntry this[string name] => this.FirstOrDefault(e => e.Command.Name == name);
+
+        /// <summary>Adds a command as it is.</summary>
+        public void Add(Command command)
+        {
+            base.Add(command);
+        }
 
         public void RemoveByName(string name) => RemoveAll(e => e.Command.Name == name);
 
