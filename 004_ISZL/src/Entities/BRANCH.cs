@@ -6,6 +6,7 @@ using PriteTra.Description;
 using PriteTra.Expression;
 using VCLib.Entities;
 using VCLib.Processes.UI;
+using OpenFormProcess = VCLib.Processes.UI.OpenFormProcess; // not the client's PriteTra.Processes.UI.OpenFormProcess
 
 namespace ISZL.Entities
 {

@@ -13,6 +13,7 @@ using PriteTra.DataAccess;
 using PriteTra.EntityCache;
 using PriteTra.Expression.Functions;
 using VCLib.Processes.UI;
+using OpenFormProcess = VCLib.Processes.UI.OpenFormProcess; // not the client's PriteTra.Processes.UI.OpenFormProcess
 using PriteTra.Processes.UI;
 using System.Runtime.Serialization;
 using VCLib.Expressions;

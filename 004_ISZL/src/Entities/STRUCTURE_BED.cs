@@ -7,6 +7,7 @@ using PriteTra.Expression;
 using PriteTra.Logic;
 using PriteTra.Description;
 using VCLib.Processes.UI;
+using OpenFormProcess = VCLib.Processes.UI.OpenFormProcess; // not the client's PriteTra.Processes.UI.OpenFormProcess
 using System.Runtime.Serialization;
 using System.Security;
 using System.Security.Permissions;

@@ -10,6 +10,7 @@ using VCLib.Common;
 using VCLib.Expressions;
 using Insured.Common;
 using VCLib.Processes.UI;
+using OpenFormProcess = VCLib.Processes.UI.OpenFormProcess; // not the client's PriteTra.Processes.UI.OpenFormProcess
 
 
 namespace ISZL.Entities

@@ -1,6 +1,7 @@
 using System;
 using System.Windows.Forms;
 using PriteTra.Common;
+using RequiredAttributeContext = PriteTra.RequiredAttributeContext;
 using PriteTra.Expression;
 using ISZL.Entities;
 using PriteTra.UI;
@@ -11,6 +12,7 @@ using Insured.Common;
 using PriteTra.Processes.UI;
 using ZENDEZO.Entities;
 using ZENDEZO.Client;
+using LocalConfiguration = ISZL.Entities.LocalConfiguration;
 
 namespace ISZL.Client
 {

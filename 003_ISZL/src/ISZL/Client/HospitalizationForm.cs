@@ -26,6 +26,8 @@ using VCLib.Common;
 using VCLib.Entities;
 using VCLib.SDProcessing;
 using Process = VCLib.Common.Process;
+using MessageBoxButtons = System.Windows.Forms.MessageBoxButtons;
+using MessageBoxIcon = System.Windows.Forms.MessageBoxIcon;
 
 namespace ISZL.Client
 {

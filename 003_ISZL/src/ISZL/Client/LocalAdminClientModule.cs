@@ -1,6 +1,7 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
+using PriteTra;
 using PriteTra.Client;
 using PriteTra.Client.UI.ListForms;
 using PriteTra.Common;
@@ -30,6 +31,9 @@ using PriteTra.Report;
 using PriteTra.Report.UI;
 using VCLib.Client.Sign.UI;
 using ISZL.Client.Extensions;
+using LocalConfiguration = ISZL.Entities.LocalConfiguration;
+using MessageBoxButtons = System.Windows.Forms.MessageBoxButtons;
+using MessageBoxIcon = System.Windows.Forms.MessageBoxIcon;
 
 namespace ISZL.Client
 {

@@ -2,7 +2,7 @@ using PriteTra;
 using PriteTra.Client.ClientModules;
 using PriteTra.Common;
 using PriteTra.Common.Fields;
-using PriteTra.Common.Query;
+using static PriteTra.Common.Query;
 using PriteTra.Common.UI;
 using PriteTra.Expression;
 using PriteTra.Processes;
@@ -17,6 +17,8 @@ using System.Windows.Forms;
 using ZENDEZO.Client;
 using VCLib.Client;
 using VCLib.Common.UI;
+using MessageBoxButtons = System.Windows.Forms.MessageBoxButtons;
+using MessageBoxIcon = System.Windows.Forms.MessageBoxIcon;
 
 namespace ISZL.Client
 {

@@ -19,6 +19,7 @@ using VCLib.Client;
 using VCLib.Common;
 using VCLib.Common.UI;
 using VCLib.Extensions.BaseObject;
+using MessageBoxButtons = System.Windows.Forms.MessageBoxButtons;
 
 namespace ISZL.Client;
 

@@ -7,6 +7,7 @@ using System.IO;
 using VCLib.Common;
 using PriteTra.UI;
 using PriteTra.Common.UI;
+using Path = System.IO.Path;
 
 namespace ISZL.Client
 {

@@ -19,6 +19,7 @@ using VCLib.Common;
 using VCLib.SDProcessing;
 using PriteTra.Common.UI;
 using PriteTra.Controls.ObjectList;
+using LocalConfiguration = ISZL.Entities.LocalConfiguration;
 
 namespace ISZL.Client
 {

@@ -6,7 +6,7 @@ using PriteTra.Expression;
 
 namespace PriteTra.Client.Holders
 {
-    public class ParameterHolder : HolderBase
+    public partial class ParameterHolder : HolderBase
     {
         /// <summary>The client's parameter holder component (a schema overrides it with its own holder).</summary>
         public static readonly VCLib.Common.ComponentKey Key = new VCLib.Common.ComponentKey("PriteTra", "ParameterHolder");
@@ -46,16 +46,20 @@ namespace PriteTra.UI.Common
     public interface IForm
     {
         /// <summary>The object the form shows.</summary>
-        PriteTra.Common.BaseObject Data { get; set; }
+        object Data { get; set; }
         /// <summary>The component (client module) that opened the form.</summary>
         object SchemaComponent { get; set; }
         /// <summary>The context the form was opened in.</summary>
         string Context { get; set; }
     }
 
+}
+
+namespace PriteTra
+{
     /// <summary>Gives the commands of an object in a context.</summary>
     public interface ICommandsProvider
     {
-        void DefineCommands(CommandCollection collection, BaseObject bo, string context, CommandsRequestType requestType);
+        void DefineCommands(PriteTra.Common.CommandCollection collection, PriteTra.Common.BaseObject bo, string context, CommandsRequestType requestType);
     }
 }

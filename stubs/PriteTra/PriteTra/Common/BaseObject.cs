@@ -21,7 +21,7 @@ using PriteTra.Expression;
 namespace PriteTra.Common
 {
     [Serializable]
-    public abstract class BaseObject : ISerializable
+    public abstract partial class BaseObject : ISerializable
     {
         public static readonly StepString SSDisplayName = new StepString("DisplayName");
         /// <summary>The step to the object's entity number (its description's index).</summary>
@@ -552,5 +552,5 @@ namespace PriteTra.Common
 namespace PriteTra.Common
 {
     /// <summary>How MergeFrom treats values the object already has.</summary>
-    public enum MergeOverwriteMode { AlwaysOverwrite, OnlyEmpty }
+    public enum MergeOverwriteMode { AlwaysOverwrite, OnlyEmpty, NotEmpty }
 }

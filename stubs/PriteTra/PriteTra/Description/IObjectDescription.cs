@@ -22,6 +22,8 @@ namespace PriteTra.Description
         IAttributeDescription GetAttribute(string name);
         /// <summary>The entity's custom settings by name (set in the entity's configuration).</summary>
         CustomAttributes Custom { get; }
+        /// <summary>The entity's caption (its name in the stand-in).</summary>
+        string Description { get; }
     }
 
     public interface IAttributeDescription

@@ -33,10 +33,19 @@ namespace PriteTra.Expression
         MoreOrEquals = GreaterOrEqual,
         LessOrEquals = LessOrEqual,
         LessThan = Less,
-        InList = In
+        InList = In,
+        GE = GreaterOrEqual,
+        LE = LessOrEqual,
+        LessEqual = LessOrEqual,
+        LIKE = Like,
+        BETWEEN = Between,
+        coIn = In,
+        foBetween = Between,
+        foGreaterOrEqual = GreaterOrEqual,
+        foLessOrEqual = LessOrEqual
     }
 
-    public enum ConditionType { And, Or, Any = Or }
+    public enum ConditionType { And, Or, Any = Or, OR = Or }
 
     public class Criterion : Lexem
     {

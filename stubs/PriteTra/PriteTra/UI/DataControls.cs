@@ -22,7 +22,7 @@ namespace PriteTra.UI
     public enum ComboBoxAttributeMode { Default, None }
 
     /// <summary>What a form fetches of its object: its required attributes, or only those its controls show.</summary>
-    public enum FetchMode { Default, Controls }
+    public enum FetchMode { Default, Controls, None, Manual, Current, Attribute, TheFirst, DontFetch, Direct, Object, OnDartSet, Discard, loadDataObjectNone = None }
 
     /// <summary>A control that its form can lock.</summary>
     public interface IReadOnlyControl
@@ -98,7 +98,7 @@ namespace PriteTra.UI
         }
     }
 
-    public class DbcTextBox : TextBox, IDataControl, IReadOnlyControl
+    public partial class DbcTextBox : TextBox, IDataControl, IReadOnlyControl
     {
         protected bool reading;
 
@@ -237,7 +237,7 @@ namespace PriteTra.UI
     }
 
     /// <summary>A date (and time): empty when the field is.</summary>
-    public class DbcDateBox2 : DateTimePicker, IDataControl, IReadOnlyControl
+    public partial class DbcDateBox2 : DateTimePicker, IDataControl, IReadOnlyControl
     {
         private bool reading;
 
@@ -335,7 +335,7 @@ namespace PriteTra.UI
     }
 
     /// <summary>A choice: the attribute's value and label pairs (or ItemsList when given).</summary>
-    public class DbcComboBoxTbl : ComboBox, IDataControl, IReadOnlyControl
+    public partial class DbcComboBoxTbl : ComboBox, IDataControl, IReadOnlyControl
     {
         private bool reading;
 
@@ -484,7 +484,7 @@ namespace PriteTra.UI
     /// is its object. Double-clicking a row opens the object's data form (CanOpenObjects); the delete button set by
     /// SetDelButton drops the selected object from the list (CanDeleteObjects).
     /// </summary>
-    public class DbcListView : ListView, IDataControl, IReadOnlyControl
+    public partial class DbcListView : ListView, IDataControl, IReadOnlyControl
     {
         private Control delButton;
         private bool readOnly;

@@ -10,14 +10,15 @@ using System.Windows.Forms;
 using PriteTra.Common;
 using PriteTra.Description;
 using PriteTra.Expression;
+using PriteTra.Common.UI;
 using PriteTra.Processes.UI;
 using PriteTra.UI.Common;
 using VCLib.Client;
 
-namespace PriteTra.Processes.UI
+namespace PriteTra.Common.UI
 {
     /// <summary>What a standard list shows: the entity's objects meeting the hidden filter, in a context.</summary>
-    public class StandardListFormParameters
+    public partial class StandardListFormParameters
     {
         public string Caption { get; set; }
         public string Entity { get; set; }
@@ -107,7 +108,7 @@ namespace PriteTra.UI
     /// The standard list of an entity: its stored objects that meet the hidden filter, a column per value, choice
     /// and link attribute. Double-clicking a row (or Enter) opens the object's data form.
     /// </summary>
-    public class StandardListForm : Form
+    public partial class StandardListForm : Form
     {
         private static int formsShown;
         private readonly ListView list = new ListView { Dock = DockStyle.Fill, View = View.Details, FullRowSelect = true, HideSelection = false };

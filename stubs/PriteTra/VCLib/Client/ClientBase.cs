@@ -15,7 +15,7 @@ using VCLib.Common;
 
 namespace VCLib.Client
 {
-    public abstract class ClientModuleBase : BaseHandler
+    public abstract partial class ClientModuleBase : BaseHandler
     {
         /// <summary>The module's entry in the starter (set when the starter initializes it).</summary>
         public ComponentInfo CI { get; private set; }
@@ -61,7 +61,7 @@ namespace VCLib.Client
     /// object's values, an edit in a control is written to the object at once (the form is then dirty), DoValidate
     /// collects the object's errors in validationResult, ShowErrors marks them, DoSave validates and saves.
     /// </summary>
-    public class VCLibDataForm : Form, PriteTra.UI.Common.IForm
+    public partial class VCLibDataForm : Form, PriteTra.UI.Common.IForm
     {
         private readonly List<IDataControl> controls = new List<IDataControl>();
         private bool controlsInitialized;
@@ -84,10 +84,10 @@ namespace VCLib.Client
         public BaseObject DataObjectAtPath { get; set; }
 
         /// <summary>The same object as DataObjectAtPath.</summary>
-        public BaseObject Data
+        public virtual object Data
         {
             get { return DataObjectAtPath; }
-            set { DataObjectAtPath = value; }
+            set { DataObjectAtPath = value as BaseObject; }
         }
 
         /// <summary>The component (client module) that opened the form.</summary>

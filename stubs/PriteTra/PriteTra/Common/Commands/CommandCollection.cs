@@ -22,7 +22,7 @@ namespace PriteTra.Common
     public enum ProcessCommandPurpose
     {
         Default, Any, All, Other, Open, ShowObjectForm, EditPurpose, EditExisting, View, Modifier, Choice,
-        Delete, ListAction, Actions, ObjectOperations, UI
+        Delete, ListAction, Actions, ObjectOperations, UI, Properties, Special
     }
 
     public class ProcessCommand
@@ -65,10 +65,10 @@ namespace PriteTra.Common
             => new ProcessCommand(name, process, null, true, false, purpose);
 
         /// <summary>The parameters of the standard list the command opens (null for other commands).</summary>
-        public PriteTra.Processes.UI.StandardListFormParameters ListParameters { get; private set; }
+        public PriteTra.Common.UI.StandardListFormParameters ListParameters { get; private set; }
 
         /// <summary>A command that opens the standard list of the parameters' entity.</summary>
-        public static ProcessCommand CreateOpenListCommand(PriteTra.Processes.UI.StandardListFormParameters parameters)
+        public static ProcessCommand CreateOpenListCommand(PriteTra.Common.UI.StandardListFormParameters parameters)
         {
             return new ProcessCommand(parameters.Caption, null, "COMMAND_OPEN_LIST", true, false, ProcessCommandPurpose.Open)
             {

@@ -141,7 +141,7 @@ namespace PriteTra.Description.Realization
         }
     }
 
-    public class ObjectDescription : IObjectDescription
+    public partial class ObjectDescription : IObjectDescription
     {
         private static readonly object sync = new object();
         private static readonly Dictionary<string, ObjectDescription> byName = new Dictionary<string, ObjectDescription>(StringComparer.OrdinalIgnoreCase);

@@ -17,12 +17,16 @@ namespace VCLib.Client.Interfaces
     /// <summary>A data form the main window opens for objects of an entity.</summary>
     public interface IDataForm
     {
+        /// <summary>The form's object.</summary>
+        PriteTra.Common.BaseObject DataObject { get; }
+        /// <summary>The path from the form's object to the object it edits (null: the object itself).</summary>
+        PriteTra.Expression.ILexem DataPath { get; }
     }
 }
 
 namespace VCLib.Client.UserInterface
 {
-    public class MainForm : Form
+    public partial class MainForm : Form
     {
         private static readonly List<RegisteredForm> forms = new List<RegisteredForm>();
         private readonly MenuStrip menu = new MenuStrip();

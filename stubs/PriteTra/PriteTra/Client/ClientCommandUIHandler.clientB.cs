@@ -1,0 +1,33 @@
+// Stand-in for the platform (not in the repository): the client's handler of UI commands (opening lists and
+// forms on the client), which a schema derives from to open its own list controls.
+using System.Collections;
+using PriteTra.Common;
+using PriteTra.Common.UI;
+using VCLib.Common;
+
+namespace PriteTra.Client
+{
+    public class ClientCommandUIHandler : BaseHandler
+    {
+        /// <summary>The tree list control types (System.Type) by the entity they show; none registered here.</summary>
+        protected Hashtable TreeListControls { get; } = new Hashtable();
+
+        public override System.Collections.Generic.List<ProcessKey> GetProcessKeys()
+        {
+            return new System.Collections.Generic.List<ProcessKey> { new ProcessKey("COMMAND_OPEN_LIST", null) };
+        }
+
+        /// <summary>Opens the standard list of COMMAND_OPEN_LIST (its object: an entity name or list parameters).</summary>
+        public override void Prepare(Process process, ProcessOutput processOutput)
+        {
+            if (process.Name != "COMMAND_OPEN_LIST")
+                return;
+            var parameters = process.Object as StandardListFormParameters;
+            if (parameters == null && process.Object is string entity)
+                parameters = new StandardListFormParameters { Entity = entity, Caption = BaseObject.GetObjectDescription(entity).Description };
+            if (parameters != null)
+                processOutput[process] = PriteTra.UI.StandardListForm.Open(parameters);
+            process.SendOnServer = false;
+        }
+    }
+}

@@ -1,0 +1,86 @@
+// Stand-in for the platform (not in the repository): more of the data form and of the client module base
+// that the ISZL client calls (form ID, initialization, the save process, module references and post-steps),
+// and the client parameter holder's request attributes.
+using System.Collections.Generic;
+using PriteTra.Common;
+using PriteTra.Expression;
+using VCLib.Common;
+
+namespace VCLib.Client
+{
+    public partial class VCLibDataForm : VCLib.Client.Interfaces.IDataForm
+    {
+        /// <summary>The path from the form's object to the object it edits (null: the object itself).</summary>
+        public ILexem DataPath { get; set; }
+
+        /// <summary>The form's identifier (its settings are kept under it).</summary>
+        public virtual string FormID => GetType().FullName;
+
+        /// <summary>The form's object (the same as DataObjectAtPath in the stand-in).</summary>
+        public BaseObject DataObject
+        {
+            get { return DataObjectAtPath; }
+            set { DataObjectAtPath = value; }
+        }
+
+        /// <summary>Prepares the form after its object is set (the stand-in has nothing more to prepare).</summary>
+        public virtual void Initialize()
+        {
+        }
+
+        /// <summary>The object is valid for the form (validation finds no error).</summary>
+        public virtual bool IsValid()
+        {
+            DoValidate();
+            return validationResult.Count == 0;
+        }
+
+        /// <summary>The process that saves the form's object.</summary>
+        protected virtual Process CreateSaveProcess() => PriteTra.Processes.SaveProcess.Create(DataObjectAtPath);
+
+        /// <summary>Takes what the save process gave back (the saved object) into the form.</summary>
+        protected virtual void MergeSaveProcessResult(Process saveProcess, ProcessOutput saveProcessOutput)
+        {
+            if (saveProcessOutput?[saveProcess] is BaseObject saved)
+                DataObjectAtPath = saved;
+        }
+    }
+
+    public abstract partial class ClientModuleBase
+    {
+        /// <summary>The components this module needs (none by default).</summary>
+        public virtual IList<ComponentKey> GetReferences() => new List<ComponentKey>();
+
+        /// <summary>Called after the process the module handles was executed (nothing by default).</summary>
+        public virtual void PostExecute(Process process, ProcessOutput processOutput)
+        {
+        }
+    }
+}
+
+namespace PriteTra.Client.Holders
+{
+    public partial class ParameterHolder
+    {
+        /// <summary>The step of the signed-in user's identifier.</summary>
+        public static readonly StepString StepCurrentUser = new StepString("CURRENT_USER");
+
+        /// <summary>The signed-in user.</summary>
+        public virtual VCLib.Entities.BASE_USERS GetCurrentUser()
+        {
+            return PriteTra.Common.Holders.ParametersHolder.CurrentHolder.GetCurrentUser() as VCLib.Entities.BASE_USERS;
+        }
+
+        /// <summary>The value of a request parameter step: the current user's ID, else the parameter set at start.</summary>
+        public virtual object GetRequestAttribute(ILexem step)
+        {
+            if (step is StepString s)
+            {
+                if (s.Name == StepCurrentUser.Name)
+                    return GetCurrentUser()?.UserID.Value;
+                return GetParameterValue(s.Name);
+            }
+            return null;
+        }
+    }
+}

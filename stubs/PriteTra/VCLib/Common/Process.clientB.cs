@@ -1,0 +1,92 @@
+// Stand-in for the platform (not in the repository): more of the process that the ISZL client calls: the
+// name of the open-form command, the parent and head process, finding a step like a given one, running with a
+// callback, and the client's handler of exceptions (it tells the user).
+using System;
+using System.Linq;
+using System.Windows.Forms;
+using PriteTra.Common;
+
+namespace VCLib.Common
+{
+    public partial class Process
+    {
+        /// <summary>The process that opens a form for its object.</summary>
+        public const string COMMAND_OPEN_FORM = "COMMAND_OPEN_FORM";
+
+        /// <summary>The process this one is a step of (null for a head process).</summary>
+        public Process ParentProcess { get; set; }
+
+        /// <summary>The head of the processes this one is a step of.</summary>
+        public Process GetHeadProcess()
+        {
+            var head = this;
+            while (head.ParentProcess != null)
+                head = head.ParentProcess;
+            return head;
+        }
+
+        /// <summary>
+        /// The step of this process (or this process itself) with the sample's name and object; when there is
+        /// none, the sample is added as a step and returned.
+        /// </summary>
+        public Process GetSuchProcess(Process sample)
+        {
+            var found = FindSuch(this, sample);
+            if (found != null)
+                return found;
+            sample.ParentProcess = this;
+            Add(sample);
+            return sample;
+        }
+
+        private static Process FindSuch(Process process, Process sample)
+        {
+            if (process.Name == sample.Name && SameObject(process.Object, sample.Object))
+                return process;
+            foreach (var child in process.children)
+            {
+                var found = FindSuch(child, sample);
+                if (found != null)
+                    return found;
+            }
+            return null;
+        }
+
+        private static bool SameObject(object a, object b)
+        {
+            if (a is BaseObject x && b is BaseObject y)
+                return x.Description.Name == y.Description.Name && Equals(x.PrimaryKey, y.PrimaryKey);
+            return Equals(a, b);
+        }
+
+        /// <summary>
+        /// Runs the process for the owner window, then gives its output to the callback; an exception goes to the
+        /// exception callback (the stand-in runs it at once, on the caller's thread).
+        /// </summary>
+        public void RunAsync(object owner, Action<Process, ProcessOutput> completed, Action<Exception> failed, object state)
+        {
+            ProcessOutput output;
+            try
+            {
+                output = Run();
+            }
+            catch (Exception ex)
+            {
+                if (failed == null)
+                    throw;
+                failed(ex);
+                return;
+            }
+            completed?.Invoke(this, output);
+        }
+    }
+
+    /// <summary>The client's handler of exceptions: it tells the user the message.</summary>
+    public static class ExceptionHandler
+    {
+        public static void Catch(Exception ex)
+        {
+            MessageBox.Show(ex.Message, "Ошибка", MessageBoxButtons.OK, MessageBoxIcon.Error);
+        }
+    }
+}
