@@ -11,7 +11,7 @@ namespace ISZL.Entities
 	/// Профиль койки
 	/// </summary>
 	[System.Serializable]
-	public class AMOUNT_BED : ISZLDataObject
+	public partial class AMOUNT_BED : ISZLDataObject
 	{
 		#region consts
 

@@ -14,7 +14,7 @@ namespace ISZL.Entities
 	/// Подразделение
 	/// </summary>
 	[System.Serializable]
-	public class BRANCH : ISZLDataObject
+	public partial class BRANCH : ISZLDataObject
 	{
 		#region consts
 

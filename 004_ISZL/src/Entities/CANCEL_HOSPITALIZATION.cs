@@ -25,7 +25,7 @@ namespace ISZL.Entities {
 	/// also required when the reason is 4.
 	/// </summary>
 	[Serializable]
-	public class CANCEL_HOSPITALIZATION : ISZLDataObject {
+	public partial class CANCEL_HOSPITALIZATION : ISZLDataObject {
 
 		// Поля
 		public const string aCancelHospitalizationID = "CancelHospitalizationID";

@@ -18,7 +18,7 @@ namespace ISZL.Entities
     /// owning user.
     /// </summary>
     [Serializable]
-    public class CUSTOM_FORM_BASE : ISZLDataObject
+    public partial class CUSTOM_FORM_BASE : ISZLDataObject
     {
         public const string aCustomFormBaseID = "CustomFormBaseID";
         public static readonly StepString siaCustomFormBaseID = new StepString(aCustomFormBaseID);

@@ -13,7 +13,7 @@ namespace ISZL.Entities
 	///Связь отделений и профилей коек
 	///</summary>
 	[Serializable]
-	public class DIVISION_LINK_STRUCTURE_BED : ISZLDataObject
+	public partial class DIVISION_LINK_STRUCTURE_BED : ISZLDataObject
 	{
 		#region Constants
 			/// <summary>

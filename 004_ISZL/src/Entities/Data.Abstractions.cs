@@ -330,7 +330,7 @@ public class SCHET_ZAP : ISZLDataObject
 /// SMO_ACT_ITEM.SmoAct. Unlike SCHET_ZAP, this class keeps the base DefineCommands.
 /// </summary>
 [Serializable]
-public class SMO_ACT : ISZLDataObject
+public partial class SMO_ACT : ISZLDataObject
 {
     public readonly static StepString siaSmoActID = new StepString(data:nameof(SmoActID));
     public readonly static StepString siaSTRAFE = new StepString(data:nameof(STRAFE));
@@ -559,7 +559,7 @@ public class SMO_ACT : ISZLDataObject
 /// SchetSluchAccomplished) and owns its own child list SchetSluchSanks.
 /// </summary>
 [Serializable]
-public class SMO_ACT_ITEM : ISZLDataObject
+public partial class SMO_ACT_ITEM : ISZLDataObject
 {
     public readonly static StepString siaSmoActItemID = new StepString(data:nameof(SmoActItemID));
     public readonly static StepString siaSTRAFE = new StepString(data:nameof(STRAFE));

@@ -12,7 +12,7 @@ namespace ISZL.Entities
 	/// Единый реестр страховых медицинских организаций
 	/// </summary>
 	[Serializable]
-	public class F002_SMO : ISZLDataObject
+	public partial class F002_SMO : ISZLDataObject
 	{
 		#region Имена атрибутов
 

@@ -16,7 +16,7 @@ namespace ISZL.Entities
 /// Единый реестр медицинских организаций ОМС
 /// </summary>
 	[Serializable]
-	public class F003_MO: ISZLDataObject
+	public partial class F003_MO: ISZLDataObject
 	{
 		#region Имена атрибутов
 		

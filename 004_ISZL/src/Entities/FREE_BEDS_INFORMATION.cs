@@ -13,7 +13,7 @@ namespace ISZL.Entities
 	///Количество коек в профиле
 	///</summary>
 	[Serializable]
-	public class FREE_BEDS_INFORMATION : ISZLDataObject
+	public partial class FREE_BEDS_INFORMATION : ISZLDataObject
 	{
 		#region Constants
 			/// <summary>

@@ -22,7 +22,7 @@ namespace ISZL.Entities
   /// other modules read through IProvideOmsInfo and IProvidePersonInfo.
   /// </summary>
   [Serializable]
-  public class INSURED : ISZLDataObject, IProvideOmsInfo, IProvidePersonInfo
+  public partial class INSURED : ISZLDataObject, IProvideOmsInfo, IProvidePersonInfo
   {
       public const String aInsuredID  = "InsuredID";  
       public const String aLastName  = "LastName";  

@@ -9,7 +9,7 @@ namespace ISZL.Entities
 {
 	/// <summary>Объект типа "Ошибка интеграции"</summary>
 	[Serializable]
-	public class INTEGRATION_ERROR : ISZLDataObject
+	public partial class INTEGRATION_ERROR : ISZLDataObject
 	{
 		/// <summary>
 		/// Each constant must match the attribute name registered for the entity, because the field

@@ -10,7 +10,7 @@ namespace ISZL.Entities
 {
 	/// <summary>Объект типа "Лог сообщений интеграции"</summary>
 	[Serializable]
-	public class INTEGRATION_MESSAGE_LOG : ISZLDataObject, IProvideMoInfo
+	public partial class INTEGRATION_MESSAGE_LOG : ISZLDataObject, IProvideMoInfo
     {
 		/// <summary>
 		/// cIntegrationErrors names a child list, not a plain reference; errors point back through

@@ -36,7 +36,7 @@ namespace ISZL.Entities
 	/// date, sex and policy details as its own fields, so it can both fill itself from another
 	/// policy-info provider and act as one.
 	/// </summary>
-	[Serializable]  public class RECOMMENDATION : ISZLDataObject, IProvideInsuredInfo, IProvideOmsInfo, IProvidePersonInfo, IInitializeFromOmsInfo
+	[Serializable]  public partial class RECOMMENDATION : ISZLDataObject, IProvideInsuredInfo, IProvideOmsInfo, IProvidePersonInfo, IInitializeFromOmsInfo
 	{
 		
 		/// <summary>

@@ -9,7 +9,7 @@ using PriteTra.Description;
 namespace ISZL.Entities
 {
     [Serializable]
-    public class LISTS_ENTITY : ISZLDataObject
+    public partial class LISTS_ENTITY : ISZLDataObject
     {
         #region constants
 

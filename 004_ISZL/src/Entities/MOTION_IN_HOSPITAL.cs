@@ -11,7 +11,7 @@ namespace ISZL.Entities
 	/// Информация о движении в отделении
 	/// </summary>
 	[Serializable]
-	public class MOTION_IN_HOSPITAL : ISZLDataObject
+	public partial class MOTION_IN_HOSPITAL : ISZLDataObject
 	{
 		/// <summary>
 		/// Идентификатор

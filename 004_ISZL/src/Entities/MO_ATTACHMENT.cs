@@ -26,7 +26,7 @@ namespace ISZL.Entities {
 	/// name must match the stored attribute exactly.
 	/// </summary>
 	[Serializable]
-	public class MO_ATTACHMENT : ISZLDataObject {
+	public partial class MO_ATTACHMENT : ISZLDataObject {
 
 		// Поля
 		public const string aMoAttachmentID = "MoAttachmentID";

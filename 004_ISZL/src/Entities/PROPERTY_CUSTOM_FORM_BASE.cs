@@ -14,7 +14,7 @@ namespace ISZL.Entities
     /// Базовые настройки кастомной формы
     /// </summary>
     [Serializable]
-    public class PROPERTY_CUSTOM_FORM_BASE : ISZLDataObject
+    public partial class PROPERTY_CUSTOM_FORM_BASE : ISZLDataObject
     {
         /// <summary>
         /// A prefix of p marks a reference to another entity, read and written as an object through

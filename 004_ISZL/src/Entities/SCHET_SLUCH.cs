@@ -27,7 +27,7 @@ namespace ISZL.Entities
     /// IntField, while VID_HMP is a StringField.
     /// </summary>
     [Serializable]
-	public class SCHET_SLUCH :
+	public partial class SCHET_SLUCH :
         ISZLDataObject
     {
         #region A

@@ -17,7 +17,7 @@ namespace ISZL.Entities
     /// SyncServers reference from SERVERS_LINK.
     /// </summary>
     [Serializable()]
-    public class SERVERS_LINK_LPU : SERVERS_LINK
+    public partial class SERVERS_LINK_LPU : SERVERS_LINK
     {
     	public const string pOrganization = @"Organization";
     	

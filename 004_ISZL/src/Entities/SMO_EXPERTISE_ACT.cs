@@ -13,7 +13,7 @@ namespace ISZL.Entities
     /// Класс описывает сущность "Заголовок акта МЭКа (МЭЭ)".
     /// </summary>
     [Serializable]
-    public class SMO_EXPERTISE_ACT : ISZLDataObject
+    public partial class SMO_EXPERTISE_ACT : ISZLDataObject
     {
         /// <summary>
         /// Идентификатор акта экспертизы

@@ -13,7 +13,7 @@ namespace ISZL.Entities
   /// Информирование по ССЗ
   /// </summary>
   [Serializable]
-  public class SSZ_INFORM : ISZLDataObject
+  public partial class SSZ_INFORM : ISZLDataObject
   {
     /// <summary>
     /// Имя атрибута SszInformID - Идентификатор информирования по ССЗ

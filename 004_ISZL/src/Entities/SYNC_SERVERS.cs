@@ -17,7 +17,7 @@ namespace ISZL.Entities
     /// through their SyncServers field.
     /// </summary>
     [Serializable()]
-    public class SYNC_SERVERS : ISZLDataObject
+    public partial class SYNC_SERVERS : ISZLDataObject
     {
 		public const string aSyncServersID = @"SyncServersID";
 		public const string aServerName = @"ServerName";

@@ -13,7 +13,7 @@ namespace ISZL.Entities
     /// Классификатор профилей оказанной медицинской помощи
     /// </summary>
     [Serializable]
-    public class V002_PROFILE : ISZLDataObject
+    public partial class V002_PROFILE : ISZLDataObject
     {
         /// <summary>
         /// An int code serves as the key here, not a Guid.

@@ -18,7 +18,7 @@ namespace ISZL.Entities
     /// of violation settings, validated together.
     /// </summary>
     [Serializable]
-    public class VIOLATIONS_GROUP_SETTING: ISZLDataObject
+    public partial class VIOLATIONS_GROUP_SETTING: ISZLDataObject
     {
         #region Attributes
 

@@ -21,7 +21,7 @@ namespace ISZL.Entities
     /// IProvidePersonInfo.
     /// </summary>
     [Serializable]
-    public class VMP_REFERRAL : ISZLDataObject, IProvideInsuredInfo, IProvideOmsInfo, IProvidePersonInfo, IInitializeFromOmsInfo
+    public partial class VMP_REFERRAL : ISZLDataObject, IProvideInsuredInfo, IProvideOmsInfo, IProvidePersonInfo, IInitializeFromOmsInfo
     {
         /// <summary>
         /// Attribute names ("a") are column names, while the "p" names further down are navigation

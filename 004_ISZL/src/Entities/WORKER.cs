@@ -16,7 +16,7 @@ namespace ISZL.Entities
     /// required only then.
     /// </summary>
     [Serializable]
-    public class WORKER : ISZLDataObject
+    public partial class WORKER : ISZLDataObject
     {
         #region Constructors
 		

@@ -1,6 +1,7 @@
 using System.Resources;
 using System.Windows.Forms;
 using PriteTra.Expression;
+using Query = PriteTra.Common.Query;
 using PriteTra.UI.UserInterface;
 using ISZL.Entities;
 using VCLib.Client.Interfaces;

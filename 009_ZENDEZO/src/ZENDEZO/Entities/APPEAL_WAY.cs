@@ -19,7 +19,7 @@ namespace ZENDEZO.Entities
 	/// Источники обращений
 	/// </summary>
 	[Serializable]
-	public class APPEAL_WAY : ZENDEZODataObject
+	public partial class APPEAL_WAY : ZENDEZODataObject
 	{
 		#region Имена полей сущности
 

@@ -37,7 +37,7 @@ namespace ZENDEZO.Entities
 	/// Опция_вид_обращения_по_умолчанию
 	/// </summary>
 	[Serializable]
-	public class DEFAULT_APPEAL_TYPE_FEATURE : VCLib.Entities.BASE_FEATURE_SETTINGS
+	public partial class DEFAULT_APPEAL_TYPE_FEATURE : VCLib.Entities.BASE_FEATURE_SETTINGS
 	{
 
 		

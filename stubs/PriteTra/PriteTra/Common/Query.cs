@@ -11,7 +11,7 @@ using PriteTra.Description.Realization;
 
 namespace PriteTra.Common
 {
-    public class Query
+    public partial class Query
     {
         private PathsCollection returnAttributes = new PathsCollection();
 

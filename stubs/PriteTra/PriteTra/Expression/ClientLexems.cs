@@ -55,7 +55,7 @@ namespace PriteTra.Expression
     }
 
     /// <summary>Holds when some object of the child list at Path (of EntityName) meets the condition.</summary>
-    public class CriterionChildExists : Lexem
+    public partial class CriterionChildExists : Lexem
     {
         public ILexem Path { get; set; }
         public string EntityName { get; set; }

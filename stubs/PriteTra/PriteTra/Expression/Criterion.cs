@@ -47,7 +47,7 @@ namespace PriteTra.Expression
 
     public enum ConditionType { And, Or, Any = Or, OR = Or }
 
-    public class Criterion : Lexem
+    public partial class Criterion : Lexem
     {
         public Criterion(ILexem left, ILexem right, CriterionOperator op = CriterionOperator.Equal)
         {
@@ -64,7 +64,7 @@ namespace PriteTra.Expression
 
         public ILexem Left { get; }
         public ILexem Right { get; }
-        public CriterionOperator Operator { get; }
+        public CriterionOperator Operator { get; private set; }
 
         public override object Evaluate(object obj, object parameters)
         {

@@ -157,7 +157,7 @@ namespace PriteTra.Expression
         public override string ToString() => "*";
     }
 
-    public class Path : Lexem
+    public partial class Path : Lexem
     {
         private readonly List<ILexem> steps = new List<ILexem>();
 
@@ -272,7 +272,7 @@ namespace PriteTra.Expression
 namespace PriteTra.Expression
 {
     /// <summary>An object as an operand (compared by entity key with links); the path, when given, is where it stands.</summary>
-    public class BaseObjectOperand : ConstOperand
+    public partial class BaseObjectOperand : ConstOperand
     {
         public BaseObjectOperand(BaseObject obj, ILexem path) : base(obj) { Path = path; }
         public BaseObjectOperand(BaseObject obj) : base(obj) { }

@@ -54,7 +54,7 @@ namespace PriteTra.Expression
     }
 
     /// <summary>Holds when some object of the entity meets the condition (with Not: when none does).</summary>
-    public class CriterionExists : Lexem
+    public partial class CriterionExists : Lexem
     {
         [ThreadStatic]
         private static List<object> outer;

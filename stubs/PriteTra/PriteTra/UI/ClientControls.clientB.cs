@@ -27,17 +27,57 @@ namespace PriteTra
 
 namespace PriteTra.Common
 {
-    /// <summary>A command of a form (Add, Open, Delete, ...), by its name.</summary>
+    /// <summary>A command (of a form, a menu or the command tree), by its name.</summary>
     public class Command
     {
-        public Command(string name)
+        private readonly string name;
+
+        protected Command()
         {
-            Name = name;
         }
 
-        public string Name { get; }
+        public Command(string name)
+        {
+            this.name = name;
+        }
+
+        /// <summary>The command's name (a process command's, or the command of a tree entry).</summary>
+        public string Name => this is ProcessCommand p ? p.Name : this is CommandEntry e ? e.Command?.Name : name;
         public object Tag { get; set; }
         public override string ToString() => Name;
+    }
+
+    /// <summary>A command of a form's toolbar or menu: the form runs it (ExecCommand) by its name.</summary>
+    public class FormCommand : ProcessCommand
+    {
+        public FormCommand(string caption, string name) : base(caption, name)
+        {
+            CommandName = name;
+        }
+
+        /// <summary>The name the form's ExecCommand gets.</summary>
+        public string CommandName { get; }
+    }
+
+    public partial class CommandCollection
+    {
+        /// <summary>The collection at the path of names separated by '/' (each made when missing).</summary>
+        public CommandCollection GetCollectionForMenu(string path)
+        {
+            var collection = this;
+            foreach (var part in (path ?? "").Split(new[] { '/' }, System.StringSplitOptions.RemoveEmptyEntries))
+                collection = collection.GetCollection(part);
+            return collection;
+        }
+
+        /// <summary>The entry (or the process command) of that name, else the named collection's first entry; null when none.</summary>
+        public Command FindByName(string name)
+        {
+            var entry = this.FirstOrDefault(e => e.Command?.Name == name);
+            if (entry == null)
+                return null;
+            return entry is RootCommand ? (Command)entry : entry.Command;
+        }
     }
 }
 
@@ -450,6 +490,11 @@ namespace PriteTra.UI
         /// <summary>The text the main window shows in its status line for the form.</summary>
         public virtual string Status => string.Empty;
 
+        /// <summary>Told when the form's Status changed (the main window shows it again).</summary>
+        public event EventHandler StatusChanged;
+
+        protected void SendFormStatusChanged() => StatusChanged?.Invoke(this, EventArgs.Empty);
+
         /// <summary>The commands of the form's context menu and toolbar.</summary>
         public virtual CommandCollection ContextCommands => new CommandCollection();
 
@@ -458,6 +503,52 @@ namespace PriteTra.UI
             base.OnLoad(e);
             if (!DesignMode)
                 Initialize();
+        }
+    }
+}
+
+namespace PriteTra.UI
+{
+    /// <summary>What a data form does with unsaved edits when it closes.</summary>
+    public enum SaveBehaviour { Default, Save, NotWarn, SaveAndClose }
+
+    /// <summary>A data form of the platform (VCLibDataForm is one): it can be locked.</summary>
+    public interface BaseDataForm
+    {
+        bool ForceReadOnly { get; set; }
+    }
+}
+
+namespace PriteTra.Common
+{
+    public abstract partial class BaseObject
+    {
+        /// <summary>Another instance of the same stored object (it reads the stored values).</summary>
+        public BaseObject GetTheSameObject() => GetInstance(DataName, PrimaryKey);
+
+        /// <summary>Another instance of the same stored object with the paths fetched.</summary>
+        public BaseObject GetTheSameObject(PriteTra.Expression.PathsCollection paths)
+        {
+            var other = GetTheSameObject();
+            other.FetchAttributes = paths;
+            other.Fetch();
+            return other;
+        }
+    }
+}
+
+namespace PriteTra.Processes
+{
+    /// <summary>The process that validates an object in a context (its handlers add the errors).</summary>
+    public static class ValidateObjectProcess
+    {
+        public const string Name = "VALIDATE_OBJECT";
+
+        public static Process Create(BaseObject obj, string context)
+        {
+            var process = new Process(Name, obj);
+            process.SetParameterValue("Context", context);
+            return process;
         }
     }
 }

@@ -68,7 +68,7 @@ namespace PriteTra.Processes.UI
 
         public static Process Create(object obj, bool modal = false, string context = null, object owner = null, ILexem pathFromOwner = null)
         {
-            var process = new Process(Name, obj);
+            var process = new FormProcess(obj);
             process.SetParameterValue("IsCreate", obj is BaseObject bo && bo.IsNew);
             process.SetParameterValue("ForceModal", modal);
             process.SetParameterValue("Context", context);
@@ -102,6 +102,26 @@ namespace PriteTra.Processes.UI
 
         /// <summary>Opens the object's form as a dialog and gives back what it gives.</summary>
         public static object OpenModal(object obj, string context = null) => Run(obj, true, context);
+
+        /// <summary>
+        /// The open-form process: a form it carries is shown by the process itself (as a dialog when modal) and
+        /// what the form gives is the output; an object's form is asked of the handlers.
+        /// </summary>
+        private class FormProcess : Process
+        {
+            public FormProcess(object obj) : base(OpenFormProcess.Name, obj)
+            {
+            }
+
+            protected override bool RunBuiltIn(ProcessOutput output)
+            {
+                if (!(Object is System.Windows.Forms.Form))
+                    return base.RunBuiltIn(output);
+                var modal = GetParameterValue("ForceModal") as bool? ?? false;
+                output[this] = OpenFormProcess.Run(Object, modal, GetParameterValue("Context") as string, GetParameterValue("Owner"));
+                return true;
+            }
+        }
     }
 }
 

@@ -8,8 +8,29 @@ using VCLib.Common;
 
 namespace VCLib.Client
 {
-    public partial class VCLibDataForm : VCLib.Client.Interfaces.IDataForm
+    public partial class VCLibDataForm : VCLib.Client.Interfaces.IDataForm, PriteTra.UI.BaseDataForm
     {
+        /// <summary>What the form does with unsaved edits when it closes.</summary>
+        public PriteTra.UI.SaveBehaviour FormSaveBehaviour { get; set; }
+
+        /// <summary>The form's object was edited (the platform's field; IsDirty reads it).</summary>
+        protected bool _IsDirty
+        {
+            get { return IsDirty; }
+            set { IsDirty = value; }
+        }
+
+        /// <summary>The form's connected controls (the platform's data control provider).</summary>
+        protected DataControlProvider dcp => new DataControlProvider(controls);
+
+        /// <summary>The form needs more of its object than it has: fetches it again and shows it.</summary>
+        protected void NeedMoreData()
+        {
+            if (DataObjectAtPath != null && !DataObjectAtPath.IsNew)
+                DataObjectAtPath.Fetch();
+            RefreshData();
+        }
+
         /// <summary>The path from the form's object to the object it edits (null: the object itself).</summary>
         public ILexem DataPath { get; set; }
 
@@ -43,6 +64,41 @@ namespace VCLib.Client
         {
             if (saveProcessOutput?[saveProcess] is BaseObject saved)
                 DataObjectAtPath = saved;
+        }
+    }
+
+    /// <summary>The connected controls of a data form: removing one disconnects it (the form no longer shows or writes it).</summary>
+    public class DataControlProvider
+    {
+        public DataControlProvider(List<PriteTra.UI.IDataControl> controls)
+        {
+            ConnectedControls = controls;
+        }
+
+        public List<PriteTra.UI.IDataControl> ConnectedControls { get; }
+    }
+
+    public static partial class Utils
+    {
+        /// <summary>
+        /// Makes the object's document by the template (CREATE_DOCUMENT) and opens each document it gives.
+        /// </summary>
+        public static void Print(object reportObject, string templateName)
+        {
+            var process = new Process("CREATE_DOCUMENT", reportObject);
+            process.SetParameterValue("Template", templateName);
+            var results = process.Run()[process] as System.Collections.IEnumerable;
+            if (results == null)
+                return;
+            foreach (var result in results)
+            {
+                if (result is VCLib.Common.Collections.ReportResult report && report.Content != null)
+                {
+                    var file = System.IO.Path.Combine(UserTempDirectory, System.IO.Path.GetFileName(report.FileName ?? templateName));
+                    System.IO.File.WriteAllBytes(file, report.Content);
+                    System.Diagnostics.Process.Start(file);
+                }
+            }
         }
     }
 

@@ -264,7 +264,7 @@ namespace VCLib.Client
     }
 
     /// <summary>The client's folders.</summary>
-    public static class Utils
+    public static partial class Utils
     {
         /// <summary>The user's folder for temporary documents (made when missing).</summary>
         public static string UserTempDirectory

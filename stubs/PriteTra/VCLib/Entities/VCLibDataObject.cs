@@ -20,7 +20,7 @@ namespace VCLib.Entities
 
     /// <summary>A user of the system.</summary>
     [Serializable]
-    public class BASE_USERS : VCLibDataObject
+    public partial class BASE_USERS : VCLibDataObject
     {
         public const string aUserID = "UserID";
         public static readonly StepString siaUserID = new StepString(aUserID);

@@ -43,7 +43,7 @@ namespace ISZL.Client.Extensions
         /// "Медицинские организации". Otherwise loads only the organisation whose MCOD equals
         /// lpuMain's key, straight into commands.
         /// </summary>
-        public static void FillLpuList(CommandCollection commands, F003_MO lpuMain = null)
+        public static void FillLpuList(this CommandCollection commands, F003_MO lpuMain = null)
         {
             CommandCollection foldersLink;
             var criteria = new Criteria();

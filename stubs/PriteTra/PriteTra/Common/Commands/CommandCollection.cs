@@ -25,7 +25,7 @@ namespace PriteTra.Common
         Delete, ListAction, Actions, ObjectOperations, UI, Properties, Special
     }
 
-    public class ProcessCommand
+    public partial class ProcessCommand : Command
     {
         /// <summary>A command that runs the process of that name (with no object).</summary>
         public ProcessCommand(string name, string processName)
@@ -94,7 +94,7 @@ namespace PriteTra.Common
         public override string ToString() => Name;
     }
 
-    public class CommandEntry
+    public class CommandEntry : Command
     {
         public ProcessCommand Command { get; internal set; }
         public bool InMenu { get; internal set; }
@@ -117,7 +117,7 @@ namespace PriteTra.Common
         public void Execute() => Command.Execute();
     }
 
-    public class CommandCollection : List<CommandEntry>
+    public partial class CommandCollection : List<CommandEntry>
     {
         private readonly List<CommandCollection> collections = new List<CommandCollection>();
 

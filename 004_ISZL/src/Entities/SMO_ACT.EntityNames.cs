@@ -1,0 +1,8 @@
+namespace ISZL.Entities
+{
+    public partial class SMO_ACT
+    {
+        /// <summary>The entity's name (Name, as the client names it).</summary>
+        public const string Name = "ISZL.SMO_ACT";
+    }
+}
