@@ -30,7 +30,7 @@ namespace PriteTra.Expression
     public partial class BaseObjectOperand
     {
         /// <summary>The object of the entity with the key, under an alias of the query (not used here).</summary>
-        public BaseObjectOperand(string entity, object primaryKey, string alias) : this(entity, primaryKey) { }
+        public BaseObjectOperand(string entity, object primaryKey, object alias) : this(entity, primaryKey) { }
     }
 }
 
