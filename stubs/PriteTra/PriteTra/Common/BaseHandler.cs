@@ -31,7 +31,8 @@ namespace PriteTra.Common
         Success = Successfully,
         Completed = Successfully,
         Done = Successfully,
-        AfterApply = Successfully
+        AfterApply = Successfully,
+        Render = Result
     }
 
     /// <summary>A process name, and the entity of the process's object when it is for one entity only.</summary>

@@ -5,7 +5,7 @@ using PriteTra.Expression;
 
 namespace PriteTra.Common
 {
-    public class QueryResult : List<BaseObject>
+    public partial class QueryResult : List<BaseObject>
     {
         public QueryResult(IEnumerable<BaseObject> objects)
             : base(objects)

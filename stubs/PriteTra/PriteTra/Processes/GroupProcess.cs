@@ -6,7 +6,7 @@ using VCLib.Common;
 
 namespace PriteTra.Processes
 {
-    public class GroupProcess : Process
+    public partial class GroupProcess : Process
     {
         private readonly List<Process> processes;
 

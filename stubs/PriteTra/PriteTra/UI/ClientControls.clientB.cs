@@ -437,8 +437,6 @@ namespace PriteTra.UI
             }
         }
 
-        /// <summary>The format a typed date is read in.</summary>
-        public string InputDateFormat { get; set; }
     }
 
     public partial class DbcComboBoxTbl

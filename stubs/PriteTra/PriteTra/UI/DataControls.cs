@@ -306,7 +306,7 @@ namespace PriteTra.UI
         }
     }
 
-    public class VCLibDateBox : DbcDateBox2
+    public partial class VCLibDateBox : DbcDateBox2
     {
     }
 

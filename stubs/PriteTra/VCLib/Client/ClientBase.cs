@@ -97,7 +97,7 @@ namespace VCLib.Client
         public string Context { get; set; }
 
         /// <summary>The context in which the form validates its object.</summary>
-        public ValidationContext ValidationContext { get; } = new ValidationContext();
+        public ValidationContext ValidationContext { get; set; } = new ValidationContext();
 
         /// <summary>What the form fetches of its object.</summary>
         public FetchMode FetchMode { get; set; }

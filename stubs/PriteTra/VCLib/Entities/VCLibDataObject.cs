@@ -11,7 +11,7 @@ using PriteTra.Expression;
 namespace VCLib.Entities
 {
     [Serializable]
-    public class VCLibDataObject : BaseObject
+    public partial class VCLibDataObject : BaseObject
     {
         protected VCLibDataObject(string DataName) : base(DataName) { }
         protected VCLibDataObject(IObjectDescription od, Apartment apartment, object pkValue) : base(od, apartment, pkValue) { }

@@ -9,7 +9,7 @@ namespace VCLib.SDProcessing
 {
     public class DataObject
     {
-        public enum XmlVersion { Unspecified, v31 }
+        public enum XmlVersion { Unspecified, v31, v1_0 }
 
         public DataObject(XmlDocument document) { Document = document; Element = document.DocumentElement; }
 

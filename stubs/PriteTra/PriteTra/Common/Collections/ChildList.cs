@@ -11,7 +11,7 @@ using PriteTra.Expression;
 
 namespace PriteTra.Common.Collections
 {
-    public class ChildList : Field, IEnumerable
+    public partial class ChildList : Field, IEnumerable
     {
         private readonly List<BaseObject> added = new List<BaseObject>();
 

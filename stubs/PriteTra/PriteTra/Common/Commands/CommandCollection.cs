@@ -9,12 +9,12 @@ using VCLib.Common;
 
 namespace PriteTra
 {
-    public enum CommandsRequestType { Object, List, Single }
+    public enum CommandsRequestType { Object, List, Single, GetAllCommands, GetMenuCommads, Context, PerClasses }
 }
 
 namespace PriteTra.Common.UI
 {
-    public enum CommandDisplayStyle { Default, Group, ImageAndText }
+    public enum CommandDisplayStyle { Default, Group, ImageAndText, Button, SmallImageIfToolBar }
 }
 
 namespace PriteTra.Common
@@ -49,7 +49,7 @@ namespace PriteTra.Common
         public string ProcessName { get; }
         public bool ForEntity { get; }
         public bool IsDefault { get; }
-        public ProcessCommandPurpose Purpose { get; }
+        public ProcessCommandPurpose Purpose { get; set; }
 
         public static ProcessCommand CreateForObject(string name, string processName, ProcessCommandPurpose purpose = ProcessCommandPurpose.Default)
             => new ProcessCommand(name, null, processName, false, false, purpose);

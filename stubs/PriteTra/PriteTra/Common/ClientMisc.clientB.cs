@@ -1,0 +1,209 @@
+// Stand-in for the platform (not in the repository): small members of the client platform that the ISZL
+// client calls: sorting lists and query results by lexems, cacheable queries, the standard commands of an
+// object, the objects of a process group, checked commands, date box input formats, a list's context, the
+// common process parameter keys, process results, opening a file on the client, the control properties a form
+// locks, closing a form by a process, the server's version and lexem copies.
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Windows.Forms;
+using PriteTra.Common;
+using PriteTra.Common.Collections;
+using PriteTra.Expression;
+using VCLib.Common;
+
+namespace PriteTra.Common.Collections
+{
+    public partial class ChildList
+    {
+        /// <summary>Orders the children by the paths' values, ascending.</summary>
+        public void Sort(PathsList paths) => Sort(paths, null);
+
+        /// <summary>Orders the children by the lexems' values, ascending.</summary>
+        public void Sort(LexemList lexems) => Sort(new PathsList(lexems.Select(Path.From).ToArray()), null);
+    }
+}
+
+namespace PriteTra.Common
+{
+    public partial class QueryResult
+    {
+        /// <summary>Orders the objects by the lexems' values, ascending.</summary>
+        public void Sort(LexemList lexems)
+        {
+            var keys = lexems.ToList();
+            var ordered = this.OrderBy(o => 0).ToList();
+            foreach (var key in keys.AsEnumerable().Reverse())
+                ordered = ordered.OrderBy(o => o.GetAttribute(key), Comparer<object>.Default).ToList();
+            Clear();
+            AddRange(ordered);
+        }
+    }
+
+    public partial class Query
+    {
+        /// <summary>A query whose entity and condition are set afterwards.</summary>
+        public Query() : this((string)null)
+        {
+        }
+
+        /// <summary>The query's result may be kept in the client's cache (the stand-in always asks the store).</summary>
+        public bool Cacheable { get; set; }
+    }
+
+    public partial class ProcessCommand
+    {
+        /// <summary>The command is shown checked.</summary>
+        public bool IsChecked { get; set; }
+    }
+
+    public partial class CommandCollection
+    {
+        /// <summary>Adds a command to the menu.</summary>
+        public void Add(ProcessCommand command) => AddToMenu(command);
+    }
+
+    public abstract partial class BaseObject
+    {
+        /// <summary>Marks the object as new (it is inserted when saved).</summary>
+        public void SetIsNewFlag()
+        {
+            IsNew = true;
+        }
+    }
+}
+
+namespace PriteTra.Processes
+{
+    public partial class GroupProcess
+    {
+        /// <summary>The objects of the type the process (or the processes of a group) carries.</summary>
+        public static List<T> ExtractProcessObjects<T>(Process process) => process.ExtractProcessObjects<T>();
+    }
+}
+
+namespace VCLib.Entities
+{
+    public partial class VCLibDataObject
+    {
+        /// <summary>The standard commands of an object: open its form, and delete it.</summary>
+        public static void CreateStandardCommands(CommandCollection collection, BaseObject bo, string context, PriteTra.CommandsRequestType requestType)
+        {
+            if (bo == null)
+                return;
+            collection.AddToAll(ProcessCommand.CreateForObjectDefault(BaseObject.OpenFormCommandName, VCLib.Processes.UI.OpenFormProcess.Create(bo, false, context), ProcessCommandPurpose.Open));
+            collection.AddToMenu(ProcessCommand.CreateForObjectDefault(BaseObject.DeleteObjectCommandName, PriteTra.Processes.DeleteProcess.Create(bo), ProcessCommandPurpose.Delete));
+        }
+    }
+}
+
+namespace PriteTra.UI
+{
+    public partial class VCLibDateBox
+    {
+        /// <summary>What a typed value is read as.</summary>
+        public enum InputFormat { Date, DateTime, Time }
+
+        public InputFormat InputDateFormat { get; set; }
+    }
+
+    public partial class DbcListView
+    {
+        /// <summary>The context the list's objects are opened (and their commands asked) in.</summary>
+        public string ListContext { get; set; }
+    }
+
+    /// <summary>A bound control whose form can lock it.</summary>
+    public interface IDataControlProperties
+    {
+        bool ForceReadOnly { get; set; }
+    }
+
+    public partial class DbcTextBox : IDataControlProperties { }
+    public partial class DbcDateBox2 : IDataControlProperties { }
+    public partial class DbcComboBoxTbl : IDataControlProperties { }
+    public partial class DbcListView : IDataControlProperties { }
+}
+
+namespace VCLib.Common
+{
+    /// <summary>The names of the common process parameters.</summary>
+    public static class CommonProcessParameterKey
+    {
+        /// <summary>The form opens as a dialog.</summary>
+        public const string ForceModal = "ForceModal";
+        public const string Context = "Context";
+    }
+
+    /// <summary>What the handlers of a process produced (a ProcessOutput, by process).</summary>
+    public class ProcessResults
+    {
+        private readonly ProcessOutput output;
+
+        public ProcessResults(ProcessOutput output)
+        {
+            this.output = output ?? new ProcessOutput();
+        }
+
+        public object this[object key] => output[key];
+
+        public static implicit operator ProcessResults(ProcessOutput output) => new ProcessResults(output);
+    }
+}
+
+namespace PriteTra.Client
+{
+    /// <summary>Opens a file on the client: it is written to the user's temporary folder and opened (or printed).</summary>
+    public static class ClientFile
+    {
+        public static void OpenFileSimple(string fileName, byte[] content, object fileId, bool readOnly)
+            => OpenFileSimple(fileName, content, fileId, readOnly, false, null);
+
+        public static void OpenFileSimple(string fileName, byte[] content, object fileId, bool readOnly, bool print, string printerName)
+        {
+            var path = System.IO.Path.Combine(VCLib.Client.Utils.UserTempDirectory, System.IO.Path.GetFileName(fileName ?? "file"));
+            System.IO.File.WriteAllBytes(path, content ?? new byte[0]);
+            if (readOnly)
+                System.IO.File.SetAttributes(path, System.IO.FileAttributes.ReadOnly);
+            var start = new System.Diagnostics.ProcessStartInfo(path) { UseShellExecute = true };
+            if (print)
+                start.Verb = "print";
+            System.Diagnostics.Process.Start(start);
+        }
+    }
+}
+
+namespace PriteTra.Processes.UI
+{
+    /// <summary>Closes a form (the window of a user form control).</summary>
+    public static class CloseFormProcess
+    {
+        public static void Run(Control form)
+        {
+            var window = form as Form ?? form?.FindForm();
+            window?.Close();
+        }
+    }
+}
+
+namespace VCLib.Processes
+{
+    /// <summary>The application server's version (the server runs in the client's process here: the entry program's version).</summary>
+    public static class GetServerVersionProcess
+    {
+        public static string Run()
+        {
+            var assembly = System.Reflection.Assembly.GetEntryAssembly() ?? typeof(GetServerVersionProcess).Assembly;
+            return assembly.GetName().Version.ToString();
+        }
+    }
+}
+
+namespace PriteTra.Expression
+{
+    public static class LexemCopyExtensions
+    {
+        /// <summary>A copy of the lexem (lexems are not changed once built: the same lexem).</summary>
+        public static ILexem Clone(this ILexem lexem) => lexem;
+    }
+}
