@@ -18,7 +18,7 @@ namespace ISZL.Entities
 	/// instances of the right type.
 	/// </summary>
 	[Serializable]
-	public class V005_SEX : ISZLDataObject
+	public partial class V005_SEX : ISZLDataObject
 	{
 		protected V005_SEX(string DataName) : base(DataName)
 		{

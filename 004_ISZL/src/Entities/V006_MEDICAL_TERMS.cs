@@ -17,7 +17,7 @@ namespace ISZL.Entities
 	/// of DATEBEG and DATEEND, plus an integer OtherCode and a string RegionalCode.
 	/// </summary>
 	[Serializable]
-	public class V006_MEDICAL_TERMS : ISZLDataObject
+	public partial class V006_MEDICAL_TERMS : ISZLDataObject
 	{
 		protected V006_MEDICAL_TERMS(string DataName) : base(DataName)
 		{

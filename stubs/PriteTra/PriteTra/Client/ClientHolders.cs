@@ -51,6 +51,8 @@ namespace PriteTra.UI.Common
         object SchemaComponent { get; set; }
         /// <summary>The context the form was opened in.</summary>
         string Context { get; set; }
+        /// <summary>The form is locked (its object cannot be edited on it).</summary>
+        bool ForceReadOnly { get; set; }
     }
 
 }

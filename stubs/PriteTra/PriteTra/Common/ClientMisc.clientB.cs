@@ -207,3 +207,49 @@ namespace PriteTra.Expression
         public static ILexem Clone(this ILexem lexem) => lexem;
     }
 }
+
+namespace PriteTra.Expression
+{
+    public partial class PathsCollection
+    {
+        /// <summary>Adds the path through the steps.</summary>
+        public void Add(ILexem first, ILexem second, params ILexem[] more) => Add(new Path(new[] { first, second }.Concat(more).ToArray()));
+    }
+}
+
+namespace PriteTra.Common
+{
+    public abstract partial class BaseObject
+    {
+        /// <summary>The value at the path through the steps.</summary>
+        public object GetAttribute(ILexem first, ILexem second, params ILexem[] more) => GetAttribute(new Path(new[] { first, second }.Concat(more).ToArray()));
+
+        /// <summary>Another instance of the same stored object with the paths fetched (in the apartment given; the stand-in has one store).</summary>
+        public BaseObject GetTheSameObject(PriteTra.Expression.PathsCollection paths, object apartment) => GetTheSameObject(paths);
+    }
+}
+
+namespace VCLib.Entities
+{
+    /// <summary>
+    /// Who answers an appeal (APPEAL_TO_CALL_CENTER.Otv_t): the numbers are ZENDEZO's AnswerTypes, which the
+    /// server sets on the same field (FOMS 1, SMO 2).
+    /// </summary>
+    public enum CallCenterExecutorTypeEnum
+    {
+        FundAgent = 1,
+        SMOAgent = 2,
+    }
+}
+
+namespace PriteTra.UI
+{
+    public partial class DbcListView
+    {
+        /// <summary>A new object is added through its form opened as a dialog.</summary>
+        public bool AddByModalForm { get; set; } = true;
+
+        /// <summary>The context the list's objects' forms are opened in.</summary>
+        public string FormContext { get; set; }
+    }
+}

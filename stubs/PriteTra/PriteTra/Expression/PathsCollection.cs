@@ -7,7 +7,7 @@ using System.Linq;
 
 namespace PriteTra.Expression
 {
-    public class PathsCollection : IEnumerable<Path>
+    public partial class PathsCollection : IEnumerable<Path>
     {
         private readonly List<ILexem> steps = new List<ILexem>();
         private readonly List<PathsCollection> children = new List<PathsCollection>();

@@ -13,6 +13,9 @@ namespace VCLib.Client
         /// <summary>What the form does with unsaved edits when it closes.</summary>
         public PriteTra.UI.SaveBehaviour FormSaveBehaviour { get; set; }
 
+        /// <summary>The images of the error marks (the form's error provider draws its own here).</summary>
+        protected System.Windows.Forms.ImageList ErrorImageList = new System.Windows.Forms.ImageList();
+
         /// <summary>The form's object was edited (the platform's field; IsDirty reads it).</summary>
         protected bool _IsDirty
         {

@@ -49,6 +49,9 @@ namespace ISZL.Client
         public object SchemaComponent { get; set; }
         public string Context { get; set; }
 
+        /// <summary>A choice dialog edits nothing: it is never locked.</summary>
+        public bool ForceReadOnly { get; set; }
+
         protected override void OnLoad(System.EventArgs e)
         {
             base.OnLoad(e);

@@ -1,0 +1,8 @@
+namespace ISZL.Entities
+{
+    public partial class V005_SEX
+    {
+        /// <summary>The entity's name, as the client names it (BR_CODE: the client makes new objects of the entity by it).</summary>
+        public const string BR_CODE = "ISZL.V005_SEX";
+    }
+}
