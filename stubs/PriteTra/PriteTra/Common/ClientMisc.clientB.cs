@@ -253,3 +253,44 @@ namespace PriteTra.UI
         public string FormContext { get; set; }
     }
 }
+
+namespace PriteTra.Client
+{
+    /// <summary>A form a client module set for a process (its schema, name and type), by which the form is found.</summary>
+    public class ModuleForm
+    {
+        public ModuleForm(string schema, string name, System.Type formType)
+        {
+            Schema = schema;
+            Name = name;
+            FormType = formType;
+        }
+
+        public string Schema { get; }
+        public string Name { get; }
+        public System.Type FormType { get; }
+    }
+}
+
+namespace PriteTra.Processes.UI
+{
+    /// <summary>The process that opens an entity's list (COMMAND_OPEN_LIST with its list parameters).</summary>
+    public static class OpenListProcess
+    {
+        public const string Name = "COMMAND_OPEN_LIST";
+
+        public static Process Create(PriteTra.Common.UI.StandardListFormParameters parameters) => new Process(Name, parameters);
+    }
+
+    public static partial class ListCreateProcess
+    {
+        /// <summary>The list form to create an object of the entity from, opened as a dialog when modal, for its owner.</summary>
+        public static Process Create(string entity, bool modal, string context, object owner)
+        {
+            var process = Create(entity, false, context);
+            process.SetParameterValue("ForceModal", modal);
+            process.SetDataValue("Owner", owner);
+            return process;
+        }
+    }
+}

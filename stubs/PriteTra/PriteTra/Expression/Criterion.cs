@@ -148,7 +148,7 @@ namespace PriteTra.Expression
         public override string ToString() => Left + " " + Operator + " " + Right;
     }
 
-    public class Criteria : Lexem, IEnumerable<ILexem>
+    public partial class Criteria : Lexem, IEnumerable<ILexem>
     {
         private readonly List<ILexem> items = new List<ILexem>();
 

@@ -1,6 +1,8 @@
 // Stand-in for the platform (not in the repository): more of the expression lexems the ISZL client calls:
 // criteria comparing with a plain value (it becomes a constant), a path from its steps (and a step taken as a
 // path), and an object operand naming its alias.
+using System.Linq;
+
 namespace PriteTra.Expression
 {
     public partial class Criterion
@@ -68,6 +70,27 @@ namespace PriteTra.Expression
                 case CriterionOperator.IsNotNull: return CriterionOperator.IsNull;
                 default: throw new System.NotSupportedException("The stand-in cannot negate " + op + ".");
             }
+        }
+    }
+}
+
+namespace PriteTra.Expression
+{
+    public partial class Criteria
+    {
+        /// <summary>
+        /// Adds the equality of the path through the steps (all the arguments but the last) and the value (the
+        /// last argument: an object, a lexem or a plain value).
+        /// </summary>
+        public void Add(ILexem first, object second, params object[] more)
+        {
+            var all = new System.Collections.Generic.List<object> { first, second };
+            all.AddRange(more);
+            var value = all[all.Count - 1];
+            var steps = all.Take(all.Count - 1).Cast<ILexem>().ToArray();
+            ILexem right = value as ILexem
+                ?? (value is PriteTra.Common.BaseObject bo ? new BaseObjectOperand(bo) : new ConstOperand(value));
+            Add(new Criterion(steps.Length == 1 ? steps[0] : new Path(steps), right));
         }
     }
 }

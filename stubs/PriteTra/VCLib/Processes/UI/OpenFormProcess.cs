@@ -32,7 +32,7 @@ namespace VCLib.Processes.UI
 
 namespace PriteTra.Processes.UI
 {
-    public static class ListCreateProcess
+    public static partial class ListCreateProcess
     {
         public const string Name = "ListCreateProcess";
 
