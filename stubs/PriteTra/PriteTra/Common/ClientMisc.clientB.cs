@@ -294,3 +294,101 @@ namespace PriteTra.Processes.UI
         }
     }
 }
+
+namespace PriteTra.Expression
+{
+    public partial class Path
+    {
+        /// <summary>Drops the step at the index.</summary>
+        public void RemoveAt(int index) => steps.RemoveAt(index);
+    }
+
+    public partial class PathsCollection
+    {
+        /// <summary>The paths of the entity the collection asks for (the stand-in's paths need no expanding: a copy).</summary>
+        public static PathsCollection Expand(PriteTra.Description.IObjectDescription description, PathsCollection paths)
+        {
+            var result = new PathsCollection();
+            if (paths != null)
+                result.Add(paths);
+            return result;
+        }
+
+        public PathsList ToPathsList() => new PathsList(this.ToArray());
+    }
+}
+
+namespace PriteTra.Common
+{
+    public abstract partial class BaseObject
+    {
+        /// <summary>The attribute the path ends at from the entity; null (or, when asked, an exception) when there is none.</summary>
+        public static PriteTra.Description.IAttributeDescription GetAttributeDescription(PriteTra.Description.IObjectDescription description, Path path, bool throwWhenMissing)
+        {
+            try
+            {
+                return GetAttributeDescription(description.Index, path);
+            }
+            catch (ArgumentException) when (!throwWhenMissing)
+            {
+                return null;
+            }
+        }
+    }
+}
+
+namespace PriteTra.Expression
+{
+    public partial class ParamHolderParam
+    {
+        /// <summary>The parameter named by the lexem (a step).</summary>
+        public ParamHolderParam(ILexem step) : this(step as StepString ?? new StepString(step.ToString()))
+        {
+        }
+    }
+
+    public partial class PathsList
+    {
+        /// <summary>The paths of each step.</summary>
+        public PathsList(System.Collections.Generic.IEnumerable<ILexem> steps) : base(steps.Select(Path.From))
+        {
+        }
+    }
+
+    public partial class PathsCollection
+    {
+        /// <summary>The collection of the list's paths.</summary>
+        public PathsCollection(PathsList paths) : this()
+        {
+            foreach (var path in paths)
+                Add(path);
+        }
+    }
+}
+
+namespace PriteTra.UI
+{
+    public static class DataControlStepsExtensions
+    {
+        /// <summary>Binds the control to the path through the steps.</summary>
+        public static void SetDataPath(this IDataControl control, System.Collections.Generic.IEnumerable<ILexem> steps)
+            => control.SetDataPath(new Path(steps.ToArray()));
+    }
+}
+
+namespace PriteTra.Common
+{
+    public abstract partial class BaseObject
+    {
+        /// <summary>The attribute the path ends at from the entity.</summary>
+        public static PriteTra.Description.IAttributeDescription GetAttributeDescription(string entity, Path path)
+            => GetAttributeDescription(GetObjectDescription(entity).Index, path);
+    }
+
+    public partial class ProcessCommand
+    {
+        /// <summary>A command of the entity that runs the process (by name) on the object.</summary>
+        public static ProcessCommand CreateForEntity(string name, string processName, BaseObject obj)
+            => CreateForEntity(name, new Process(processName, obj));
+    }
+}

@@ -6,7 +6,7 @@ using PriteTra.Description.Realization;
 
 namespace PriteTra.Description
 {
-    public class ObjectDescriptionHelper
+    public partial class ObjectDescriptionHelper
     {
         public static ObjectDescriptionHelper CurrentSet { get; } = new ObjectDescriptionHelper();
 

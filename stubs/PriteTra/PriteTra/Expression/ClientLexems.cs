@@ -27,7 +27,7 @@ namespace PriteTra.Expression
     /// A session parameter named by the step: CURRENT_USER (the signed-in user), CURRENT_DATE (today), or one the
     /// client's parameter holder set at start (CURRENT_ORGANIZATION...).
     /// </summary>
-    public class ParamHolderParam : Lexem
+    public partial class ParamHolderParam : Lexem
     {
         public ParamHolderParam(StepString step)
         {

@@ -91,7 +91,7 @@ namespace PriteTra.Expression
 namespace PriteTra.Expression
 {
     /// <summary>Paths in order (e.g. the keys a list is sorted by).</summary>
-    public class PathsList : List<Path>
+    public partial class PathsList : List<Path>
     {
         public PathsList(params Path[] paths) : base(paths) { }
     }

@@ -117,12 +117,12 @@ namespace VCLib.Common
     [Serializable]
     public class KernelObject : List<object>
     {
-        public KernelObject(PriteTra.Description.IAttributeDescription primaryKey)
+        public KernelObject(PriteTra.Description.IValueAttributeDescription primaryKey)
         {
             PrimaryKey = primaryKey;
         }
 
-        public PriteTra.Description.IAttributeDescription PrimaryKey { get; }
+        public PriteTra.Description.IValueAttributeDescription PrimaryKey { get; }
     }
 }
 
@@ -547,6 +547,40 @@ namespace PriteTra.Processes
             var process = new Process(Name, obj);
             process.SetParameterValue("Context", context);
             return process;
+        }
+    }
+}
+
+namespace PriteTra.Processes
+{
+    /// <summary>
+    /// Tells the client's open forms that stored objects changed: each open form (or control on it) that tracks
+    /// an entity of the changes gets them (TrackChanges).
+    /// </summary>
+    public class NotifyObjectsChangedProcess : Process
+    {
+        private NotifyObjectsChangedProcess(KernelProcess changes) : base("NOTIFY_OBJECTS_CHANGED", changes) { }
+
+        public static Process Create(KernelProcess changes) => new NotifyObjectsChangedProcess(changes);
+
+        protected override bool RunBuiltIn(ProcessOutput output)
+        {
+            var changes = (KernelProcess)Object;
+            var changed = new HashSet<string>(changes.Values.SelectMany(objects => objects.Keys));
+            foreach (var form in Application.OpenForms.Cast<Control>().ToList())
+                foreach (var tracker in TrackersIn(form))
+                    if (tracker.GetEntitiesToTrack().Any(changed.Contains))
+                        tracker.TrackChanges(changes);
+            return true;
+        }
+
+        private static IEnumerable<PriteTra.UI.Interfaces.IObjectChangeNotificationTracker> TrackersIn(Control control)
+        {
+            if (control is PriteTra.UI.Interfaces.IObjectChangeNotificationTracker tracker)
+                yield return tracker;
+            foreach (Control child in control.Controls)
+                foreach (var inner in TrackersIn(child))
+                    yield return inner;
         }
     }
 }

@@ -3,7 +3,7 @@ using System;
 
 namespace VCLib.SDProcessing
 {
-    public enum DatePartEnum { Year, Month, Day, Hour, Minute, Second }
+    public enum DatePartEnum { Year, Month, Day, Hour, Minute, Second, d = Day }
 
     public static class U
     {

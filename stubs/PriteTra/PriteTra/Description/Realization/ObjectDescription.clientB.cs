@@ -7,3 +7,61 @@ namespace PriteTra.Description.Realization
         public string Description => Name;
     }
 }
+
+namespace PriteTra.Description
+{
+    /// <summary>An attribute that refers to another entity (a link or a child list).</summary>
+    public interface IReferenceAttributeDescription : IAttributeDescription
+    {
+        /// <summary>The reference is calculated (not stored): it has no stored entity whose changes could be tracked.</summary>
+        bool CalculatedDescription { get; }
+        /// <summary>The entity referred to.</summary>
+        IObjectDescription RelatedObjectDescription { get; }
+    }
+}
+
+namespace PriteTra.Description.Realization
+{
+    public partial class AttributeDescription : IReferenceAttributeDescription
+    {
+        /// <summary>An attribute that refers to no entity (a value or a choice) counts as calculated, so callers skip it.</summary>
+        public bool CalculatedDescription => LinkedDescription == null;
+
+    }
+}
+
+namespace PriteTra.Description
+{
+    /// <summary>An attribute that holds a value (its key, when it is the entity's primary key).</summary>
+    public interface IValueAttributeDescription : IAttributeDescription
+    {
+    }
+
+    public partial class ObjectDescriptionHelper
+    {
+        /// <summary>The description of the entity, as the set gives it (its primary key a value attribute).</summary>
+        public ObjectDescriptionOfSet GetObjectDescription(string entity) => new ObjectDescriptionOfSet(BaseObjectDescription(entity));
+
+        private static IObjectDescription BaseObjectDescription(string entity) => PriteTra.Common.BaseObject.GetObjectDescription(entity);
+    }
+
+    /// <summary>An entity's description given by the description set.</summary>
+    public class ObjectDescriptionOfSet
+    {
+        public ObjectDescriptionOfSet(IObjectDescription description)
+        {
+            Description = description;
+        }
+
+        public IObjectDescription Description { get; }
+        public string Name => Description.Name;
+        public IValueAttributeDescription PrimaryKey => Description.PrimaryKey as IValueAttributeDescription;
+    }
+}
+
+namespace PriteTra.Description.Realization
+{
+    public partial class AttributeDescription : IValueAttributeDescription
+    {
+    }
+}

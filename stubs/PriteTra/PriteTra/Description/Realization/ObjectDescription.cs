@@ -27,7 +27,7 @@ using PriteTra.Expression;
 
 namespace PriteTra.Description.Realization
 {
-    public class AttributeDescription : IAttributeDescription, IChildAttributeDescription
+    public partial class AttributeDescription : IAttributeDescription, IChildAttributeDescription
     {
         private IObjectDescription linked;
         private bool linkedResolved;
