@@ -12,7 +12,7 @@ namespace ISZL.Entities
 	/// Классификатор территориальных фондов ОМС
 	/// </summary>
 	[Serializable]
-	public class F001_TFOMS : ISZLDataObject
+	public partial class F001_TFOMS : ISZLDataObject
 	{
 		#region Имена атрибутов
 

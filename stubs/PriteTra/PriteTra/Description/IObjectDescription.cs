@@ -41,6 +41,8 @@ namespace PriteTra.Description
         Type ValueType { get; }
         /// <summary>Links: the entity linked to; child lists: the entity of the children.</summary>
         IObjectDescription LinkedDescription { get; }
+        /// <summary>How the attribute is stored or calculated (its lexem when it is a query value).</summary>
+        PriteTra.Description.Realization.AttributeMappingInfo MappingInfo { get; }
     }
 }
 

@@ -26,6 +26,16 @@ namespace VCLib.Client
         /// <summary>The form's connected controls (the platform's data control provider).</summary>
         protected DataControlProvider dcp => new DataControlProvider(controls);
 
+        /// <summary>The description of the entity the form shows before it has an object (none by default).</summary>
+        protected virtual PriteTra.Description.IObjectDescription InitObjectDescription => null;
+
+        /// <summary>Prepares the form's controls for objects of the description (once: binds them when not bound yet).</summary>
+        protected void InitControls(PriteTra.Description.IObjectDescription description)
+        {
+            if (!controlsInitialized)
+                RefreshData();
+        }
+
         /// <summary>The form needs more of its object than it has: fetches it again and shows it.</summary>
         protected void NeedMoreData()
         {

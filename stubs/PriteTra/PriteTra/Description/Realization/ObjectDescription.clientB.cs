@@ -65,3 +65,12 @@ namespace PriteTra.Description.Realization
     {
     }
 }
+
+namespace PriteTra.Description.Realization
+{
+    public partial class AttributeMappingInfo
+    {
+        /// <summary>The lexem of a calculated attribute (a query value); null for a stored one, as every attribute of the stand-in is.</summary>
+        public PriteTra.Expression.ILexem Lexem => null;
+    }
+}

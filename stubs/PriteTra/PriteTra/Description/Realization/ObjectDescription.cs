@@ -111,7 +111,7 @@ namespace PriteTra.Description.Realization
     }
 
     /// <summary>How an attribute maps to the store.</summary>
-    public class AttributeMappingInfo
+    public partial class AttributeMappingInfo
     {
         public AttributeMappingInfo(bool isStored) { IsStored = isStored; }
 
