@@ -94,3 +94,78 @@ namespace PriteTra.Expression
         }
     }
 }
+
+namespace PriteTra.Expression
+{
+    public enum TreeQueryType { Descendants, Ancestors }
+
+    /// <summary>
+    /// Holds when the object at the path is one of the tree entity's objects meeting the condition or, by
+    /// the query type, one of their descendants (or ancestors) along the entity's ParentID.
+    /// </summary>
+    public class TreeQuery : Lexem
+    {
+        private const string ParentAttribute = "ParentID";
+
+        public TreeQuery(string entityName, TreeQueryType type, ILexem path, ILexem condition, int fromLevel, int toLevel)
+        {
+            EntityName = entityName;
+            Type = type;
+            Path = path;
+            Condition = condition;
+        }
+
+        public string EntityName { get; }
+        public TreeQueryType Type { get; }
+        public ILexem Path { get; }
+        public ILexem Condition { get; }
+
+        public override object Evaluate(object obj, object parameters)
+        {
+            var target = PriteTra.Expression.Path.From(Path).Evaluate(obj, parameters);
+            var targetKey = target is PriteTra.Common.BaseObject bo ? bo.PrimaryKey : target;
+            if (targetKey == null)
+                return false;
+            var all = new PriteTra.Common.Query(EntityName).Run().Cast<PriteTra.Common.BaseObject>().ToList();
+            var byKey = all.Where(o => o.PrimaryKey != null).GroupBy(o => o.PrimaryKey).ToDictionary(g => g.Key, g => g.First());
+            var start = new System.Collections.Generic.HashSet<object>(
+                (Condition == null ? new PriteTra.Common.Query(EntityName) : new PriteTra.Common.Query(EntityName, Condition)).Run()
+                    .Cast<PriteTra.Common.BaseObject>().Select(o => o.PrimaryKey));
+            if (!byKey.TryGetValue(targetKey, out var current))
+                return start.Contains(targetKey);
+            if (Type == TreeQueryType.Descendants)
+            {
+                // The target or one of its ancestors is a start object.
+                for (int guard = 0; current != null && guard < 1000; guard++)
+                {
+                    if (start.Contains(current.PrimaryKey))
+                        return true;
+                    var parentKey = ParentKey(current);
+                    current = parentKey != null && byKey.TryGetValue(parentKey, out var parent) ? parent : null;
+                }
+                return false;
+            }
+            // Ancestors: a start object lies below the target.
+            foreach (var key in start)
+            {
+                byKey.TryGetValue(key, out var node);
+                for (int guard = 0; node != null && guard < 1000; guard++)
+                {
+                    if (Equals(node.PrimaryKey, targetKey))
+                        return true;
+                    var parentKey = ParentKey(node);
+                    node = parentKey != null && byKey.TryGetValue(parentKey, out var parent) ? parent : null;
+                }
+            }
+            return false;
+        }
+
+        private static object ParentKey(PriteTra.Common.BaseObject obj)
+        {
+            if (obj.Description.GetAttribute(ParentAttribute) == null)
+                return null;
+            var parent = obj.GetAttribute(new StepString(ParentAttribute));
+            return parent is PriteTra.Common.BaseObject p ? p.PrimaryKey : parent;
+        }
+    }
+}
