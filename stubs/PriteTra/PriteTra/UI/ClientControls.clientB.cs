@@ -316,7 +316,7 @@ namespace PriteTra.UI
     /// A panel of radio buttons bound to a choice field: the checked button's ChoiceIndex is the field's value
     /// (a button with a null ChoiceIndex stands for no value).
     /// </summary>
-    public class DbcRadioPanel : Panel, IDataControl, IReadOnlyControl
+    public class DbcRadioPanel : Panel, IDataControl, IReadOnlyControl, IDataControlProperties
     {
         private bool reading;
 
