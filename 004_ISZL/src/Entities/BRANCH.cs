@@ -6,6 +6,7 @@ using PriteTra.Description;
 using PriteTra.Expression;
 using VCLib.Entities;
 using VCLib.Processes.UI;
+using OpenFormProcess = VCLib.Processes.UI.OpenFormProcess; // not the client's PriteTra.Processes.UI.OpenFormProcess
 
 namespace ISZL.Entities
 {
@@ -13,7 +14,7 @@ namespace ISZL.Entities
 	/// Подразделение
 	/// </summary>
 	[System.Serializable]
-	public class BRANCH : ISZLDataObject
+	public partial class BRANCH : ISZLDataObject
 	{
 		#region consts
 

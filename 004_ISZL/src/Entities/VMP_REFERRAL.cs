@@ -10,6 +10,7 @@ using VCLib.Common;
 using VCLib.Expressions;
 using Insured.Common;
 using VCLib.Processes.UI;
+using OpenFormProcess = VCLib.Processes.UI.OpenFormProcess; // not the client's PriteTra.Processes.UI.OpenFormProcess
 
 
 namespace ISZL.Entities
@@ -20,7 +21,7 @@ namespace ISZL.Entities
     /// IProvidePersonInfo.
     /// </summary>
     [Serializable]
-    public class VMP_REFERRAL : ISZLDataObject, IProvideInsuredInfo, IProvideOmsInfo, IProvidePersonInfo, IInitializeFromOmsInfo
+    public partial class VMP_REFERRAL : ISZLDataObject, IProvideInsuredInfo, IProvideOmsInfo, IProvidePersonInfo, IInitializeFromOmsInfo
     {
         /// <summary>
         /// Attribute names ("a") are column names, while the "p" names further down are navigation

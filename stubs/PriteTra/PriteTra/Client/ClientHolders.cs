@@ -6,7 +6,7 @@ using PriteTra.Expression;
 
 namespace PriteTra.Client.Holders
 {
-    public class ParameterHolder : HolderBase
+    public partial class ParameterHolder : HolderBase
     {
         /// <summary>The client's parameter holder component (a schema overrides it with its own holder).</summary>
         public static readonly VCLib.Common.ComponentKey Key = new VCLib.Common.ComponentKey("PriteTra", "ParameterHolder");
@@ -65,6 +65,6 @@ namespace PriteTra
     /// <summary>Gives the commands of an object in a context.</summary>
     public interface ICommandsProvider
     {
-        void DefineCommands(CommandCollection collection, BaseObject bo, string context, CommandsRequestType requestType);
+        void DefineCommands(PriteTra.Common.CommandCollection collection, PriteTra.Common.BaseObject bo, string context, CommandsRequestType requestType);
     }
 }

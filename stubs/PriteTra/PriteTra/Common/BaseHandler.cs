@@ -33,7 +33,8 @@ namespace PriteTra.Common
         Done = Successfully,
         AfterApply = Successfully,
         /// <summary>On the client, before a process is sent to the server (the stand-in runs it here: its Prepare).</summary>
-        ClientBeforeSendingClientProcess = Prepare
+        ClientBeforeSendingClientProcess = Prepare,
+        Render = Result
     }
 
     /// <summary>A process name, and the entity of the process's object when it is for one entity only.</summary>

@@ -555,5 +555,5 @@ namespace PriteTra.Common
 namespace PriteTra.Common
 {
     /// <summary>How MergeFrom treats values the object already has.</summary>
-    public enum MergeOverwriteMode { AlwaysOverwrite, OnlyEmpty }
+    public enum MergeOverwriteMode { AlwaysOverwrite, OnlyEmpty, NotEmpty }
 }

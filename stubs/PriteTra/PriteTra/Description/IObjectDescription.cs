@@ -24,6 +24,8 @@ namespace PriteTra.Description
         CustomAttributes Custom { get; }
         /// <summary>The entity is a tree kept with nested-set indexes (LeftIndex, RightIndex, TreeLevel).</summary>
         bool IsHierarchical { get; }
+        /// <summary>The entity's caption (its name in the stand-in).</summary>
+        string Description { get; }
     }
 
     public interface IAttributeDescription
@@ -41,6 +43,8 @@ namespace PriteTra.Description
         Type ValueType { get; }
         /// <summary>Links: the entity linked to; child lists: the entity of the children.</summary>
         IObjectDescription LinkedDescription { get; }
+        /// <summary>How the attribute is stored or calculated (its lexem when it is a query value).</summary>
+        PriteTra.Description.Realization.AttributeMappingInfo MappingInfo { get; }
     }
 }
 

@@ -51,12 +51,21 @@ namespace PriteTra.Expression
         OP_GT = Greater,
         lt = Less,
         OP_IS_NULL = IsNull,
-        OP_IS_NOT_NULL = IsNotNull
+        OP_IS_NOT_NULL = IsNotNull,
+        GE = GreaterOrEqual,
+        LE = LessOrEqual,
+        LessEqual = LessOrEqual,
+        LIKE = Like,
+        BETWEEN = Between,
+        coIn = In,
+        foBetween = Between,
+        foGreaterOrEqual = GreaterOrEqual,
+        foLessOrEqual = LessOrEqual
     }
 
     public enum ConditionType { And, Or, Any = Or, OR = Or, ctOR = Or }
 
-    public class Criterion : Lexem
+    public partial class Criterion : Lexem
     {
         public Criterion(ILexem left, ILexem right, CriterionOperator op = CriterionOperator.Equal)
         {
@@ -73,7 +82,7 @@ namespace PriteTra.Expression
 
         public ILexem Left { get; }
         public ILexem Right { get; }
-        public CriterionOperator Operator { get; }
+        public CriterionOperator Operator { get; private set; }
 
         public override object Evaluate(object obj, object parameters)
         {
@@ -157,7 +166,7 @@ namespace PriteTra.Expression
         public override string ToString() => Left + " " + Operator + " " + Right;
     }
 
-    public class Criteria : Lexem, IEnumerable<ILexem>
+    public partial class Criteria : Lexem, IEnumerable<ILexem>
     {
         private readonly List<ILexem> items = new List<ILexem>();
 

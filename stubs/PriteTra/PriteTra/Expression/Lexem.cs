@@ -289,7 +289,7 @@ namespace PriteTra.Expression
 namespace PriteTra.Expression
 {
     /// <summary>An object as an operand (compared by entity key with links); the path, when given, is where it stands.</summary>
-    public class BaseObjectOperand : ConstOperand
+    public partial class BaseObjectOperand : ConstOperand
     {
         public BaseObjectOperand(BaseObject obj, ILexem path) : base(obj) { Path = path; }
         public BaseObjectOperand(BaseObject obj) : base(obj) { }

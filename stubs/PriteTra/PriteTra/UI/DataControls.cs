@@ -22,7 +22,7 @@ namespace PriteTra.UI
     public enum ComboBoxAttributeMode { Default, None }
 
     /// <summary>What a form fetches of its object: its required attributes, or only those its controls show.</summary>
-    public enum FetchMode { Default, Controls, Auto, ValidAttributes, ToRead, Selected, Parent, Normal, None, Manual, Chain }
+    public enum FetchMode { Default, Controls, Auto, ValidAttributes, ToRead, Selected, Parent, Normal, None, Manual, Chain, Current, Attribute, TheFirst, DontFetch, Direct, Object, OnDartSet, Discard, loadDataObjectNone = None }
 
     /// <summary>A control that its form can lock.</summary>
     public interface IReadOnlyControl
@@ -100,7 +100,7 @@ namespace PriteTra.UI
         }
     }
 
-    public class DbcTextBox : TextBox, IDataControl, IReadOnlyControl
+    public partial class DbcTextBox : TextBox, IDataControl, IReadOnlyControl
     {
         protected bool reading;
 
@@ -253,7 +253,7 @@ namespace PriteTra.UI
     }
 
     /// <summary>A date (and time): empty when the field is.</summary>
-    public class DbcDateBox2 : DateTimePicker, IDataControl, IReadOnlyControl
+    public partial class DbcDateBox2 : DateTimePicker, IDataControl, IReadOnlyControl
     {
         private bool reading;
 
@@ -325,7 +325,7 @@ namespace PriteTra.UI
         public BaseObject DataObject { get { return DataBinding.SourceOf(this); } set { DataBinding.Bind(this, () => value); } }
     }
 
-    public class VCLibDateBox : DbcDateBox2
+    public partial class VCLibDateBox : DbcDateBox2
     {
         /// <summary>The box may be edited even when its form is read-only.</summary>
         public bool ForceEditable { get; set; }
@@ -356,7 +356,7 @@ namespace PriteTra.UI
     }
 
     /// <summary>A choice: the attribute's value and label pairs (or ItemsList when given).</summary>
-    public class DbcComboBoxTbl : ComboBox, IDataControl, IReadOnlyControl
+    public partial class DbcComboBoxTbl : ComboBox, IDataControl, IReadOnlyControl
     {
         private bool reading;
 

@@ -97,7 +97,7 @@ namespace VCLib.Client
         public string Context { get; set; }
 
         /// <summary>The context in which the form validates its object.</summary>
-        public ValidationContext ValidationContext { get; } = new ValidationContext();
+        public ValidationContext ValidationContext { get; set; } = new ValidationContext();
 
         /// <summary>What the form fetches of its object.</summary>
         public FetchMode FetchMode { get; set; }
@@ -265,7 +265,7 @@ namespace VCLib.Client
     }
 
     /// <summary>The client's folders.</summary>
-    public static class Utils
+    public static partial class Utils
     {
         /// <summary>The user's folder for temporary documents (made when missing).</summary>
         public static string UserTempDirectory

@@ -9,12 +9,12 @@ using VCLib.Common;
 
 namespace PriteTra
 {
-    public enum CommandsRequestType { Object, List, Single }
+    public enum CommandsRequestType { Object, List, Single, GetAllCommands, GetMenuCommads, Context, PerClasses }
 }
 
 namespace PriteTra.Common.UI
 {
-    public enum CommandDisplayStyle { Default, Group, ImageAndText, Large, Both = ImageAndText, Definition }
+    public enum CommandDisplayStyle { Default, Group, ImageAndText, Large, Both = ImageAndText, Definition, Button, SmallImageIfToolBar }
 }
 
 namespace PriteTra.Common
@@ -22,7 +22,7 @@ namespace PriteTra.Common
     public enum ProcessCommandPurpose
     {
         Default, Any, All, Other, Open, ShowObjectForm, EditPurpose, EditExisting, View, Modifier, Choice,
-        Delete, ListAction, Actions, ObjectOperations, UI, Operation
+        Delete, ListAction, Actions, ObjectOperations, UI, Operation, Properties, Special
     }
 
     public partial class ProcessCommand
@@ -49,7 +49,7 @@ namespace PriteTra.Common
         public string ProcessName { get; }
         public bool ForEntity { get; }
         public bool IsDefault { get; }
-        public ProcessCommandPurpose Purpose { get; }
+        public ProcessCommandPurpose Purpose { get; set; }
 
         public static ProcessCommand CreateForObject(string name, string processName, ProcessCommandPurpose purpose = ProcessCommandPurpose.Default)
             => new ProcessCommand(name, null, processName, false, false, purpose);

@@ -27,7 +27,7 @@ using PriteTra.Expression;
 
 namespace PriteTra.Description.Realization
 {
-    public class AttributeDescription : IAttributeDescription, IChildAttributeDescription
+    public partial class AttributeDescription : IAttributeDescription, IChildAttributeDescription
     {
         private IObjectDescription linked;
         private bool linkedResolved;
@@ -111,7 +111,7 @@ namespace PriteTra.Description.Realization
     }
 
     /// <summary>How an attribute maps to the store.</summary>
-    public class AttributeMappingInfo
+    public partial class AttributeMappingInfo
     {
         public AttributeMappingInfo(bool isStored) { IsStored = isStored; }
 
