@@ -28,7 +28,6 @@ using VCLib.Common;
 using VCLib.Expressions;
 using VCLib.SDProcessing;
 using APPEAL_TO_CALL_CENTER = ISZL.Entities.APPEAL_TO_CALL_CENTER;
-using LocalConfiguration = ISZL.Entities.LocalConfiguration;
 using USERS = ISZL.Entities.USERS;
 using ORGANIZATION = ISZL.Entities.ORGANIZATION;
 using MessageBoxIcon = System.Windows.Forms.MessageBoxIcon;

@@ -7,6 +7,7 @@ namespace ISZL.Client
 	using System.Windows.Forms;
 	using PriteTra.Common;
 	using PriteTra.Common.UI;
+	using PriteTra.Processes.UI;
 	using PriteTra.Controls.ObjectList;
 	using PriteTra.Expression;
 	using PriteTra.UI;
@@ -58,6 +59,11 @@ namespace ISZL.Client
 			get { return data; }
 			set { data = value; }
 		}
+
+		/// <summary>
+		/// Объект формы, к которому привязан отбор (если задан отдельно)
+		/// </summary>
+		public BaseObject DataObject { get; set; }
 
 		public object SchemaComponent { get; set; }
 		public string Context { get; set; }

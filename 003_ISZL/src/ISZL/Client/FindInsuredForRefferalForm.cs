@@ -12,7 +12,6 @@ using Insured.Common;
 using PriteTra.Processes.UI;
 using ZENDEZO.Entities;
 using ZENDEZO.Client;
-using LocalConfiguration = ISZL.Entities.LocalConfiguration;
 
 namespace ISZL.Client
 {

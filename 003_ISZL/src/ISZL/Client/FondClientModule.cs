@@ -5,7 +5,7 @@ namespace ISZL.Client
     using ISZL.Entities;
     using PriteTra;
     using PriteTra.Client.ClientModules;
-    using static PriteTra.Client.Configuration;
+    using PriteTra.Client.Configuration;
     using PriteTra.Common;
     using PriteTra.Common.UI;
     using PriteTra.Expression;

@@ -31,7 +31,6 @@ using PriteTra.Report;
 using PriteTra.Report.UI;
 using VCLib.Client.Sign.UI;
 using ISZL.Client.Extensions;
-using LocalConfiguration = ISZL.Entities.LocalConfiguration;
 using MessageBoxButtons = System.Windows.Forms.MessageBoxButtons;
 using MessageBoxIcon = System.Windows.Forms.MessageBoxIcon;
 

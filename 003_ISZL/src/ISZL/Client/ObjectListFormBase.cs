@@ -4,6 +4,7 @@ namespace ISZL.Client
 	using System.Windows.Forms;
 	using PriteTra.Common;
 	using PriteTra.Common.UI;
+	using PriteTra.Processes.UI;
 	using PriteTra.Controls.ObjectList;
 	using PriteTra.UI.Common;
 	using VCLib.Client;

@@ -19,7 +19,6 @@ using VCLib.Common;
 using VCLib.SDProcessing;
 using PriteTra.Common.UI;
 using PriteTra.Controls.ObjectList;
-using LocalConfiguration = ISZL.Entities.LocalConfiguration;
 
 namespace ISZL.Client
 {

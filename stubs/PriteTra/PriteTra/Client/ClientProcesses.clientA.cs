@@ -16,7 +16,7 @@ using VCLib.Common;
 namespace PriteTra.Processes.UI
 {
     /// <summary>Opens forms: a process that carries a form (COMMAND_OPEN_FORM shows it), or an object's data form at once.</summary>
-    public static class OpenFormProcess
+    public static partial class OpenFormProcess
     {
         public const string Name = "COMMAND_OPEN_FORM";
 
@@ -108,7 +108,7 @@ namespace PriteTra.Client
 namespace PriteTra.UI
 {
     /// <summary>How a form saves its object: as data (its own save) or through the process of its owner.</summary>
-    public enum SaveBehaviour { DataMode, ProcessMode, None, RecursivelySave }
+    public enum SaveBehaviour { DataMode, ProcessMode, None, RecursivelySave, Default, Save, NotWarn, SaveAndClose }
 
     /// <summary>Orders a list's rows by the text of a column (numbers and dates by value).</summary>
     public class ListViewSorter : System.Collections.IComparer

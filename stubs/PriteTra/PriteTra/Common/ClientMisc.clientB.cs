@@ -85,16 +85,10 @@ namespace PriteTra.UI
         public string ListContext { get; set; }
     }
 
-    /// <summary>A bound control whose form can lock it.</summary>
-    public interface IDataControlProperties
-    {
-        bool ForceReadOnly { get; set; }
-    }
-
-    public partial class DbcTextBox : IDataControlProperties { }
-    public partial class DbcDateBox2 : IDataControlProperties { }
-    public partial class DbcComboBoxTbl : IDataControlProperties { }
-    public partial class DbcListView : IDataControlProperties { }
+    public partial class DbcTextBox : PriteTra.UI.Common.IDataControlProperties { }
+    public partial class DbcDateBox2 : PriteTra.UI.Common.IDataControlProperties { }
+    public partial class DbcComboBoxTbl : PriteTra.UI.Common.IDataControlProperties { }
+    public partial class DbcListView : PriteTra.UI.Common.IDataControlProperties { }
 }
 
 namespace VCLib.Common

@@ -128,7 +128,7 @@ namespace PriteTra.UI
     /// A panel of radio buttons bound to a choice field: the checked button's ChoiceIndex is the field's value
     /// (a button with a null ChoiceIndex stands for no value).
     /// </summary>
-    public class DbcRadioPanel : Panel, IDataControl, IReadOnlyControl, IDataControlProperties
+    public class DbcRadioPanel : Panel, IDataControl, IReadOnlyControl, PriteTra.UI.Common.IDataControlProperties
     {
         private bool reading;
 
@@ -386,5 +386,86 @@ namespace PriteTra.Processes
                 foreach (var inner in TrackersIn(child))
                     yield return inner;
         }
+    }
+}
+
+namespace PriteTra.UI
+{
+    public partial class LinkBox
+    {
+        private readonly List<KeyValuePair<LinkBox, ILexem>> dependedControls = new List<KeyValuePair<LinkBox, ILexem>>();
+        private bool dependedHooked;
+
+        /// <summary>Told before the list to choose from opens (the handler may set the filters).</summary>
+        public event EventHandler OnSelecting;
+
+        /// <summary>The box may be edited even when its form is read-only.</summary>
+        public bool ForceEditable { get; set; }
+
+        /// <summary>The context the list to choose from is opened in.</summary>
+        public string ListContext { get; set; }
+
+        /// <summary>The entered text is searched anywhere in the values, not only at their start.</summary>
+        public bool UseFrontPercent { get; set; }
+
+        /// <summary>The paths the entered text is searched by (any of them matches).</summary>
+        public List<ILexem> SearchPaths { get; } = new List<ILexem>();
+
+        /// <summary>Searches the entered text by any of the paths.</summary>
+        public void SetSearchPath(ILexem first, ILexem second, params ILexem[] more)
+        {
+            SearchPaths.Clear();
+            SearchPaths.Add(first);
+            SearchPaths.Add(second);
+            SearchPaths.AddRange(more);
+            SetSearchPath(first);
+        }
+
+        /// <summary>
+        /// A link box whose choice depends on this one's: it offers only the objects whose path leads to the object
+        /// chosen here (and is cleared when that changes).
+        /// </summary>
+        public void AddDependedControl(LinkBox control, ILexem path)
+        {
+            dependedControls.Add(new KeyValuePair<LinkBox, ILexem>(control, path));
+            if (dependedHooked)
+                return;
+            dependedHooked = true;
+            ValueChanged += (s, e) =>
+            {
+                foreach (var pair in dependedControls)
+                {
+                    pair.Key.HiddenFilter = SelectedObject == null ? null : new Criterion(pair.Value, new BaseObjectOperand(SelectedObject));
+                    if (pair.Key.SelectedObject != null && SelectedObject != null
+                        && !Equals(pair.Key.SelectedObject.GetAttribute(pair.Value), SelectedObject))
+                        pair.Key.SelectedObject = null;
+                }
+            };
+        }
+
+        protected void RaiseSelecting() => OnSelecting?.Invoke(this, EventArgs.Empty);
+
+        /// <summary>The object's value at the path (its text without one) begins with (or holds) the text.</summary>
+        protected bool MatchesSearch(BaseObject obj, string text, ILexem path)
+        {
+            var paths = SearchPaths.Count > 0 ? SearchPaths : new List<ILexem> { path };
+            return paths.Any(p =>
+            {
+                var value = (p != null ? Lexem.AsString(p.Evaluate(obj, null)) : TextOf(obj)) ?? "";
+                return UseFrontPercent
+                    ? value.IndexOf(text, StringComparison.CurrentCultureIgnoreCase) >= 0
+                    : value.StartsWith(text, StringComparison.CurrentCultureIgnoreCase);
+            });
+        }
+    }
+}
+
+namespace VCLib.Common
+{
+    public partial class KernelProcess
+    {
+        public const string KernelInsert = "KERNEL_INSERT";
+        public const string KernelUpdate = "KERNEL_UPDATE";
+        public const string KernelDelete = "KERNEL_DELETE";
     }
 }

@@ -229,7 +229,7 @@ namespace PriteTra.UI
     /// or the display name) and a button that opens the entity's list. The selection is written to the field at
     /// the data path of the form's object.
     /// </summary>
-    public class LinkBox : UserControl, IDataControl, IReadOnlyControl, IRequiredAttributes, IDataControlProperties
+    public partial class LinkBox : UserControl, IDataControl, IReadOnlyControl, IRequiredAttributes, IDataControlProperties
     {
         protected readonly TextBox textBox = new TextBox { Dock = DockStyle.Fill, BorderStyle = BorderStyle.None };
         protected readonly Button button = new Button { Dock = DockStyle.Right, Width = 22, Text = "..." };
@@ -410,12 +410,12 @@ namespace PriteTra.UI
                 SelectObject(null, false);
                 return;
             }
-            var matches = Candidates(null).Where(o => (searchPath != null ? Lexem.AsString(searchPath.Evaluate(o, null)) : TextOf(o) ?? "")
-                .StartsWith(text, StringComparison.CurrentCultureIgnoreCase)).Take(2).ToList();
+            var matches = Candidates(null).Where(o => MatchesSearch(o, text, searchPath)).Take(2).ToList();
             if (matches.Count == 1)
                 SelectObject(matches[0], false);
             else
             {
+                RaiseSelecting();
                 var result = OpenListProcess.Run(GetListParams(PreferredFilter), true);
                 if (result is BaseObject obj)
                     SelectObject(obj, false);
@@ -446,6 +446,7 @@ namespace PriteTra.UI
         {
             try
             {
+                RaiseSelecting();
                 var result = OpenListProcess.Run(GetListParams(PreferredFilter), true);
                 if (result is BaseObject obj)
                     SelectObject(obj, false);

@@ -75,3 +75,54 @@ namespace PriteTra.UI.Configuration
         public FilterEditorGroup Group { get; }
     }
 }
+
+namespace PriteTra.Controls.ObjectList
+{
+    public partial class BaseObjectList
+    {
+        public event EventHandler SelectedItemChanged;
+        public event EventHandler SearchCompleteFinished;
+        public event EventHandler FilterChanged;
+
+        public string Entity => ListParams?.Entity;
+        public bool Filterable { get; set; } = true;
+        /// <summary>The filter the user set on the list's panel (the list meets it too).</summary>
+        public ILexem CurrentPanelFilter { get; set; }
+        /// <summary>A search (refresh) is running.</summary>
+        public bool Searching { get; private set; }
+        public int ItemsCount => list.Items.Count;
+        public int SelectedItemsCount => list.SelectedItems.Count;
+
+        /// <summary>Lets the next refresh search again (the stand-in always searches).</summary>
+        public void DropPreventSearchFlag()
+        {
+        }
+
+        /// <summary>Searches again, keeping the selected objects selected when asked (the stand-in searches at once).</summary>
+        public void RefreshList(bool keepSelection, bool async)
+        {
+            var selected = new HashSet<BaseObject>(GetSelectedObjects(true));
+            Searching = true;
+            try
+            {
+                RefreshList();
+            }
+            finally
+            {
+                Searching = false;
+            }
+            if (keepSelection)
+                foreach (ListViewItem item in list.Items)
+                    item.Selected = selected.Contains((BaseObject)item.Tag);
+        }
+
+        public List<string> GetEntitiesToTrack() => string.IsNullOrEmpty(Entity) ? new List<string>() : new List<string> { Entity };
+
+        /// <summary>Searches again when objects of the list's entity changed.</summary>
+        public void TrackChanges(KernelProcess changedObjects)
+        {
+            if (changedObjects != null && !string.IsNullOrEmpty(Entity) && changedObjects.Values.Any(objs => objs.ContainsKey(Entity)))
+                RefreshList(true, false);
+        }
+    }
+}

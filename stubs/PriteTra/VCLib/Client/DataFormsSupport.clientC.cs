@@ -239,7 +239,7 @@ namespace PriteTra.Controls.ObjectList
     /// The rows of an entity shown in a form: the objects meeting the list's hidden filter (and the one set on it),
     /// a column per value, choice and link attribute; activating a row raises ItemActivated.
     /// </summary>
-    public class BaseObjectList : UserControl
+    public partial class BaseObjectList : UserControl
     {
         private readonly ListView list = new ListView { Dock = DockStyle.Fill, View = View.Details, FullRowSelect = true };
         private ILexem hiddenFilter;
@@ -248,6 +248,7 @@ namespace PriteTra.Controls.ObjectList
         {
             Controls.Add(list);
             list.ItemActivate += (s, e) => ItemActivated?.Invoke(this, e);
+            list.SelectedIndexChanged += (s, e) => SelectedItemChanged?.Invoke(this, EventArgs.Empty);
         }
 
         public event EventHandler ItemActivated;
@@ -283,6 +284,7 @@ namespace PriteTra.Controls.ObjectList
         public void SetHiddenFilter(ILexem filter)
         {
             hiddenFilter = filter;
+            FilterChanged?.Invoke(this, EventArgs.Empty);
         }
 
         public void RefreshList()
@@ -294,6 +296,8 @@ namespace PriteTra.Controls.ObjectList
                 conditions.Add(ListParams.HiddenFilterLexem);
             if (hiddenFilter != null)
                 conditions.Add(hiddenFilter);
+            if (CurrentPanelFilter != null)
+                conditions.Add(CurrentPanelFilter);
             list.BeginUpdate();
             try
             {
@@ -311,10 +315,11 @@ namespace PriteTra.Controls.ObjectList
             {
                 list.EndUpdate();
             }
+            SearchCompleteFinished?.Invoke(this, EventArgs.Empty);
         }
 
         /// <summary>The selected rows' objects (all rows when none is selected and the flag allows).</summary>
-        public IEnumerable<BaseObject> GetSelectedObjects(bool onlySelected)
+        public List<BaseObject> GetSelectedObjects(bool onlySelected)
         {
             var items = list.SelectedItems.Count > 0 || onlySelected ? list.SelectedItems.Cast<ListViewItem>() : list.Items.Cast<ListViewItem>();
             return items.Select(i => (BaseObject)i.Tag).ToList();

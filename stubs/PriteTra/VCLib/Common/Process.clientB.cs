@@ -55,12 +55,4 @@ namespace VCLib.Common
         }
     }
 
-    /// <summary>The client's handler of exceptions: it tells the user the message.</summary>
-    public static class ExceptionHandler
-    {
-        public static void Catch(Exception ex)
-        {
-            MessageBox.Show(ex.Message, "Ошибка", MessageBoxButtons.OK, MessageBoxIcon.Error);
-        }
-    }
 }

@@ -47,9 +47,9 @@ namespace ISZL.Client
 
         public object Result { get; private set; }
 
-        public object Data
+        public PriteTra.Common.BaseObject Data
         {
-            get { return Result; }
+            get { return Result as PriteTra.Common.BaseObject; }
             set { Result = value; }
         }
 

@@ -1,4 +1,5 @@
 using PriteTra.Common.UI;
+using PriteTra.Processes.UI;
 
 namespace ISZL.Client.DataForms.DispDirect
 {
