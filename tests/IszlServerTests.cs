@@ -13,18 +13,7 @@ static class IszlServerSetup
 {
     // The application server's starters as the server program's App.config names them: the base schema's,
     // ZENDEZO's and ISZL's SchemaServerStarter, on the seed data, signed in as the given seeded user.
-    public static Starter Start(string login = "operator")
-    {
-        Starter.Scope = null;
-        ParametersHolder.RequestUser = null;
-        var starter = new Starter { DataFile = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "SeedData.xml") };
-        starter.AddSchemaStarter(new VCLib.Server.SchemaServerStarter(starter));
-        starter.AddSchemaStarter(new ZENDEZO.Server.SchemaServerStarter(starter));
-        starter.AddSchemaStarter(new ISZL.Server.SchemaServerStarter(starter));
-        starter.Start();
-        ZendezoSetup.SignIn(login);
-        return starter;
-    }
+    public static Starter Start(string login = "operator") => ZendezoSetup.Start(login, typeof(ISZL.Server.SchemaServerStarter));
 }
 
 [Collection("Zendezo")]

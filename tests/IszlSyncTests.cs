@@ -4,7 +4,6 @@ using System.Linq;
 using System.Net;
 using System.Net.Http;
 using System.Net.Http.Headers;
-using System.Net.Sockets;
 using System.Text;
 using System.Threading;
 using ISZL.Entities;
@@ -130,16 +129,7 @@ public class IszlSyncProgramTests
     [Fact]
     public void UploadsAndSyncActionsAnswerOnLoopback()
     {
-        var listener = new TcpListener(IPAddress.Loopback, 0);
-        listener.Start();
-        var port = ((IPEndPoint)listener.LocalEndpoint).Port;
-        listener.Stop();
-        var host = RENNEDOR.ServerApp.Program.CreateHostBuilder(new[]
-        {
-            "--SchemaStarters", "ZENDEZO.Server.SchemaServerStarter, ZENDEZO.Server;ISZL.Server.SchemaServerStarter, ISZL.Server",
-            "--SeedData", "SeedData.xml", "--WebApiPort", port.ToString()
-        }).Build();
-        host.StartAsync().Wait();
+        var host = ServerProgram.Start(out var port);
         try
         {
             using (var client = new HttpClient { BaseAddress = new Uri("http://127.0.0.1:" + port + "/api/") })

@@ -28,14 +28,17 @@ static class ZendezoSetup
 {
     // The application server's starters as the server program runs them (the base schema's, ZENDEZO's
     // SchemaServerStarter) with the ISZL entities and the seed data, signed in as the given seeded user.
-    public static Starter Start(string login = "operator")
+    public static Starter Start(string login = "operator") => Start(login, typeof(IszlEntitiesStarter));
+
+    // The base schema's and ZENDEZO's server starters, then the ISZL starter of the given type.
+    public static Starter Start(string login, Type iszlStarter)
     {
         Starter.Scope = null;
         ParametersHolder.RequestUser = null;
         var starter = new Starter { DataFile = System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "SeedData.xml") };
         starter.AddSchemaStarter(new VCLib.Server.SchemaServerStarter(starter));
         starter.AddSchemaStarter(new ZENDEZO.Server.SchemaServerStarter(starter));
-        starter.AddSchemaStarter(new IszlEntitiesStarter(starter));
+        starter.AddSchemaStarter((SchemaStarter)Activator.CreateInstance(iszlStarter, starter));
         starter.Start();
         SignIn(login);
         return starter;

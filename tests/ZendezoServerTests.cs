@@ -182,15 +182,14 @@ public class ZendezoServerHandlerTests
     }
 }
 
-[Collection("Zendezo")]
-public class ZendezoServerProgramTests
+static class ServerProgram
 {
-    [Fact]
-    public void CallCenterApiAnswersOnLoopbackForAllowedUsersOnly()
+    // The server program, started in this process with the schema starters of its App.config, on a free port.
+    public static Microsoft.Extensions.Hosting.IHost Start(out int port)
     {
         var listener = new TcpListener(IPAddress.Loopback, 0);
         listener.Start();
-        var port = ((IPEndPoint)listener.LocalEndpoint).Port;
+        port = ((IPEndPoint)listener.LocalEndpoint).Port;
         listener.Stop();
         var host = RENNEDOR.ServerApp.Program.CreateHostBuilder(new[]
         {
@@ -198,6 +197,17 @@ public class ZendezoServerProgramTests
             "--SeedData", "SeedData.xml", "--WebApiPort", port.ToString()
         }).Build();
         host.StartAsync().Wait();
+        return host;
+    }
+}
+
+[Collection("Zendezo")]
+public class ZendezoServerProgramTests
+{
+    [Fact]
+    public void CallCenterApiAnswersOnLoopbackForAllowedUsersOnly()
+    {
+        var host = ServerProgram.Start(out var port);
         try
         {
             using (var client = new HttpClient { BaseAddress = new Uri("http://127.0.0.1:" + port + "/api/callcenter/") })

@@ -25,9 +25,8 @@ namespace Client
             if (File.Exists(seed))
                 starter.DataFile = seed;
             starter.AddComponent(PriteTra.Client.Holders.ParameterHolder.Key, typeof(PriteTra.Client.Holders.ParameterHolder));
-            foreach (var names in new[] { settings["ServerSchemaStarters"], settings["ClientSchemaStarters"] })
-                foreach (var name in (names ?? "").Split(new[] { ';' }, StringSplitOptions.RemoveEmptyEntries))
-                    starter.AddSchemaStarter((SchemaStarter)Activator.CreateInstance(Type.GetType(name.Trim(), true), starter));
+            starter.AddSchemaStarters(settings["ServerSchemaStarters"]);
+            starter.AddSchemaStarters(settings["ClientSchemaStarters"]);
             starter.Start();
             ParametersHolder.CurrentHolder.User = BASE_USERS.FindByLogin(settings["Login"]);
 

@@ -38,8 +38,7 @@ namespace VCLib.Server
             if (configuration["SeedData"] is string seed)
                 starter.DataFile = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, seed);
             starter.AddSchemaStarter(new SchemaServerStarter(starter));
-            foreach (var name in (configuration["SchemaStarters"] ?? "").Split(new[] { ';' }, StringSplitOptions.RemoveEmptyEntries))
-                starter.AddSchemaStarter((SchemaStarter)Activator.CreateInstance(Type.GetType(name.Trim(), true), starter));
+            starter.AddSchemaStarters(configuration["SchemaStarters"]);
             starter.Start();
             Starter = starter;
             return Task.CompletedTask;

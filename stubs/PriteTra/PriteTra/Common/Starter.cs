@@ -100,6 +100,13 @@ namespace PriteTra.Common
             schemas.Add(schemaStarter);
         }
 
+        /// <summary>Adds the schema starters named by their types ("Type, Assembly"; ';'-separated, null: none).</summary>
+        public void AddSchemaStarters(string typeNames)
+        {
+            foreach (var name in (typeNames ?? "").Split(new[] { ';' }, StringSplitOptions.RemoveEmptyEntries))
+                AddSchemaStarter((SchemaStarter)Activator.CreateInstance(Type.GetType(name.Trim(), true), this));
+        }
+
         /// <summary>Runs BeforeStart, Start and AfterStart of every schema starter, creating the components between.</summary>
         public void Start()
         {

@@ -9,7 +9,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 using PriteTra.Common;
-using PriteTra.Common.Holders;
 using VCLib.Entities;
 
 namespace VCLib.Client.Interfaces
@@ -88,9 +87,8 @@ namespace VCLib.Client.UserInterface
         /// <summary>The client modules of the current starter the signed-in user has.</summary>
         private static IEnumerable<VCLib.Common.ComponentInfo> UserModules()
         {
-            var user = ParametersHolder.CurrentHolder.GetCurrentUser() as BASE_USERS;
             return Starter.CurrentStarter.ComponentsOf(typeof(ClientModuleBase))
-                .Where(i => !i.ComponentType.IsAbstract && user != null && user.IsInRole(i.Key.ToString()));
+                .Where(i => !i.ComponentType.IsAbstract && PriteTra.Client.ClientModules.ClientModulesProcessor.IsModuleLoaded(i.Key));
         }
 
         /// <summary>A menu item of the commands (those shown in menus) and, below them, of each named group.</summary>
