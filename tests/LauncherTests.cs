@@ -90,8 +90,9 @@ public class LauncherTests
 		Assert.Contains("Handled exception: System.InvalidOperationException", File.ReadAllText(log));
 	}
 
+	// The Launcher's App.config: both client schemas, ISZL's main window, signed in as the seeded operator.
 	[Fact]
-	public void NoArguments_ShowsFormMain()
+	public void NoArguments_ShowsIszlMainWindowWithTheLogin()
 	{
 		var launcher = Process.Start(new ProcessStartInfo("mono", Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Launcher.exe")) { UseShellExecute = false });
 		try
@@ -101,7 +102,7 @@ public class LauncherTests
 			{
 				Thread.Sleep(500);
 				var windows = Process.Start(new ProcessStartInfo("xwininfo", "-root -tree") { UseShellExecute = false, RedirectStandardOutput = true });
-				shown = windows.StandardOutput.ReadToEnd().Contains("\"PriteTra.Client\"");
+				shown = windows.StandardOutput.ReadToEnd().Contains("\"ИСЗЛ | operator\"");
 			}
 			Assert.True(shown);
 		}

@@ -7,6 +7,7 @@ using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using PriteTra.Common;
 using PriteTra.Expression;
+using PriteTra.Common.UI;
 using PriteTra.Processes.UI;
 
 namespace ZENDEZO.Client.CustomControls

@@ -7,3 +7,16 @@ namespace ISZL.Entities
         public const string TypeName = _Entity;
     }
 }
+
+namespace ISZL.Entities
+{
+    /// <summary>An insured person gives the data of an insured: its own.</summary>
+    public partial class INSURED : IProvideInsuredInfo
+    {
+        INSURED IProvideInsuredInfo.Insured
+        {
+            get { return this; }
+            set { }
+        }
+    }
+}

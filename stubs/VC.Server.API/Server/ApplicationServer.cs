@@ -65,6 +65,7 @@ namespace VCLib.Server
         {
             starter.RegisterObjectType("VCLib.ENTITIES", typeof(VCLib.Entities.ENTITIES));
             starter.RegisterObjectType("VCLib.ROLES", typeof(VCLib.Entities.ROLES));
+            starter.RegisterObjectType("VCLib.IDENTITY", typeof(VCLib.Entities.IDENTITY));
         }
 
         public override void Start()

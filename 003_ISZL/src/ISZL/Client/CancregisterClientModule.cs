@@ -1,4 +1,5 @@
 using PriteTra.Client;
+using Configuration = PriteTra.Client.Configuration;
 using PriteTra.Client.ClientModules;
 using PriteTra.Common;
 using PriteTra.Common.Fields;

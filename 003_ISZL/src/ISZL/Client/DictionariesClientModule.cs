@@ -236,7 +236,7 @@ namespace ISZL.Client
                             form = new F002SmoForm();
                             break;
                         case "ISZL.O005_OKOPF":
-                            form = new VCLib.Client.AutoDataForm();
+                            form = new PriteTra.UI.Common.AutoDataForm();
                             break;
                         case "ISZL.F003_MO":
                             form = new LpuMainForm();

@@ -295,7 +295,7 @@ namespace ISZL.Client
 				recom.Spolis.Value = val.PolicySeries;
 				if (val.Gender.HasValue)
 				{
-					recom.W = (V005_SEX)BaseObject.GetInstance(V005_SEX.BR_CODE, val.Gender.Value);
+					recom.W.Value = (int)val.Gender.Value;
 				}
 				recom.Insured = insured;
 				// The referring organization and terms code 2 are filled in only when the doctor
@@ -304,17 +304,15 @@ namespace ISZL.Client
 				{
 					if (LocalConfiguration.CurrentUser.Organization is MO mo)
 					{
-						recom.REFERRAL_MO = mo.GetAttribute(
+						recom.REFERRAL_MO.Value = (mo.GetAttribute(
 							MO.sipF003Mo)
-							as F003_MO;
+							as F003_MO)?.PrimaryKey?.ToString();
 					}
-					recom.USL_OK = (V006_MEDICAL_TERMS)BaseObject.GetInstance(
-						V006_MEDICAL_TERMS.BR_CODE,
-						2);
+					recom.USL_OK.Value = 2;
 				}
 				if (val is INSURED_POLICY_RECORD insrec)
 				{
-					recom.TPOL = insrec.Policy.OmsType;
+					recom.SetAttribute(RECOMMENDATION.siaTPOL, insrec.Policy.OmsType?.IDDOC.Value);
 					recom.Insured = insrec.Insured;
 				}
 			}
@@ -391,7 +389,7 @@ namespace ISZL.Client
 
 			var hosp = (HOSPITALIZATION)BaseObject.GetInstance(HOSPITALIZATION.BR_CODE, true);
 			// A new hospitalization always starts with terms code 1, even when no person is given.
-			hosp.USL_OK = (V006_MEDICAL_TERMS)BaseObject.GetInstance(V006_MEDICAL_TERMS.BR_CODE, 1);
+			hosp.USL_OK.Value = 1;
 			if (val != null)
 			{
 				if (val.Birthday.HasValue) hosp.BIRTHDAY.Value = val.Birthday.Value;

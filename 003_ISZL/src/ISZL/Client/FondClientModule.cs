@@ -242,7 +242,7 @@ namespace ISZL.Client
             list.Add(new ProcessKey("COMMAND_OPEN_FORM", CANCEL_HOSPITALIZATION_REFERRAL.Name));
             list.Add(new ProcessKey("COMMAND_OPEN_FORM", HOSPITALIZATION.Name));
             list.Add(new ProcessKey("COMMAND_OPEN_FORM", MOTION_IN_HOSPITAL.Name));
-            list.Add(new ProcessKey("COMMAND_OPEN_FORM", FOND.Name));
+            list.Add(new ProcessKey("COMMAND_OPEN_FORM", FOND._Entity));
             list.Add(new ProcessKey("COMMAND_OPEN_FORM", SMO_ACT_ITEM.Name));
             list.Add(new ProcessKey("COMMAND_OPEN_FORM", SMO_ACT.Name));
 
@@ -367,7 +367,7 @@ namespace ISZL.Client
             list.Add(new ProcessKey("COMMAND_OPEN_FORM", CANCEL_HOSPITALIZATION_REFERRAL.Name));
             list.Add(new ProcessKey("COMMAND_OPEN_FORM", HOSPITALIZATION.Name));
             list.Add(new ProcessKey("COMMAND_OPEN_FORM", MOTION_IN_HOSPITAL.Name));
-            list.Add(new ProcessKey("COMMAND_OPEN_FORM", FOND.Name));
+            list.Add(new ProcessKey("COMMAND_OPEN_FORM", FOND._Entity));
             list.Add(new ProcessKey("COMMAND_OPEN_FORM", VMP_REFERRAL.Name));
 
             return list;
@@ -436,7 +436,7 @@ namespace ISZL.Client
                             if (context == Context)
                                 form = new MotionInHospitalForm();
                             break;
-                        case FOND.Name:
+                        case FOND._Entity:
                             if (context == Context)
                                 form = new FondForm();
                             break;

@@ -123,7 +123,7 @@ namespace ISZL.Client
             MetodVmpVcLibLinkBox.SetDataPath(HOSPITALIZATION.sipV019MetodVmp);
             this.Connect(MetodVmpVcLibLinkBox);
 
-            uslOkLinkBox.SetDataPath(HOSPITALIZATION.sipUSL_OK);
+            uslOkLinkBox.SetDataPath(HOSPITALIZATION.siaUSL_OK);
             this.Connect(uslOkLinkBox);
             
             V002ProfileLinkBox.SetDataPath(HOSPITALIZATION.sipV002Profile);
@@ -344,7 +344,7 @@ namespace ISZL.Client
             attributes.Add(new Path(HOSPITALIZATION.sipV020StructureBed, V020_STRUCTURE_BED.sipStructureBed, BaseObject.SSDisplayName));
             attributes.Add(new Path(HOSPITALIZATION.sipInsured));
             attributes.Add(new Path(HOSPITALIZATION.sicRecommendations));
-            attributes.Add(new Path(HOSPITALIZATION.sipUSL_OK));
+            attributes.Add(new Path(HOSPITALIZATION.siaUSL_OK));
             attributes.Add(new Path(HOSPITALIZATION.sipLpuMain));
             attributes.Add(new Path(HOSPITALIZATION.siaCLOSING_DATE));
 
@@ -505,14 +505,14 @@ namespace ISZL.Client
                     string prefix =
                         $"{Hospitalization.GetF003MoCode()}/{Hospitalization.HOSPITALIZATION_DATE.Value.Year}";
                     MO organization = LocalConfiguration.Organization as MO;
-                    if (organization != null && Hospitalization.USL_OK != null)
+                    if (organization != null && !Hospitalization.USL_OK.IsNull)
                     {
                         // A null GeneralCardNumbering counts as off, so the care-condition suffix
                         // is added.
                         var generalCardNumbering = organization.GeneralCardNumbering.Value == true;
                         if (!generalCardNumbering)
                         {
-                            prefix += $"/{Hospitalization.USL_OK.IDUMP.Value}";
+                            prefix += $"/{Hospitalization.USL_OK.Value}";
                         }
                     }
 
@@ -765,7 +765,7 @@ namespace ISZL.Client
 
                 divisionDbcTextBox.RefreshData();
 
-                Hospitalization.USL_OK = (V006_MEDICAL_TERMS)Hospitalization.GetAttribute(Path.From(HOSPITALIZATION.sipDivisionObj, DIVISION.sipV006MedicalTerms));
+                Hospitalization.SetAttribute(HOSPITALIZATION.siaUSL_OK, (Hospitalization.GetAttribute(Path.From(HOSPITALIZATION.sipDivisionObj, DIVISION.sipV006MedicalTerms)) as V006_MEDICAL_TERMS)?.IDUMP.Value);
                 uslOkLinkBox.RefreshData();
 
                 BranchVcLibLinkBox.RefreshData();

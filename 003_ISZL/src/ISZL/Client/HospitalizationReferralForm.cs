@@ -489,7 +489,7 @@ namespace ISZL.Client
 			}
 			else
 			{
-				((BaseForm)this).IsValid();
+				IsValid();
 			}
 		}
 

@@ -64,7 +64,7 @@ namespace ISZL.Client
             result.Add(new ProcessKey("DeleteCancel", ISZL.Entities.CANCEL_HOSPITALIZATION_REFERRAL.Name));
             result.Add(new ProcessKey("COMMAND_OPEN_FORM", FREE_BEDS_INFORMATION.Name));
             result.Add(new ProcessKey("COMMAND_OPEN_FORM", AMOUNT_BED.Name));
-            result.Add(new ProcessKey("COMMAND_OPEN_FORM", STRUCTURE_BED.Name));
+            result.Add(new ProcessKey("COMMAND_OPEN_FORM", STRUCTURE_BED._Entity));
             result.Add(new ProcessKey("COMMAND_OPEN_FORM", DIVISION_LINK_STRUCTURE_BED.Name));
             result.Add(new ProcessKey("COMMAND_OPEN_FORM", V020_STRUCTURE_BED.Name));
             result.Add(new ProcessKey("COMMAND_OPEN_FORM", ZENDEZO.Entities.DEFAULT_APPEAL_TYPE_FEATURE.Name));
@@ -188,7 +188,7 @@ namespace ISZL.Client
                         case DIVISION_LINK_STRUCTURE_BED.Name:
                             form = new DivisionLinkStructureBedForm();
                             break;
-                        case STRUCTURE_BED.Name:
+                        case STRUCTURE_BED._Entity:
                             form = new StructureBedForm();
                             break;
                         case V020_STRUCTURE_BED.Name:

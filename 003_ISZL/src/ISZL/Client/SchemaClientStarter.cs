@@ -69,6 +69,10 @@ namespace ISZL.Client
             starter.AddComponent(ViolationSettingsClientModule.Key, typeof(ViolationSettingsClientModule));
             starter.AddComponent(ViolationsViewerClientModule.Key, typeof(ViolationsViewerClientModule));
             starter.AddComponent(Handlers.DispLoadHandler.Key, typeof(Handlers.DispLoadHandler));
+            starter.AddComponent(new ComponentKey(Name, "HospitalizationFormHandler"), typeof(Handlers.HospitalizationFormHandler));
+            starter.AddComponent(new ComponentKey(Name, "InsuredFormOpenHandler"), typeof(Handlers.InsuredFormOpenHandler));
+            starter.AddComponent(new ComponentKey(Name, "MkbNamedRangeHandler"), typeof(Handlers.MkbNamedRangeHandler));
+            starter.AddComponent(new ComponentKey(Name, "RegistrationComponentHolder"), typeof(Holders.RegistrationComponentHolder));
 
             starter.AddComponent(RENNEDOR.Client.OncologyClientModule.Key, typeof(RENNEDOR.Client.OncologyClientModule));
             starter.AddComponent(RENNEDOR.Client.SchetReestrsClientModule.Key, typeof(RENNEDOR.Client.SchetReestrsClientModule));

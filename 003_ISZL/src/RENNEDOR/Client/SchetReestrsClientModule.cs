@@ -8,7 +8,6 @@ using PriteTra.Client;
 using PriteTra.Client.ClientModules;
 using PriteTra.Client.Configuration;
 using PriteTra.UI.Common;
-using StandardListFormParameters = PriteTra.Processes.UI.StandardListFormParameters;
 using VCLib.Client;
 using VCLib.Common;
 using VCLib.Entities;

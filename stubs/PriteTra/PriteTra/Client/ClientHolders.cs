@@ -49,7 +49,7 @@ namespace PriteTra.UI.Common
     public interface IForm
     {
         /// <summary>The object the form shows.</summary>
-        PriteTra.Common.BaseObject Data { get; set; }
+        object Data { get; set; }
         /// <summary>The component (client module) that opened the form.</summary>
         object SchemaComponent { get; set; }
         /// <summary>The context the form was opened in.</summary>

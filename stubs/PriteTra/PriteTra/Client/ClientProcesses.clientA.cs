@@ -54,6 +54,53 @@ namespace PriteTra.Processes.UI
             }
         }
 
+        /// <summary>
+        /// The process that shows what it is given: a form (as above), an object's data form (modal: as a dialog of
+        /// the owner, the process's output being the object when it was saved, as Run) or a control such as a list,
+        /// in a window of its own.
+        /// </summary>
+        public static Process Create(object shown, bool modal, string context = null, object owner = null, ILexem collectionPath = null)
+        {
+            switch (shown)
+            {
+                case IForm form:
+                    return Create(form, modal, context);
+                case BaseObject obj:
+                    return Create(obj, modal, context, owner, collectionPath);
+                default:
+                    var control = (Control)shown;
+                    return new ShowProcess(control, () =>
+                    {
+                        var window = new Form { Text = control.Text, Width = Math.Max(control.Width, 640), Height = Math.Max(control.Height, 480) };
+                        control.Dock = DockStyle.Fill;
+                        window.Controls.Add(control);
+                        if (!modal)
+                            window.Show();
+                        else
+                            using (window)
+                                window.ShowDialog(owner as IWin32Window);
+                        return null;
+                    });
+            }
+        }
+
+        /// <summary>Shows something at once when run; its output is what the showing gave back.</summary>
+        private sealed class ShowProcess : Process
+        {
+            private readonly Func<object> show;
+
+            public ShowProcess(object shown, Func<object> show) : base(OpenFormProcess.Name, shown)
+            {
+                this.show = show;
+            }
+
+            protected override bool RunBuiltIn(ProcessOutput output)
+            {
+                output[this] = show();
+                return true;
+            }
+        }
+
         /// <summary>The process that opens the object's data form.</summary>
         public static Process Create(BaseObject obj, bool isCreate = false, string context = null)
         {
@@ -277,21 +324,6 @@ namespace PriteTra.Common
             foreach (var name in (menuPath ?? "").Split(new[] { '/' }, StringSplitOptions.RemoveEmptyEntries))
                 collection = collection.GetCollection(name);
             return collection;
-        }
-
-        /// <summary>The command of that name in the collection or the collections under it (an entry's command given as a Command).</summary>
-        public static Command FindByName(this CommandCollection commands, string name)
-        {
-            var entry = commands.FirstOrDefault(e => e.Command?.Name == name);
-            if (entry != null)
-                return entry as Command ?? new Command(entry.Command);
-            foreach (var child in commands.Collections)
-            {
-                var found = child.FindByName(name);
-                if (found != null)
-                    return found as Command ?? new Command(found.Command);
-            }
-            return null;
         }
     }
 }

@@ -7,8 +7,11 @@ using System.Linq;
 
 namespace PriteTra.Expression
 {
-    public partial class PathsCollection : IEnumerable<Path>
+    public partial class PathsCollection : Lexem, IEnumerable<Path>
     {
+        /// <summary>The values at each path of the collection.</summary>
+        public override object Evaluate(object obj, object parameters) => this.Select(p => p.Evaluate(obj, parameters)).ToList();
+
         private readonly List<ILexem> steps = new List<ILexem>();
         private readonly List<PathsCollection> children = new List<PathsCollection>();
 

@@ -41,7 +41,7 @@ namespace PriteTra.Expression
     }
 }
 
-namespace PriteTra.Processes.UI
+namespace PriteTra.Common.UI
 {
     public partial class StandardListFormParameters
     {

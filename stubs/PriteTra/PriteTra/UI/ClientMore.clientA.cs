@@ -22,7 +22,7 @@ namespace VCLib.Common
 {
     /// <summary>The objects a kernel step wrote, by kernel process name, then by entity name: their primary keys.</summary>
     [Serializable]
-    public partial class KernelProcess : Dictionary<string, Dictionary<string, List<object>>>
+    public partial class KernelProcess : Dictionary<string, KernelObjects>
     {
     }
 }

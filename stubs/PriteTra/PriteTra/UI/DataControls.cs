@@ -104,13 +104,16 @@ namespace PriteTra.UI
     {
         protected bool reading;
 
-        public ILexem DataPath { get; private set; }
-        public Control ParentControl { get; set; }
+        /// <summary>The path of the shown field (a single step is held as a path of one step).</summary>
+        public Path DataPath { get; private set; }
+        ILexem IDataControl.DataPath => DataPath;
+        /// <summary>The control whose object the box shows (e.g. for its suggestions).</summary>
+        public IDataControl ParentControl { get; set; }
         public event EventHandler ValueChanged;
         /// <summary>The user changed the value (it is written to the object first).</summary>
         public event EventHandler OnEdited;
 
-        public void SetDataPath(ILexem path) => DataPath = path;
+        public void SetDataPath(ILexem path) => DataPath = path == null ? null : path as Path ?? new Path(path);
 
         public bool ForceReadOnly
         {

@@ -8,7 +8,7 @@ using System.Drawing;
 using System.Linq;
 using System.Text;
 using PriteTra.Expression;
-using PriteTra.UI.Configuration;
+using static PriteTra.UI.Configuration;
 
 namespace PriteTra.UI.FilterEditor.Blocks
 {
@@ -352,72 +352,76 @@ namespace VCLib.Client.FilterEditorBlocks
     }
 }
 
-namespace PriteTra.UI.Configuration
+namespace PriteTra.UI
 {
     using PriteTra.UI.FilterEditor.Blocks;
 
-    /// <summary>How the editor paints (the selected block is drawn framed).</summary>
-    public class PaintOptions
+    /// <summary>The settings of the client's lists and filter editor, and the types they use.</summary>
+    public static partial class Configuration
     {
-        public Block SelectedBlock { get; set; }
-    }
-
-    /// <summary>The borders around the children of bracketed blocks.</summary>
-    public static class BracketedBlocksVisualParams
-    {
-        public static readonly BorderSizes ChildrenBorder = new BorderSizes(2, 2, 4, 4);
-
-        public class BorderSizes
+        /// <summary>How the editor paints (the selected block is drawn framed).</summary>
+        public class PaintOptions
         {
-            public BorderSizes(int up, int down, int left, int right)
-            {
-                Up = up;
-                Down = down;
-                Left = left;
-                Right = right;
-            }
-
-            public int Up { get; }
-            public int Down { get; }
-            public int Left { get; }
-            public int Right { get; }
+            public Block SelectedBlock { get; set; }
         }
-    }
 
-    /// <summary>The painting of the blocks (fonts and brushes of brackets, the selection frame).</summary>
-    public class LexemBlockPaint
-    {
-        public static LexemBlockPaint Current { get; set; } = new LexemBlockPaint();
-
-        public class BracketsAttributes
+        /// <summary>The borders around the children of bracketed blocks.</summary>
+        public static class BracketedBlocksVisualParams
         {
-            public Font HeaderFont { get; set; }
-            public Brush BackgroundBrush { get; set; }
+            public static readonly BorderSizes ChildrenBorder = new BorderSizes(2, 2, 4, 4);
 
-            public void DisposeInternalObjects()
+            public class BorderSizes
             {
-                HeaderFont?.Dispose();
-                BackgroundBrush?.Dispose();
+                public BorderSizes(int up, int down, int left, int right)
+                {
+                    Up = up;
+                    Down = down;
+                    Left = left;
+                    Right = right;
+                }
+
+                public int Up { get; }
+                public int Down { get; }
+                public int Left { get; }
+                public int Right { get; }
             }
         }
 
-        public virtual BracketsAttributes GetBracketsAttributes(Graphics gr, Font font)
+        /// <summary>The painting of the blocks (fonts and brushes of brackets, the selection frame).</summary>
+        public class LexemBlockPaint
         {
-            return new BracketsAttributes { HeaderFont = new Font(font, FontStyle.Bold), BackgroundBrush = new SolidBrush(Color.FromArgb(240, 240, 255)) };
-        }
+            public static LexemBlockPaint Current { get; set; } = new LexemBlockPaint();
 
-        public virtual void DrawBracketsBackground(Graphics gr, Rectangle area, bool drawBackground)
-        {
-            if (!drawBackground)
-                return;
-            using (var brush = new SolidBrush(Color.FromArgb(240, 240, 255)))
-                gr.FillRectangle(brush, area);
-        }
+            public class BracketsAttributes
+            {
+                public Font HeaderFont { get; set; }
+                public Brush BackgroundBrush { get; set; }
 
-        public virtual void PaintStandartEffects(Block block, Rectangle rect, Graphics gr, Font font, PaintOptions po)
-        {
-            if (po != null && po.SelectedBlock == block)
-                gr.DrawRectangle(SystemPens.Highlight, new Rectangle(block.Location, block.BlockSize));
+                public void DisposeInternalObjects()
+                {
+                    HeaderFont?.Dispose();
+                    BackgroundBrush?.Dispose();
+                }
+            }
+
+            public virtual BracketsAttributes GetBracketsAttributes(Graphics gr, Font font)
+            {
+                return new BracketsAttributes { HeaderFont = new Font(font, FontStyle.Bold), BackgroundBrush = new SolidBrush(Color.FromArgb(240, 240, 255)) };
+            }
+
+            public virtual void DrawBracketsBackground(Graphics gr, Rectangle area, bool drawBackground)
+            {
+                if (!drawBackground)
+                    return;
+                using (var brush = new SolidBrush(Color.FromArgb(240, 240, 255)))
+                    gr.FillRectangle(brush, area);
+            }
+
+            public virtual void PaintStandartEffects(Block block, Rectangle rect, Graphics gr, Font font, PaintOptions po)
+            {
+                if (po != null && po.SelectedBlock == block)
+                    gr.DrawRectangle(SystemPens.Highlight, new Rectangle(block.Location, block.BlockSize));
+            }
         }
     }
 }

@@ -1,6 +1,6 @@
 // Stand-in for the platform (not in the repository): the filter editor's block of a lexem it has no own block for
 // (a variable, a function...): it keeps the lexem and shows its text; and the container a block is dragged in
-// between the editor's lexem panels.
+// between the editor's lexem panels; the filter panel of a list.
 using System;
 using System.Text;
 using PriteTra.Expression;
@@ -42,6 +42,22 @@ namespace PriteTra.UI.FilterEditor
             }
 
             public Block Block { get; }
+        }
+    }
+}
+
+namespace PriteTra.UI.FilterEditor
+{
+    /// <summary>The filter panel of a list: the condition the user built on it.</summary>
+    public class FilterEditor : System.Windows.Forms.Control
+    {
+        public PriteTra.Expression.ILexem Filter { get; set; }
+
+        /// <summary>Whether the panel's condition is complete (filter: the condition).</summary>
+        public bool GetValidFilter(out PriteTra.Expression.ILexem filter)
+        {
+            filter = Filter;
+            return true;
         }
     }
 }

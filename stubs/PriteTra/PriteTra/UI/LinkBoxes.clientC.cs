@@ -618,6 +618,10 @@ namespace PriteTra.Processes.UI
         }
     }
 
+}
+
+namespace PriteTra.Common.UI
+{
     public partial class StandardListFormParameters
     {
         /// <summary>The condition the list first applies (the user may clear it).</summary>

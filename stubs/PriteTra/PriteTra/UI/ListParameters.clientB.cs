@@ -7,7 +7,7 @@ using PriteTra.Expression;
 using VCLib.Common;
 using VCLib.Common.UI;
 
-namespace PriteTra.Processes.UI
+namespace PriteTra.Common.UI
 {
     public partial class StandardListFormParameters
     {
@@ -40,6 +40,7 @@ namespace PriteTra.Processes.UI
     {
         /// <summary>Shows the object's data form (as a dialog) and gives back the object when it was saved.</summary>
         public static object Run(BaseObject obj, bool modal, string context) => Run(obj, modal, context, null, (Path)null);
+        public static object Run(BaseObject obj, bool modal) => Run(obj, modal, null, null, (Path)null);
 
         /// <summary>The same, the path from the owner's object given as a lexem.</summary>
         public static object Run(BaseObject obj, bool modal, string context, object owner, ILexem pathFromOwner)

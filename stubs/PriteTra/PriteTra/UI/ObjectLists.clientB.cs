@@ -51,28 +51,35 @@ namespace VCLib.Client
     }
 }
 
-namespace PriteTra.UI.Configuration
+namespace PriteTra.UI
 {
-    /// <summary>The group of the filter editor's items.</summary>
-    public enum FilterEditorGroup { Attributes, Functions, Operators, Parameters, Other }
-
-    /// <summary>An item the filter editor offers: its block type, caption, description, text and group.</summary>
-    public class FilterEditorItem
+    /// <summary>The settings of the client's lists and filter editor, and the types they use.</summary>
+    public static partial class Configuration
     {
-        public FilterEditorItem(Type blockType, string caption, string description, string text, FilterEditorGroup group)
-        {
-            BlockType = blockType;
-            Caption = caption;
-            Description = description;
-            Text = text;
-            Group = group;
-        }
+        /// <summary>The standard lists offer the "Экспорт" button.</summary>
+        public static bool IsCreateStandartListExportButton { get; set; } = true;
 
-        public Type BlockType { get; }
-        public string Caption { get; }
-        public string Description { get; }
-        public string Text { get; }
-        public FilterEditorGroup Group { get; }
+        /// <summary>The group of the filter editor's items.</summary>
+        public enum FilterEditorGroup { Attributes, Functions, Operators, Parameters, Other }
+
+        /// <summary>An item the filter editor offers: its block type, caption, description, text and group.</summary>
+        public class FilterEditorItem
+        {
+            public FilterEditorItem(Type blockType, string caption, string description, string text, FilterEditorGroup group)
+            {
+                BlockType = blockType;
+                Caption = caption;
+                Description = description;
+                Text = text;
+                Group = group;
+            }
+
+            public Type BlockType { get; }
+            public string Caption { get; }
+            public string Description { get; }
+            public string Text { get; }
+            public FilterEditorGroup Group { get; }
+        }
     }
 }
 

@@ -15,7 +15,7 @@ using PriteTra.Processes.UI;
 using PriteTra.UI.Common;
 using VCLib.Client;
 
-namespace PriteTra.Processes.UI
+namespace PriteTra.Common.UI
 {
     /// <summary>What a standard list shows: the entity's objects meeting the hidden filter, in a context.</summary>
     public partial class StandardListFormParameters
@@ -114,21 +114,18 @@ namespace PriteTra.UI
     {
         private static int formsShown;
         private readonly ListView list = new ListView { Dock = DockStyle.Fill, View = View.Details, FullRowSelect = true, HideSelection = false };
-        private readonly List<IAttributeDescription> columns;
+        private List<IAttributeDescription> columns = new List<IAttributeDescription>();
 
-        public StandardListForm(StandardListFormParameters parameters)
+        public StandardListForm(StandardListFormParameters parameters) : this()
         {
-            Parameters = parameters;
-            Text = parameters.Caption ?? parameters.Entity;
+            ListParams = parameters;
+        }
+
+        /// <summary>An empty list: it lists once its parameters are set (ListParams).</summary>
+        public StandardListForm()
+        {
             Width = 900;
             Height = 500;
-            list.MultiSelect = parameters.MultiSelect;
-            var description = BaseObject.GetObjectDescription(parameters.Entity);
-            columns = description.Attributes
-                .Where(a => a != description.PrimaryKey && (a.Kind == AttributeKind.Value || a.Kind == AttributeKind.Choice || a.Kind == AttributeKind.Link))
-                .Take(12).ToList();
-            foreach (var a in columns)
-                list.Columns.Add(string.IsNullOrEmpty(a.Description) ? a.Name : a.Description, 120);
             var tools = new ToolStrip();
             tools.Items.Add("Обновить", null, (s, e) => RefreshList());
             tools.Items.Add("Открыть", null, (s, e) => OpenSelected());
@@ -140,10 +137,29 @@ namespace PriteTra.UI
             };
             Controls.Add(list);
             Controls.Add(tools);
-            RefreshList();
         }
 
-        public StandardListFormParameters Parameters { get; }
+        public StandardListFormParameters Parameters { get; private set; }
+
+        /// <summary>What the list shows: setting them shows the entity's columns and lists its objects.</summary>
+        public StandardListFormParameters ListParams
+        {
+            get { return Parameters; }
+            set
+            {
+                Parameters = value;
+                Text = value.Caption ?? value.Entity;
+                list.MultiSelect = value.MultiSelect;
+                var description = BaseObject.GetObjectDescription(value.Entity);
+                columns = description.Attributes
+                    .Where(a => a != description.PrimaryKey && (a.Kind == AttributeKind.Value || a.Kind == AttributeKind.Choice || a.Kind == AttributeKind.Link))
+                    .Take(12).ToList();
+                list.Columns.Clear();
+                foreach (var a in columns)
+                    list.Columns.Add(string.IsNullOrEmpty(a.Description) ? a.Name : a.Description, 120);
+                RefreshList();
+            }
+        }
 
         /// <summary>The objects listed now.</summary>
         public IList<BaseObject> Objects => list.Items.Cast<ListViewItem>().Select(i => (BaseObject)i.Tag).ToList();

@@ -32,6 +32,11 @@ namespace PriteTra.UI
             public bool ChildrenLoaded { get; set; }
         }
 
+        /// <summary>The component (client module or handler) that opened the tree.</summary>
+        public object SchemaComponent { get; set; }
+        /// <summary>The list parameters the tree was opened with.</summary>
+        public StandardListFormParameters ListParams { get; set; }
+
         protected LexemList _orderBy;
         protected bool _orderByDescending;
         /// <summary>The index of the chosen way the leaves list shows a node's objects.</summary>
@@ -136,7 +141,7 @@ namespace PriteTra.UI
             var parent = LeafDescription?.Attributes.FirstOrDefault(a => a.LinkedDescription != null && a.LinkedDescription.Name == EntityName);
             if (parent == null)
                 return;
-            ObjectList.Initialize(new PriteTra.Processes.UI.StandardListFormParameters { Entity = LeafEntityName }, false);
+            ObjectList.Initialize(new PriteTra.Common.UI.StandardListFormParameters { Entity = LeafEntityName }, false);
             ObjectList.SetHiddenFilter(new Criterion(new Path(new StepString(parent.Name)), new BaseObjectOperand(node)));
             ObjectList.RefreshList();
         }

@@ -84,10 +84,10 @@ namespace VCLib.Client
         public BaseObject DataObjectAtPath { get; set; }
 
         /// <summary>The same object as DataObjectAtPath.</summary>
-        public BaseObject Data
+        public virtual object Data
         {
             get { return DataObjectAtPath; }
-            set { DataObjectAtPath = value; }
+            set { DataObjectAtPath = (BaseObject)value; }
         }
 
         /// <summary>The component (client module) that opened the form.</summary>

@@ -26,7 +26,7 @@ namespace VCLib.Common.UI
     }
 }
 
-namespace PriteTra.Processes.UI
+namespace PriteTra.Common.UI
 {
     public partial class StandardListFormParameters
     {

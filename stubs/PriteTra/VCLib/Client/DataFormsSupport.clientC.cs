@@ -8,6 +8,7 @@ using System.ComponentModel;
 using System.Linq;
 using System.Windows.Forms;
 using PriteTra.Common;
+using PriteTra.Common.UI;
 using PriteTra.Expression;
 using PriteTra.Processes.UI;
 using PriteTra;
@@ -38,6 +39,10 @@ namespace PriteTra.Common
         {
             Command = command;
         }
+
+        protected Command()
+        {
+        }
     }
 }
 
@@ -66,7 +71,7 @@ namespace VCLib.Extensions.Lexem
     }
 }
 
-namespace PriteTra.Processes.UI
+namespace PriteTra.Common.UI
 {
     public partial class StandardListFormParameters
     {

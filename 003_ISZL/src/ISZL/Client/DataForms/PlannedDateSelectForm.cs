@@ -47,9 +47,9 @@ namespace ISZL.Client
 
         public object Result { get; private set; }
 
-        public PriteTra.Common.BaseObject Data
+        public object Data
         {
-            get { return Result as PriteTra.Common.BaseObject; }
+            get { return Result; }
             set { Result = value; }
         }
 

@@ -2,7 +2,7 @@ using System;
 using System.Drawing;
 using System.Text;
 using PriteTra.Expression;
-using PriteTra.UI.Configuration;
+using static PriteTra.UI.Configuration;
 using PriteTra.UI.FilterEditor.Blocks;
 using ISZL.Expression;
 using VCLib.Client.FilterEditorBlocks;

@@ -50,11 +50,11 @@ internal class HospitalizationFormHandler : BaseHandler
             recommendation.Insured = recommendation.Hospitalization.Insured;
 
           // ЛПУ направления
-          recommendation.REFERRAL_MO = recommendation.Hospitalization.LpuMain.GetTheSame<F003_MO>();
+          recommendation.REFERRAL_MO.Value = recommendation.Hospitalization.LpuMain?.PrimaryKey?.ToString();
 
           // ВИД ПОМОЩИ
-          if (recommendation.Hospitalization.USL_OK != null)
-            recommendation.USL_OK = recommendation.Hospitalization.USL_OK.GetTheSame<V006_MEDICAL_TERMS>();
+          if (!recommendation.Hospitalization.USL_OK.IsNull)
+            recommendation.USL_OK.Value = recommendation.Hospitalization.USL_OK.Value;
 
           // МКБ
           if (!recommendation.Hospitalization.MKB.IsNull)

@@ -25,7 +25,8 @@ namespace PriteTra.Common
         Delete, ListAction, Actions, ObjectOperations, UI, Operation, Properties, Special
     }
 
-    public partial class ProcessCommand
+    /// <summary>A command that runs a process (it is its own entry when it is not in a collection).</summary>
+    public partial class ProcessCommand : Command
     {
         /// <summary>A command that runs the process of that name (with no object).</summary>
         public ProcessCommand(string name, string processName)
@@ -35,6 +36,7 @@ namespace PriteTra.Common
 
         private ProcessCommand(string name, Process process, string processName, bool forEntity, bool isDefault, ProcessCommandPurpose purpose)
         {
+            Command = this;
             Name = name;
             Process = process;
             ProcessName = processName ?? process?.Name;
@@ -43,7 +45,7 @@ namespace PriteTra.Common
             Purpose = purpose;
         }
 
-        public string Name { get; }
+        public new string Name { get; }
         /// <summary>The process the command runs (null when it names one to create on the object).</summary>
         public Process Process { get; }
         public string ProcessName { get; }
@@ -65,10 +67,10 @@ namespace PriteTra.Common
             => new ProcessCommand(name, process, null, true, false, purpose);
 
         /// <summary>The parameters of the standard list the command opens (null for other commands).</summary>
-        public PriteTra.Processes.UI.StandardListFormParameters ListParameters { get; private set; }
+        public PriteTra.Common.UI.StandardListFormParameters ListParameters { get; private set; }
 
         /// <summary>A command that opens the standard list of the parameters' entity.</summary>
-        public static ProcessCommand CreateOpenListCommand(PriteTra.Processes.UI.StandardListFormParameters parameters)
+        public static ProcessCommand CreateOpenListCommand(PriteTra.Common.UI.StandardListFormParameters parameters)
         {
             return new ProcessCommand(parameters.Caption, null, "COMMAND_OPEN_LIST", true, false, ProcessCommandPurpose.Open)
             {
@@ -94,13 +96,13 @@ namespace PriteTra.Common
         public override string ToString() => Name;
 
         /// <summary>A command that runs the process of that name on the list's parameters (its object).</summary>
-        public ProcessCommand(string name, string processName, PriteTra.Processes.UI.StandardListFormParameters parameters)
+        public ProcessCommand(string name, string processName, PriteTra.Common.UI.StandardListFormParameters parameters)
             : this(name, new Process(processName, parameters), null, false, false, ProcessCommandPurpose.Default)
         {
         }
 
         /// <summary>A command for the entity that runs the process of that name on the list's parameters (its object).</summary>
-        public static ProcessCommand CreateForEntity(string name, string processName, PriteTra.Processes.UI.StandardListFormParameters parameters)
+        public static ProcessCommand CreateForEntity(string name, string processName, PriteTra.Common.UI.StandardListFormParameters parameters)
             => new ProcessCommand(name, new Process(processName, parameters), null, true, false, ProcessCommandPurpose.Default);
     }
 
@@ -116,7 +118,7 @@ namespace PriteTra.Common
     }
 
     /// <summary>A command of the main window (in a named collection of the command tree).</summary>
-    public partial class RootCommand : CommandEntry
+    public partial class RootCommand : Command
     {
         /// <summary>A root command that runs the action (shown in the menu).</summary>
         public static RootCommand CreateForAction(ProcessCommand command)

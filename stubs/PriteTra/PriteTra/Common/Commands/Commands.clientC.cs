@@ -16,7 +16,11 @@ namespace PriteTra.Common
     public partial class CommandCollection
     {
         /// <summary>The command of the name in this collection (null when there is none).</summary>
-        public CommandEntry FindByName(string name) => this.FirstOrDefault(e => e.Command != null && e.Command.Name == name);
+        public Command FindByName(string name)
+        {
+            var entry = this.FirstOrDefault(e => e.Command != null && e.Command.Name == name);
+            return entry as Command ?? entry?.Command;
+        }
 
         /// <summary>A command of the name is in this collection.</summary>
         public bool ContainsName(string name) => FindByName(name) != null;

@@ -51,6 +51,7 @@ namespace VCLib.Client.UserInterface
         /// <summary>Registers the forms, builds the menus of the user's modules and runs OnStart.</summary>
         public void Start()
         {
+            Form = this;
             RegisterForms();
             foreach (var info in UserModules())
             {
@@ -133,7 +134,7 @@ namespace VCLib.Client.UserInterface
             public string Entity { get; }
         }
 
-        /// <summary>The client's main window (null before it is shown).</summary>
-        public static Form Form => Application.OpenForms.OfType<MainForm>().FirstOrDefault();
+        /// <summary>The client's main window (null before it starts).</summary>
+        public static MainForm Form { get; private set; }
     }
 }

@@ -9,7 +9,6 @@ using VCLib.Client.CustomControls.FilterControls;
 using PriteTra.Common.UI;
 using PriteTra.UI;
 using ToolBarAppearance = PriteTra.Common.ToolBarAppearance;
-using StandardListFormParameters = PriteTra.Processes.UI.StandardListFormParameters;
 using System.Windows.Forms;
 using ISZL.Entities;
 

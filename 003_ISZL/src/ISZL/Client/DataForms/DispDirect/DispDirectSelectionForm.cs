@@ -6,6 +6,7 @@ using PriteTra;
 using PriteTra.Common;
 using PriteTra.Controls.ObjectList;
 using PriteTra.Expression;
+using PriteTra.Common.UI;
 using PriteTra.Processes.UI;
 using PriteTra.UI;
 using ISZL.Entities;
@@ -13,7 +14,7 @@ using ISZL.Processes;
 using VCLib.Common;
 using VCLib.Exceptions;
 
-namespace ISZL.Client.DataForms.DispDirect
+namespace ISZL.Client
 {
     /// <summary>
     /// The "Формирование" tab of the dispensary referrals: the insured people the referrals may be made for
@@ -41,6 +42,15 @@ namespace ISZL.Client.DataForms.DispDirect
             TopLevel = false;
             FormBorderStyle = FormBorderStyle.None;
             Controls.Add(insuredList);
+        }
+
+        /// <summary>The tab opened on its own, as a form, with the list of the insured people.</summary>
+        public DispDirectSelectionForm(StandardListFormParameters listParams, bool isTfoms) : this()
+        {
+            this.listParams = listParams;
+            this.isTfoms = isTfoms;
+            TopLevel = true;
+            FormBorderStyle = FormBorderStyle.Sizable;
         }
 
         /// <summary>The selection the referrals are made for (the object the tab is bound to).</summary>
