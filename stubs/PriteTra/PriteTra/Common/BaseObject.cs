@@ -301,9 +301,12 @@ namespace PriteTra.Common
             return GetRequiredAttributes(description.Name, context);
         }
 
+        /// <summary>The entity of the number: the stored entity row (VCLib.ENTITIES) of that EntityID, else the registration order.</summary>
         public static IObjectDescription GetObjectDescription(int objectIndex)
         {
-            return ObjectDescription.Get(objectIndex);
+            var row = ObjectDescription.Find("VCLib.ENTITIES") == null ? null
+                : new Query("VCLib.ENTITIES", new Criterion(VCLib.Entities.ENTITIES.siaEntityID, new ConstOperand(objectIndex))).Run().OfType<VCLib.Entities.ENTITIES>().FirstOrDefault();
+            return row != null ? GetObjectDescription(row.EntName.Value) : ObjectDescription.Get(objectIndex);
         }
 
         /// <summary>The attribute the path ends at, following links from the entity of the given index.</summary>

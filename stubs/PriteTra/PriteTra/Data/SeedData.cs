@@ -4,7 +4,7 @@
 // entity without a key attribute may give its (Guid) key as Key="...", so that other rows can link to it.
 // Rows of an entity that no loaded schema registered are left out. A <Custom Entity="..." Name="value"/>
 // element gives the entity's description its custom attributes (the schema metadata the platform keeps with
-// each entity, e.g. IsStoredMappingAttributes).
+// each entity, e.g. IsStoredMappingAttributes; Links="Name=ENTITY;..." adds link attributes the metadata gives it).
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -24,7 +24,10 @@ namespace PriteTra.Data
             {
                 var od = ObjectDescription.Find((string)element.Attribute("Entity"));
                 foreach (var xa in element.Attributes().Where(a => od != null && a.Name.LocalName != "Entity"))
-                    od.Custom[xa.Name.LocalName] = xa.Value;
+                    if (xa.Name.LocalName == "Links")
+                        od.AddLinks(xa.Value);
+                    else
+                        od.Custom[xa.Name.LocalName] = xa.Value;
             }
             foreach (var element in document.Root.Elements("Object"))
             {

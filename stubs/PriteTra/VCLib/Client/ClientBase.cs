@@ -81,7 +81,27 @@ namespace VCLib.Client
             helpProvider = new VCLibHelpProvider();
         }
 
-        public BaseObject DataObjectAtPath { get; set; }
+        private BaseObject dataObjectAtPath;
+
+        /// <summary>The object the form shows; its controls are bound (CustomInitControls) once it has one.</summary>
+        public BaseObject DataObjectAtPath
+        {
+            get { return dataObjectAtPath; }
+            set
+            {
+                dataObjectAtPath = value;
+                if (value != null)
+                    InitControlsOnce();
+            }
+        }
+
+        private void InitControlsOnce()
+        {
+            if (controlsInitialized)
+                return;
+            controlsInitialized = true;
+            CustomInitControls();
+        }
 
         /// <summary>The same object as DataObjectAtPath.</summary>
         public virtual object Data
@@ -156,11 +176,7 @@ namespace VCLib.Client
         /// <summary>Shows the object's values in the controls.</summary>
         public virtual void RefreshData()
         {
-            if (!controlsInitialized)
-            {
-                CustomInitControls();
-                controlsInitialized = true;
-            }
+            InitControlsOnce();
             if (DataObjectAtPath == null)
                 return;
             refreshing = true;

@@ -176,6 +176,22 @@ namespace PriteTra.Description.Realization
 
         public CustomAttributes Custom { get; } = new CustomAttributes();
 
+        private readonly Dictionary<string, string> customLinks = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase);
+
+        /// <summary>
+        /// Links the database's metadata adds to the entity ("Name=ENTITY;..."), e.g. a violation case's link to the
+        /// object it is about; the attributes are described again.
+        /// </summary>
+        public void AddLinks(string links)
+        {
+            lock (sync)
+            {
+                foreach (var link in links.Split(new[] { ';' }, StringSplitOptions.RemoveEmptyEntries).Select(l => l.Split('=')))
+                    customLinks[link[0].Trim()] = link[1].Trim();
+                attributes = null;
+            }
+        }
+
         public override string ToString() => Name;
 
         public static IEnumerable<ObjectDescription> All { get { lock (sync) return byIndex.ToList(); } }
@@ -338,6 +354,8 @@ namespace PriteTra.Description.Realization
                             decl(p.Name).PropertyType = p.PropertyType;
                     }
                 }
+                foreach (var link in customLinks)
+                    decl(link.Key).PropertyType = Find(link.Value)?.ObjectType ?? typeof(BaseObject);
                 var found = decls.Select(d => Make(d, chain)).ToList();
                 primaryKey = found.FirstOrDefault(a => a.Name.EndsWith("ID", StringComparison.Ordinal)
                     && (a.FieldType == typeof(GuidField) || a.FieldType == typeof(IntField) || a.FieldType == typeof(LongField)))
