@@ -1,5 +1,5 @@
 // Stand-in for the platform (not in the repository): a group of processes run one after another as one
-// process; the output holds each one's output.
+// process (a process that stops processing ends the group); the output holds each one's output.
 using System.Collections;
 using System.Collections.Generic;
 using VCLib.Common;
@@ -27,8 +27,12 @@ namespace PriteTra.Processes
         protected override bool RunBuiltIn(ProcessOutput output)
         {
             foreach (var process in processes)
+            {
                 foreach (DictionaryEntry e in process.Run())
                     output[e.Key] = e.Value;
+                if (process.StopProcessing)
+                    break; // a process that stops processing ends its group
+            }
             return true;
         }
     }

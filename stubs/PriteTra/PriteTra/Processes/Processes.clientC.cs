@@ -13,10 +13,11 @@ namespace PriteTra.Processes
 
     public partial class GroupProcess
     {
-        /// <summary>The value of each process of the group (a single process: its own and its steps').</summary>
+        /// <summary>The value of each process of the group (the process's own group when it is one of a group's
+        /// processes, as a list's selection runs; a single process: its own and its steps').</summary>
         public static IEnumerable<T> ExtractProcessObjects<T>(Process process, Func<Process, T> selector)
         {
-            if (process is GroupProcess group)
+            if ((process as GroupProcess ?? process.ParentProcess as GroupProcess) is GroupProcess group)
                 return group.processes.Select(selector).ToList();
             var all = new List<Process> { process };
             for (int i = 0; i < process.Count; i++)

@@ -591,8 +591,7 @@ namespace PriteTra.Processes.UI
 
         public static VCLib.Common.Process Create(StandardListFormParameters parameters)
         {
-            var process = new VCLib.Common.Process(Name, null);
-            process.SetParameterValue("Parameters", parameters);
+            var process = new VCLib.Common.Process(Name, parameters);
             return process;
         }
 
