@@ -109,6 +109,12 @@ public class IszlModulesDTests
             selection(new[] { "30000000-0000-0000-0000-000000000006", "30000000-0000-0000-0000-000000000007" }).Run();
             var range = new Query(MKB_NAMED_RANGE.Key, new PriteTra.Expression.Criterion(MKB_NAMED_RANGE.siaName, new PriteTra.Expression.ConstOperand("Гипертензия и астма"))).Run().Cast<MKB_NAMED_RANGE>().Single();
             Assert.Equal(("I11.9", "J45"), (range.MkbFrom.Value, range.MkbTo.Value));
+
+            // A new range's form opened from the observation lists (context "dn") has the observation range's name.
+            var opened = MKB_NAMED_RANGE.GetInstance();
+            VCLib.Processes.UI.OpenFormProcess.Create(opened, true, "dn").Run();
+            using (var form = Application.OpenForms.OfType<VCLib.Client.VCLibDataForm>().Single(f => f.DataObjectAtPath == opened))
+                Assert.Equal("Подлежащие ДН", opened.Name.Value);
         }
     }
 }

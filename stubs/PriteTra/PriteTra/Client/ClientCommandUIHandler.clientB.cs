@@ -1,5 +1,5 @@
 // Stand-in for the platform (not in the repository): the client's handler of UI commands (opening lists and
-// forms on the client), which a schema derives from to open its own list controls.
+// forms on the client), which a schema derives from to open its own list controls (forms: *.modD.cs).
 using System.Collections;
 using PriteTra.Common;
 using PriteTra.Common.UI;
@@ -8,14 +8,14 @@ using VCLib.Common;
 
 namespace PriteTra.Client
 {
-    public class ClientCommandUIHandler : BaseHandler
+    public partial class ClientCommandUIHandler : BaseHandler
     {
         /// <summary>The tree list control types (System.Type) by the entity they show; none registered here.</summary>
         protected Hashtable TreeListControls { get; } = new Hashtable();
 
         public override System.Collections.Generic.List<ProcessKey> GetProcessKeys()
         {
-            return new System.Collections.Generic.List<ProcessKey> { new ProcessKey("COMMAND_OPEN_LIST", null) };
+            return new System.Collections.Generic.List<ProcessKey> { new ProcessKey("COMMAND_OPEN_LIST", null), new ProcessKey("COMMAND_OPEN_FORM", null) };
         }
 
         /// <summary>Opens the standard list of COMMAND_OPEN_LIST (its object: an entity name or list parameters).</summary>

@@ -9,7 +9,7 @@ namespace PriteTra.Common
 {
     /// <summary>
     /// The stages at which subscribed handlers are told of a process. Process.Run: Prepare, (the handlers'
-    /// Prepare), AfterPrepare, Execute, (the handlers' Execute and the child processes), AfterExecute, Result,
+    /// Prepare), AfterPrepare, Execute, (the handlers' Execute), AfterExecute, (the child processes), Result,
     /// Successfully. Save and Delete: Prepare, AfterPrepare, Result, (owned objects saved, validation),
     /// Execute right before the store changes, AfterExecute after it, Successfully. The other names are the
     /// same stages under the names the schemas use.

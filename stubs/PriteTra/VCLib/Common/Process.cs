@@ -1,7 +1,7 @@
 // Stand-in for the platform (not in the repository): a process, a named request with an object and
 // parameters. Run() hands it to the handlers of the current starter that list its key (their Prepare
-// fills the output), then runs the child processes the handlers added (Add), and tells the handlers
-// subscribed to it at each NotifyStage; a process that no handler runs fails with an InvalidOperationException.
+// fills the output), then runs the child processes the handlers added (Add) once the subscribers were told
+// AfterExecute (they may replace or stop them), and tells the handlers subscribed to it at each NotifyStage; a process that no handler runs fails with an InvalidOperationException.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -166,8 +166,10 @@ namespace VCLib.Common
             Notify(notified, NotifyStage.Execute, this, output);
             foreach (var handler in handlers)
                 handler.Execute(this, output);
-            RunChildren(output);
             Notify(notified, NotifyStage.AfterExecute, this, output);
+            if (StopProcessing)
+                return output;
+            RunChildren(output);
             Notify(notified, NotifyStage.Result, this, output);
             Notify(notified, NotifyStage.Successfully, this, output);
             return output;

@@ -1,0 +1,40 @@
+// Stand-in for the platform (not in the repository): the client UI handler's opening of an object's data form.
+// COMMAND_OPEN_FORM for an object that no client module gave a form step gets the step of the form the main
+// window registered for its entity (a schema's named form, ModForm; subscribers told AfterExecute may replace or
+// stop it); that step shows the form on the object.
+using System;
+using System.Linq;
+using PriteTra.Common;
+using VCLib.Client.UserInterface;
+using VCLib.Common;
+
+namespace PriteTra.Client
+{
+    public partial class ClientCommandUIHandler
+    {
+        public override void Execute(Process process, ProcessOutput processOutput)
+        {
+            if (process.Name != "COMMAND_OPEN_FORM")
+                return;
+            if (process.Object is MainForm.ModForm named)
+            {
+                var type = MainForm.Forms.LastOrDefault(f => f.Schema == named.Schema && f.Name == named.FormName)?.Type;
+                if (type != null && typeof(VCLib.Client.VCLibDataForm).IsAssignableFrom(type))
+                {
+                    var form = (VCLib.Client.VCLibDataForm)Activator.CreateInstance(type);
+                    form.DataObjectAtPath = named.Object;
+                    form.RefreshData();
+                    PriteTra.UI.StandardListForm.ShowForm(form as PriteTra.UI.Common.IForm);
+                }
+            }
+            else if (process.Object is BaseObject obj && process.Count == 0)
+            {
+                var od = (PriteTra.Description.Realization.ObjectDescription)obj.Description;
+                var registered = MainForm.Forms.LastOrDefault(f => f.Entity != null && od.Is(f.Entity));
+                if (registered != null)
+                    process.Add(VCLib.Processes.UI.OpenFormProcess.Create(new MainForm.ModForm(this, registered.Schema, registered.Name, obj),
+                        process.GetParameterValue("IsCreate") as bool? ?? false, process.GetParameterValue("Context") as string));
+            }
+        }
+    }
+}
