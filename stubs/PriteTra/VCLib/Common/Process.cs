@@ -1,7 +1,9 @@
 // Stand-in for the platform (not in the repository): a process, a named request with an object and
 // parameters. Run() hands it to the handlers of the current starter that list its key (their Prepare
 // fills the output), then runs the child processes the handlers added (Add), and tells the handlers
-// subscribed to it at each NotifyStage; a process that no handler runs fails with an InvalidOperationException.
+// subscribed to it at each NotifyStage (children added when told after that, e.g. a form at Render or
+// Success, run last); a process that no handler runs fails with an InvalidOperationException (an open-form
+// check asking to hide its "form not found" error goes on to the handlers told of it).
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -152,7 +154,7 @@ namespace VCLib.Common
             if (RunBuiltIn(output))
                 return output;
             var handlers = Starter.FindProcessHandlers(this);
-            if (handlers.Count == 0)
+            if (handlers.Count == 0 && !(GetParameterValue("HideFormNotFoundException") is true))
                 throw new InvalidOperationException("No handler is registered for process '" + Name + "'.");
             var notified = Starter.FindNotifyHandlers(this, Name);
             Notify(notified, NotifyStage.Prepare, this, output);
@@ -170,6 +172,7 @@ namespace VCLib.Common
             Notify(notified, NotifyStage.AfterExecute, this, output);
             Notify(notified, NotifyStage.Result, this, output);
             Notify(notified, NotifyStage.Successfully, this, output);
+            RunChildren(output);
             return output;
         }
 

@@ -1,8 +1,8 @@
 // Stand-in for the platform (not in the repository): the main window of the client. It registers the data
 // forms of the entities (RegisterForms), and on start gives each client module of the signed-in user (a role
 // named by the module's key; its features: the stored feature settings of the module) a menu of the commands
-// its InitializeModule adds, a submenu per named group of
-// commands; a command runs (a list command opens its list). Help > About calls ShowAbout.
+// its InitializeModule adds (none for a module that refuses to load: ILoadableClientModule.CanLoad), a submenu
+// per named group of commands; a command runs (a list command opens its list). Help > About calls ShowAbout.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -48,15 +48,22 @@ namespace VCLib.Client.UserInterface
             get { lock (forms) return forms.ToList(); }
         }
 
-        /// <summary>Registers the forms, builds the menus of the user's modules and runs OnStart.</summary>
+        /// <summary>
+        /// Starts the client's parameters for the signed-in user, registers the forms, builds the menus of the user's
+        /// modules and runs OnStart.
+        /// </summary>
         public void Start()
         {
             Form = this;
+            // The client's session parameters (the user's organisation...) are the signed-in user's.
+            PriteTra.Client.Holders.ParameterHolder.Current?.Start();
             RegisterForms();
             foreach (var info in UserModules())
             {
                 var commands = new CommandCollection();
                 var module = (ClientModuleBase)info.Component;
+                if (module is PriteTra.ILoadableClientModule loadable && !loadable.CanLoad())
+                    continue;
                 module.InitializeModule(commands, BASE_FEATURE_SETTINGS.FeaturesOf(info.Key.ToString()));
                 menu.Items.Add(MenuOf(info.Key.ToString(), commands));
             }
@@ -92,11 +99,14 @@ namespace VCLib.Client.UserInterface
                 .Where(i => !i.ComponentType.IsAbstract && PriteTra.Client.ClientModules.ClientModulesProcessor.IsModuleLoaded(i.Key));
         }
 
-        /// <summary>A menu item of the commands (those shown in menus) and, below them, of each named group.</summary>
+        /// <summary>
+        /// A menu item of the commands (those shown in menus or toolbars: the stand-in has no toolbar) and, below
+        /// them, of each named group.
+        /// </summary>
         private ToolStripMenuItem MenuOf(string text, CommandCollection commands)
         {
             var item = new ToolStripMenuItem(text);
-            foreach (var entry in commands.Where(c => c.InMenu))
+            foreach (var entry in commands.Where(c => c.InMenu || c.InToolBar))
             {
                 var command = entry.Command;
                 item.DropDownItems.Add(new ToolStripMenuItem(command.Name, null, (s, e) => RunCommand(command)));
