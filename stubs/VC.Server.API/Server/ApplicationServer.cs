@@ -66,6 +66,7 @@ namespace VCLib.Server
             starter.RegisterObjectType("VCLib.ENTITIES", typeof(VCLib.Entities.ENTITIES));
             starter.RegisterObjectType("VCLib.ROLES", typeof(VCLib.Entities.ROLES));
             starter.RegisterObjectType("VCLib.IDENTITY", typeof(VCLib.Entities.IDENTITY));
+            starter.RegisterObjectType("VCLib.DIVISIONS", typeof(VCLib.Entities.DIVISIONS));
         }
 
         public override void Start()

@@ -133,7 +133,7 @@ namespace PriteTra.Expression
 
         internal static object Plain(object v)
         {
-            if (v is BaseObject bo) return bo.PrimaryKey;
+            if (v is BaseObject bo) v = bo.PrimaryKey;
             if (v is System.Enum) return Convert.ToDecimal(v);
             if (v is IConvertible && !(v is string) && !(v is DateTime) && !(v is bool) && !(v is char))
                 return Convert.ToDecimal(v);

@@ -15,7 +15,7 @@ using VCLib.Common;
 namespace PriteTra
 {
     /// <summary>A client module that is loaded for the user by its key (the module processor asks it).</summary>
-    public interface ILoadableClientModule
+    public partial interface ILoadableClientModule
     {
     }
 

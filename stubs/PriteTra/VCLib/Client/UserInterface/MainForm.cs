@@ -1,6 +1,7 @@
 // Stand-in for the platform (not in the repository): the main window of the client. It registers the data
 // forms of the entities (RegisterForms), and on start gives each client module of the signed-in user (a role
-// named by the module's key; its features: the stored feature settings of the module) a menu of the commands
+// named by the module's key; its features: the stored feature settings of the module; a loadable module only
+// when it can load) a menu of the commands
 // its InitializeModule adds, a submenu per named group of
 // commands; a command runs (a list command opens its list). Help > About calls ShowAbout.
 using System;
@@ -57,6 +58,8 @@ namespace VCLib.Client.UserInterface
             {
                 var commands = new CommandCollection();
                 var module = (ClientModuleBase)info.Component;
+                if (module is PriteTra.ILoadableClientModule loadable && !loadable.CanLoad())
+                    continue;
                 module.InitializeModule(commands, BASE_FEATURE_SETTINGS.FeaturesOf(info.Key.ToString()));
                 menu.Items.Add(MenuOf(info.Key.ToString(), commands));
             }
