@@ -67,6 +67,7 @@ namespace VCLib.Server
             starter.RegisterObjectType("VCLib.ROLES", typeof(VCLib.Entities.ROLES));
             starter.RegisterObjectType("VCLib.IDENTITY", typeof(VCLib.Entities.IDENTITY));
             starter.RegisterObjectType("VCLib.BASE_FEATURE_SETTINGS", typeof(VCLib.Entities.BASE_FEATURE_SETTINGS));
+            starter.RegisterObjectType("VCLib.DIVISIONS", typeof(VCLib.Entities.DIVISIONS));
         }
 
         public override void Start()
