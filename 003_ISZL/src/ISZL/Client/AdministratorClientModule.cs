@@ -1,5 +1,6 @@
 namespace ISZL.Client
 {
+	using System.Linq;
 	using System.Windows.Forms;
 	using PriteTra.Client.ClientModules;
 	using PriteTra.Common;
@@ -40,6 +41,7 @@ namespace ISZL.Client
 				}
 				process.SetParameterValue("ExportSettingsPath", dialog.FileName);
 			}
+			process.Object = process.ExtractProcessObjects<T>().Select(o => (TKey)o.PrimaryKey).ToList();
 			return null;
 		}
 	}

@@ -151,7 +151,8 @@ namespace VCLib.Common
             var output = new ProcessOutput();
             if (RunBuiltIn(output))
                 return output;
-            var handlers = Starter.FindProcessHandlers(this);
+            // The client modules' steps come first (on the client, before the process goes to the server).
+            var handlers = Starter.FindProcessHandlers(this).OrderBy(h => h is VCLib.Client.ClientModuleBase ? 0 : 1).ToList();
             if (handlers.Count == 0)
                 throw new InvalidOperationException("No handler is registered for process '" + Name + "'.");
             var notified = Starter.FindNotifyHandlers(this, Name);
@@ -167,6 +168,8 @@ namespace VCLib.Common
             foreach (var handler in handlers)
                 handler.Execute(this, output);
             RunChildren(output);
+            foreach (var module in handlers.OfType<VCLib.Client.ClientModuleBase>())
+                module.PostExecute(this, output);
             Notify(notified, NotifyStage.AfterExecute, this, output);
             Notify(notified, NotifyStage.Result, this, output);
             Notify(notified, NotifyStage.Successfully, this, output);
@@ -175,10 +178,13 @@ namespace VCLib.Common
 
         /// <summary>
         /// Processes the platform runs itself return true here after filling the output. On the client, a
-        /// COMMAND_OPEN_FORM that carries a form (a module's Prepare adds one) shows it.
+        /// COMMAND_OPEN_FORM that carries a form (a module's Prepare adds one) shows it; one that carries an object
+        /// no handler opens shows the form the main window registered for its entity (else its automatic one).
         /// </summary>
         protected virtual bool RunBuiltIn(ProcessOutput output)
         {
+            if (Name == "COMMAND_OPEN_FORM" && Object is BaseObject shown && Starter.FindProcessHandlers(this).Count == 0)
+                return PriteTra.UI.StandardListForm.ShowForm(PriteTra.UI.StandardListForm.FormFor(shown, GetParameterValue("Context") as string) as PriteTra.UI.Common.IForm);
             return Name == "COMMAND_OPEN_FORM" && Object is PriteTra.UI.Common.IForm form && PriteTra.UI.StandardListForm.ShowForm(form);
         }
 
