@@ -23,6 +23,7 @@ namespace ISZL.Entities
         public const string pOrganization = "Organization";
         public const string ObjectDescription = "Пользователи системы";
         public new const string _Entity = "ISZL.USERS";
+        public new const string EntityName = _Entity;
         #endregion
         public USERS() : base(_Entity) { }
 

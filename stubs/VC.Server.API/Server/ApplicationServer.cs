@@ -60,12 +60,14 @@ namespace VCLib.Server
 
         public override string Name => "VCLib";
 
-        /// <summary>Registers the base schema's own entities that the schemas' rows link to (entities, roles).</summary>
+        /// <summary>Registers the base schema's own entities that the schemas' rows link to or query (entities, roles, user groups, users).</summary>
         public override void BeforeStart()
         {
             starter.RegisterObjectType("VCLib.ENTITIES", typeof(VCLib.Entities.ENTITIES));
             starter.RegisterObjectType("VCLib.ROLES", typeof(VCLib.Entities.ROLES));
             starter.RegisterObjectType("VCLib.IDENTITY", typeof(VCLib.Entities.IDENTITY));
+            starter.RegisterObjectType("VCLib.USERS_GROUP", typeof(VCLib.Entities.USERS_GROUP));
+            starter.RegisterObjectType("VCLib.BASE_USERS", typeof(VCLib.Entities.BASE_USERS));
         }
 
         public override void Start()

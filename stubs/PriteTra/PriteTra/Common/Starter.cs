@@ -162,6 +162,7 @@ namespace PriteTra.Common
             var starters = new[] { Scope, CurrentStarter }.Where(s => s != null);
             return starters.SelectMany(s => s.Components())
                 .Where(i => typeof(BaseHandler).IsAssignableFrom(i.ComponentType) && !i.ComponentType.IsAbstract)
+                .Where(i => !typeof(VCLib.Client.ClientModuleBase).IsAssignableFrom(i.ComponentType) || PriteTra.Client.ClientModules.ClientModulesProcessor.IsModuleLoaded(i.Key)) // a client module only of the user's
                 .Select(i => (BaseHandler)i.Component)
                 .Where(h => keys(h).Any(k => names.Any(n => k.Matches(n, process.Object))))
                 .ToList();

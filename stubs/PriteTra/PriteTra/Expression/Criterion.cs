@@ -142,6 +142,8 @@ namespace PriteTra.Expression
 
         internal static bool Same(object a, object b)
         {
+            if (a is VCLib.Entities.ENTITIES entity && b is string name)
+                return string.Equals(entity.FullName, name, StringComparison.OrdinalIgnoreCase); // an entity's row is the entity it names
             a = Plain(a);
             b = Plain(b);
             if (a is string sa && b is string sb)
