@@ -70,14 +70,15 @@ public class IszlModulesATests
     }
 
     [Fact]
-    public void The_call_centre_operator_gets_the_appeal_journal_and_opens_the_insured_search()
+    public void An_smo_call_centre_operator_gets_the_appeals_a_user_of_the_smo_dealt_with()
     {
         Starter.Scope = null;
         using (new Client.FormMain())
-        using (var main = MainOf("operator"))
+        using (var main = MainOf("smooperator"))
         {
             Assert.NotEmpty(Menu(main, "ZENDEZO.CallCenterBaseClientModule", "Журнал обращений").DropDownItems);
-            Assert.IsType<ISZL.Client.FindInsuredForm>(Opened(new Process("FindInsuredForm", null)).Single());
+            var journal = Commands("ZENDEZO", "CallCenterBaseClientModule").Collections.Single(c => c.Name == "Журнал обращений");
+            Assert.Equal("46_260102_51", Assert.Single(Listed(journal, "Обращения")).GetAttributeAsString(new PriteTra.Expression.StepString("Number")));
         }
     }
 
@@ -171,7 +172,7 @@ public class IszlModulesATests
             using (var window = Application.OpenForms.Cast<Form>().Single())
             {
                 var tree = Assert.IsType<PriteTra.UI.MKBTreeListControl>(window.Controls.Cast<Control>().Single());
-                Assert.Equal("ISZL.MKB", tree.ListParams.Entity);
+                Assert.Equal(new[] { "I11.9", "J45" }, tree.TreeView.Nodes[0].Nodes.Cast<TreeNode>().Select(n => n.Text.Split(' ')[0]));
             }
         }
     }

@@ -16,7 +16,7 @@ namespace PriteTra.UI
     /// The tree of an entity's objects: the roots (ReloadTreeNodes) under one top node, the children of a node
     /// (GetChildNodes) filled in when it opens. A derived tree says how its levels are queried and shown.
     /// </summary>
-    public class VCLibTreeListControl : UserControl
+    public partial class VCLibTreeListControl : UserControl
     {
         /// <summary>What a node holds: its object, whether its children are loaded and whether it is a leaf.</summary>
         public class NodeTag
