@@ -126,6 +126,7 @@ public class IszlModulesATests
         using (var main = MainOf("lists"))
         {
             Assert.Single(Menu(main, "ISZL.ListsClientModule", "МКБ").DropDownItems);
+            Assert.Equal(2, Menu(main, "ISZL.ListsClientModule", "Модуль Администратора/Администрирование").DropDownItems.Count);
             var codes = Listed(Commands("ISZL", "ListsClientModule").Collections.Single(c => c.Name == "МКБ"), "Коды МКБ");
             Assert.Contains(codes, o => o.GetAttributeAsString(new PriteTra.Expression.StepString("MCBCode")) == "J45");
         }
