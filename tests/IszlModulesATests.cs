@@ -1,9 +1,7 @@
-using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 using PriteTra.Common;
-using PriteTra.Common.UI;
 using VCLib.Client;
 using VCLib.Common;
 using Xunit;
@@ -166,10 +164,10 @@ public class IszlModulesATests
     {
         Starter.Scope = null;
         using (new Client.FormMain())
+        using (var main = MainOf("lists"))
         {
             Assert.Contains(RegisteredForms.Forms, f => f.Name == "Протокол осмотра" && f.Type == typeof(ISZL.Client.CustomForm));
-            var open = new Process("COMMAND_OPEN_LIST", new StandardListFormParameters { Entity = "ISZL.MKB" });
-            open.Run();
+            Menu(main, "ISZL.ListsClientModule", "МКБ", "Коды МКБ").PerformClick();
             using (var window = Application.OpenForms.Cast<Form>().Single())
             {
                 var tree = Assert.IsType<PriteTra.UI.MKBTreeListControl>(window.Controls.Cast<Control>().Single());

@@ -79,14 +79,18 @@ namespace PriteTra.Common
         }
 
         /// <summary>
-        /// Runs the command: opens its standard list, or runs its process (the one it holds, or a new one of its
+        /// Runs the command: opens its list (COMMAND_OPEN_LIST, else the standard list), or runs its process (the one it holds, or a new one of its
         /// process name on the object given).
         /// </summary>
         public void Execute(object obj = null)
         {
             if (ListParameters != null)
             {
-                PriteTra.UI.StandardListForm.Open(ListParameters);
+                var open = new Process("COMMAND_OPEN_LIST", ListParameters); // the client's list handler, when one is registered
+                if (Starter.FindProcessHandlers(open).Count > 0)
+                    open.Run();
+                else
+                    PriteTra.UI.StandardListForm.Open(ListParameters);
                 return;
             }
             var process = Process ?? new Process(ProcessName, obj);
