@@ -116,6 +116,7 @@ public class IszlModulesATests
         }
     }
 
+    // The list of the user's group, not the one of no group.
     [Fact]
     public void A_user_of_a_lists_group_gets_its_list_in_the_folder_of_its_name()
     {
@@ -134,8 +135,9 @@ public class IszlModulesATests
     public void The_dictionaries_list_only_the_active_smos()
     {
         Starter.Scope = null;
-        using (new Client.FormMain())
+        using (var shell = new Client.FormMain())
         {
+            Assert.NotEmpty(Menu(shell.MainWindow, "ISZL.DictionariesClientModule", "Справочники").DropDownItems);
             var dictionaries = Commands("ISZL", "DictionariesClientModule").Collections.Single(c => c.Name == "Справочники");
             var smos = Listed(dictionaries, "F002-Единый реестр страховых медицинских организаций").Select(o => o.GetAttributeAsString(new PriteTra.Expression.StepString("SMOCOD"))).ToList();
             Assert.Contains("46002", smos);
