@@ -60,7 +60,7 @@ namespace VCLib.Server
 
         public override string Name => "VCLib";
 
-        /// <summary>Registers the base schema's own entities that the schemas' rows link to or query (entities, roles, user groups, users, plain feature settings: a module's flag).</summary>
+        /// <summary>Registers the base schema's own entities that the schemas' rows link to or query (entities, roles, user groups, users, plain feature settings: a module's flag, data form templates).</summary>
         public override void BeforeStart()
         {
             starter.RegisterObjectType("VCLib.ENTITIES", typeof(VCLib.Entities.ENTITIES));
@@ -69,6 +69,7 @@ namespace VCLib.Server
             starter.RegisterObjectType("VCLib.USERS_GROUP", typeof(VCLib.Entities.USERS_GROUP));
             starter.RegisterObjectType("VCLib.BASE_USERS", typeof(VCLib.Entities.BASE_USERS));
             starter.RegisterObjectType("VCLib.BASE_FEATURE_SETTINGS", typeof(VCLib.Entities.BASE_FEATURE_SETTINGS));
+            starter.RegisterObjectType("VCLib.DATAFORM_TEMPLATE", typeof(VCLib.Entities.DATAFORM_TEMPLATE));
         }
 
         public override void Start()
