@@ -169,8 +169,9 @@ public class IszlModulesATests
         using (var main = MainOf("lists"))
         {
             Assert.Contains(RegisteredForms.Forms, f => f.Name == "Протокол осмотра" && f.Type == typeof(ISZL.Client.CustomForm));
+            var before = Application.OpenForms.Cast<Form>().ToList();
             Menu(main, "ISZL.ListsClientModule", "МКБ", "Коды МКБ").PerformClick();
-            using (var window = Application.OpenForms.Cast<Form>().Single())
+            using (var window = Application.OpenForms.Cast<Form>().Except(before).Single())
             {
                 var tree = Assert.IsType<PriteTra.UI.MKBTreeListControl>(window.Controls.Cast<Control>().Single());
                 Assert.Equal(new[] { "I11.9", "J45" }, tree.TreeView.Nodes[0].Nodes.Cast<TreeNode>().Select(n => n.Text.Split(' ')[0]));
