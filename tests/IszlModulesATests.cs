@@ -112,7 +112,8 @@ public class IszlModulesATests
         {
             Assert.NotEmpty(Menu(main, "ISZL.LocalAdminClientModule", "Паспорт МО").DropDownItems);
             var attached = Listed(Commands("ISZL", "LocalAdminClientModule"), "Прикрепленное население");
-            Assert.Equal("Смирнова", Assert.Single(attached).GetAttributeAsString(new PriteTra.Expression.StepString("LastName")));
+            // The seeded insured attached to the MO (block A's and block D's), not the one attached nowhere.
+            Assert.Equal(new[] { "Иванов", "Смирнова" }, attached.Select(i => i.GetAttributeAsString(new PriteTra.Expression.StepString("LastName"))).OrderBy(n => n));
         }
     }
 
