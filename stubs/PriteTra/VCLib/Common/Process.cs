@@ -1,7 +1,8 @@
 // Stand-in for the platform (not in the repository): a process, a named request with an object and
 // parameters. Run() hands it to the handlers of the current starter that list its key (their Prepare
 // fills the output), then runs the child processes the handlers added (Add), and tells the handlers
-// subscribed to it at each NotifyStage; a process that no handler runs fails with an InvalidOperationException.
+// subscribed to it at each NotifyStage; a process that no handler runs fails with an InvalidOperationException
+// (but COMMAND_OPEN_FORM of an object whose entity has a registered form: Process.modC.cs).
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -153,7 +154,7 @@ namespace VCLib.Common
                 return output;
             var handlers = Starter.FindProcessHandlers(this);
             if (handlers.Count == 0)
-                throw new InvalidOperationException("No handler is registered for process '" + Name + "'.");
+                return OpenRegisteredForm(output) ? output : throw new InvalidOperationException("No handler is registered for process '" + Name + "'.");
             var notified = Starter.FindNotifyHandlers(this, Name);
             Notify(notified, NotifyStage.Prepare, this, output);
             foreach (var handler in handlers)
@@ -179,7 +180,8 @@ namespace VCLib.Common
         /// </summary>
         protected virtual bool RunBuiltIn(ProcessOutput output)
         {
-            return Name == "COMMAND_OPEN_FORM" && Object is PriteTra.UI.Common.IForm form && PriteTra.UI.StandardListForm.ShowForm(form);
+            return Name == "COMMAND_OPEN_FORM" && (Object is PriteTra.UI.Common.IForm form && PriteTra.UI.StandardListForm.ShowForm(form)
+                || Object is VCLib.Client.UserInterface.MainForm.ModForm named && ShowNamedForm(named));
         }
 
         /// <summary>The process's objects of the type: its object, or the items of the list it holds.</summary>

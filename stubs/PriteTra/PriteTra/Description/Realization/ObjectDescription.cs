@@ -93,7 +93,10 @@ namespace PriteTra.Description.Realization
             var candidates = ObjectDescription.All
                 .Select(d => new { d, back = d.Attributes.FirstOrDefault(a => a.IsLink && a.ValueType.IsAssignableFrom(ownerType)) })
                 .Where(c => c.back != null).ToList();
-            var named = candidates.Where(c => Name.StartsWith(ObjectDescription.CamelCase(c.d.ShortName) + "s", StringComparison.OrdinalIgnoreCase)).ToList();
+            // A list named as its child entity (singular), else as the plural of it.
+            var named = candidates.Where(c => Name.Equals(ObjectDescription.CamelCase(c.d.ShortName), StringComparison.OrdinalIgnoreCase)).ToList();
+            if (named.Count == 0)
+                named = candidates.Where(c => Name.StartsWith(ObjectDescription.CamelCase(c.d.ShortName) + "s", StringComparison.OrdinalIgnoreCase)).ToList();
             if (named.Count > 0)
                 candidates = named;
             // Among an entity and its descendants the base-most one stands for all of them.

@@ -1,0 +1,52 @@
+// Stand-in for the platform (not in the repository): the client opening an object's form that the main window
+// registered for its entity (no client module handles its COMMAND_OPEN_FORM): the form's step (a ModForm of the
+// object) is queued, the handlers subscribed to the process are told (at AfterExecute they may replace the
+// queued steps, refuse by throwing, or answer and stop), then the steps run and show the form.
+using System.Linq;
+using PriteTra.Common;
+using VCLib.Client.UserInterface;
+
+namespace VCLib.Common
+{
+    public partial class Process
+    {
+        private bool OpenRegisteredForm(ProcessOutput output)
+        {
+            var registered = Name == "COMMAND_OPEN_FORM" && Object is BaseObject obj ? RegisteredFormOf(obj) : null;
+            if (registered == null)
+                return false;
+            Add(VCLib.Processes.UI.OpenFormProcess.Create(new MainForm.ModForm(MainForm.Form, registered.Schema, registered.Name, (BaseObject)Object),
+                GetParameterValue("IsCreate") as bool? ?? false, GetParameterValue("Context") as string));
+            var notified = Starter.FindNotifyHandlers(this, Name);
+            foreach (var stage in new[] { NotifyStage.Prepare, NotifyStage.AfterPrepare, NotifyStage.Execute, NotifyStage.AfterExecute })
+            {
+                Notify(notified, stage, this, output);
+                if (StopProcessing)
+                    return true;
+            }
+            RunChildren(output);
+            Notify(notified, NotifyStage.Result, this, output);
+            Notify(notified, NotifyStage.Successfully, this, output);
+            return true;
+        }
+
+        /// <summary>The newest form the main window registered for the object's entity or a base of it.</summary>
+        private static MainForm.RegisteredForm RegisteredFormOf(BaseObject obj)
+        {
+            var od = (PriteTra.Description.Realization.ObjectDescription)obj.Description;
+            return MainForm.Forms.LastOrDefault(f => f.Entity != null && od.Is(f.Entity) && typeof(VCLib.Client.VCLibDataForm).IsAssignableFrom(f.Type));
+        }
+
+        /// <summary>Shows the form the schema registered under the name, on the object.</summary>
+        private static bool ShowNamedForm(MainForm.ModForm named)
+        {
+            var registered = MainForm.Forms.LastOrDefault(f => f.Schema == named.Schema && f.Name == named.FormName);
+            if (registered == null || !typeof(VCLib.Client.VCLibDataForm).IsAssignableFrom(registered.Type))
+                return false;
+            var form = (VCLib.Client.VCLibDataForm)System.Activator.CreateInstance(registered.Type);
+            form.DataObjectAtPath = named.Object;
+            form.RefreshData();
+            return PriteTra.UI.StandardListForm.ShowForm(form as PriteTra.UI.Common.IForm);
+        }
+    }
+}
