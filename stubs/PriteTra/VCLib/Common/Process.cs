@@ -2,9 +2,11 @@
 // parameters. Run() hands it to the handlers of the current starter that list its key (their Prepare
 // fills the output), then runs the child processes the handlers added (Add) once the subscribers were told
 // AfterExecute (they may replace or stop them), and tells the handlers subscribed to it at each NotifyStage
-// (children added when told after that, e.g. a form at Render or Success, run last); a process that no handler
-// runs fails with an InvalidOperationException (an open-form check asking to hide its "form not found" error
-// goes on to the handlers told of it).
+// (children added when told after that, e.g. a form at Render or Success, run last); the client modules' steps
+// come first, and their PostExecute after the children. A process that no handler runs fails with an
+// InvalidOperationException, but COMMAND_OPEN_FORM of an object opens the form registered for its entity
+// (Process.modC.cs), else its automatic form; an open-form check asking to hide its "form not found" error goes
+// on to the handlers told of it.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -157,7 +159,9 @@ namespace VCLib.Common
             // The client modules' steps come first (on the client, before the process goes to the server).
             var handlers = Starter.FindProcessHandlers(this).OrderBy(h => h is VCLib.Client.ClientModuleBase ? 0 : 1).ToList();
             if (handlers.Count == 0 && !(GetParameterValue("HideFormNotFoundException") is true))
-                throw new InvalidOperationException("No handler is registered for process '" + Name + "'.");
+                return OpenRegisteredForm(output) || Name == "COMMAND_OPEN_FORM" && Object is BaseObject shown
+                    && PriteTra.UI.StandardListForm.ShowForm(PriteTra.UI.StandardListForm.FormFor(shown, GetParameterValue("Context") as string) as PriteTra.UI.Common.IForm)
+                    ? output : throw new InvalidOperationException("No handler is registered for process '" + Name + "'.");
             var notified = Starter.FindNotifyHandlers(this, Name);
             Notify(notified, NotifyStage.Prepare, this, output);
             foreach (var handler in handlers)
@@ -184,14 +188,13 @@ namespace VCLib.Common
 
         /// <summary>
         /// Processes the platform runs itself return true here after filling the output. On the client, a
-        /// COMMAND_OPEN_FORM that carries a form (a module's Prepare adds one) shows it; one that carries an object
-        /// no handler opens shows the form the main window registered for its entity (else its automatic one).
+        /// COMMAND_OPEN_FORM that carries a form (a module's Prepare adds one) shows it, and one that carries a schema's
+        /// named form of an object (ModForm) shows that form on the object.
         /// </summary>
         protected virtual bool RunBuiltIn(ProcessOutput output)
         {
-            if (Name == "COMMAND_OPEN_FORM" && Object is BaseObject shown && Starter.FindProcessHandlers(this).Count == 0)
-                return PriteTra.UI.StandardListForm.ShowForm(PriteTra.UI.StandardListForm.FormFor(shown, GetParameterValue("Context") as string) as PriteTra.UI.Common.IForm);
-            return Name == "COMMAND_OPEN_FORM" && Object is PriteTra.UI.Common.IForm form && PriteTra.UI.StandardListForm.ShowForm(form);
+            return Name == "COMMAND_OPEN_FORM" && (Object is PriteTra.UI.Common.IForm form && PriteTra.UI.StandardListForm.ShowForm(form)
+                || Object is VCLib.Client.UserInterface.MainForm.ModForm named && ShowNamedForm(named));
         }
 
         /// <summary>The process's objects of the type: its object, or the items of the list it holds.</summary>
