@@ -112,8 +112,10 @@ public class IszlModulesATests
         {
             Assert.NotEmpty(Menu(main, "ISZL.LocalAdminClientModule", "Паспорт МО").DropDownItems);
             var attached = Listed(Commands("ISZL", "LocalAdminClientModule"), "Прикрепленное население");
-            // The seeded insured attached to the MO (block A's and block D's), not the one attached nowhere.
-            Assert.Equal(new[] { "Иванов", "Смирнова" }, attached.Select(i => i.GetAttributeAsString(new PriteTra.Expression.StepString("LastName"))).OrderBy(n => n));
+            // The insured attached to the MO is listed (other blocks seed more of them), the one attached nowhere is not.
+            var keys = attached.Select(i => i.PrimaryKey).ToList();
+            Assert.Contains(new System.Guid("30000000-0000-0000-0000-000000000014"), keys);
+            Assert.DoesNotContain(new System.Guid("5a000000-0000-0000-0000-000000000021"), keys);
         }
     }
 

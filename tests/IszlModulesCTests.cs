@@ -88,7 +88,10 @@ public class IszlModulesCTests
             }
             var manual = CommandsOf("ISZL.DispBaseClientModule").Collections.SelectMany(Flatten).Single(c => c.Name == "Сформировать направления");
             var listed = PriteTra.UI.StandardListForm.Select((StandardListFormParameters)manual.Process.Object);
-            Assert.Equal(new[] { "Иванов" }, listed.Cast<INSURED>().Select(i => i.LastName.Value));
+            // Every insured listed is attached to the user's MO (the seed holds one of the other MO too).
+            var mos = listed.Select(i => (i.GetAttribute(new PriteTra.Expression.Path(INSURED.sipActualMoAttachment, MO_ATTACHMENT.sipMo)) as BaseObject)?.PrimaryKey).ToList();
+            Assert.NotEmpty(mos);
+            Assert.All(mos, mo => Assert.Equal(new System.Guid("30000000-0000-0000-0000-000000000001"), mo));
         }
     }
 
