@@ -23,6 +23,7 @@ public class IszlModulesETests
         private readonly Client.FormMain shell;
         private readonly Timer dialogs = new Timer { Interval = 200 };
         public readonly List<object> Answered = new List<object>();
+        public readonly List<Type> Shown = new List<Type>();
         public readonly VCLib.Client.UserInterface.MainForm Main = new ISZL.Client.MainForm();
 
         public Session(string login)
@@ -34,6 +35,7 @@ public class IszlModulesETests
                 foreach (var dialog in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList())
                 {
                     // WinForms' message box (Mono) keeps its text in a field of its own.
+                    Shown.Add(dialog.GetType());
                     Answered.Add((dialog as IForm)?.Data ?? dialog.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic)?.GetValue(dialog) ?? dialog.Text);
                     dialog.Close();
                 }
@@ -80,6 +82,7 @@ public class IszlModulesETests
                 session.Menu("ISZL.FondClientModule", "Управление госпитализацией").DropDownItems.Cast<ToolStripItem>().Select(i => i.Text));
             session.Menu("ISZL.FondClientModule", "Модуль Администратора", "Администрирование", "Региональные настройки").PerformClick();
             var fund = Assert.IsType<FOND>(session.Answered.Single());
+            Assert.Equal(typeof(ISZL.Client.FondForm), session.Shown.Single());
             Assert.Equal("46", fund.Code.Value);
             Assert.NotSame(LocalConfiguration.TFomsRegional, fund);
         }

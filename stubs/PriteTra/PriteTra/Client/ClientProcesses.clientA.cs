@@ -119,11 +119,26 @@ namespace PriteTra.Processes.UI
         {
             if (obj == null)
                 return null;
-            var form = VCLib.Client.VCLibDataForm.CreateFor(obj, context);
+            // The modules pick the form first (COMMAND_OPEN_FORM, its form steps shown as dialogs of the owner).
+            var open = new Process(Name, obj);
+            open.SetParameterValue("Context", context);
+            open.SetParameterValue(DialogOwner, owner ?? DialogOwner);
+            var output = Starter.FindProcessHandlers(open).Count == 0 ? null : open.Run();
+            if (output != null && output.ContainsKey(DialogOwner))
+                return output[DialogOwner];
+            return ShowDialog(VCLib.Client.VCLibDataForm.CreateFor(obj, context), owner);
+        }
+
+        /// <summary>The parameter of a COMMAND_OPEN_FORM whose forms show as dialogs (its value: their owner), and the output's key of what the dialog gave.</summary>
+        internal const string DialogOwner = "OpenFormProcess.DialogOwner";
+
+        /// <summary>Shows the data form as a dialog: the object when the user saved it or closed it with OK, else null.</summary>
+        internal static object ShowDialog(VCLib.Client.VCLibDataForm form, object owner)
+        {
             bool saved = false;
             form.SavedObject += (sender, e) => saved = true;
             var result = form.ShowDialog(owner as IWin32Window);
-            return saved || result == DialogResult.OK ? obj : null;
+            return saved || result == DialogResult.OK ? form.DataObjectAtPath : null;
         }
     }
 

@@ -193,6 +193,12 @@ namespace VCLib.Common
         /// </summary>
         protected virtual bool RunBuiltIn(ProcessOutput output)
         {
+            var dialogOwner = GetHeadProcess().GetParameterValue(PriteTra.Processes.UI.OpenFormProcess.DialogOwner);
+            if (Name == "COMMAND_OPEN_FORM" && dialogOwner != null && (Object as VCLib.Client.VCLibDataForm ?? NamedForm(Object as VCLib.Client.UserInterface.MainForm.ModForm)) is VCLib.Client.VCLibDataForm dialog)
+            {
+                output[PriteTra.Processes.UI.OpenFormProcess.DialogOwner] = PriteTra.Processes.UI.OpenFormProcess.ShowDialog(dialog, dialogOwner);
+                return true;
+            }
             return Name == "COMMAND_OPEN_FORM" && (Object is PriteTra.UI.Common.IForm form && PriteTra.UI.StandardListForm.ShowForm(form)
                 || Object is VCLib.Client.UserInterface.MainForm.ModForm named && ShowNamedForm(named));
         }

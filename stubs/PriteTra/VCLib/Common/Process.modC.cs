@@ -40,13 +40,20 @@ namespace VCLib.Common
         /// <summary>Shows the form the schema registered under the name, on the object.</summary>
         private static bool ShowNamedForm(MainForm.ModForm named)
         {
-            var registered = MainForm.Forms.LastOrDefault(f => f.Schema == named.Schema && f.Name == named.FormName);
+            var form = NamedForm(named);
+            return form != null && PriteTra.UI.StandardListForm.ShowForm(form as PriteTra.UI.Common.IForm);
+        }
+
+        /// <summary>The form the schema registered under the name, on the object (null for none).</summary>
+        private static VCLib.Client.VCLibDataForm NamedForm(MainForm.ModForm named)
+        {
+            var registered = named == null ? null : MainForm.Forms.LastOrDefault(f => f.Schema == named.Schema && f.Name == named.FormName);
             if (registered == null || !typeof(VCLib.Client.VCLibDataForm).IsAssignableFrom(registered.Type))
-                return false;
+                return null;
             var form = (VCLib.Client.VCLibDataForm)System.Activator.CreateInstance(registered.Type);
             form.DataObjectAtPath = named.Object;
             form.RefreshData();
-            return PriteTra.UI.StandardListForm.ShowForm(form as PriteTra.UI.Common.IForm);
+            return form;
         }
     }
 }
