@@ -114,11 +114,9 @@ public class IszlModulesFTests
             var errors = Click<StandardListForm>(main, "ISZL.SyncErrorsHandlingClientModule", "Синхронизация приложений", "Список ошибок по пакетам");
             Assert.Contains(errors.Objects, e => e.PrimaryKey.Equals(Key("5f000000", 22)));
 
-            // The list's "retry the current selection" command, its filter: the first packet, which gets its answer.
+            // The list's "retry the packet" command on the first packet, which gets its answer.
             var sent = new Query("ISZL.RABBIT_SEND_OBJECT").Run().Cast<BaseObject>().Select(o => o.PrimaryKey).ToList();
-            var retry = new Process("TryHandleFilteredMessagesProcess");
-            retry.SetParameterValue("UIListActiveFilter", new Criterion(INTEGRATION_MESSAGE_LOG.siaIntegrationMessageLogID, new ConstOperand(Key("20000000", 21))));
-            retry.Run();
+            ClickOn(packets, "Повторить обработку пакета", Key("20000000", 21));
             var answer = (RABBIT_SEND_OBJECT)Assert.Single(new Query("ISZL.RABBIT_SEND_OBJECT").Run().Cast<BaseObject>().Where(o => !sent.Contains(o.PrimaryKey)));
             Assert.Equal("mo-queue", answer.QueueName.Value);
             Assert.Equal("msg-11", answer.MessageID.Value);
@@ -137,7 +135,7 @@ public class IszlModulesFTests
             SaveAs = System.IO.Path.Combine(System.IO.Path.GetTempPath(), Guid.NewGuid() + ".xml");
             try
             {
-                new Process("ExportViolationGroupSettingsProcess", group).Run();
+                ClickOn(list, "Выгрузить", group.PrimaryKey);
                 Assert.Contains("<group name=\"Лечение ЗНО\" entity=\"ISZL.ONK_COMPLETE_TREATMEN_CASE\" violationEntity=\"ISZL.ONK_VIOLATION\"", System.IO.File.ReadAllText(SaveAs));
             }
             finally
@@ -165,6 +163,14 @@ public class IszlModulesFTests
             Assert.Equal(2, ((ONK_VIOLATION_CASE)BaseObject.GetInstance("ISZL.ONK_VIOLATION_CASE", Key("30000000", 23))).CaseState.Value);
             Assert.Empty(mains.Items);
         });
+    }
+
+    // Selects the list's objects of the keys and clicks the command its tool strip offers for them.
+    private static void ClickOn(StandardListForm list, string command, params object[] keys)
+    {
+        foreach (ListViewItem item in list.Controls.OfType<ListView>().Single().Items)
+            item.Selected = keys.Contains(((BaseObject)item.Tag).PrimaryKey);
+        list.Controls.OfType<ToolStrip>().Single().Items.Cast<ToolStripItem>().Single(i => i.Text == command).PerformClick();
     }
 
     private static IEnumerable<Control> All(Control c) => c.Controls.Cast<Control>().SelectMany(x => new[] { x }.Concat(All(x)));

@@ -18,7 +18,7 @@ namespace PriteTra.Common
         ComponentInfo GetComponentInfo(ComponentKey key);
     }
 
-    public class Starter : IComponentProvider
+    public partial class Starter : IComponentProvider
     {
         private static readonly System.Threading.AsyncLocal<Starter> scope = new System.Threading.AsyncLocal<Starter>();
         private readonly Dictionary<ComponentKey, ComponentInfo> components = new Dictionary<ComponentKey, ComponentInfo>();

@@ -130,6 +130,8 @@ namespace PriteTra.UI
             tools.Items.Add("Обновить", null, (s, e) => RefreshList());
             tools.Items.Add("Открыть", null, (s, e) => OpenSelected());
             list.DoubleClick += (s, e) => OpenSelected();
+            list.SelectedIndexChanged += (s, e) => ShowCommands(tools); // the selected objects' commands (StandardForms.modG.cs)
+            Load += (s, e) => ShowCommands(tools);
             list.KeyDown += (s, e) =>
             {
                 if (e.KeyCode == Keys.Enter)

@@ -1,0 +1,114 @@
+// Stand-in for the platform (not in the repository): the commands a list offers for its selected objects: the
+// entity's own (DefineCommands of the object) and those of the components that give commands (the user's client
+// modules). An object's command runs its process on each selected object (several as one group); an entity's
+// command runs on the list, with the list's filter as "UIListActiveFilter". The list then searches again.
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Windows.Forms;
+using PriteTra.Common;
+using PriteTra.Common.UI;
+using PriteTra.Expression;
+using VCLib.Common;
+
+namespace PriteTra.UI
+{
+    public static class ListCommands
+    {
+        /// <summary>The commands of the object (the entity's prototype when none is selected), one per name.</summary>
+        public static List<ProcessCommand> Of(BaseObject bo, string context, CommandsRequestType requestType)
+        {
+            var collection = new CommandCollection();
+            bo.DefineCommands(collection, bo, context, requestType);
+            foreach (var provider in Starter.FindCommandsProviders())
+                provider.DefineCommands(collection, bo, context, requestType);
+            return collection.Select(e => e.Command).Where(c => c != null && c.ListParameters == null)
+                .GroupBy(c => c.Name).Select(g => g.First()).ToList();
+        }
+
+        /// <summary>The commands the list offers now: an object's for the selected objects, an entity's always.</summary>
+        public static List<ProcessCommand> Offered(IList<BaseObject> selected, StandardListFormParameters parameters)
+        {
+            if (parameters?.Entity == null)
+                return new List<ProcessCommand>();
+            var bo = selected.Count > 0 ? selected[0] : PriteTra.Description.Realization.ObjectDescription.Get(parameters.Entity).Prototype;
+            var type = selected.Count == 0 ? CommandsRequestType.PerClasses : selected.Count == 1 ? CommandsRequestType.Object : CommandsRequestType.List;
+            return Of(bo, parameters.Context, type).Where(c => c.ForEntity || selected.Count > 0).ToList();
+        }
+
+        /// <summary>Runs the command of the name: on each selected object, or on the list with its filter.</summary>
+        public static void Run(string name, IList<BaseObject> selected, StandardListFormParameters parameters, ILexem filter)
+        {
+            var type = selected.Count > 1 ? CommandsRequestType.List : CommandsRequestType.Object;
+            var first = Offered(selected, parameters).First(c => c.Name == name);
+            if (first.ForEntity)
+            {
+                var process = first.Process ?? new Process(first.ProcessName);
+                if (process.GetParameter("UIListActiveFilter") == null)
+                    process.SetParameterValue("UIListActiveFilter", filter);
+                process.Run();
+                return;
+            }
+            var processes = new List<Process>();
+            foreach (var bo in selected)
+            {
+                var command = Of(bo, parameters.Context, type).First(c => c.Name == name);
+                var process = command.Process ?? new Process(command.ProcessName, bo);
+                if (process.Object == null)
+                    process.Object = bo;
+                processes.Add(process);
+            }
+            if (processes.Count == 1)
+                processes[0].Run();
+            else
+                PriteTra.Processes.GroupProcess.Create(processes).Run();
+        }
+
+        /// <summary>Shows the offered commands after the first items (those stay), each running on the list.</summary>
+        public static void Show(ToolStripItemCollection items, int keep, IList<BaseObject> selected, StandardListFormParameters parameters, Func<ILexem> filter, Action refresh)
+        {
+            while (items.Count > keep)
+                items.RemoveAt(keep);
+            foreach (var command in Offered(selected, parameters))
+            {
+                var name = command.Name;
+                items.Add(name, null, (s, e) =>
+                {
+                    Run(name, selected, parameters, filter());
+                    refresh();
+                });
+            }
+        }
+    }
+
+    public partial class StandardListForm
+    {
+        /// <summary>Shows the commands of the selected objects on the tool strip (after "Обновить" and "Открыть").</summary>
+        private void ShowCommands(ToolStrip tools)
+        {
+            ListCommands.Show(tools.Items, 2, list.SelectedItems.Cast<ListViewItem>().Select(i => (BaseObject)i.Tag).ToList(),
+                Parameters, () => Parameters.HiddenFilterLexem, RefreshList);
+        }
+    }
+}
+
+namespace PriteTra.Controls.ObjectList
+{
+    public partial class BaseObjectList
+    {
+        /// <summary>A context menu of the selected objects' commands (made when it opens).</summary>
+        private ContextMenuStrip CommandsMenu()
+        {
+            var menu = new ContextMenuStrip();
+            menu.Opening += (s, e) =>
+            {
+                var conditions = new Criteria();
+                foreach (var filter in new[] { ListParams?.HiddenFilterLexem, hiddenFilter, CurrentPanelFilter }.Where(f => f != null))
+                    conditions.Add(filter);
+                PriteTra.UI.ListCommands.Show(menu.Items, 0, GetSelectedObjects(true), ListParams, () => conditions.Any() ? conditions : null, () => RefreshList(true, false));
+                e.Cancel = menu.Items.Count == 0;
+            };
+            return menu;
+        }
+    }
+}
