@@ -115,6 +115,9 @@ namespace PriteTra.UI
         private static int formsShown;
         private readonly ListView list = new ListView { Dock = DockStyle.Fill, View = View.Details, FullRowSelect = true, HideSelection = false };
         private List<IAttributeDescription> columns = new List<IAttributeDescription>();
+        /// <summary>The list's fast filters (made from its parameters' FilterControls), shown above it.</summary>
+        private readonly List<VCLib.Common.UI.IFastFilterControl> fastFilters = new List<VCLib.Common.UI.IFastFilterControl>();
+        private readonly FlowLayoutPanel fastFilterPanel = new FlowLayoutPanel { Dock = DockStyle.Top, AutoSize = true };
 
         public StandardListForm(StandardListFormParameters parameters) : this()
         {
@@ -138,6 +141,7 @@ namespace PriteTra.UI
                     OpenSelected();
             };
             Controls.Add(list);
+            Controls.Add(fastFilterPanel);
             Controls.Add(tools);
         }
 
@@ -159,6 +163,16 @@ namespace PriteTra.UI
                 list.Columns.Clear();
                 foreach (var a in columns)
                     list.Columns.Add(string.IsNullOrEmpty(a.Description) ? a.Name : a.Description, 120);
+                fastFilters.ForEach(f => f.DisposeControl());
+                fastFilters.Clear();
+                fastFilterPanel.Controls.Clear();
+                foreach (var control in (value.FilterControls ?? new List<VCLib.Common.UI.IFastFilterControl>()).Select(f => f.CreateControl()))
+                {
+                    fastFilters.Add(control);
+                    control.FilterChanged += sender => RefreshList();
+                    if (control is Control shown)
+                        fastFilterPanel.Controls.Add(shown);
+                }
                 RefreshList();
             }
         }
@@ -173,13 +187,29 @@ namespace PriteTra.UI
             return query.Run().Cast<BaseObject>().ToList();
         }
 
+        /// <summary>The list's condition: its hidden filter and the conditions its fast filters set now (null: none).</summary>
+        public ILexem ActiveFilter
+        {
+            get
+            {
+                var filters = new Dictionary<string, ILexem>();
+                foreach (var control in fastFilters)
+                    control.SetFilters(filters);
+                var conditions = new Criteria();
+                foreach (var condition in new[] { Parameters?.HiddenFilterLexem }.Concat(filters.Values).Where(c => c != null))
+                    conditions.Add(condition);
+                return conditions.Any() ? conditions : null;
+            }
+        }
+
         public void RefreshList()
         {
             list.BeginUpdate();
             try
             {
                 list.Items.Clear();
-                foreach (var obj in Select(Parameters))
+                var filter = ActiveFilter;
+                foreach (var obj in (filter == null ? new Query(Parameters.Entity) : new Query(Parameters.Entity, filter)).Run().Cast<BaseObject>())
                 {
                     var texts = columns.Select(a => DbcListView.TextOf(obj, new Path(new StepString(a.Name)))).ToList();
                     var item = new ListViewItem(texts.Count == 0 ? obj.DisplayName : texts[0]) { Tag = obj };

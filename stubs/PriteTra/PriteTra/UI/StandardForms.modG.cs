@@ -87,7 +87,7 @@ namespace PriteTra.UI
         private void ShowCommands(ToolStrip tools)
         {
             ListCommands.Show(tools.Items, 2, list.SelectedItems.Cast<ListViewItem>().Select(i => (BaseObject)i.Tag).ToList(),
-                Parameters, () => Parameters.HiddenFilterLexem, RefreshList);
+                Parameters, () => ActiveFilter, RefreshList);
         }
     }
 }
