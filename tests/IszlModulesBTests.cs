@@ -122,4 +122,21 @@ public class IszlModulesBTests
             Assert.DoesNotContain(K(34), listed);
         });
     }
+
+    // HospitalizationFormHandler: a new recommendation opened from the list a hospitalisation opens (the list's
+    // CustomObject, handed on as "ListCustomObject") takes the hospitalisation's MO and diagnosis.
+    [Fact]
+    public void A_new_recommendation_opened_from_a_hospitalisations_list_takes_its_mo_and_diagnosis()
+    {
+        Run(forms =>
+        {
+            var recommendation = (ISZL.Entities.RECOMMENDATION)BaseObject.GetInstance("ISZL.RECOMMENDATION", true);
+            var open = new VCLib.Common.Process("COMMAND_OPEN_FORM", recommendation);
+            open.SetParameterValue("ListCustomObject", BaseObject.GetInstance("ISZL.HOSPITALIZATION", new Guid(K(25))));
+            open.Run();
+            forms.AddRange(Application.OpenForms.OfType<VCLibDataForm>().Where(f => f.DataObjectAtPath == recommendation));
+            Assert.Equal("460001", recommendation.REFERRAL_MO.Value);
+            Assert.Equal("I11.9", recommendation.MKB.Value);
+        });
+    }
 }

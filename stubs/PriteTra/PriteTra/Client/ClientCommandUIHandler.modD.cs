@@ -1,7 +1,7 @@
 // Stand-in for the platform (not in the repository): the client UI handler's opening of an object's data form.
 // COMMAND_OPEN_FORM for an object that no client module gave a form step gets the step of the form the main
 // window registered for its entity (a schema's named form, ModForm; subscribers told AfterExecute may replace or
-// stop it); that step shows the form on the object.
+// stop it); that step shows the form on the object. A list's ListCreateProcess opens a new object of its entity.
 using System;
 using System.Linq;
 using PriteTra.Common;
@@ -14,6 +14,16 @@ namespace PriteTra.Client
     {
         public override void Execute(Process process, ProcessOutput processOutput)
         {
+            if (process.Name == "ListCreateProcess")
+            {
+                // A list's "new": a new object of the list's entity, opened in its form in the list's context.
+                var open = new Process("COMMAND_OPEN_FORM", BaseObject.GetInstance((string)process.Object, true));
+                open.SetParameterValue("IsCreate", true);
+                foreach (var name in new[] { "Context", "ListCustomObject" })
+                    open.SetParameterValue(name, process.GetParameterValue(name));
+                process.Add(open);
+                return;
+            }
             if (process.Name != "COMMAND_OPEN_FORM")
                 return;
             if (process.Object is MainForm.ModForm named)

@@ -1,7 +1,8 @@
 // Stand-in for the platform (not in the repository): the commands a list offers for its selected objects: the
 // entity's own (DefineCommands of the object) and those of the components that give commands (the user's client
 // modules). An object's command runs its process on each selected object (several as one group); an entity's
-// command runs on the list, with the list's filter as "UIListActiveFilter". The list then searches again.
+// command runs on the list, with the list's filter as "UIListActiveFilter" and what its opener gave it as
+// "ListCustomObject". The list then searches again.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -46,6 +47,9 @@ namespace PriteTra.UI
                 var process = first.Process ?? new Process(first.ProcessName);
                 if (process.GetParameter("UIListActiveFilter") == null)
                     process.SetParameterValue("UIListActiveFilter", filter);
+                // What the list's opener gave it (e.g. the hospitalisation whose recommendations it lists).
+                if (process.GetParameter("ListCustomObject") == null && parameters.CustomObject != null)
+                    process.SetParameterValue("ListCustomObject", parameters.CustomObject);
                 process.Run();
                 return;
             }
