@@ -29,7 +29,6 @@ namespace Client
             starter.AddSchemaStarters(settings["ClientSchemaStarters"]);
             starter.Start();
             ParametersHolder.CurrentHolder.User = BASE_USERS.FindByLogin(settings["Login"]);
-            PriteTra.Client.Holders.ParameterHolder.Current?.Start(); // the client's parameters are the signed-in user's
 
             MainWindow = (Form)Activator.CreateInstance(Type.GetType(settings["MainForm"] ?? "VCLib.Client.UserInterface.MainForm, PriteTra", true));
             (MainWindow as VCLib.Client.UserInterface.MainForm)?.Start();

@@ -26,21 +26,10 @@ namespace PriteTra.Client
             }
             if (process.Name != "COMMAND_OPEN_FORM")
                 return;
-            if (process.Object is MainForm.ModForm named)
+            // (A step of a named form, ModForm, is shown by the process itself: Process.RunBuiltIn.)
+            if (process.Object is BaseObject obj && process.Count == 0)
             {
-                var type = MainForm.Forms.LastOrDefault(f => f.Schema == named.Schema && f.Name == named.FormName)?.Type;
-                if (type != null && typeof(VCLib.Client.VCLibDataForm).IsAssignableFrom(type))
-                {
-                    var form = (VCLib.Client.VCLibDataForm)Activator.CreateInstance(type);
-                    form.DataObjectAtPath = named.Object;
-                    form.RefreshData();
-                    PriteTra.UI.StandardListForm.ShowForm(form as PriteTra.UI.Common.IForm);
-                }
-            }
-            else if (process.Object is BaseObject obj && process.Count == 0)
-            {
-                var od = (PriteTra.Description.Realization.ObjectDescription)obj.Description;
-                var registered = MainForm.Forms.LastOrDefault(f => f.Entity != null && od.Is(f.Entity));
+                var registered = MainForm.DataFormFor(obj);
                 if (registered != null)
                     process.Add(VCLib.Processes.UI.OpenFormProcess.Create(new MainForm.ModForm(this, registered.Schema, registered.Name, obj),
                         process.GetParameterValue("IsCreate") as bool? ?? false, process.GetParameterValue("Context") as string));

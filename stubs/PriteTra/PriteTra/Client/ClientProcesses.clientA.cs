@@ -71,9 +71,7 @@ namespace PriteTra.Processes.UI
                     var control = (Control)shown;
                     return new ShowProcess(control, () =>
                     {
-                        var window = new Form { Text = control.Text, Width = Math.Max(control.Width, 640), Height = Math.Max(control.Height, 480) };
-                        control.Dock = DockStyle.Fill;
-                        window.Controls.Add(control);
+                        var window = PriteTra.UI.StandardListForm.WindowFor(control);
                         if (!modal)
                             window.Show();
                         else

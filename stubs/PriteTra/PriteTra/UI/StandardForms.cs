@@ -181,9 +181,12 @@ namespace PriteTra.UI
         public IList<BaseObject> Objects => list.Items.Cast<ListViewItem>().Select(i => (BaseObject)i.Tag).ToList();
 
         /// <summary>The entity's stored objects that meet the hidden filter.</summary>
-        public static List<BaseObject> Select(StandardListFormParameters parameters)
+        public static List<BaseObject> Select(StandardListFormParameters parameters) => Select(parameters.Entity, parameters.HiddenFilterLexem);
+
+        /// <summary>The entity's stored objects that meet the condition (null: all).</summary>
+        private static List<BaseObject> Select(string entity, ILexem condition)
         {
-            var query = parameters.HiddenFilterLexem == null ? new Query(parameters.Entity) : new Query(parameters.Entity, parameters.HiddenFilterLexem);
+            var query = condition == null ? new Query(entity) : new Query(entity, condition);
             return query.Run().Cast<BaseObject>().ToList();
         }
 
@@ -208,8 +211,7 @@ namespace PriteTra.UI
             try
             {
                 list.Items.Clear();
-                var filter = ActiveFilter;
-                foreach (var obj in (filter == null ? new Query(Parameters.Entity) : new Query(Parameters.Entity, filter)).Run().Cast<BaseObject>())
+                foreach (var obj in Select(Parameters.Entity, ActiveFilter))
                 {
                     var texts = columns.Select(a => DbcListView.TextOf(obj, new Path(new StepString(a.Name)))).ToList();
                     var item = new ListViewItem(texts.Count == 0 ? obj.DisplayName : texts[0]) { Tag = obj };
@@ -258,29 +260,22 @@ namespace PriteTra.UI
         }
 
         /// <summary>The newest data form the main window registered for the object's entity or a base of it, on the object.</summary>
-        private static IForm RegisteredFormOf(BaseObject obj)
+        private static IForm RegisteredFormOf(BaseObject obj) => VCLib.Client.UserInterface.MainForm.DataFormFor(obj)?.Create(obj);
+
+        /// <summary>A window of its own for a control (a user form, a list): the control fills it.</summary>
+        internal static Form WindowFor(Control control)
         {
-            var od = (PriteTra.Description.Realization.ObjectDescription)obj.Description;
-            var registered = VCLib.Client.UserInterface.MainForm.Forms.LastOrDefault(f => f.Entity != null && od.Is(f.Entity));
-            if (registered == null || !typeof(VCLib.Client.VCLibDataForm).IsAssignableFrom(registered.Type))
-                return null;
-            var form = (VCLib.Client.VCLibDataForm)Activator.CreateInstance(registered.Type);
-            form.DataObjectAtPath = obj;
-            form.RefreshData();
-            return form as IForm;
+            var window = new Form { Text = control.Text, Width = Math.Max(control.Width, 640), Height = Math.Max(control.Height, 480), StartPosition = FormStartPosition.CenterScreen };
+            control.Dock = DockStyle.Fill;
+            window.Controls.Add(control);
+            return window;
         }
 
         /// <summary>Shows a form a process carries (COMMAND_OPEN_FORM with the form as its object).</summary>
         public static bool ShowForm(IForm form)
         {
-            var shown = form as Form;
-            if (shown == null && form is Control control)
-            {
-                // A form made as a control (a user form) is shown in a window of its own.
-                shown = new Form { Text = control.Text, Width = Math.Max(control.Width, 640), Height = Math.Max(control.Height, 480), StartPosition = FormStartPosition.CenterScreen };
-                control.Dock = DockStyle.Fill;
-                shown.Controls.Add(control);
-            }
+            // A form made as a control (a user form) is shown in a window of its own.
+            var shown = form as Form ?? (form is Control control ? WindowFor(control) : null);
             if (shown == null)
                 return false;
             formsShown++;

@@ -12,7 +12,7 @@ namespace VCLib.Common
     {
         private bool OpenRegisteredForm(ProcessOutput output)
         {
-            var registered = Name == "COMMAND_OPEN_FORM" && Object is BaseObject obj ? RegisteredFormOf(obj) : null;
+            var registered = Name == "COMMAND_OPEN_FORM" && Object is BaseObject obj ? MainForm.DataFormFor(obj) : null;
             if (registered == null)
                 return false;
             Add(VCLib.Processes.UI.OpenFormProcess.Create(new MainForm.ModForm(MainForm.Form, registered.Schema, registered.Name, (BaseObject)Object),
@@ -30,13 +30,6 @@ namespace VCLib.Common
             return true;
         }
 
-        /// <summary>The newest form the main window registered for the object's entity or a base of it.</summary>
-        private static MainForm.RegisteredForm RegisteredFormOf(BaseObject obj)
-        {
-            var od = (PriteTra.Description.Realization.ObjectDescription)obj.Description;
-            return MainForm.Forms.LastOrDefault(f => f.Entity != null && od.Is(f.Entity) && typeof(VCLib.Client.VCLibDataForm).IsAssignableFrom(f.Type));
-        }
-
         /// <summary>Shows the form the schema registered under the name, on the object.</summary>
         private static bool ShowNamedForm(MainForm.ModForm named)
         {
@@ -46,14 +39,6 @@ namespace VCLib.Common
 
         /// <summary>The form the schema registered under the name, on the object (null for none).</summary>
         private static VCLib.Client.VCLibDataForm NamedForm(MainForm.ModForm named)
-        {
-            var registered = named == null ? null : MainForm.Forms.LastOrDefault(f => f.Schema == named.Schema && f.Name == named.FormName);
-            if (registered == null || !typeof(VCLib.Client.VCLibDataForm).IsAssignableFrom(registered.Type))
-                return null;
-            var form = (VCLib.Client.VCLibDataForm)System.Activator.CreateInstance(registered.Type);
-            form.DataObjectAtPath = named.Object;
-            form.RefreshData();
-            return form;
-        }
+            => named == null ? null : MainForm.DataFormNamed(named.Schema, named.FormName)?.Create(named.Object);
     }
 }

@@ -142,7 +142,30 @@ namespace VCLib.Client.UserInterface
             public string Name { get; }
             public Type Type { get; }
             public string Entity { get; }
+
+            /// <summary>The form is a data form (it shows an object).</summary>
+            public bool IsDataForm => typeof(VCLibDataForm).IsAssignableFrom(Type);
+
+            /// <summary>A new data form of the type, showing the object.</summary>
+            public VCLibDataForm Create(BaseObject obj)
+            {
+                var form = (VCLibDataForm)Activator.CreateInstance(Type);
+                form.DataObjectAtPath = obj;
+                form.RefreshData();
+                return form;
+            }
         }
+
+        /// <summary>The newest data form registered for the object's entity or a base of it (null: none).</summary>
+        public static RegisteredForm DataFormFor(BaseObject obj)
+        {
+            var od = (PriteTra.Description.Realization.ObjectDescription)obj.Description;
+            return Forms.LastOrDefault(f => f.Entity != null && od.Is(f.Entity) && f.IsDataForm);
+        }
+
+        /// <summary>The newest data form the schema registered under the name (null: none).</summary>
+        public static RegisteredForm DataFormNamed(string schema, string name)
+            => Forms.LastOrDefault(f => f.Schema == schema && f.Name == name && f.IsDataForm);
 
         /// <summary>The client's main window (null before it starts).</summary>
         public static MainForm Form { get; private set; }
