@@ -13,16 +13,6 @@ using RegisteredForms = VCLib.Client.UserInterface.MainForm;
 [Collection("Zendezo")]
 public class IszlModulesATests
 {
-    // The main window of the seeded user signed in after start (the client's parameters are the user's).
-    private static ISZL.Client.MainForm MainOf(string login)
-    {
-        ZendezoSetup.SignIn(login);
-        PriteTra.Client.Holders.ParameterHolder.Current.Start();
-        var main = new ISZL.Client.MainForm();
-        main.Start();
-        return main;
-    }
-
     private static ToolStripMenuItem Menu(Form main, string module, params string[] path)
     {
         var item = main.MainMenuStrip.Items.Cast<ToolStripMenuItem>().Single(i => i.Text == module);
@@ -58,7 +48,7 @@ public class IszlModulesATests
     {
         Starter.Scope = null;
         using (new Client.FormMain())
-        using (var main = MainOf("ccadmin"))
+        using (var main = ZendezoSetup.MainOf("ccadmin"))
         {
             Assert.NotEmpty(Menu(main, "ZENDEZO.CallCenterAdminClientModule", "Справочники").DropDownItems);
             var agent = BaseObject.GetInstance("ISZL.DICT_INSURANCE_AGENT", true);
@@ -72,7 +62,7 @@ public class IszlModulesATests
     {
         Starter.Scope = null;
         using (new Client.FormMain())
-        using (var main = MainOf("smooperator"))
+        using (var main = ZendezoSetup.MainOf("smooperator"))
         {
             Assert.NotEmpty(Menu(main, "ZENDEZO.CallCenterBaseClientModule", "Журнал обращений").DropDownItems);
             var journal = Commands("ZENDEZO", "CallCenterBaseClientModule").Collections.Single(c => c.Name == "Журнал обращений");
@@ -97,7 +87,7 @@ public class IszlModulesATests
                 }
             };
             timer.Start();
-            using (var main = MainOf("ccnoagent"))
+            using (var main = ZendezoSetup.MainOf("ccnoagent"))
                 Assert.Empty(Menu(main, "ZENDEZO.CallCenterBaseClientModule").DropDownItems);
         }
         Assert.Equal(new[] { " Модуль колл-центра не доступен!" }, captions);
@@ -108,7 +98,7 @@ public class IszlModulesATests
     {
         Starter.Scope = null;
         using (new Client.FormMain())
-        using (var main = MainOf("localadmin"))
+        using (var main = ZendezoSetup.MainOf("localadmin"))
         {
             Assert.NotEmpty(Menu(main, "ISZL.LocalAdminClientModule", "Паспорт МО").DropDownItems);
             var attached = Listed(Commands("ISZL", "LocalAdminClientModule"), "Прикрепленное население");
@@ -125,7 +115,7 @@ public class IszlModulesATests
     {
         Starter.Scope = null;
         using (new Client.FormMain())
-        using (var main = MainOf("lists"))
+        using (var main = ZendezoSetup.MainOf("lists"))
         {
             Assert.Single(Menu(main, "ISZL.ListsClientModule", "МКБ").DropDownItems);
             Assert.Equal(2, Menu(main, "ISZL.ListsClientModule", "Модуль Администратора/Администрирование").DropDownItems.Count);
@@ -153,7 +143,7 @@ public class IszlModulesATests
     {
         Starter.Scope = null;
         using (new Client.FormMain())
-        using (var main = MainOf("supervisor"))
+        using (var main = ZendezoSetup.MainOf("supervisor"))
         {
             Assert.Empty(Menu(main, "ISZL.SupervisorClientModule").DropDownItems);
             var user = VCLib.Entities.BASE_USERS.FindByLogin("lists");
@@ -169,7 +159,7 @@ public class IszlModulesATests
     {
         Starter.Scope = null;
         using (new Client.FormMain())
-        using (var main = MainOf("lists"))
+        using (var main = ZendezoSetup.MainOf("lists"))
         {
             Assert.Contains(RegisteredForms.Forms, f => f.Name == "Протокол осмотра" && f.Type == typeof(ISZL.Client.CustomForm));
             var before = Application.OpenForms.Cast<Form>().ToList();

@@ -18,10 +18,8 @@ public class IszlModulesBTests
     // Signs the user in and starts ISZL's main window: the names of the module's menu groups (none: no menu).
     private static string[] StartFor(string login, string moduleKey, List<Form> forms)
     {
-        ZendezoSetup.SignIn(login);
-        var main = new ISZL.Client.MainForm();
+        var main = ZendezoSetup.MainOf(login);
         forms.Add(main);
-        main.Start();
         var menu = main.MainMenuStrip.Items.Cast<ToolStripMenuItem>().SingleOrDefault(i => i.Text == moduleKey);
         return menu?.DropDownItems.Cast<ToolStripItem>().Select(i => i.Text).ToArray();
     }

@@ -15,9 +15,7 @@ public class IszlModulesCTests
     // ISZL's main window for the seeded user; the user's module's menu.
     private static ToolStripMenuItem MenuFor(string login, string module, out ISZL.Client.MainForm main)
     {
-        ZendezoSetup.SignIn(login);
-        main = new ISZL.Client.MainForm();
-        main.Start();
+        main = ZendezoSetup.MainOf(login);
         return main.MainMenuStrip.Items.Cast<ToolStripMenuItem>().Single(i => i.Text == module);
     }
 

@@ -32,10 +32,8 @@ public class IszlModulesDTests
         Starter.Scope = null;
         using (new Client.FormMain())
         {
-            SignIn(login);
-            using (var main = new ISZL.Client.MainForm())
+            using (var main = ZendezoSetup.MainOf(login))
             {
-                main.Start();
                 var items = main.MainMenuStrip.Items;
                 ToolStripMenuItem item = null;
                 foreach (var text in path)

@@ -24,7 +24,7 @@ public class IszlModulesETests
         private readonly Timer dialogs = new Timer { Interval = 200 };
         public readonly List<object> Answered = new List<object>();
         public readonly List<Type> Shown = new List<Type>();
-        public readonly VCLib.Client.UserInterface.MainForm Main = new ISZL.Client.MainForm();
+        public readonly VCLib.Client.UserInterface.MainForm Main;
 
         public Session(string login)
         {
@@ -41,8 +41,7 @@ public class IszlModulesETests
                 }
             };
             dialogs.Start();
-            ZendezoSetup.SignIn(login);
-            Main.Start();
+            Main = ZendezoSetup.MainOf(login);
         }
 
         public ToolStripMenuItem Menu(params string[] path)

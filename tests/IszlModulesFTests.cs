@@ -41,10 +41,8 @@ public class IszlModulesFTests
                 }
             };
             dialogs.Start();
-            ZendezoSetup.SignIn(login);
-            using (var main = new ISZL.Client.MainForm())
+            using (var main = ZendezoSetup.MainOf(login))
             {
-                main.Start();
                 try
                 {
                     test(main);

@@ -46,6 +46,15 @@ static class ZendezoSetup
 
     public static void SignIn(string login) => ParametersHolder.CurrentHolder.User = VCLib.Entities.BASE_USERS.FindByLogin(login);
 
+    // After the client shell started: signs the seeded user in and starts ISZL's main window for the user.
+    public static ISZL.Client.MainForm MainOf(string login)
+    {
+        SignIn(login);
+        var main = new ISZL.Client.MainForm();
+        main.Start();
+        return main;
+    }
+
     public static APPEAL_TYPE SaveType(string name, int themeBits)
     {
         var type = APPEAL_TYPE.GetInstance();
