@@ -38,19 +38,33 @@ namespace PriteTra.Common
                 throw new ArgumentNullException(nameof(primaryKey));
             var od = ObjectDescription.Get(entity);
             var key = od.NormalizeKey(primaryKey);
-            var stored = Locate(od, key) ?? od.Concrete;
+            foreach (var d in od.WithDescendants())
+                if (objects.TryGetValue(Id(d.Name, key), out var known))
+                    return known;
+            Dictionary<string, object> row = null;
+            var stored = Locate(od, key, out row) ?? od.Concrete;
+            return GetStored(stored, key, row);
+        }
+
+        /// <summary>The apartment's object for a key the entity's table holds, loading its fields from the row.</summary>
+        internal BaseObject GetStored(ObjectDescription stored, object key, Dictionary<string, object> row)
+        {
             if (objects.TryGetValue(Id(stored.Name, key), out var bo))
                 return bo;
             bo = BaseObject.Create(stored, this, key);
+            bo.SetRecord(row);
             objects[Id(stored.Name, key)] = bo;
             return bo;
         }
 
-        /// <summary>The entity (the given one or a descendant) under which the store holds the key.</summary>
-        internal static ObjectDescription Locate(ObjectDescription od, object key)
+        /// <summary>The entity (the given one or a descendant) under which the store holds the key, and its row.</summary>
+        internal static ObjectDescription Locate(ObjectDescription od, object key) => Locate(od, key, out _);
+
+        private static ObjectDescription Locate(ObjectDescription od, object key, out Dictionary<string, object> row)
         {
+            row = null;
             foreach (var d in od.WithDescendants())
-                if (DataStore.TryGet(d.Name, key, out _))
+                if (DataStore.TryGet(d.Name, key, out row))
                     return d;
             return null;
         }

@@ -1,6 +1,6 @@
 // Stand-in for the platform (not in the repository): the root of every entity class. An object holds one
 // typed field per attribute of its description, belongs to an Apartment, and is saved to, fetched from and
-// deleted from the in-memory store (PriteTra.Data.DataStore). Saving notifies the handlers subscribed to
+// deleted from the store (PriteTra.Data.DataStore, the server's database). Saving notifies the handlers subscribed to
 // "Save" for the entity, and the kernel's own step of it, a process named "KERNEL_INSERT" or "KERNEL_UPDATE",
 // the handlers subscribed to that name or "KERNEL_SAVE"; deleting notifies "Delete" and "KERNEL_DELETE". Child processes that
 // handlers added to the Save or Delete process run before its Successfully (the stages: NotifyStage). Defaults
@@ -363,10 +363,15 @@ namespace PriteTra.Common
         /// <summary>The stored value of an attribute, for a field read for the first time.</summary>
         internal object ReadStored(string attribute)
         {
-            if (IsNew || attribute == Description.PrimaryKey?.Name || PrimaryKey == null || !DataStore.TryGet(dataName, PrimaryKey, out var record))
+            if (IsNew || attribute == Description.PrimaryKey?.Name || PrimaryKey == null || (record == null && !DataStore.TryGet(dataName, PrimaryKey, out record)))
                 return null;
             return record.TryGetValue(attribute, out var v) ? v : null;
         }
+
+        /// <summary>The row last read from the store, from which fields read for the first time load.</summary>
+        [NonSerialized] private Dictionary<string, object> record;
+
+        internal void SetRecord(Dictionary<string, object> row) => record = row;
 
         /// <summary>Fetch; the flag (the platform's cache use) changes nothing for the in-memory store.</summary>
         public void Fetch(bool useCache) => Fetch();
@@ -385,7 +390,7 @@ namespace PriteTra.Common
         {
             if (IsNew)
                 return;
-            if (!DataStore.TryGet(dataName, PrimaryKey, out var record))
+            if (!DataStore.TryGet(dataName, PrimaryKey, out record))
                 throw new InvalidOperationException(dataName + " " + PrimaryKey + " is not in the store.");
             var wanted = FetchAttributes.Roots().Select(s => (s as StepString)?.Name).Where(n => n != null).ToList();
             foreach (var a in Description.Attributes)
@@ -461,6 +466,7 @@ namespace PriteTra.Common
             var values = Fields.Loaded().Where(f => f.IsStored && (IsNew || f.WasEdited))
                 .ToDictionary(f => f.Description.Name, f => f.Stored);
             DataStore.Write(dataName, PrimaryKey, values, IsNew);
+            record = null;
             foreach (var f in Fields.Loaded())
                 f.MarkSaved();
             IsNew = false;

@@ -85,9 +85,9 @@ namespace PriteTra.Common
         {
             var found = new List<BaseObject>();
             foreach (var d in od.WithDescendants())
-                foreach (var key in DataStore.Keys(d.Name))
+                foreach (var row in DataStore.Rows(d.Name))
                 {
-                    var o = apartment.GetInstance(d.Name, key);
+                    var o = apartment.GetStored(d, row.Key, row.Value);
                     if (filter(o))
                         found.Add(o);
                 }

@@ -111,8 +111,9 @@ namespace PriteTra.Common
         public void Start()
         {
             schemas.ForEach(s => s.BeforeStart());
+            PriteTra.Data.DataStore.CreateTables();
             if (DataFile != null)
-                PriteTra.Data.SeedData.Load(DataFile);
+                PriteTra.Server.Processing.ServerProcessor.InTransaction(() => PriteTra.Data.SeedData.Load(DataFile));
             schemas.ForEach(s => s.Start());
             // An abstract component stands for one that a later schema puts in its place (OverrideComponent).
             foreach (var info in Components().Where(i => !i.ComponentType.IsAbstract))

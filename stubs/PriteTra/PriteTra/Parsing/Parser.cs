@@ -1,7 +1,7 @@
 // Stand-in for the platform (not in the repository): the parser, of the current database dialect's SQL (it
 // makes parameters, commands and connections) and of expressions (its registry of lexem parsers: a schema
-// registers the parser of its own lexem types, e.g. a compilable function, at start). Parameters are made
-// here; a connection or command needs the database (PostgreSQL), which the stand-in does not have.
+// registers the parser of its own lexem types, e.g. a compilable function, at start). Its connections,
+// commands and parameters are Npgsql's, on the server's PostgreSQL database (the store's).
 using System;
 using System.Collections.Generic;
 using System.Configuration;
@@ -50,61 +50,29 @@ namespace PriteTra.Parsing
 
         public IDbDataParameter CreateParameter(string name, object value)
         {
-            return new DataParameter(name, value);
+            return new Npgsql.NpgsqlParameter(name, value ?? DBNull.Value);
         }
 
+        /// <summary>A new connection (not opened) to the server's database.</summary>
         public IDbConnection GetConnection()
         {
-            throw new NotSupportedException("A database connection needs PostgreSQL; the stand-in platform keeps its data in memory.");
+            return new Npgsql.NpgsqlConnection(PriteTra.Data.DataStore.ConnectionString);
         }
 
-        /// <summary>An opened connection to the named database (the server's own when no name is given).</summary>
+        /// <summary>An opened connection to the named database (App.config's connection string of that name; the server's own when no name is given).</summary>
         public IDbConnection GetOpenedConnectionByName(string name = null)
         {
-            throw new NotSupportedException("A database connection needs PostgreSQL; the stand-in platform keeps its data in memory.");
+            if (name == null)
+                return PriteTra.Data.DataStore.Open();
+            var connection = new Npgsql.NpgsqlConnection(ConfigurationManager.ConnectionStrings[name]?.ConnectionString
+                ?? throw new InvalidOperationException("No connection string \"" + name + "\" is configured (App.config)."));
+            connection.Open();
+            return connection;
         }
 
         public IDbCommand GetCommand()
         {
-            throw new NotSupportedException("A database command needs PostgreSQL; the stand-in platform keeps its data in memory.");
-        }
-
-        private sealed class DataParameter : IDbDataParameter
-        {
-            public DataParameter(string name, object value)
-            {
-                ParameterName = name;
-                Value = value;
-                DbType = TypeOf(value);
-            }
-
-            public DbType DbType { get; set; }
-            public ParameterDirection Direction { get; set; } = ParameterDirection.Input;
-            public bool IsNullable { get; set; } = true;
-            public string ParameterName { get; set; }
-            public string SourceColumn { get; set; }
-            public DataRowVersion SourceVersion { get; set; } = DataRowVersion.Current;
-            public object Value { get; set; }
-            public byte Precision { get; set; }
-            public byte Scale { get; set; }
-            public int Size { get; set; }
-
-            private static DbType TypeOf(object value)
-            {
-                switch (value)
-                {
-                    case Guid _: return DbType.Guid;
-                    case int _: return DbType.Int32;
-                    case long _: return DbType.Int64;
-                    case short _: return DbType.Int16;
-                    case bool _: return DbType.Boolean;
-                    case decimal _: return DbType.Decimal;
-                    case double _: return DbType.Double;
-                    case DateTime _: return DbType.DateTime;
-                    case byte[] _: return DbType.Binary;
-                    default: return DbType.String;
-                }
-            }
+            return new Npgsql.NpgsqlCommand();
         }
     }
 }

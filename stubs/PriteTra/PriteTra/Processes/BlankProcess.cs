@@ -1,5 +1,5 @@
 // Stand-in for the platform (not in the repository): a process with no work of its own, a container whose
-// run runs the child processes added to it, in order.
+// run runs the child processes added to it, in order (in one transaction for a transaction's container).
 using VCLib.Common;
 
 namespace PriteTra.Processes
@@ -25,7 +25,10 @@ namespace PriteTra.Processes
         protected override bool RunBuiltIn(ProcessOutput output)
         {
             output[this] = true;
-            RunChildren(output);
+            if (NeedTransaction)
+                PriteTra.Server.Processing.ServerProcessor.InTransaction(() => RunChildren(output));
+            else
+                RunChildren(output);
             return true;
         }
     }

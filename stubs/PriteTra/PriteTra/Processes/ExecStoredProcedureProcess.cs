@@ -1,6 +1,5 @@
 // Stand-in for the platform (not in the repository): a process that runs a stored procedure with parameters
-// and hands each result set of its reader to result handlers. It needs the database (PostgreSQL): run here,
-// it fails at opening the connection.
+// and hands each result set of its reader to result handlers, on the server's PostgreSQL database.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -50,10 +49,13 @@ namespace PriteTra.Processes
 
         protected override bool RunBuiltIn(ProcessOutput output)
         {
-            using (IDbConnection connection = Parser.Current.GetOpenedConnectionByName())
+            // In a process's transaction the procedure runs in it, else on a connection of its own.
+            var transaction = PriteTra.Server.Processing.ServerProcessor.Current;
+            using (IDbConnection connection = transaction == null ? Parser.Current.GetOpenedConnectionByName() : null)
             using (IDbCommand command = Parser.Current.GetCommand())
             {
-                command.Connection = connection;
+                command.Connection = connection ?? transaction.Connection;
+                command.Transaction = transaction;
                 command.CommandType = CommandType.StoredProcedure;
                 command.CommandText = ProcedureName;
                 foreach (DictionaryEntry entry in Parameters)

@@ -6,7 +6,8 @@
 // come first, and their PostExecute after the children. A process that no handler runs fails with an
 // InvalidOperationException, but COMMAND_OPEN_FORM of an object opens the form registered for its entity
 // (Process.modC.cs), else its automatic form; an open-form check asking to hide its "form not found" error goes
-// on to the handlers told of it.
+// on to the handlers told of it. A process that needs a transaction (NeedTransaction, set by the time its
+// handlers prepared it) runs its steps in one (ServerProcessor).
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -170,20 +171,28 @@ namespace VCLib.Common
                 if (StopProcessing)
                     return output;
             }
+            if (NeedTransaction)
+                PriteTra.Server.Processing.ServerProcessor.InTransaction(() => RunSteps(handlers, notified, output));
+            else
+                RunSteps(handlers, notified, output);
+            return output;
+        }
+
+        private void RunSteps(List<BaseHandler> handlers, List<BaseHandler> notified, ProcessOutput output)
+        {
             Notify(notified, NotifyStage.AfterPrepare, this, output);
             Notify(notified, NotifyStage.Execute, this, output);
             foreach (var handler in handlers)
                 handler.Execute(this, output);
             Notify(notified, NotifyStage.AfterExecute, this, output);
             if (StopProcessing)
-                return output;
+                return;
             RunChildren(output);
             foreach (var module in handlers.OfType<VCLib.Client.ClientModuleBase>())
                 module.PostExecute(this, output);
             Notify(notified, NotifyStage.Result, this, output);
             Notify(notified, NotifyStage.Successfully, this, output);
             RunChildren(output);
-            return output;
         }
 
         /// <summary>

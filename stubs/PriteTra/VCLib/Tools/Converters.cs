@@ -1,8 +1,13 @@
 // Stand-in for the platform (not in the repository): converters that load files (spreadsheets, XML) into SQL
-// tables by bulk load, inside a database transaction. They need the database (PostgreSQL): Start fails here.
+// tables by bulk load (COPY), inside a database transaction, on the server's PostgreSQL database. Every column
+// is text; the table is made when missing (after dropping it, with DropExistingTables).
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.Globalization;
+using System.IO.Compression;
+using System.Linq;
+using System.Xml.Linq;
 
 namespace VCLib.Tools
 {
@@ -61,26 +66,108 @@ namespace VCLib.Tools
 
         public ConverterParam Param { get; }
 
-        /// <summary>Loads every file of the settings into its table.</summary>
+        /// <summary>Loads every file of the settings into its table (in the schema SQLSchemaName, on the transaction's connection).</summary>
         public virtual void Start()
         {
-            throw new NotSupportedException(GetType().Name + " loads into SQL tables and needs PostgreSQL; the stand-in platform has no database.");
+            foreach (var item in Param.FilePaths)
+            {
+                var rows = Read(item);
+                var columns = rows.SelectMany(r => r.Keys).Distinct(StringComparer.OrdinalIgnoreCase).ToList();
+                Load(item.TableName, columns, rows);
+            }
         }
+
+        /// <summary>The file's rows, each a value by column name (in lower case).</summary>
+        protected abstract List<Dictionary<string, string>> Read(FileToSQLItem item);
+
+        private void Load(string tableName, List<string> columns, List<Dictionary<string, string>> rows)
+        {
+            var connection = (Npgsql.NpgsqlConnection)Param.Transaction?.Connection ?? PriteTra.Data.DataStore.Open();
+            try
+            {
+                var table = Quote(Param.SQLSchemaName ?? "public") + "." + Quote(tableName.ToLowerInvariant());
+                var sql = "CREATE SCHEMA IF NOT EXISTS " + Quote(Param.SQLSchemaName ?? "public") + ";";
+                if (Param.DropExistingTables)
+                    sql += "DROP TABLE IF EXISTS " + table + ";";
+                if (!Param.DoNotCreateTables)
+                    sql += "CREATE TABLE IF NOT EXISTS " + table + " (" + string.Join(", ", columns.Select(c => Quote(c) + " text")) + ");";
+                using (var command = new Npgsql.NpgsqlCommand(sql, connection, (Npgsql.NpgsqlTransaction)Param.Transaction))
+                    command.ExecuteNonQuery();
+                using (var import = connection.BeginBinaryImport("COPY " + table + " (" + string.Join(", ", columns.Select(Quote)) + ") FROM STDIN (FORMAT BINARY)"))
+                {
+                    foreach (var row in rows)
+                    {
+                        import.StartRow();
+                        foreach (var column in columns)
+                            import.Write(row.TryGetValue(column, out var value) ? value : null, NpgsqlTypes.NpgsqlDbType.Text);
+                    }
+                    import.Complete();
+                }
+            }
+            finally
+            {
+                if (Param.Transaction == null)
+                    connection.Dispose();
+            }
+        }
+
+        private static string Quote(string name) => "\"" + name.Replace("\"", "\"\"") + "\"";
     }
 
+    /// <summary>The first sheet of an XLSX file: after SkipRowCount rows, a header row names the columns, each later row is a row.</summary>
     public class XLSXConverter : Converter
     {
+        private static readonly XNamespace Main = "http://schemas.openxmlformats.org/spreadsheetml/2006/main";
+
         public XLSXConverter(XLSConverterParam param)
             : base(param)
         {
         }
+
+        protected override List<Dictionary<string, string>> Read(FileToSQLItem item)
+        {
+            using (var zip = ZipFile.OpenRead(item.FilePath))
+            {
+                var strings = zip.GetEntry("xl/sharedStrings.xml") is ZipArchiveEntry shared
+                    ? XDocument.Load(shared.Open()).Root.Elements(Main + "si").Select(si => string.Concat(si.Descendants(Main + "t").Select(t => t.Value))).ToList()
+                    : new List<string>();
+                var sheet = zip.Entries.Where(e => e.FullName.StartsWith("xl/worksheets/sheet", StringComparison.Ordinal))
+                    .OrderBy(e => e.FullName.Length).ThenBy(e => e.FullName, StringComparer.Ordinal).First();
+                var cells = XDocument.Load(sheet.Open()).Descendants(Main + "row").Skip(((XLSConverterParam)Param).SkipRowCount)
+                    .Select(row => row.Elements(Main + "c").ToDictionary(c => Column((string)c.Attribute("r")), c => Value(c, strings))).ToList();
+                if (cells.Count == 0)
+                    return new List<Dictionary<string, string>>();
+                var header = cells[0].Where(h => !string.IsNullOrWhiteSpace(h.Value)).ToDictionary(h => h.Key, h => h.Value.Trim().ToLowerInvariant());
+                return cells.Skip(1).Select(r => header.ToDictionary(h => h.Value, h => r.TryGetValue(h.Key, out var v) ? v : null)).ToList();
+            }
+        }
+
+        private static string Column(string reference) => new string(reference.TakeWhile(char.IsLetter).ToArray());
+
+        private static string Value(XElement cell, List<string> strings)
+        {
+            var type = (string)cell.Attribute("t");
+            if (type == "inlineStr")
+                return string.Concat(cell.Descendants(Main + "t").Select(t => t.Value));
+            var value = (string)cell.Element(Main + "v");
+            return type == "s" && value != null ? strings[int.Parse(value, CultureInfo.InvariantCulture)] : value;
+        }
     }
 
+    /// <summary>An XML file: each child element of its root is a row, whose attributes and child elements are its columns.</summary>
     public class XMLConverter : Converter
     {
         public XMLConverter(XMLConverterParam param)
             : base(param)
         {
+        }
+
+        protected override List<Dictionary<string, string>> Read(FileToSQLItem item)
+        {
+            return XDocument.Load(item.FilePath).Root.Elements().Select(row =>
+                row.Attributes().Select(a => new KeyValuePair<string, string>(a.Name.LocalName.ToLowerInvariant(), a.Value))
+                    .Concat(row.Elements().Select(e => new KeyValuePair<string, string>(e.Name.LocalName.ToLowerInvariant(), e.Value)))
+                    .GroupBy(v => v.Key).ToDictionary(g => g.Key, g => g.First().Value)).ToList();
         }
     }
 }
