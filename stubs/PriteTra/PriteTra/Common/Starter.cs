@@ -111,6 +111,8 @@ namespace PriteTra.Common
         public void Start()
         {
             schemas.ForEach(s => s.BeforeStart());
+            if (DataFile != null)
+                PriteTra.Data.SeedData.Describe(DataFile);
             PriteTra.Data.DataStore.CreateTables();
             if (DataFile != null)
                 PriteTra.Server.Processing.ServerProcessor.InTransaction(() => PriteTra.Data.SeedData.Load(DataFile));

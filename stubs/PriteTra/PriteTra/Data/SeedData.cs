@@ -1,10 +1,11 @@
 // Stand-in for the platform (not in the repository): loads the seed data file (users, organisations,
-// dictionary rows) into the store in place of a database. Each <Object Entity="..."> element is one row:
+// dictionary rows) into the store (the server's database). Each <Object Entity="..."> element is one row:
 // its other attributes are the entity's attributes by name; a link is written "ENTITY KEY". A row of an
 // entity without a key attribute may give its (Guid) key as Key="...", so that other rows can link to it.
 // Rows of an entity that no loaded schema registered are left out. A <Custom Entity="..." Name="value"/>
 // element gives the entity's description its custom attributes (the schema metadata the platform keeps with
-// each entity, e.g. IsStoredMappingAttributes; Links="Name=ENTITY;..." adds link attributes the metadata gives it).
+// each entity, e.g. IsStoredMappingAttributes; Links="Name=ENTITY;..." adds link attributes the metadata gives it),
+// read before the tables are made (Describe).
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -17,7 +18,8 @@ namespace PriteTra.Data
 {
     public static class SeedData
     {
-        public static void Load(string file)
+        /// <summary>Gives the entities' descriptions the file's custom attributes and links (before their tables are made).</summary>
+        public static void Describe(string file)
         {
             var document = XDocument.Load(file);
             foreach (var element in document.Root.Elements("Custom"))
@@ -29,6 +31,12 @@ namespace PriteTra.Data
                     else
                         od.Custom[xa.Name.LocalName] = xa.Value;
             }
+        }
+
+        /// <summary>Writes the file's rows into the store.</summary>
+        public static void Load(string file)
+        {
+            var document = XDocument.Load(file);
             foreach (var element in document.Root.Elements("Object"))
             {
                 var od = ObjectDescription.Find((string)element.Attribute("Entity"));
