@@ -1,6 +1,7 @@
 // Stand-in for the platform (not in the repository): converters that load files (spreadsheets, XML) into SQL
 // tables by bulk load (COPY), inside a database transaction, on the server's PostgreSQL database. Every column
-// is text; the table is made when missing (after dropping it, with DropExistingTables).
+// is text; the table is made when missing (after dropping it, with DropExistingTables). An XML file with a
+// scheme (its item's SchemePath) goes to the tables the scheme names for its row elements.
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -70,11 +71,17 @@ namespace VCLib.Tools
         public virtual void Start()
         {
             foreach (var item in Param.FilePaths)
-            {
-                var rows = Read(item);
-                var columns = rows.SelectMany(r => r.Keys).Distinct(StringComparer.OrdinalIgnoreCase).ToList();
-                Load(item.TableName, columns, rows);
-            }
+                foreach (var table in Tables(item))
+                {
+                    var columns = table.Value.SelectMany(r => r.Keys).Distinct(StringComparer.OrdinalIgnoreCase).ToList();
+                    Load(table.Key, columns, table.Value);
+                }
+        }
+
+        /// <summary>The file's rows by the table they go to: all to the item's table, unless its scheme says otherwise.</summary>
+        protected virtual Dictionary<string, List<Dictionary<string, string>>> Tables(FileToSQLItem item)
+        {
+            return new Dictionary<string, List<Dictionary<string, string>>> { { item.TableName, Read(item) } };
         }
 
         /// <summary>The file's rows, each a value by column name (in lower case).</summary>
@@ -93,6 +100,8 @@ namespace VCLib.Tools
                     sql += "CREATE TABLE IF NOT EXISTS " + table + " (" + string.Join(", ", columns.Select(c => Quote(c) + " text")) + ");";
                 using (var command = new Npgsql.NpgsqlCommand(sql, connection, (Npgsql.NpgsqlTransaction)Param.Transaction))
                     command.ExecuteNonQuery();
+                if (rows.Count == 0)
+                    return;
                 using (var import = connection.BeginBinaryImport("COPY " + table + " (" + string.Join(", ", columns.Select(Quote)) + ") FROM STDIN (FORMAT BINARY)"))
                 {
                     foreach (var row in rows)
@@ -154,7 +163,10 @@ namespace VCLib.Tools
         }
     }
 
-    /// <summary>An XML file: each child element of its root is a row, whose attributes and child elements are its columns.</summary>
+    /// <summary>An XML file: each child element of its root is a row, whose attributes and child elements are its columns.
+    /// With a scheme (SchemePath, a file &lt;scheme&gt;&lt;table element="ZAP" name="schet_zap" /&gt;...&lt;/scheme&gt;) each
+    /// element of a listed name, at any depth, is a row of its table, whose attributes and child elements without
+    /// elements of their own are its columns; other elements are not loaded.</summary>
     public class XMLConverter : Converter
     {
         public XMLConverter(XMLConverterParam param)
@@ -168,6 +180,22 @@ namespace VCLib.Tools
                 row.Attributes().Select(a => new KeyValuePair<string, string>(a.Name.LocalName.ToLowerInvariant(), a.Value))
                     .Concat(row.Elements().Select(e => new KeyValuePair<string, string>(e.Name.LocalName.ToLowerInvariant(), e.Value)))
                     .GroupBy(v => v.Key).ToDictionary(g => g.Key, g => g.First().Value)).ToList();
+        }
+
+        protected override Dictionary<string, List<Dictionary<string, string>>> Tables(FileToSQLItem item)
+        {
+            if (string.IsNullOrEmpty(item.SchemePath))
+                return base.Tables(item);
+            var document = XDocument.Load(item.FilePath);
+            return XDocument.Load(item.SchemePath).Root.Elements("table").ToDictionary(t => (string)t.Attribute("name"),
+                t => document.Root.DescendantsAndSelf((string)t.Attribute("element")).Select(Row).ToList());
+        }
+
+        private static Dictionary<string, string> Row(XElement row)
+        {
+            return row.Attributes().Select(a => new KeyValuePair<string, string>(a.Name.LocalName.ToLowerInvariant(), a.Value))
+                .Concat(row.Elements().Where(e => !e.HasElements).Select(e => new KeyValuePair<string, string>(e.Name.LocalName.ToLowerInvariant(), e.Value)))
+                .GroupBy(v => v.Key).ToDictionary(g => g.Key, g => g.First().Value);
         }
     }
 }
