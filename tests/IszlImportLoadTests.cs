@@ -136,9 +136,30 @@ public class IszlImportLoadTests
         Assert.StartsWith(prefix, loaded.Number.Value);
         Assert.Equal(prefix + (int.Parse(loaded.Number.Value.Substring(prefix.Length)) + 1), number);
     }
+
+    [Fact]
+    public void UploadsListTheDispensaryPackageTypesToDispBasesUser()
+    {
+        var host = ServerProgram.Start(out var port);
+        try
+        {
+            using (var client = new System.Net.Http.HttpClient { BaseAddress = new Uri("http://127.0.0.1:" + port + "/api/") })
+            {
+                client.DefaultRequestHeaders.Authorization = new System.Net.Http.Headers.AuthenticationHeaderValue("Basic", Convert.ToBase64String(Encoding.UTF8.GetBytes("dispbase:")));
+                var types = Newtonsoft.Json.Linq.JArray.Parse(client.GetStringAsync("info/get/uploads").Result);
+                Assert.Equal(new[] { "DISP_DIRECT_FACT_FILE:disp-direct-facts", "DISP_DIRECT_FILE:disp-directs" },
+                    types.Select(t => (string)t["packageType"] + ":" + (string)t["entity"]).OrderBy(t => t));
+            }
+        }
+        finally
+        {
+            host.StopAsync().Wait();
+        }
+    }
 }
 
-// The loaders' error paths: the XSD's FLK, a failing procedure (a package that matches no scheme: IszlImportDataTests).
+// The loaders' error paths: the XSD's FLK, the procedure's FLK, a failing procedure (a package that matches no scheme:
+// IszlImportDataTests).
 [Collection("Zendezo")]
 public class IszlImportLoadErrorTests
 {
@@ -155,6 +176,18 @@ public class IszlImportLoadErrorTests
         Assert.Contains("<IM_POL>IM</IM_POL>", flk);
         Assert.Contains("'FAM'", flk);
         Assert.DoesNotContain(IszlLoadSetup.Rows(DISP_DIRECT._Entity), d => ((DISP_DIRECT)d).ID_PAC.Value == "9");
+    }
+
+    [Fact]
+    public void DirectionFileOfAnUnknownMoGetsTheProceduresFlk()
+    {
+        IszlServerSetup.Start("dispbase");
+        var result = IszlLoadSetup.Import(0, "DD999999_1", "<ZL_LIST>" + IszlLoadSetup.Header("DD999999_1", "<CODE_MO>999999</CODE_MO><YEAR>2026</YEAR>")
+            + "<ZAP><ID_PAC>8</ID_PAC><FAM>Смирнова</FAM><IM>Анна</IM><DR>1980-05-06</DR></ZAP></ZL_LIST>");
+
+        Assert.False(result.Success);
+        Assert.Contains("Не найдена МО с кодом 999999", IszlLoadSetup.Answer("FLK_DD999999_1.XML"));
+        Assert.DoesNotContain(IszlLoadSetup.Rows(DISP_DIRECT._Entity), d => ((DISP_DIRECT)d).ID_PAC.Value == "8");
     }
 
     [Fact]
