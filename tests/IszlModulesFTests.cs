@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Text;
 using System.Windows.Forms;
 using ISZL.Entities;
 using PriteTra.Common;
@@ -105,6 +106,9 @@ public class IszlModulesFTests
     [Fact]
     public void SyncErrorsHandling_lists_packets_and_errors_and_retries_the_filtered_packets()
     {
+        using (TestBroker.Use())
+        using (var connection = TestBroker.Connect())
+        using (var channel = connection.CreateModel())
         AsUser("syncerrors", main =>
         {
             var packets = Click<StandardListForm>(main, "ISZL.SyncErrorsHandlingClientModule", "Синхронизация приложений", "Пакеты синхронизации");
@@ -118,6 +122,8 @@ public class IszlModulesFTests
             var answer = (RABBIT_SEND_OBJECT)Assert.Single(new Query("ISZL.RABBIT_SEND_OBJECT").Run().Cast<BaseObject>().Where(o => !sent.Contains(o.PrimaryKey)));
             Assert.Equal("mo-queue", answer.QueueName.Value);
             Assert.Equal("msg-11", answer.MessageID.Value);
+            // The answer goes through the broker.
+            Assert.Contains("Не известный тип пакета", Encoding.UTF8.GetString(IszlRabbitTests.Take(channel, "mo-queue", "msg-11").Body.ToArray()));
         });
     }
 

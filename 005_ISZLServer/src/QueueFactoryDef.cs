@@ -4,7 +4,7 @@ namespace ISZL.Server
 {
 	/// <summary>
 	/// One queue definition of the "AMPQ" setting, as RabbitMQHolder reads it: the queue, its
-	/// broker and account, the process that gets each message, the fetch mode ("consumer",
+	/// broker (host or host:port) and account, the process that gets each message, the fetch mode ("consumer",
 	/// "loop" or null for the holder's default) and the exchange that takes rejected messages
 	/// (null: they are requeued).
 	/// </summary>

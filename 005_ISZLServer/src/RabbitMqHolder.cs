@@ -382,7 +382,7 @@ namespace ISZL.Server
 				ErrorExchange = errorExchange;
 				// Automatic recovery is off; each pass opens a fresh connection and a failure just
 				// ends that pass.
-				ConnectionFactory = new ConnectionFactory() { HostName = hostName, UserName = userName, Password = password, AutomaticRecoveryEnabled = false };
+				ConnectionFactory = new ConnectionFactory() { Endpoint = AmqpTcpEndpoint.Parse(hostName), UserName = userName, Password = password, AutomaticRecoveryEnabled = false };
 			}
 
 			protected override bool Loop(out TimeSpan timeout)
@@ -626,6 +626,8 @@ namespace ISZL.Server
 				}
 
 				rro.Reply.Value = encoding.GetString(e.Body.ToArray());
+				// Stored, so that the log's InputMessage finds it (also when the packet is handled again).
+				rro.Save();
 
 				processOutput[process] = rro;
 			}
@@ -680,7 +682,7 @@ namespace ISZL.Server
 
 			public void Start()
 			{
-				var factory = new ConnectionFactory() { HostName = HostName, UserName = UserName, Password = Password };
+				var factory = new ConnectionFactory() { Endpoint = AmqpTcpEndpoint.Parse(HostName), UserName = UserName, Password = Password };
 				var conn = factory.CreateConnection();
 				var channel = conn.CreateModel();
 				Model = channel;
