@@ -96,7 +96,7 @@ public class IszlHandlerNotifyTests
         referral.Save();
         var saved = HOSPITALIZATION_REFERRAL.GetInstance(referral.HospitalizationReferralID.Value);
         Assert.False(saved.CreateDate.IsNull);
-        Assert.True(saved.RegRefNumber.IsNull);
+        Assert.Equal("46-N-1", saved.RegRefNumber.Value); // the region's template (seed data)
 
         saved.PLANNED_DATE.Value = new DateTime(2026, 2, 1);
         var late = Assert.Throws<ClientInformationException>(() => saved.Save());

@@ -127,7 +127,7 @@ public class IszlModulesCTests
                 Item(menu, "Справочники", "Классификатор типов ПМ");
             }
             var types = CommandsOf("ISZL.DispFondClientModule").Collections.SelectMany(Flatten).Single(c => c.Name == "Классификатор типов ПМ");
-            Assert.Equal(new[] { "ДВ4" }, PriteTra.UI.StandardListForm.Select(types.ListParameters).Cast<V016_DISPT>().Select(t => t.IDDT.Value));
+            Assert.Equal(new[] { "ДВ4", "ДВ5" }, PriteTra.UI.StandardListForm.Select(types.ListParameters).Cast<V016_DISPT>().Select(t => t.IDDT.Value));
         }
     }
 

@@ -218,8 +218,7 @@ namespace ISZL.Server
 
             QueryValueResult qvr = qvCount.Run();
             c.Add(osd);
-            // The return value of And is discarded here, unlike the osd.And call above.
-            c.And(elf);
+            c.Add(elf);
 
             QueryValue qv = new QueryValue();
             // Top is the number of matching insured, so the iterator can walk every candidate

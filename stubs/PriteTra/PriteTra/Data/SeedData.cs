@@ -1,7 +1,7 @@
 // Stand-in for the platform (not in the repository): loads the seed data file (users, organisations,
 // dictionary rows) into the store in place of a database. Each <Object Entity="..."> element is one row:
-// its other attributes are the entity's attributes by name; a link is written "ENTITY KEY". A row of an
-// entity without a key attribute may give its (Guid) key as Key="...", so that other rows can link to it.
+// its other attributes (and child elements, for XML text) are the entity's attributes by name; a link is
+// written "ENTITY KEY". A row of an entity without a key attribute may give its (Guid) key as Key="...", so that other rows can link to it.
 // Rows of an entity that no loaded schema registered are left out. A <Custom Entity="..." Name="value"/>
 // element gives the entity's description its custom attributes (the schema metadata the platform keeps with
 // each entity, e.g. IsStoredMappingAttributes; Links="Name=ENTITY;..." adds link attributes the metadata gives it).
@@ -56,6 +56,11 @@ namespace PriteTra.Data
                         throw new FormatException(od.Name + "." + ad.Name + " (seed data): " + e.Message, e);
                     }
                 }
+                // A text value may be given as a child element named like the attribute: its content (such as a
+                // filter in the XML form of expressions) is the text.
+                foreach (var child in element.Elements())
+                    row[(od.GetAttribute(child.Name.LocalName) ?? throw new InvalidOperationException(od.Name + " has no attribute " + child.Name.LocalName + " (seed data).")).Name]
+                        = string.Concat(child.Nodes().Select(n => n.ToString(SaveOptions.DisableFormatting)));
                 var pk = od.PrimaryKey;
                 object key = pk != null && row.TryGetValue(pk.Name, out var k) ? k : hiddenKey ?? Guid.NewGuid();
                 DataStore.Write(od.Concrete.Name, key, row, true);

@@ -103,7 +103,7 @@ namespace PriteTra.Expression
         public override string ToString() => "DateTimeDiff(" + string.Join(", ", Arguments) + ")";
     }
 
-    /// <summary>Operand1 Sign Operand2 with Sign one of + - * / % &amp; |.</summary>
+    /// <summary>Operand1 Sign Operand2 with Sign one of + - * / % &amp; | (+ joins text when either operand is text).</summary>
     public partial class MathOperator : Lexem
     {
         public string Sign { get; set; }
@@ -116,6 +116,8 @@ namespace PriteTra.Expression
             var b = Values(Operand2, obj).FirstOrDefault();
             if (a == null || b == null)
                 return null;
+            if (Sign == "+" && (a is string || b is string))
+                return AsString(a) + AsString(b);
             if (Sign == "&" || Sign == "|")
             {
                 long x = Convert.ToInt64(a, CultureInfo.InvariantCulture), y = Convert.ToInt64(b, CultureInfo.InvariantCulture);

@@ -44,8 +44,11 @@ namespace PriteTra.Expression
 
         public override object Evaluate(object obj, object parameters) => InternalEvaluate(obj, parameters as Hashtable);
 
+        /// <summary>Writes the arguments; a function writes its own element around them (XmlHRSerializer's form).</summary>
         public virtual void WriteXml(XmlHRSerializer writer)
         {
+            foreach (var p in Params)
+                writer.Write(p);
         }
 
         public override string ToString() => Name + "(" + string.Join(", ", Params) + ")";

@@ -44,6 +44,9 @@ namespace PriteTra.Expression
             return this;
         }
 
+        /// <summary>The conditions and values of the branches, and the Else value.</summary>
+        internal IEnumerable<ILexem> Parts => branches.SelectMany(b => new[] { b.Key, b.Value }).Concat(new[] { otherwise });
+
         public override object Evaluate(object obj, object parameters)
         {
             foreach (var b in branches)
@@ -148,22 +151,38 @@ namespace PriteTra.Expression
     public static class LexemProcessor
     {
         /// <summary>
-        /// Binds the variables pushed to the parameters into the query or lexem. The stand-in's lexems read
-        /// their variables when evaluated, so nothing is left to do here.
+        /// Binds the variables pushed to the parameters into the query or lexem: each variable of its conditions
+        /// and values (a parsed filter's too) takes the value pushed under its name.
         /// </summary>
         public static void Compile(object queryOrLexem, PriteTra.Description.IObjectDescription root, Hashtable parameters)
         {
+            if (queryOrLexem is VariableLexem v && parameters != null && parameters.ContainsKey(v.Name))
+                v.PushValue(parameters, (ILexem)parameters[v.Name]);
+            foreach (var part in Parts(queryOrLexem).Where(p => p != null))
+                Compile(part, root, parameters);
         }
 
-        /// <summary>
-        /// A lexem from the platform's XML form; an empty text gives no condition (an empty Criteria). The
-        /// stand-in does not read that XML format.
-        /// </summary>
+        private static IEnumerable<object> Parts(object lexem)
+        {
+            switch (lexem)
+            {
+                case QueryValue qv: return new[] { qv.Condition, qv.Value };
+                case QueryBase q: return new object[] { q.Condition };
+                case Criterion c: return new object[] { c.Left, c.Right };
+                case Case c: return c.Parts;
+                case MathOperator m: return new object[] { m.Operand1, m.Operand2 };
+                case Function f: return f.Params;
+                case IEnumerable<ILexem> list: return list;
+                default: return new object[0];
+            }
+        }
+
+        /// <summary>A lexem from its XML form (see XmlHRSerializer); an empty text gives no condition (an empty Criteria).</summary>
         public static ILexem ParseXml(string xml)
         {
             if (string.IsNullOrWhiteSpace(xml))
                 return new Criteria();
-            throw new NotSupportedException("The platform's XML form of expressions is not read by the stand-in.");
+            return XmlHRSerializer.Read(System.Xml.Linq.XElement.Parse(xml));
         }
 
         /// <summary>Paths written as text: separated by ';' (or ','), their steps by '.'.</summary>
