@@ -43,20 +43,14 @@ namespace ISZL.Client
             // Drops the page from any earlier call so browsers do not stack up in the group box.
             this.groupBox1.Controls.Clear();
             WebBrowser wb = new WebBrowser();
-            Process p = new Process("GetHospitalisationDate");
-            p.SetParameterValue("Lpu", this.lpu);
-            p.SetParameterValue("Branch", this.br);
-            p.SetParameterValue("Division", this.div);
-            p.SetParameterValue("StructureBed", this.sb);
-            var results = p.Run();
-            var dt = (byte[])results[p];
-            if (dt != null)
+            DataObject res = ISZL.Processes.GetHospitalisationDateProcess.Run(this.div, this.br, this.lpu, this.sb);
+            if (res != null)
             {
-                DataObject res = (DataObject)DataObject.Deserialize(dt, DataObject.XmlVersion.v1_0);
                 var reportText = GetReportTextFromMemory(res, "SelectHospitalisationDate");
                 // If the template produces no text, the group box stays empty and no date can be
                 // picked.
-                if (reportText != "")
+                // Mono's WebBrowser has no engine: busy with no document for ever, it can't show the page.
+                if (reportText != "" && !(wb.IsBusy && wb.Document == null))
                 {
                     wb.AllowNavigation = true;
                     // A fresh WebBrowser has no Document until it navigates. Loading about:blank

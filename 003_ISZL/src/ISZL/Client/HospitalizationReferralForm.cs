@@ -666,7 +666,7 @@ namespace ISZL.Client
 				MessageBox.Show("Не заполнено отделение или профиль", "Загруженность", MessageBoxButtons.OK, MessageBoxIcon.Hand);
 				return;
 			}
-			PlannedDateSelectForm f = new PlannedDateSelectForm(HospitalizationReferral.DIVISION_TO.Value, HospitalizationReferral.BRANCH_TO.Value, HospitalizationReferral.LpuMainTo?.MCOD?.Value, HospitalizationReferral.V020StructureBed);
+			HospitalisationDateSelectForm f = new HospitalisationDateSelectForm(HospitalizationReferral.DIVISION_TO.Value, HospitalizationReferral.BRANCH_TO.Value, HospitalizationReferral.LpuMainTo?.MCOD?.Value, HospitalizationReferral.V020StructureBed);
 			VCLib.Common.Process process = OpenFormProcess.Create((IForm)f, true);
 			VCLib.Common.ProcessOutput processOutput = process.Run();
 			if (processOutput[(object)process] != null)

@@ -33,7 +33,7 @@ namespace PriteTra.Processes.UI
 
         /// <summary>
         /// Shows the form it carries: modal as a dialog, whose output (for the process) is the form's result
-        /// (IResultForm) or else its object; not modal as the other COMMAND_OPEN_FORM processes do.
+        /// (IResultForm) or else its object (a user form: its Data); not modal as the other COMMAND_OPEN_FORM processes do.
         /// </summary>
         private sealed class FormProcess : Process
         {
@@ -46,6 +46,14 @@ namespace PriteTra.Processes.UI
 
             protected override bool RunBuiltIn(ProcessOutput output)
             {
+                if (modal && Object is Control control && !(Object is Form))
+                {
+                    // A user form (a control) as a dialog in a window of its own; it gives its Data when it closes.
+                    using (var window = PriteTra.UI.StandardListForm.WindowFor(control))
+                        window.ShowDialog();
+                    output[this] = ((IForm)control).Data;
+                    return true;
+                }
                 if (!modal || !(Object is Form form))
                     return base.RunBuiltIn(output);
                 var result = form.ShowDialog();

@@ -119,7 +119,8 @@ namespace VCLib.Common
 
 namespace PriteTra.Client
 {
-    /// <summary>Opens a file on the client: it is written to the user's temporary folder and opened (or printed).</summary>
+    /// <summary>Opens a file on the client: it is written to the user's temporary folder and opened (or printed); where
+    /// no program opens it, the user is told its path.</summary>
     public static class ClientFile
     {
         public static void OpenFileSimple(string fileName, byte[] content, object fileId, bool readOnly)
@@ -134,7 +135,15 @@ namespace PriteTra.Client
             var start = new System.Diagnostics.ProcessStartInfo(path) { UseShellExecute = true };
             if (print)
                 start.Verb = "print";
-            System.Diagnostics.Process.Start(start);
+            try
+            {
+                System.Diagnostics.Process.Start(start);
+            }
+            catch (System.ComponentModel.Win32Exception)
+            {
+                // No program opens the file here (Mono opens no documents): the user is told where it is.
+                System.Windows.Forms.MessageBox.Show(path, "Документ сохранён");
+            }
         }
     }
 }

@@ -272,11 +272,15 @@ namespace PriteTra.UI
     }
 
     /// <summary>
-    /// A user form of the client (a control the main window shows): its caption and ID, the object it gives
-    /// back (Data) and its commands.
+    /// A user form of the client (a control the main window shows, or a dialog: IForm): its caption and ID, the
+    /// object it gives back (Data) and its commands.
     /// </summary>
-    public class BaseForm : UserControl
+    public class BaseForm : UserControl, PriteTra.UI.Common.IForm
     {
+        public object SchemaComponent { get; set; }
+        public string Context { get; set; }
+        public bool ForceReadOnly { get; set; }
+
         public virtual string Caption => Text;
 
         /// <summary>The form's identifier (its settings are kept under it).</summary>

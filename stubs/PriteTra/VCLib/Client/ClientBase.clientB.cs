@@ -87,11 +87,7 @@ namespace VCLib.Client
             foreach (var result in results)
             {
                 if (result is VCLib.Common.Collections.ReportResult report && report.Content != null)
-                {
-                    var file = System.IO.Path.Combine(UserTempDirectory, System.IO.Path.GetFileName(report.FileName ?? templateName));
-                    System.IO.File.WriteAllBytes(file, report.Content);
-                    System.Diagnostics.Process.Start(file);
-                }
+                    PriteTra.Client.ClientFile.OpenFileSimple(report.FileName ?? templateName, report.Content, null, false);
             }
         }
     }
