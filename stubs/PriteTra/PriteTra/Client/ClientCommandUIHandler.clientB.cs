@@ -15,7 +15,8 @@ namespace PriteTra.Client
 
         public override System.Collections.Generic.List<ProcessKey> GetProcessKeys()
         {
-            return new System.Collections.Generic.List<ProcessKey> { new ProcessKey("COMMAND_OPEN_LIST", null), new ProcessKey("COMMAND_OPEN_FORM", null), new ProcessKey("ListCreateProcess", null) };
+            return new System.Collections.Generic.List<ProcessKey> { new ProcessKey("COMMAND_OPEN_LIST", null), new ProcessKey("COMMAND_OPEN_FORM", null), new ProcessKey("ListCreateProcess", null),
+                new ProcessKey("COMMAND_CREATE", null), new ProcessKey("COMMAND_DELETE", null) };
         }
 
         /// <summary>Opens the standard list of COMMAND_OPEN_LIST (its object: an entity name or list parameters).</summary>

@@ -135,6 +135,8 @@ namespace PriteTra.UI
             list.DoubleClick += (s, e) => OpenSelected();
             list.SelectedIndexChanged += (s, e) => ShowCommands(tools); // the selected objects' commands (StandardForms.modG.cs)
             Load += (s, e) => ShowCommands(tools);
+            list.ContextMenuStrip = new ContextMenuStrip();
+            list.ContextMenuStrip.Opening += (s, e) => ListCommands.Show(list.ContextMenuStrip.Items, 0, SelectedObjects, Parameters, () => ActiveFilter, RefreshList);
             list.KeyDown += (s, e) =>
             {
                 if (e.KeyCode == Keys.Enter)
@@ -245,18 +247,32 @@ namespace PriteTra.UI
         /// adds the form), else shows the form the main window registered for its entity, else its automatic one.
         /// </summary>
         public static void OpenDataForm(BaseObject obj, string context, Form owner)
+            => OpenDataForm(VCLib.Processes.UI.OpenFormProcess.Create(obj, false, context), false);
+
+        /// <summary>Runs the COMMAND_OPEN_FORM of an object the same way; modal: its forms show as dialogs.</summary>
+        public static void OpenDataForm(VCLib.Common.Process open, bool modal)
         {
+            var obj = (BaseObject)open.Object;
+            var context = open.GetParameterValue("Context") as string;
+            if (modal)
+                open.SetParameterValue(OpenFormProcess.DialogOwner, OpenFormProcess.DialogOwner);
             int before = formsShown;
+            VCLib.Common.ProcessOutput output = null;
             try
             {
-                VCLib.Processes.UI.OpenFormProcess.Create(obj, false, context).Run();
+                output = open.Run();
             }
             catch (InvalidOperationException)
             {
                 // No handler is registered for the entity's forms.
             }
-            if (formsShown == before)
-                ShowForm(RegisteredFormOf(obj) ?? new AutoDataForm { Data = obj, Context = context });
+            if (formsShown != before || output != null && output.ContainsKey(OpenFormProcess.DialogOwner))
+                return;
+            var form = RegisteredFormOf(obj) ?? new AutoDataForm { Data = obj, Context = context };
+            if (modal)
+                OpenFormProcess.ShowDialog((VCLib.Client.VCLibDataForm)form, null);
+            else
+                ShowForm(form);
         }
 
         /// <summary>The newest data form the main window registered for the object's entity or a base of it, on the object.</summary>

@@ -2,7 +2,8 @@
 // entity's own (DefineCommands of the object) and those of the components that give commands (the user's client
 // modules). An object's command runs its process on each selected object (several as one group); an entity's
 // command runs on the list, with the list's filter as "UIListActiveFilter" and what its opener gave it as
-// "ListCustomObject". The list then searches again.
+// "ListCustomObject". The list then searches again. Before them the list offers its create command (COMMAND_CREATE with
+// the list's entity; the list searches again when a form it opened saves). A command's error is shown to the user.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -68,31 +69,57 @@ namespace PriteTra.UI
                 PriteTra.Processes.GroupProcess.Create(processes).Run();
         }
 
-        /// <summary>Shows the offered commands after the first items (those stay), each running on the list.</summary>
+        /// <summary>Runs COMMAND_CREATE of the list's entity; a data form it leaves open refreshes the list when it saves.</summary>
+        public static void Create(StandardListFormParameters parameters, Action refresh)
+        {
+            var before = Application.OpenForms.OfType<VCLib.Client.VCLibDataForm>().ToList();
+            var process = new Process("COMMAND_CREATE", parameters.Entity);
+            process.SetParameterValue("Context", parameters.Context);
+            process.SetParameterValue("ListCustomObject", parameters.CustomObject);
+            process.Run();
+            foreach (var form in Application.OpenForms.OfType<VCLib.Client.VCLibDataForm>().Except(before))
+                form.SavedObject += (s, e) => refresh();
+        }
+
+        /// <summary>Shows the create command and the offered commands after the first items (those stay), each running on the list.</summary>
         public static void Show(ToolStripItemCollection items, int keep, IList<BaseObject> selected, StandardListFormParameters parameters, Func<ILexem> filter, Action refresh)
         {
             while (items.Count > keep)
                 items.RemoveAt(keep);
+            if (parameters?.Entity != null)
+                items.Add("Создать", null, (s, e) => Guarded("Создать", () => Create(parameters, refresh), refresh));
             foreach (var command in Offered(selected, parameters))
             {
                 var name = command.Name;
-                items.Add(name, null, (s, e) =>
-                {
-                    Run(name, selected, parameters, filter());
-                    refresh();
-                });
+                items.Add(name, null, (s, e) => Guarded(name, () => Run(name, selected, parameters, filter()), refresh));
             }
+        }
+
+        /// <summary>Runs the command, shows its error to the user, then the list searches again.</summary>
+        private static void Guarded(string name, Action run, Action refresh)
+        {
+            try
+            {
+                run();
+            }
+            catch (Exception e)
+            {
+                MessageBox.Show(e.Message, name, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
+            }
+            refresh();
         }
     }
 
     public partial class StandardListForm
     {
-        /// <summary>Shows the commands of the selected objects on the tool strip (after "Обновить" and "Открыть").</summary>
+        /// <summary>Shows the create command and the commands of the selected objects on the tool strip (after "Обновить" and
+        /// "Открыть"), and in the list's context menu when it opens.</summary>
         private void ShowCommands(ToolStrip tools)
         {
-            ListCommands.Show(tools.Items, 2, list.SelectedItems.Cast<ListViewItem>().Select(i => (BaseObject)i.Tag).ToList(),
-                Parameters, () => ActiveFilter, RefreshList);
+            ListCommands.Show(tools.Items, 2, SelectedObjects, Parameters, () => ActiveFilter, RefreshList);
         }
+
+        private List<BaseObject> SelectedObjects => list.SelectedItems.Cast<ListViewItem>().Select(i => (BaseObject)i.Tag).ToList();
     }
 }
 
