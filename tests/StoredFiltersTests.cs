@@ -43,8 +43,9 @@ public class StoredFiltersTests
             .Where(l => Equals(l.Selection.V016Dispt?.PrimaryKey, Key("18b00000", 1))).ToList();
         try
         {
-            // Of the two insured attached to the MO (the kind's filter), the deceased one is excluded.
+            // Of the insured attached to the MO (the kind's filter), the deceased are excluded.
             Dies(Key("5d000000", 10));
+            Dies(Key("60000000", 1));
             Assert.EndsWith("Создано: 1, Актуализировано: 0.", Generate());
             Assert.Equal(Key("5c000000", 41), Links().Single().DispDirect.Insured.InsuredID.Value);
 
