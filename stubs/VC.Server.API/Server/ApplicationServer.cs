@@ -82,6 +82,7 @@ namespace VCLib.Server
             starter.AddComponent(new ComponentKey("VCLib", "ParametersHolder"), typeof(PriteTra.Server.Holders.ParametersHolder));
             starter.AddComponent(PriteTra.Server.Holders.UsersHolder.Key, typeof(PriteTra.Server.Holders.UsersHolder));
             starter.AddComponent(VCLib.Server.Holders.TempFileHolder.Key, typeof(VCLib.Server.Holders.TempFileHolder));
+            starter.AddComponent(new ComponentKey("VCLib", "WebApiFileSaveHandler"), typeof(VCLib.Server.Holders.WebApiFileSaveHandler));
             starter.AddComponent(VCLib.Reports.ReportHandler.Key, typeof(VCLib.Reports.ReportHandler));
         }
     }

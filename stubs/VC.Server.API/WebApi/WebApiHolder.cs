@@ -37,7 +37,7 @@ namespace VCLib.WebApi.Holders
 
         protected virtual IMvcBuilder ConfigureMvc(IMvcBuilder mvcBuilder)
         {
-            return mvcBuilder.SetCompatibilityVersion(CompatibilityVersion.Version_2_1);
+            return mvcBuilder.AddApplicationPart(typeof(WebApiHolder).Assembly).SetCompatibilityVersion(CompatibilityVersion.Version_2_1);
         }
 
         /// <summary>Adds the base schema's scoped components; schemas add their scoped schema starters.</summary>

@@ -63,46 +63,4 @@ namespace ISZL.Server.Handlers.Web
     {
         protected override string EntityName => "ISZL.APPEAL_TO_CALL_CENTER";
     }
-
-    /// <summary>Loaded lists of disp-direct facts (ISZL.DISP_DIRECT_FACT_FILE).</summary>
-    internal class DispDirectFactListLoadInitializer : EntityStoredFieldInitializer
-    {
-        protected override string EntityName => "ISZL.DISP_DIRECT_FACT_FILE";
-    }
-
-    /// <summary>Loaded lists of disp directions (ISZL.DISP_DIRECT_FILE).</summary>
-    internal class DispDirectListInitializer : EntityStoredFieldInitializer
-    {
-        protected override string EntityName => "ISZL.DISP_DIRECT_FILE";
-    }
-
-    /// <summary>Loaded lists of disp-direct information (ISZL.DISP_DIRECT_INFO_FILE).</summary>
-    internal class DispDirectInfoListLoadInitializer : EntityStoredFieldInitializer
-    {
-        protected override string EntityName => "ISZL.DISP_DIRECT_INFO_FILE";
-    }
-
-    /// <summary>Loaded lists of disp-direct interviews (ISZL.DISP_DIRECT_INTERVIEW_FILE).</summary>
-    internal class DispDirectInterviewListLoadInitializer : EntityStoredFieldInitializer
-    {
-        protected override string EntityName => "ISZL.DISP_DIRECT_INTERVIEW_FILE";
-    }
-
-    /// <summary>Loaded files of dispensary-observation facts (ISZL.DN_FACT_FILE).</summary>
-    internal class DnFactLoadInitializer : EntityStoredFieldInitializer
-    {
-        protected override string EntityName => "ISZL.DN_FACT_FILE";
-    }
-
-    /// <summary>Loaded files of dispensary-observation information (ISZL.DN_INFO_FILE).</summary>
-    internal class DnInfoLoadInitializer : EntityStoredFieldInitializer
-    {
-        protected override string EntityName => "ISZL.DN_INFO_FILE";
-    }
-
-    /// <summary>Loaded dispensary-observation lists (ISZL.DN_FILE).</summary>
-    internal class DnListLoadInitializer : EntityStoredFieldInitializer
-    {
-        protected override string EntityName => "ISZL.DN_FILE";
-    }
 }

@@ -107,7 +107,8 @@ namespace ISZL.Server.Handlers.Web
                     INTEGRATION_FILE file = INTEGRATION_FILE.GetInstance();
                     file.Name.Value = process.GetParameter(IntegrationFileName) as string
                                       ?? (string)process.GetParameter(IntegrationFileId);
-                    // Content holds the 16 bytes of the Guid, not the uploaded data itself.
+                    // Content holds the 16 bytes of the uploaded file's id; the platform's save from the web
+                    // API (FromWebApi) puts the uploaded file's content in their place.
                     file.Content.Value = integrationFileId.ToByteArray();
                     Process saveProcess = SaveProcess.Create(file);
                     // Marks the save as coming from the web API for handlers that check this flag.
@@ -124,6 +125,7 @@ namespace ISZL.Server.Handlers.Web
                     worker.LoadFrom.Value = 0;
                     worker.LoadMode.Value = pkg.LoadMode.Value;
                     worker.Filename.Value = file.Name?.Value;
+                    worker.Content.Value = file.Content.Value;
                     Process loadFileProcess = ImportDataProcess.Create(worker, file, pkg);
 
                     var connectedUser = System.Threading.Thread.CurrentPrincipal as ConnectedUser;

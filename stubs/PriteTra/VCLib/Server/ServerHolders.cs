@@ -1,5 +1,7 @@
 // Stand-in for the platform (not in the repository): holders of the application server that the schemas
-// override or use: the temporary-file folder, the web services (SOAP-style services by name) and the users.
+// override or use: the temporary-file folder (which keeps the files uploaded through the web API, by id), the
+// web services (SOAP-style services by name) and the users. A FILE saved from the web API (the save's
+// FromWebApi parameter) whose content is the 16 bytes of an uploaded file's id takes that file's content.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -22,6 +24,41 @@ namespace VCLib.Server.Holders
         {
             base.OnLoad(data);
             Directory.CreateDirectory(TempFolderDefaultPath);
+        }
+
+        /// <summary>Keeps the content as a file of the folder (an upload) and gives its id.</summary>
+        public Guid Add(byte[] content)
+        {
+            var id = Guid.NewGuid();
+            File.WriteAllBytes(System.IO.Path.Combine(TempFolderDefaultPath, id.ToString()), content);
+            return id;
+        }
+
+        /// <summary>The content of the folder's file of that id, null when there is none.</summary>
+        public byte[] Get(Guid id)
+        {
+            var path = System.IO.Path.Combine(TempFolderDefaultPath, id.ToString());
+            return File.Exists(path) ? File.ReadAllBytes(path) : null;
+        }
+    }
+
+    /// <summary>Puts an uploaded file's content in place of its id in a FILE saved from the web API.</summary>
+    public class WebApiFileSaveHandler : BaseHandler
+    {
+        private ComponentInfo tempFiles;
+
+        public override void Initialize(ComponentInfo info)
+        {
+            tempFiles = info.Provider.GetComponentInfo(TempFileHolder.Key);
+        }
+
+        public override List<ProcessKey> GetNotifyKeys() => new List<ProcessKey> { new ProcessKey("Save") };
+
+        public override void Notify(NotifyStage stage, Process process, ProcessOutput processOutput)
+        {
+            if (stage == NotifyStage.Prepare && process.GetParameterValue("FromWebApi") is true && process.Object is FILE file
+                && file.Content.Value is byte[] id && id.Length == 16 && tempFiles.Get<TempFileHolder>().Get(new Guid(id)) is byte[] content)
+                file.Content.Value = content;
         }
     }
 
