@@ -40,20 +40,23 @@ namespace ZENDEZO.Client.CustomControls
         /// <summary>
         /// The parts of the typed text: "fio" (the name words in upper case followed by % to match the beginning,
         /// null when none), "date" (a date of birth), "year" (a number of up to four digits, a birth year) and
-        /// "policyNumber" (a longer number). Every key is present; a part not typed is null.
+        /// "snils" (a number of eleven digits), "policyNumber" (another longer number). Every key is present; a part
+        /// not typed is null.
         /// </summary>
         protected IDictionary<string, object> ExtractSearchData()
         {
             var names = new List<string>();
             DateTime? date = null;
             int? year = null;
-            string policyNumber = null;
+            string policyNumber = null, snils = null;
             foreach (var part in (Text ?? "").Split(new[] { ' ', '\t', ',' }, StringSplitOptions.RemoveEmptyEntries))
             {
                 if (DateTime.TryParseExact(part, DateFormats, CultureInfo.InvariantCulture, DateTimeStyles.None, out var d))
                     date = d;
                 else if (Regex.IsMatch(part, @"^\d{1,4}$"))
                     year = int.Parse(part, CultureInfo.InvariantCulture);
+                else if (Regex.IsMatch(part, @"^\d{11}$"))
+                    snils = part;
                 else if (Regex.IsMatch(part, @"^\d+$"))
                     policyNumber = part;
                 else
@@ -65,6 +68,7 @@ namespace ZENDEZO.Client.CustomControls
                 ["date"] = date,
                 ["year"] = year,
                 ["policyNumber"] = policyNumber,
+                ["snils"] = snils,
             };
         }
 
