@@ -2,7 +2,11 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
+using ISZL.Entities;
 using PriteTra.Common;
+using PriteTra.Common.UI;
+using PriteTra.Expression;
+using PriteTra.UI;
 using VCLib.Common;
 using Xunit;
 using APPEAL = ZENDEZO.Entities.APPEAL_TO_CALL_CENTER;
@@ -20,6 +24,15 @@ public class CallCentreStandInTests
         foreach (var name in path)
             item = item.DropDownItems.Cast<ToolStripMenuItem>().Single(i => i.Text == name);
         return item;
+    }
+
+    // Closes the dialogs shown (message boxes, prompts), keeping their captions.
+    private static Timer Dialogs(List<string> captions)
+    {
+        var timer = new Timer { Interval = 200 };
+        timer.Tick += (s, e) => Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList().ForEach(f => { captions.Add(f.Text); f.Close(); });
+        timer.Start();
+        return timer;
     }
 
     [Fact]
@@ -73,5 +86,77 @@ public class CallCentreStandInTests
         }
         Assert.False(saved.IsNew);
         Assert.StartsWith("46_", ZendezoSeed.Read(saved.AppealToCallCenterID.Value).Number.Value);
+    }
+
+    [Fact]
+    public void A_synchronisation_log_saved_with_a_changed_state_drops_its_earlier_errors()
+    {
+        IszlServerSetup.Start("admin");
+        Func<List<BaseObject>> errors = () => IszlSyncSeed.Rows("ISZL.INTEGRATION_ERROR", new StepString("IntegrationMessageLog"), IszlSyncSeed.Id(23));
+        Assert.NotEmpty(errors());
+        var log = IszlSyncSeed.Log(23);
+        log.MessageState.Value = 1;
+        log.Save();
+        Assert.Empty(errors());
+    }
+
+    // "Добавить из МКБ-10" of the observation ranges' list (context "dn") opens the MKB list; a code included
+    // from it makes a range of the observation ranges' name, asking for none.
+    [Fact]
+    public void A_range_added_from_the_observation_ranges_list_takes_their_name()
+    {
+        Starter.Scope = null;
+        var captions = new List<string>();
+        using (new Client.FormMain())
+        using (Dialogs(captions))
+        {
+            var before = Application.OpenForms.Cast<Form>().ToList();
+            ListCommands.Run("Добавить из МКБ-10", new List<BaseObject>(), new StandardListFormParameters { Entity = MKB_NAMED_RANGE.Key, Context = "dn" }, null);
+            using (var window = Application.OpenForms.Cast<Form>().Except(before).Single())
+                ListCommands.Run("Включить запись в именованный диапазон", new List<BaseObject> { MKB.GetInstance(IszlSeed.Id(6)) }, All(window).OfType<MKBTreeListControl>().Single().ListParams, null);
+        }
+        Assert.Empty(captions);
+        Assert.Single(new Query(MKB_NAMED_RANGE.Key, new Criterion(MKB_NAMED_RANGE.siaMkbFrom, new ConstOperand("I11.9"))).Run().Cast<MKB_NAMED_RANGE>(), r => r.Name.Value == "Подлежащие ДН");
+    }
+
+    [Fact]
+    public void The_dictionaries_open_the_visits_plans_in_their_forms()
+    {
+        Starter.Scope = null;
+        using (new Client.FormMain())
+        {
+            var before = Application.OpenForms.Cast<Form>().ToList();
+            new Process("COMMAND_OPEN_FORM", BaseObject.GetInstance("ISZL.LPU_VISITS_PLAN", true)).Run();
+            new Process("COMMAND_OPEN_FORM", BaseObject.GetInstance("ISZL.DIVISION_VISITS_PLAN", true)).Run();
+            var opened = Application.OpenForms.Cast<Form>().Except(before).ToList();
+            opened.ForEach(f => f.Dispose());
+            Assert.Equal(new[] { typeof(ISZL.Client.LpuVisitsPlanForm), typeof(ISZL.Client.VisitsPlanForm) }, opened.Select(f => f.GetType()));
+        }
+    }
+
+    // The server's answers that ask the client for a message box: the synchronisation errors' bulk delete without a
+    // filter, and the check-ups generated for a selection from its form's toolbar.
+    [Fact]
+    public void The_client_shows_the_message_boxes_the_servers_answers_describe()
+    {
+        Starter.Scope = null;
+        var captions = new List<string>();
+        using (new Client.FormMain())
+        using (var main = ZendezoSetup.MainOf("syncerrors"))
+        using (Dialogs(captions))
+        {
+            ListCommands.Run("Удалить объекты текущей выборки", new List<BaseObject>(), new StandardListFormParameters { Entity = INTEGRATION_MESSAGE_LOG.ObjectName }, null);
+            using (var form = new ISZL.Client.DispDirectSelectionForm(new StandardListFormParameters { Entity = INSURED.EntityName }, true))
+            {
+                var selection = SELECTION.GetInstance();
+                selection.Year.Value = 2027;
+                selection.V016Dispt = V016_DISPT.GetInstance(IszlSeed.Id(10));
+                selection.MO = (MO)BaseObject.GetInstance("ISZL.MO", IszlSeed.Id(1));
+                ((IDataControl)form).DataObject = selection;
+                form.Show();
+                form.Controls.OfType<ToolStrip>().Single().Items.Cast<ToolStripItem>().Single(i => i.Text == ISZL.Client.DispDirectSelectionForm.GenerateCommandName).PerformClick();
+            }
+        }
+        Assert.Equal(new[] { "Обработка ошибок синхронизации", "Операция завершена" }, captions);
     }
 }

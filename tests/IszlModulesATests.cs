@@ -148,9 +148,15 @@ public class IszlModulesATests
             Assert.Empty(Menu(main, "ISZL.SupervisorClientModule").DropDownItems);
             var user = VCLib.Entities.BASE_USERS.FindByLogin("lists");
             var open = new Process("COMMAND_OPEN_FORM", user);
-            var form = Assert.IsType<ISZL.Client.UserForm>(Opened(open).Single());
+            var shown = new List<Form>();
+            using (var dialogs = new Timer { Interval = 200 })
+            {
+                dialogs.Tick += (s, e) => Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList().ForEach(f => { shown.Add(f); f.Close(); });
+                dialogs.Start();
+                open.Run();
+            }
+            var form = Assert.IsType<ISZL.Client.UserForm>(shown.Single());
             Assert.Same(user, form.DataObjectAtPath);
-            Assert.Equal(true, open.GetParameterValue("ForceModal"));
         }
     }
 

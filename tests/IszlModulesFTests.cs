@@ -18,6 +18,9 @@ public class IszlModulesFTests
 
     private static string SaveAs;
 
+    // The dialogs the timer closed.
+    private static readonly List<Form> Closed = new List<Form>();
+
     // The shell, then ISZL's main window of the seeded user; the forms the test opens are closed at the end.
     private static void AsUser(string login, Action<ISZL.Client.MainForm> test)
     {
@@ -33,6 +36,7 @@ public class IszlModulesFTests
                     var save = All(box).OfType<Button>().FirstOrDefault(b => b.Text == "Save");
                     if (save == null || SaveAs == null)
                     {
+                        Closed.Add(box);
                         box.Close();
                         continue;
                     }
@@ -91,13 +95,15 @@ public class IszlModulesFTests
     }
 
     [Fact]
-    public void Synchronization_lists_the_servers_and_opens_one_in_its_form()
+    public void Synchronization_lists_the_servers_and_opens_one_in_its_form_as_a_dialog()
     {
         AsUser("sync", main =>
         {
             var list = Click<StandardListForm>(main, "ISZL.SynchronizationClientModule", "Синхронизация приложений", "Сервера синхронизации");
             var server = list.Objects.Single(o => o.PrimaryKey.Equals(Key("20000000", 1)));
-            var form = Opens<ISZL.Client.SyncServersForm>(() => StandardListForm.OpenDataForm(server, null, list));
+            // The module asks for its form to be modal (ForceModal): it is a dialog.
+            StandardListForm.OpenDataForm(server, null, list);
+            var form = Closed.OfType<ISZL.Client.SyncServersForm>().Last();
             Assert.Same(server, ((PriteTra.UI.Common.IForm)form).Data);
         });
     }

@@ -3,7 +3,9 @@
 // deleted from the store (PriteTra.Data.DataStore, the server's database). Saving notifies the handlers subscribed to
 // "Save" for the entity, and the kernel's own step of it, a process named "KERNEL_INSERT" or "KERNEL_UPDATE",
 // the handlers subscribed to that name or "KERNEL_SAVE"; deleting notifies "Delete" and "KERNEL_DELETE". Child processes that
-// handlers added to the Save or Delete process run before its Successfully (the stages: NotifyStage). Defaults
+// handlers added to the Save or Delete process run before its Successfully (the stages: NotifyStage), those added at a
+// save's Successfully after it; a save's edits stay marked (WasEdited), and the children added to its lists unstored,
+// until its Successfully was told. Defaults
 // set by Initialize are no edits (WasEdited is false), though a new object stores them.
 using System;
 using System.Collections;
@@ -440,19 +442,26 @@ namespace PriteTra.Common
             if (errors.Count > 0)
                 throw new ValidateException(errors);
             VCLib.Common.Process.Notify(handlers, NotifyStage.Execute, process, output);
-            KernelWrite(kernel, output);
+            KernelWrite(kernel, output, false);
             process.RunChildren(output);
 
             VCLib.Common.Process.Notify(handlers, NotifyStage.AfterExecute, process, output);
             VCLib.Common.Process.Notify(handlers, NotifyStage.Successfully, process, output);
+            // The save's handlers saw its edits up to its last stage, before the children added to its lists were
+            // stored; what they added then runs last.
+            foreach (var f in Fields.Loaded())
+                f.MarkSaved();
+            foreach (var list in Fields.Loaded().OfType<ChildList>())
+                list.SaveAdded();
+            process.RunChildren(output);
         }
 
         /// <summary>
         /// The kernel write (of a save, and of the low-level KernelInsertProcess, KernelUpdateProcess): the object's
         /// values and the children added to its lists go to the store with the KERNEL_INSERT/KERNEL_UPDATE (and
-        /// KERNEL_SAVE) handlers told.
+        /// KERNEL_SAVE) handlers told; a save (not whole) marks the edits saved and stores the children itself.
         /// </summary>
-        internal void KernelWrite(VCLib.Common.Process kernel, VCLib.Common.ProcessOutput output = null)
+        internal void KernelWrite(VCLib.Common.Process kernel, VCLib.Common.ProcessOutput output = null, bool whole = true)
         {
             output = output ?? new VCLib.Common.ProcessOutput();
             var kernelHandlers = Starter.FindNotifyHandlers(kernel, "KERNEL_SAVE", kernel.Name);
@@ -467,12 +476,14 @@ namespace PriteTra.Common
                 .ToDictionary(f => f.Description.Name, f => f.Stored);
             DataStore.Write(dataName, PrimaryKey, values, IsNew);
             record = null;
-            foreach (var f in Fields.Loaded())
-                f.MarkSaved();
+            if (whole)
+                foreach (var f in Fields.Loaded())
+                    f.MarkSaved();
             IsNew = false;
             Apartment.Register(this);
-            foreach (var list in Fields.Loaded().OfType<ChildList>())
-                list.SaveAdded();
+            if (whole)
+                foreach (var list in Fields.Loaded().OfType<ChildList>())
+                    list.SaveAdded();
             foreach (var stage in new[] { NotifyStage.AfterExecute, NotifyStage.Successfully })
                 VCLib.Common.Process.Notify(kernelHandlers, stage, kernel, output);
         }

@@ -271,15 +271,18 @@ namespace PriteTra.UI
             return window;
         }
 
-        /// <summary>Shows a form a process carries (COMMAND_OPEN_FORM with the form as its object).</summary>
-        public static bool ShowForm(IForm form)
+        /// <summary>Shows a form a process carries (COMMAND_OPEN_FORM with the form as its object); modal: as a dialog.</summary>
+        public static bool ShowForm(IForm form, bool modal = false)
         {
             // A form made as a control (a user form) is shown in a window of its own.
             var shown = form as Form ?? (form is Control control ? WindowFor(control) : null);
             if (shown == null)
                 return false;
             formsShown++;
-            shown.Show();
+            if (modal)
+                shown.ShowDialog();
+            else
+                shown.Show();
             return true;
         }
     }

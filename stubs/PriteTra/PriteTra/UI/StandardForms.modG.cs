@@ -2,7 +2,7 @@
 // entity's own (DefineCommands of the object) and those of the components that give commands (the user's client
 // modules). An object's command runs its process on each selected object (several as one group); an entity's
 // command runs on the list, with the list's filter as "UIListActiveFilter" and what its opener gave it as
-// "ListCustomObject". The list then searches again.
+// "ListCustomObject"; either has the list's parameters as "ListFormParametersParamName". The list then searches again.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -50,6 +50,7 @@ namespace PriteTra.UI
                 // What the list's opener gave it (e.g. the hospitalisation whose recommendations it lists).
                 if (process.GetParameter("ListCustomObject") == null && parameters.CustomObject != null)
                     process.SetParameterValue("ListCustomObject", parameters.CustomObject);
+                process.SetParameterValue("ListFormParametersParamName", parameters);
                 process.Run();
                 return;
             }
@@ -60,6 +61,7 @@ namespace PriteTra.UI
                 var process = command.Process ?? new Process(command.ProcessName, bo);
                 if (process.Object == null)
                     process.Object = bo;
+                process.SetParameterValue("ListFormParametersParamName", parameters);
                 processes.Add(process);
             }
             if (processes.Count == 1)

@@ -1,6 +1,6 @@
 // Stand-in for the platform (not in the repository): the client side of the base schema: client modules
 // (a module adds its commands to the main window and runs the processes its Prepare handles), and the data
-// form that shows one object with bound controls, validates it and saves it.
+// form that shows one object with bound controls (and its toolbar commands), validates it and saves it.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -277,6 +277,35 @@ namespace VCLib.Client
                 Text = Caption;
             RefreshData();
             IsDirty = false;
+            ShowToolBar();
+        }
+
+        /// <summary>
+        /// The form's toolbar: a button per toolbar command of ContextCommands; a click runs it (ExecCommand) and shows
+        /// the answer it gives that asks for a message box.
+        /// </summary>
+        private void ShowToolBar()
+        {
+            var commands = ContextCommands.Where(c => c.InToolBar && c.Command != null).ToList();
+            if (commands.Count == 0)
+                return;
+            var tools = new ToolStrip { Dock = DockStyle.Top };
+            foreach (var entry in commands)
+            {
+                var command = new Command(entry.Command);
+                tools.Items.Add(entry.Command.Name, null, (s, e) =>
+                {
+                    try
+                    {
+                        VCLib.Common.Process.ShowAnswers(this, new[] { ExecCommand(command) });
+                    }
+                    catch (Exception ex)
+                    {
+                        PriteTra.Client.ExceptionHandler.Catch(ex);
+                    }
+                });
+            }
+            Controls.Add(tools);
         }
     }
 

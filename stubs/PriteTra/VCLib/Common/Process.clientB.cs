@@ -1,6 +1,7 @@
 // Stand-in for the platform (not in the repository): more of the process that the ISZL client calls: the
 // name of the open-form command, the parent and head process, finding a step like a given one, running with a
-// callback, and the client's handler of exceptions (it tells the user).
+// callback (the server's answers that ask for a message box are shown first), and the client's handler of
+// exceptions (it tells the user).
 using System;
 using System.Linq;
 using System.Windows.Forms;
@@ -51,7 +52,20 @@ namespace VCLib.Common
                 failed(ex);
                 return;
             }
+            ShowAnswers(owner, output.Values);
             completed?.Invoke(this, output);
+        }
+
+        /// <summary>
+        /// On the client, after a process ran: the answers that are a "GenerateMessageBoxOnClient" process are shown
+        /// as the message box their ClientMessageBoxInfo describes, for the owner window.
+        /// </summary>
+        public static void ShowAnswers(object owner, System.Collections.IEnumerable answers)
+        {
+            foreach (var answer in answers.OfType<Process>().Where(p => p.Name == "GenerateMessageBoxOnClient").ToList())
+                if (answer.Object is ClientMessageBoxInfo info)
+                    MessageBox.Show(owner as IWin32Window, info.Text, info.Caption,
+                        (System.Windows.Forms.MessageBoxButtons)(int)info.Buttons, (System.Windows.Forms.MessageBoxIcon)(int)info.Icon);
         }
     }
 

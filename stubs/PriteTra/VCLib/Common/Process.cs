@@ -1,9 +1,10 @@
 // Stand-in for the platform (not in the repository): a process, a named request with an object and
-// parameters. Run() hands it to the handlers of the current starter that list its key (their Prepare
-// fills the output), then runs the child processes the handlers added (Add) once the subscribers were told
-// AfterExecute (they may replace or stop them), and tells the handlers subscribed to it at each NotifyStage
-// (children added when told after that, e.g. a form at Render or Success, run last); the client modules' steps
-// come first, and their PostExecute after the children. A process that no handler runs fails with an
+// parameters. Run() tells the handlers subscribed to it Prepare, AfterPrepare and Execute, hands it to the
+// handlers of the current starter that list its key (their Prepare fills the output), then runs the child
+// processes the handlers added (Add) once the subscribers were told AfterExecute (they may replace or stop
+// them), and tells the handlers subscribed to it at each NotifyStage (children added when told after that,
+// e.g. a form at Render or Success, run last); the client modules' steps come first, and their PostExecute
+// after the children. A process that no handler runs fails with an
 // InvalidOperationException, but COMMAND_OPEN_FORM of an object opens the form registered for its entity
 // (Process.modC.cs), else its automatic form; an open-form check asking to hide its "form not found" error goes
 // on to the handlers told of it. A process that needs a transaction (NeedTransaction, set by the time its
@@ -164,7 +165,10 @@ namespace VCLib.Common
                     && PriteTra.UI.StandardListForm.ShowForm(PriteTra.UI.StandardListForm.FormFor(shown, GetParameterValue("Context") as string) as PriteTra.UI.Common.IForm)
                     ? output : throw new InvalidOperationException("No handler is registered for process '" + Name + "'.");
             var notified = Starter.FindNotifyHandlers(this, Name);
-            Notify(notified, NotifyStage.Prepare, this, output);
+            // The subscribers are told up to Execute before the handlers prepare the process (a handler reads what
+            // they set on it then).
+            foreach (var stage in new[] { NotifyStage.Prepare, NotifyStage.AfterPrepare, NotifyStage.Execute })
+                Notify(notified, stage, this, output);
             foreach (var handler in handlers)
             {
                 handler.Prepare(this, output);
@@ -180,8 +184,6 @@ namespace VCLib.Common
 
         private void RunSteps(List<BaseHandler> handlers, List<BaseHandler> notified, ProcessOutput output)
         {
-            Notify(notified, NotifyStage.AfterPrepare, this, output);
-            Notify(notified, NotifyStage.Execute, this, output);
             foreach (var handler in handlers)
                 handler.Execute(this, output);
             Notify(notified, NotifyStage.AfterExecute, this, output);
@@ -208,7 +210,8 @@ namespace VCLib.Common
                 output[PriteTra.Processes.UI.OpenFormProcess.DialogOwner] = PriteTra.Processes.UI.OpenFormProcess.ShowDialog(dialog, dialogOwner);
                 return true;
             }
-            return Name == "COMMAND_OPEN_FORM" && (Object is PriteTra.UI.Common.IForm form && PriteTra.UI.StandardListForm.ShowForm(form)
+            // A form a module added to a process it asked to show modally (ForceModal) is a dialog.
+            return Name == "COMMAND_OPEN_FORM" && (Object is PriteTra.UI.Common.IForm form && PriteTra.UI.StandardListForm.ShowForm(form, ParentProcess?.GetParameterValue("ForceModal") is true)
                 || Object is VCLib.Client.UserInterface.MainForm.ModForm named && ShowNamedForm(named));
         }
 
