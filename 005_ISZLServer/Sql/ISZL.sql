@@ -407,3 +407,209 @@ BEGIN
 END
 $$;
 -- ==== end of imports, part 1 ====
+-- ==== Imports, part 2: the procedures of LoadFiles' packages (ImportDataProcessHandler, modes 1-3, 6-9, 24) ====
+-- Modes 1, 2, 6, 7, 8 call a file's procedure with FileID, Worker, x (the XML file) and the INOUT Res and Err, read as a
+-- row (Err, its second column: <ERRORS><ERR><CODE/><COMMENT/></ERR></ERRORS>, fails the load). The package's file row is
+-- made here (the handler keeps its content in the file storage under FileID). A person is the first insured by ENP, else
+-- by surname, name and birth date (import_insured).
+
+-- Err's text of one error.
+CREATE OR REPLACE FUNCTION import_err(p_code integer, p_comment text) RETURNS text LANGUAGE sql IMMUTABLE AS $$
+    SELECT xmlelement(name "ERRORS", xmlelement(name "ERR", xmlelement(name "CODE", p_code), xmlelement(name "COMMENT", p_comment)))::text
+$$;
+
+-- DISP_DIRECT_INFO_FILE (DI<SMO>_<n>): ZL_LIST of ZGLV (VERSION, FILENAME, CODE: the SMO's code) and a ZAP per informing
+-- (FAM, IM, OT, DR, ENP, DATE, TIP_INFO), on the person's latest direction.
+CREATE OR REPLACE PROCEDURE sp_dispdirectinfoload("FileID" uuid, "Worker" uuid, x xml, INOUT "Res" text DEFAULT NULL, INOUT "Err" text DEFAULT NULL)
+LANGUAGE plpgsql AS $$
+#variable_conflict use_variable
+DECLARE
+    v_code text := (xpath('/ZL_LIST/ZGLV/CODE/text()', x))[1]::text;
+    v_smo uuid := (SELECT s.organizationid FROM iszl.smo s WHERE s.code = v_code ORDER BY s._n LIMIT 1);
+    v_loaded integer;
+BEGIN
+    IF v_smo IS NULL THEN
+        "Err" := import_err(904, 'Не найдена СМО с кодом ' || coalesce(v_code, ''));
+        RETURN;
+    END IF;
+    INSERT INTO iszl.disp_direct_info_file (fileid, name, version, receiveddate, createdatetime, worker)
+    VALUES ("FileID", (xpath('/ZL_LIST/ZGLV/FILENAME/text()', x))[1]::text, (xpath('/ZL_LIST/ZGLV/VERSION/text()', x))[1]::text,
+            localtimestamp, localtimestamp, "Worker");
+    INSERT INTO iszl.disp_direct_info (_key, date, tip_info, smo, insured, dispdirect)
+    SELECT gen_random_uuid(), z.date, z.tip_info, v_smo, i.insured,
+           (SELECT d.dispdirectid FROM iszl.disp_direct d WHERE d.insured = i.insured ORDER BY d._n DESC LIMIT 1)
+    FROM xmltable('/ZL_LIST/ZAP' PASSING x COLUMNS fam text PATH 'FAM', im text PATH 'IM', dr timestamp PATH 'DR', enp text PATH 'ENP',
+                  date timestamp PATH 'DATE', tip_info integer PATH 'TIP_INFO') z
+    CROSS JOIN LATERAL (SELECT import_insured(z.enp, z.fam, z.im, z.dr) AS insured) i;
+    GET DIAGNOSTICS v_loaded = ROW_COUNT;
+    "Res" := v_loaded::text;
+END
+$$;
+
+-- DISP_DIRECT_INTERVIEW_FILE (DO<SMO>_<n>): ZL_LIST of ZGLV (VERSION, FILENAME, CODE: the SMO's code) and a ZAP per interview
+-- (FAM, IM, OT, DR, ENP, DATE, RESULT), on the person's latest direction.
+CREATE OR REPLACE PROCEDURE sp_dispdirectinterviewload("FileID" uuid, "Worker" uuid, x xml, INOUT "Res" text DEFAULT NULL, INOUT "Err" text DEFAULT NULL)
+LANGUAGE plpgsql AS $$
+#variable_conflict use_variable
+DECLARE
+    v_code text := (xpath('/ZL_LIST/ZGLV/CODE/text()', x))[1]::text;
+    v_smo uuid := (SELECT s.organizationid FROM iszl.smo s WHERE s.code = v_code ORDER BY s._n LIMIT 1);
+    v_loaded integer;
+BEGIN
+    IF v_smo IS NULL THEN
+        "Err" := import_err(904, 'Не найдена СМО с кодом ' || coalesce(v_code, ''));
+        RETURN;
+    END IF;
+    INSERT INTO iszl.disp_direct_interview_file (fileid, name, version, receiveddate, createdatetime, worker)
+    VALUES ("FileID", (xpath('/ZL_LIST/ZGLV/FILENAME/text()', x))[1]::text, (xpath('/ZL_LIST/ZGLV/VERSION/text()', x))[1]::text,
+            localtimestamp, localtimestamp, "Worker");
+    INSERT INTO iszl.disp_direct_interview (dispdirectinterviewid, date, question_date, result, enp, creationdate, smo, insured,
+                                            dispdirectinterviewfile, dispdirect)
+    SELECT gen_random_uuid(), z.date, z.date, z.result, z.enp, localtimestamp, v_smo, i.insured, "FileID",
+           (SELECT d.dispdirectid FROM iszl.disp_direct d WHERE d.insured = i.insured ORDER BY d._n DESC LIMIT 1)
+    FROM xmltable('/ZL_LIST/ZAP' PASSING x COLUMNS fam text PATH 'FAM', im text PATH 'IM', dr timestamp PATH 'DR', enp text PATH 'ENP',
+                  date timestamp PATH 'DATE', result text PATH 'RESULT') z
+    CROSS JOIN LATERAL (SELECT import_insured(z.enp, z.fam, z.im, z.dr) AS insured) i;
+    GET DIAGNOSTICS v_loaded = ROW_COUNT;
+    "Res" := v_loaded::text;
+END
+$$;
+
+-- DN_INFO_FILE (NI<SMO>_<n>): ZL_LIST of ZGLV (VERSION, FILENAME, CODE: the SMO's code) and a ZAP per informing (FAM, IM, OT,
+-- DR, ENP, DATE, TIP_INFO, DS).
+CREATE OR REPLACE PROCEDURE sp_dninfoload("FileID" uuid, "Worker" uuid, x xml, INOUT "Res" text DEFAULT NULL, INOUT "Err" text DEFAULT NULL)
+LANGUAGE plpgsql AS $$
+#variable_conflict use_variable
+DECLARE
+    v_code text := (xpath('/ZL_LIST/ZGLV/CODE/text()', x))[1]::text;
+    v_file text := (xpath('/ZL_LIST/ZGLV/FILENAME/text()', x))[1]::text;
+    v_loaded integer;
+BEGIN
+    IF NOT EXISTS (SELECT 1 FROM iszl.smo s WHERE s.code = v_code) THEN
+        "Err" := import_err(904, 'Не найдена СМО с кодом ' || coalesce(v_code, ''));
+        RETURN;
+    END IF;
+    INSERT INTO iszl.dn_info_file (fileid, name, filename, version, code_mo, receiveddate, createdatetime)
+    VALUES ("FileID", v_file, v_file, (xpath('/ZL_LIST/ZGLV/VERSION/text()', x))[1]::text, v_code, localtimestamp, localtimestamp);
+    INSERT INTO iszl.dn_info (dninfoid, info_date, info_type, mkb, smo, filename, creationdate, dninfofile, insured)
+    SELECT gen_random_uuid(), z.date, z.tip_info, z.ds, v_code, v_file, localtimestamp, "FileID", import_insured(z.enp, z.fam, z.im, z.dr)
+    FROM xmltable('/ZL_LIST/ZAP' PASSING x COLUMNS fam text PATH 'FAM', im text PATH 'IM', dr timestamp PATH 'DR', enp text PATH 'ENP',
+                  date timestamp PATH 'DATE', tip_info integer PATH 'TIP_INFO', ds text PATH 'DS') z;
+    GET DIAGNOSTICS v_loaded = ROW_COUNT;
+    "Res" := v_loaded::text;
+END
+$$;
+
+-- DN_FACT_FILE (NF<MCOD>_<n>): ZL_LIST of ZGLV (VERSION, FILENAME, CODE_MO) and a ZAP per visit (FAM, IM, OT, DR, ENP, DATE_1,
+-- DATE_2), on the person's latest dispensary-observation item.
+CREATE OR REPLACE PROCEDURE sp_dnfactload("FileID" uuid, "Worker" uuid, x xml, INOUT "Res" text DEFAULT NULL, INOUT "Err" text DEFAULT NULL)
+LANGUAGE plpgsql AS $$
+#variable_conflict use_variable
+DECLARE
+    v_mo text := (xpath('/ZL_LIST/ZGLV/CODE_MO/text()', x))[1]::text;
+    v_file text := (xpath('/ZL_LIST/ZGLV/FILENAME/text()', x))[1]::text;
+    v_loaded integer;
+BEGIN
+    IF NOT EXISTS (SELECT 1 FROM iszl.mo m WHERE m.f003mo = v_mo) THEN
+        "Err" := import_err(904, 'Не найдена МО с кодом ' || coalesce(v_mo, ''));
+        RETURN;
+    END IF;
+    INSERT INTO iszl.dn_fact_file (fileid, name, filename, version, code_mo, receiveddate, createdatetime)
+    VALUES ("FileID", v_file, v_file, (xpath('/ZL_LIST/ZGLV/VERSION/text()', x))[1]::text, v_mo, localtimestamp, localtimestamp);
+    INSERT INTO iszl.dn_fact (dnfactid, date_1, date_2, mo, creationdate, insured, dnitem)
+    SELECT gen_random_uuid(), z.date_1, z.date_2, v_mo, localtimestamp, i.insured,
+           (SELECT n.dnitemid FROM iszl.dn_item n WHERE n.insured = i.insured ORDER BY n._n DESC LIMIT 1)
+    FROM xmltable('/ZL_LIST/ZAP' PASSING x COLUMNS fam text PATH 'FAM', im text PATH 'IM', dr timestamp PATH 'DR', enp text PATH 'ENP',
+                  date_1 timestamp PATH 'DATE_1', date_2 timestamp PATH 'DATE_2') z
+    CROSS JOIN LATERAL (SELECT import_insured(z.enp, z.fam, z.im, z.dr) AS insured) i;
+    GET DIAGNOSTICS v_loaded = ROW_COUNT;
+    "Res" := v_loaded::text;
+END
+$$;
+
+-- DN_FILE (DN<MCOD>_<n>): ZL_LIST of ZGLV (VERSION, FILENAME, CODE_MO) and a ZAP per person observed (ID_PAC, FAM, IM, OT, DR,
+-- ENP, DS, DATE_IN): the MO's dispensary-observation items.
+CREATE OR REPLACE PROCEDURE sp_dnfileload("FileID" uuid, "Worker" uuid, x xml, INOUT "Res" text DEFAULT NULL, INOUT "Err" text DEFAULT NULL)
+LANGUAGE plpgsql AS $$
+#variable_conflict use_variable
+DECLARE
+    v_mo text := (xpath('/ZL_LIST/ZGLV/CODE_MO/text()', x))[1]::text;
+    v_file text := (xpath('/ZL_LIST/ZGLV/FILENAME/text()', x))[1]::text;
+    v_loaded integer;
+BEGIN
+    IF NOT EXISTS (SELECT 1 FROM iszl.mo m WHERE m.f003mo = v_mo) THEN
+        "Err" := import_err(904, 'Не найдена МО с кодом ' || coalesce(v_mo, ''));
+        RETURN;
+    END IF;
+    INSERT INTO iszl.dn_file (fileid, name, filename, version, code_mo, receiveddate, createdatetime, worker)
+    VALUES ("FileID", v_file, v_file, (xpath('/ZL_LIST/ZGLV/VERSION/text()', x))[1]::text, v_mo, localtimestamp, localtimestamp, "Worker");
+    INSERT INTO iszl.dn_item (dnitemid, id_pac, fam, im, ot, dr, enp, diagnosis, date_in, mo_in, filename, creationdate, dnfile, insured)
+    SELECT gen_random_uuid(), z.id_pac, z.fam, z.im, z.ot, z.dr, z.enp, z.ds, z.date_in, v_mo, v_file, localtimestamp, "FileID",
+           import_insured(z.enp, z.fam, z.im, z.dr)
+    FROM xmltable('/ZL_LIST/ZAP' PASSING x COLUMNS id_pac text PATH 'ID_PAC', fam text PATH 'FAM', im text PATH 'IM', ot text PATH 'OT',
+                  dr timestamp PATH 'DR', enp text PATH 'ENP', ds text PATH 'DS', date_in timestamp PATH 'DATE_IN') z;
+    GET DIAGNOSTICS v_loaded = ROW_COUNT;
+    "Res" := v_loaded::text;
+END
+$$;
+
+-- Identification ("матрешка", modes 3 and 9): ID<MCOD>_<n> / IN<MCOD>_<n>, ZL_LIST of ZGLV (VERSION, FILENAME, CODE_MO) and a
+-- PERS per person (ID_PAC, FAM, IM, OT, DR, ENP). The handler reads the CALL's row: the answer's file name (R in place of the
+-- first letter), its XML (a PERS per person with the insured's ENP and names when found, and the person's direction of the
+-- year or DN item, by mode) and the MO's code.
+CREATE OR REPLACE FUNCTION import_ident(x xml, p_dn boolean) RETURNS text LANGUAGE sql STABLE AS $$
+    SELECT xmlelement(name "ZL_LIST",
+               xmlelement(name "ZGLV", xmlelement(name "FILENAME", 'R' || substr((xpath('/ZL_LIST/ZGLV/FILENAME/text()', x))[1]::text, 2))),
+               xmlagg(xmlelement(name "PERS", xmlelement(name "ID_PAC", p.id_pac), xmlelement(name "RESULT", (i.insuredid IS NOT NULL)::integer),
+                                 xmlelement(name "ENP", i.enp), xmlelement(name "FAM", i.lastname), xmlelement(name "IM", i.firstname),
+                                 xmlelement(name "OT", i.patronymic), xmlelement(name "DR", i.birthday::date),
+                                 xmlelement(name "ID", CASE WHEN p_dn THEN (SELECT n.dnitemid FROM iszl.dn_item n WHERE n.insured = i.insuredid ORDER BY n._n DESC LIMIT 1)
+                                                            ELSE (SELECT d.dispdirectid FROM iszl.disp_direct d WHERE d.insured = i.insuredid
+                                                                  AND d.year = extract(year FROM localtimestamp) ORDER BY d._n DESC LIMIT 1) END))
+                      ORDER BY p.n))::text
+    FROM xmltable('/ZL_LIST/PERS' PASSING x COLUMNS n FOR ORDINALITY, id_pac text PATH 'ID_PAC', fam text PATH 'FAM', im text PATH 'IM',
+                  dr timestamp PATH 'DR', enp text PATH 'ENP') p
+    LEFT JOIN iszl.insured i ON i.insuredid = import_insured(p.enp, p.fam, p.im, p.dr)
+$$;
+
+CREATE OR REPLACE PROCEDURE sp_dispdirectident(INOUT replaced_filename text, INOUT "identificationResult" text, INOUT "mCod" text, x xml)
+LANGUAGE plpgsql AS $$
+BEGIN
+    replaced_filename := 'R' || substr((xpath('/ZL_LIST/ZGLV/FILENAME/text()', x))[1]::text, 2);
+    "identificationResult" := import_ident(x, false);
+    "mCod" := (xpath('/ZL_LIST/ZGLV/CODE_MO/text()', x))[1]::text;
+END
+$$;
+
+CREATE OR REPLACE PROCEDURE sp_dnitemident(INOUT replaced_filename text, INOUT "identificationResult" text, INOUT "mCod" text, x xml)
+LANGUAGE plpgsql AS $$
+BEGIN
+    replaced_filename := 'R' || substr((xpath('/ZL_LIST/ZGLV/FILENAME/text()', x))[1]::text, 2);
+    "identificationResult" := import_ident(x, true);
+    "mCod" := (xpath('/ZL_LIST/ZGLV/CODE_MO/text()', x))[1]::text;
+END
+$$;
+
+-- DISP_DIRECT_GIS (mode 24, GD<MCOD>_<n>.zip holding GD<MCOD>_<n>.xlsx): the sheet's rows, a header row (CODE_MO, ENP, FAM, IM,
+-- OT, DR as yyyy-MM-dd) first, loaded into idb.disp_direct_gis in the same transaction, become directions of the current year
+-- (DispBase lists them). Called with CurrentDateTime, UserID, IntegrationMessage and FileName; answers through its refcursor a
+-- row (Res, Err), Err failing the load.
+CREATE OR REPLACE PROCEDURE sp_dispdirectgisload("CurrentDateTime" timestamp, "UserID" uuid, "IntegrationMessage" uuid, "FileName" text,
+                                                 INOUT answer refcursor DEFAULT NULL)
+LANGUAGE plpgsql AS $$
+#variable_conflict use_variable
+DECLARE
+    v_unknown text := (SELECT min(g.code_mo) FROM idb.disp_direct_gis g WHERE NOT EXISTS (SELECT 1 FROM iszl.mo m WHERE m.f003mo = g.code_mo));
+    v_loaded integer := 0;
+BEGIN
+    IF v_unknown IS NULL THEN
+        INSERT INTO iszl.disp_direct (dispdirectid, fam, im, ot, dr, enp, year, filename, creationdate, mo, f003mo, insured)
+        SELECT gen_random_uuid(), g.fam, g.im, g.ot, g.dr::timestamp, g.enp, extract(year FROM "CurrentDateTime")::integer, "FileName",
+               "CurrentDateTime", m.organizationid, g.code_mo, import_insured(g.enp, g.fam, g.im, g.dr::timestamp)
+        FROM idb.disp_direct_gis g JOIN LATERAL (SELECT m.organizationid FROM iszl.mo m WHERE m.f003mo = g.code_mo ORDER BY m._n LIMIT 1) m ON true;
+        GET DIAGNOSTICS v_loaded = ROW_COUNT;
+    END IF;
+    OPEN answer FOR SELECT v_loaded::text AS "Res", CASE WHEN v_unknown IS NOT NULL THEN import_err(904, 'Не найдена МО с кодом ' || v_unknown) END AS "Err";
+END
+$$;
+-- ==== end of imports, part 2 ====

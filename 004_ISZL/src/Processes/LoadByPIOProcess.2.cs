@@ -5,12 +5,12 @@ namespace ISZL.Processes
     public partial class LoadByPIOProcess
     {
         /// <summary>
-        /// Loads what is found for a person's name (the dispensary loads pass the name they were given; null
-        /// loads with no name), with the default load options.
+        /// Loads the file at the path (a PROCESS_IMPORT_OBJECT's content, "PIO") with the default load options; the
+        /// dispensary load commands pass their process's object, which names no file (their module picked and loaded it).
         /// </summary>
-        public static void Run(string pio)
+        public static void Run(string filePath)
         {
-            Process process = new Process(Name, pio);
+            Process process = new Process(Name, filePath);
             process.SetParameterValue(LoadFromParameter, 0);
             process.SetParameterValue(LoadTypeParameter, 0);
             process.SetParameterValue(LoadModeParameter, 0);

@@ -22,6 +22,7 @@ namespace ISZL.Client.Handlers
             list.Add(new ProcessKey("DispFactListLoad", null));
             list.Add(new ProcessKey("InfoListLoad", null));
             list.Add(new ProcessKey("InterviewListLoad", null));
+            list.Add(new ProcessKey(LoadByPIOProcess.Name, null));
             return list;
         }
 
@@ -36,11 +37,24 @@ namespace ISZL.Client.Handlers
                 case "DispFactListLoad":
                 case "InfoListLoad":
                 case "InterviewListLoad":
-                    // The person's name travels in process.Object; "as string" passes null when
+                    // A file's path may travel in process.Object; "as string" passes null when
                     // Object is missing or not a string.
                     LoadByPIOProcess.Run(process.Object as string);
                     // Stops further handling so the local load is the only one run.
                     process.StopProcessing = true;
+                    break;
+                // A PROCESS_IMPORT_OBJECT of the file at the path (none: nothing to load) with the process's load options.
+                case LoadByPIOProcess.Name:
+                    if (process.Object is string path)
+                    {
+                        var pio = (ISZL.Entities.PROCESS_IMPORT_OBJECT)BaseObject.GetInstance("ISZL.PROCESS_IMPORT_OBJECT", true);
+                        pio.LoadFrom.Value = (int)process.GetParameterValue(LoadByPIOProcess.LoadFromParameter);
+                        pio.LoadType.Value = (int)process.GetParameterValue(LoadByPIOProcess.LoadTypeParameter);
+                        pio.LoadMode.Value = (int)process.GetParameterValue(LoadByPIOProcess.LoadModeParameter);
+                        pio.Content.Value = System.IO.File.ReadAllBytes(path);
+                        pio.Filename.Value = System.IO.Path.GetFileName(path);
+                        processOutput[process] = ImportDataProcess.Run(pio);
+                    }
                     break;
                 default:
                     break;
