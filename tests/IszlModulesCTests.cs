@@ -146,7 +146,7 @@ public class IszlModulesCTests
             using (AnswerMessages())
             using (SaveModalForms())
                 commands.Select(e => e.Command).Single(c => c.Name == "Добавить информирование").Execute(direction);
-            var info = new Query("ISZL.DISP_DIRECT_INFO").Run().Cast<DISP_DIRECT_INFO>().Single();
+            var info = new Query("ISZL.DISP_DIRECT_INFO").Run().Cast<DISP_DIRECT_INFO>().Single(i => Equals(i.DispDirect?.PrimaryKey, Direction));
             Assert.Equal("СМО", info.Smo.Name.Value);
         }
     }
