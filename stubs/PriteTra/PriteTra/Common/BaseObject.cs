@@ -375,13 +375,13 @@ namespace PriteTra.Common
 
         internal void SetRecord(Dictionary<string, object> row) => record = row;
 
-        /// <summary>Fetch; the flag (the platform's cache use) changes nothing for the in-memory store.</summary>
+        /// <summary>Fetch; the flag (the platform's cache use) changes nothing for the stand-in store (no cache).</summary>
         public void Fetch(bool useCache) => Fetch();
 
-        /// <summary>Fetch at an isolation level of the database; the in-memory store always reads its newest rows.</summary>
+        /// <summary>Fetch at an isolation level of the database; the stand-in store reads its committed rows.</summary>
         public void Fetch(bool useCache, System.Data.IsolationLevel isolationLevel) => Fetch();
 
-        /// <summary>Fetch; the flags (the platform's cache use and uncommitted reads) change nothing for the in-memory store.</summary>
+        /// <summary>Fetch; the flags (the platform's cache use and uncommitted reads) change nothing for the stand-in store.</summary>
         public void Fetch(bool useCache, bool readUncommitted) => Fetch();
 
         /// <summary>

@@ -28,7 +28,7 @@ namespace PriteTra.Common
 
         public string EntityName { get; set; }
         public ILexem Condition { get; set; }
-        /// <summary>The database's isolation level; the in-memory store always reads its newest rows.</summary>
+        /// <summary>The database's isolation level; the stand-in store reads its committed rows.</summary>
         public System.Data.IsolationLevel IsolationLevel { get; set; }
         /// <summary>At most this many objects (all when 0).</summary>
         public int Top { get; set; }
@@ -41,11 +41,11 @@ namespace PriteTra.Common
             set { returnAttributes = value ?? new PathsCollection(); }
         }
 
-        /// <summary>The database's table hints; the in-memory store has no use for them.</summary>
+        /// <summary>The database's table hints; the stand-in store has no use for them.</summary>
         public VCLib.Expressions.Queries.HintsEnum? Hints { get; private set; }
         public void SetHints(VCLib.Expressions.Queries.HintsEnum hints) => Hints = hints;
 
-        /// <summary>Whether the database reads through a temporary table; the in-memory store reads directly.</summary>
+        /// <summary>Whether the database reads through a temporary table; the stand-in store reads its table directly.</summary>
         public bool TempTableMode { get; set; }
 
         /// <summary>One flag per OrderBy entry: true sorts that entry descending.</summary>

@@ -27,7 +27,7 @@ namespace PriteTra.Common
         public object Value { get; set; }
         /// <summary>At most this many rows (all when 0).</summary>
         public int Top { get; set; }
-        /// <summary>The database's isolation level; the in-memory store always reads its newest rows.</summary>
+        /// <summary>The database's isolation level; the stand-in store reads its committed rows.</summary>
         public System.Data.IsolationLevel IsolationLevel { get; set; }
         public LexemList OrderBy { get; set; }
         public LexemList GroupBy { get; set; }

@@ -100,8 +100,6 @@ namespace PriteTra.Data
             return od == null ? new List<KeyValuePair<object, Dictionary<string, object>>>() : Read(od, "SELECT * FROM " + Table(od) + " ORDER BY _n", null);
         }
 
-        public static List<object> Keys(string entity) => Rows(entity).Select(r => r.Key).ToList();
-
         /// <summary>Writes the values into the row: a new row replaces any old one, else they are merged into it.</summary>
         public static void Write(string entity, object key, IDictionary<string, object> values, bool replace)
         {
