@@ -20,6 +20,9 @@ static class TestPrinter
 	internal static void Start()
 	{
 		try { _ = Name; } catch (InvalidOperationException) { }
+		// Mono's file dialogs open in the folder they last used (~/.mono/mwf_config), else in the desktop folder, and
+		// refuse to save while that folder is missing.
+		Directory.CreateDirectory(Environment.GetFolderPath(Environment.SpecialFolder.DesktopDirectory));
 	}
 
 	// libcups reads the native environment, which Mono's SetEnvironmentVariable does not reach.
