@@ -26,6 +26,12 @@ public class CallCentreStandInTests
         return item;
     }
 
+    private static void Pick(Form form, string box, string text)
+    {
+        var combo = (ComboBox)form.Controls.Find(box, true).Single();
+        combo.SelectedItem = combo.Items.Cast<object>().Single(i => i.ToString() == text);
+    }
+
     // Closes the dialogs shown (message boxes, prompts), keeping their captions.
     private static Timer Dialogs(List<string> captions)
     {
@@ -74,7 +80,9 @@ public class CallCentreStandInTests
                 }
                 saved = (APPEAL)form.DataObjectAtPath;
                 Assert.Equal("Смирнова", saved.PersonInfoZ.FAM.Value);
-                saved.Theme = ZENDEZO.Entities.APPEAL_THEME.GetInstance(new Guid("0d000000-0000-0000-0000-000000000001"));
+                // The type and the theme are picked from the lists the form offers the operator, by the names they show.
+                Pick(form, "AppealTypeVcLibLinkBox", "Консультация");
+                Pick(form, "ThemeVCLibLinkBox", "Полис ОМС");
                 ((TextBox)form.Controls.Find("TextDbcTextBox", true).Single()).Text = "Как заменить полис?";
                 ((CheckBox)form.Controls.Find("MatchesDbcCheckBox", true).Single()).Checked = true;
                 var save = All(form).OfType<Button>().Single(b => b.Text == "Сохранить");
@@ -86,6 +94,7 @@ public class CallCentreStandInTests
         }
         Assert.False(saved.IsNew);
         Assert.StartsWith("46_", ZendezoSeed.Read(saved.AppealToCallCenterID.Value).Number.Value);
+        Assert.Equal(new Guid("0d000000-0000-0000-0000-000000000001"), ZendezoSeed.Read(saved.AppealToCallCenterID.Value).Theme.AppealThemeID.Value);
     }
 
     [Fact]

@@ -40,8 +40,8 @@ public class IszlImportLoadTests
     public void DirectionFileDroppedIntoTheSeededQueueLoadsDirectionsThatDispBaseListsForTheMo()
     {
         var starter = IszlServerSetup.Start("dispbase");
+        // The seeded queue is enabled: the server's start started it.
         var queue = FOLDER_QUEUE.GetInstance((object)new Guid("5f000000-0000-0000-0000-000000000021"));
-        new VCLib.Common.Process("IQPFolderStart", queue).Run();
         try
         {
             var xml = "<ZL_LIST>" + IszlLoadSetup.Header("DD460001_1", "<CODE_MO>460001</CODE_MO><YEAR>2026</YEAR>")

@@ -55,7 +55,11 @@ public class IszlModulesBTests
             Assert.DoesNotContain(K(22), listed);
             Assert.DoesNotContain(K(24), listed);
             StandardListForm.OpenDataForm(BaseObject.GetInstance("ISZL.HOSPITALIZATION_REFERRAL", new Guid(K(21))), "hospitalDoctor", null);
-            forms.Add(Application.OpenForms.OfType<ISZL.Client.HospitalizationReferralForm>().Single());
+            var form = Application.OpenForms.OfType<ISZL.Client.HospitalizationReferralForm>().Single();
+            forms.Add(form);
+            // Its MO boxes show the linked MO by the name its metadata names (NAM_MOK), not a blank code column.
+            foreach (var box in new[] { "LpuFromLinkBox", "LpuMainToVCLibLinkBox" })
+                Assert.Equal("ГБУЗ Областная больница", ((LinkBox)form.Controls.Find(box, true).Single()).EnteredText);
         });
     }
 

@@ -4,6 +4,9 @@ using System.IO;
 using System.Linq;
 using System.Net;
 using System.Net.Sockets;
+using System.Reflection;
+
+[assembly: FreshStore]
 
 // The store and the project's SQL run on PostgreSQL: a private cluster (Debian's postgresql) is made for the test run in a
 // temporary folder, on 127.0.0.1 at a free port, and stopped and removed as soon as this test process is gone.
@@ -33,6 +36,15 @@ static class TestDatabase
 		Environment.SetEnvironmentVariable("ISZL_DATABASE", "Host=127.0.0.1;Port=" + port + ";Username=postgres;Database=postgres");
 	}
 
+	// Empties every table (the stored rows, not the tables or the project's procedures).
+	internal static void Empty()
+	{
+		using (var connection = PriteTra.Data.DataStore.Open())
+		using (var command = new Npgsql.NpgsqlCommand("DO $$ DECLARE t text; BEGIN SELECT string_agg(format('%I.%I', schemaname, tablename), ', ') INTO t FROM pg_tables"
+			+ " WHERE schemaname NOT IN ('pg_catalog', 'information_schema'); IF t IS NOT NULL THEN EXECUTE 'TRUNCATE ' || t; END IF; END $$", connection))
+			command.ExecuteNonQuery();
+	}
+
 	static void Run(string file, string arguments)
 	{
 		using (var process = Process.Start(new ProcessStartInfo(file, arguments) { UseShellExecute = false }))
@@ -41,5 +53,17 @@ static class TestDatabase
 			if (process.ExitCode != 0)
 				throw new InvalidOperationException(file + " " + arguments + " exited with " + process.ExitCode);
 		}
+	}
+}
+
+// Each test begins as on a new installation: the server schemas an earlier test started are stopped and the store is
+// emptied, so that the test's first start stores the seed alone (a start keeps the rows that are stored).
+[AttributeUsage(AttributeTargets.Assembly)]
+sealed class FreshStoreAttribute : Xunit.Sdk.BeforeAfterTestAttribute
+{
+	public override void Before(MethodInfo methodUnderTest)
+	{
+		PriteTra.Common.Starter.CurrentStarter?.Stop();
+		TestDatabase.Empty();
 	}
 }

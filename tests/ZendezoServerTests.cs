@@ -59,6 +59,21 @@ public class ZendezoServerHandlerTests
         Assert.Equal("Обращение принято в работу другим пользователем", again.Message);
     }
 
+    // A start keeps what users saved: the seed is written only where its rows are not stored yet.
+    [Fact]
+    public void TheAppealTakenIntoWorkStaysSoThroughTheNextStart()
+    {
+        ZendezoSetup.Start();
+        ChangeAppealStatusProcess.Run(ZendezoSeed.Read(ZendezoSeed.Appeal));
+        var history = ZendezoSeed.History(ZendezoSeed.Appeal);
+
+        ZendezoSetup.Start();
+        var kept = ZendezoSeed.Read(ZendezoSeed.Appeal);
+        Assert.Equal((int)APPEAL_STATUS.PROCESSED, kept.Status.Value);
+        Assert.Equal("operator", kept.ResponsibleUser.Login.Value);
+        Assert.Equal(history, ZendezoSeed.History(ZendezoSeed.Appeal));
+    }
+
     [Fact]
     public void MovedBackAppealReturnsToItsResponsibleUser()
     {

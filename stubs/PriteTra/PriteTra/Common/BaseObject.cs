@@ -110,15 +110,20 @@ namespace PriteTra.Common
 
         public string PrimaryKeyAsString => PrimaryKey?.ToString();
 
-        /// <summary>The "Name" attribute when the entity has one, else its first text attribute, else the key.</summary>
+        /// <summary>The attribute the entity's metadata names (its custom DisplayName), else the "Name" attribute when the
+        /// entity has one, else its first text attribute that has a value, else the key.</summary>
         public virtual string DisplayName
         {
             get
             {
                 var attributes = Description.Attributes;
-                var a = attributes.FirstOrDefault(x => x.Name == "Name" && x.FieldType == typeof(StringField))
-                    ?? attributes.FirstOrDefault(x => x.FieldType == typeof(StringField));
-                return a != null ? (string)Fields[a.Name].Value : PrimaryKeyAsString;
+                var named = Description.Custom["DisplayName"];
+                var a = attributes.FirstOrDefault(x => named != null && x.Name == named)
+                    ?? attributes.FirstOrDefault(x => x.Name == "Name" && x.FieldType == typeof(StringField));
+                if (a != null)
+                    return Fields[a.Name].Value?.ToString();
+                return attributes.Where(x => x.FieldType == typeof(StringField)).Select(x => (string)Fields[x.Name].Value)
+                    .FirstOrDefault(v => !string.IsNullOrEmpty(v)) ?? PrimaryKeyAsString;
             }
         }
 

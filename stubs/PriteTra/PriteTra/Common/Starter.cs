@@ -24,6 +24,7 @@ namespace PriteTra.Common
         private readonly Dictionary<ComponentKey, ComponentInfo> components = new Dictionary<ComponentKey, ComponentInfo>();
         private readonly List<SchemaStarter> schemas = new List<SchemaStarter>();
         private readonly Starter root;
+        private bool started;
 
         /// <summary>A server-side starter by default; the client's (with the servers in-process) passes false.</summary>
         public Starter(bool isServerSide = true)
@@ -123,10 +124,15 @@ namespace PriteTra.Common
             foreach (var info in Components().Where(i => !i.ComponentType.IsAbstract))
                 (info.Component as HolderBase)?.Start();
             schemas.ForEach(s => s.AfterStart());
+            started = true;
         }
 
+        /// <summary>Stops a started starter's holders and schemas (once: a holder is not stopped again before its next start).</summary>
         public void Stop()
         {
+            if (!started)
+                return;
+            started = false;
             schemas.ForEach(s => s.BeforeStop());
             foreach (var info in Components().Where(i => i.IsCreated))
             {

@@ -100,8 +100,9 @@ namespace PriteTra.Data
             return od == null ? new List<KeyValuePair<object, Dictionary<string, object>>>() : Read(od, "SELECT * FROM " + Table(od) + " ORDER BY _n", null);
         }
 
-        /// <summary>Writes the values into the row: a new row replaces any old one, else they are merged into it.</summary>
-        public static void Write(string entity, object key, IDictionary<string, object> values, bool replace)
+        /// <summary>Writes the values into the row: a new row replaces any old one, else they are merged into it;
+        /// onlyNew: the row is written only when its key is not stored yet.</summary>
+        public static void Write(string entity, object key, IDictionary<string, object> values, bool replace, bool onlyNew = false)
         {
             var od = ObjectDescription.Get(entity);
             var keyColumn = KeyColumn(od);
@@ -112,7 +113,7 @@ namespace PriteTra.Data
             var updated = (replace ? columns.Keys.Where(c => c != keyColumn && c != "_n") : given.Keys).ToList();
             var sql = "INSERT INTO " + Table(od) + " (" + string.Join(", ", names.Select(Quote)) + ") VALUES ("
                 + string.Join(", ", names.Select((n, i) => "@p" + i)) + ") ON CONFLICT (" + Quote(keyColumn) + ") DO "
-                + (updated.Count == 0 ? "NOTHING" : "UPDATE SET " + string.Join(", ", updated.Select(c => Quote(c) + " = EXCLUDED." + Quote(c))));
+                + (updated.Count == 0 || onlyNew ? "NOTHING" : "UPDATE SET " + string.Join(", ", updated.Select(c => Quote(c) + " = EXCLUDED." + Quote(c))));
             var parameters = new List<object> { ToDb(columns[keyColumn], key) };
             parameters.AddRange(given.Select(v => ToDb(columns[v.Key], v.Value, od.GetAttribute(v.Key))));
             Execute(sql, parameters);

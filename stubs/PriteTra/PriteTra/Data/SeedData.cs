@@ -33,7 +33,7 @@ namespace PriteTra.Data
             }
         }
 
-        /// <summary>Writes the file's rows into the store.</summary>
+        /// <summary>Writes the file's rows into the store, each only when its key is not stored yet: stored rows stay as users left them.</summary>
         public static void Load(string file)
         {
             var document = XDocument.Load(file);
@@ -71,7 +71,7 @@ namespace PriteTra.Data
                         = string.Concat(child.Nodes().Select(n => n.ToString(SaveOptions.DisableFormatting)));
                 var pk = od.PrimaryKey;
                 object key = pk != null && row.TryGetValue(pk.Name, out var k) ? k : hiddenKey ?? Guid.NewGuid();
-                DataStore.Write(od.Concrete.Name, key, row, true);
+                DataStore.Write(od.Concrete.Name, key, row, true, onlyNew: true);
             }
         }
 
