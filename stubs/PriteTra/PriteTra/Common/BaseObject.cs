@@ -110,16 +110,22 @@ namespace PriteTra.Common
 
         public string PrimaryKeyAsString => PrimaryKey?.ToString();
 
-        /// <summary>The attribute the entity's metadata names (its custom DisplayName), else the "Name" attribute when the
-        /// entity has one, else its first text attribute that has a value, else the key.</summary>
+        /// <summary>The attributes the entity's metadata names (its custom DisplayName, "A;B": their values joined, a link
+        /// as its row's name), else the "Name" attribute when the entity has one, else its first text attribute that has a
+        /// value, else the key.</summary>
         public virtual string DisplayName
         {
             get
             {
                 var attributes = Description.Attributes;
-                var named = Description.Custom["DisplayName"];
-                var a = attributes.FirstOrDefault(x => named != null && x.Name == named)
-                    ?? attributes.FirstOrDefault(x => x.Name == "Name" && x.FieldType == typeof(StringField));
+                var named = (Description.Custom["DisplayName"] ?? "").Split(';').Where(n => attributes.Any(x => x.Name == n)).ToList();
+                if (named.Count > 0)
+                {
+                    var values = named.Select(n => Fields[n].Value).Select(v => v is BaseObject o ? o.DisplayName : v?.ToString())
+                        .Where(v => !string.IsNullOrEmpty(v)).ToList();
+                    return values.Count > 0 ? string.Join(", ", values) : null;
+                }
+                var a = attributes.FirstOrDefault(x => x.Name == "Name" && x.FieldType == typeof(StringField));
                 if (a != null)
                     return Fields[a.Name].Value?.ToString();
                 return attributes.Where(x => x.FieldType == typeof(StringField)).Select(x => (string)Fields[x.Name].Value)

@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
@@ -19,7 +20,6 @@ namespace ISZL.Client
             Width = 640;
             Height = 420;
             StartPosition = FormStartPosition.CenterParent;
-            list.Columns.Add("", 600);
             var buttons = new FlowLayoutPanel { Dock = DockStyle.Bottom, FlowDirection = FlowDirection.RightToLeft, Height = 36 };
             var cancel = new Button { Text = "Отмена", DialogResult = DialogResult.Cancel };
             var ok = new Button { Text = "Выбрать" };
@@ -37,6 +37,10 @@ namespace ISZL.Client
 
         /// <summary>The text a candidate is shown with.</summary>
         protected virtual string TextOf(BaseObject obj) => obj.DisplayName;
+
+        /// <summary>The columns the candidates are listed in: each one's header and text (one, untitled: TextOf).</summary>
+        protected virtual IEnumerable<KeyValuePair<string, Func<BaseObject, string>>> Columns() =>
+            new[] { new KeyValuePair<string, Func<BaseObject, string>>("", TextOf) };
 
         public object Result { get; protected set; }
 
@@ -56,8 +60,12 @@ namespace ISZL.Client
         {
             base.OnLoad(e);
             list.Items.Clear();
+            list.Columns.Clear();
+            var columns = Columns().ToList();
+            foreach (var column in columns)
+                list.Columns.Add(column.Key, 600 / columns.Count);
             foreach (var obj in Candidates())
-                list.Items.Add(new ListViewItem(TextOf(obj)) { Tag = obj });
+                list.Items.Add(new ListViewItem(columns.Select(c => c.Value(obj) ?? "").ToArray()) { Tag = obj });
         }
 
         private void Choose()

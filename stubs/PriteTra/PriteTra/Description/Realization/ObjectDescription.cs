@@ -11,8 +11,11 @@
 // Primary key rule: the first attribute, base class first and in declaration order, whose name ends in "ID"
 // and whose field is a GuidField, IntField or LongField (e.g. AppealTypeID, AppealWayID, PersonInfoID for
 // PERSON_INFO_Z, FileID for APPEAL_FILE). An entity with none gets a key kept by the store (a new Guid).
-// A child list X holds the registered entities that link back to the owner's class; when several do, the
-// one whose CamelCase short name plus "s" starts X (APPEAL_STATUSES for "AppealStatusess").
+// A child list X holds the registered entities that link back to the owner's class by a link typed to it (a
+// link declared only by a step leads to BaseObject until the metadata names its entity: it is no back link);
+// when several do, the one named X, else whose CamelCase short name plus "s" starts X (APPEAL_STATUSES for
+// "AppealStatusess"), else whose name ends as X without its "s" (DN_PRESENCE for "Presences"); "Children" is the
+// entity's own tree (its link ParentID).
 // An abstract entity is created as the last registered concrete entity deriving from it (later schema
 // layers override earlier ones, e.g. ISZL.APPEAL_TO_CALL_CENTER for ZENDEZO.APPEAL_TO_CALL_CENTER); a
 // starter registering an entity again makes it the last registered.
@@ -91,12 +94,17 @@ namespace PriteTra.Description.Realization
         {
             var ownerType = Owner.ObjectType;
             var candidates = ObjectDescription.All
-                .Select(d => new { d, back = d.Attributes.FirstOrDefault(a => a.IsLink && a.ValueType.IsAssignableFrom(ownerType)) })
+                .Select(d => new { d, back = d.Attributes.Where(a => a.IsLink && a.ValueType != typeof(BaseObject) && a.ValueType.IsAssignableFrom(ownerType))
+                    .OrderBy(a => Name == "Children" && a.Name != "ParentID").FirstOrDefault() })
                 .Where(c => c.back != null).ToList();
             // A list named as its child entity (singular), else as the plural of it.
             var named = candidates.Where(c => Name.Equals(ObjectDescription.CamelCase(c.d.ShortName), StringComparison.OrdinalIgnoreCase)).ToList();
             if (named.Count == 0)
                 named = candidates.Where(c => Name.StartsWith(ObjectDescription.CamelCase(c.d.ShortName) + "s", StringComparison.OrdinalIgnoreCase)).ToList();
+            // ...else as the plural of the end of it (Presences: DN_PRESENCE); Children: the entity's own tree.
+            if (named.Count == 0)
+                named = candidates.Where(c => Name == "Children" ? c.d == Owner
+                    : Name.EndsWith("s") && ObjectDescription.CamelCase(c.d.ShortName).EndsWith(Name.Substring(0, Name.Length - 1), StringComparison.OrdinalIgnoreCase)).ToList();
             if (named.Count > 0)
                 candidates = named;
             // Among an entity and its descendants the base-most one stands for all of them.
