@@ -41,6 +41,8 @@ namespace PriteTra.UI
             sources.Add(control, source);
         }
 
+        public static void Unbind(IDataControl control) => sources.Remove(control);
+
         /// <summary>The object the control's form shows (null when it is not connected or the form has none).</summary>
         public static BaseObject SourceOf(IDataControl control) => sources.TryGetValue(control, out var source) ? source() : null;
 

@@ -266,8 +266,14 @@ namespace PriteTra.UI
         /// <summary>The user chose an object (it is written to the object first).</summary>
         public event EventHandler OnEdited;
 
-        /// <summary>The linked entity.</summary>
-        public string Entity { get; set; }
+        private string entity;
+
+        /// <summary>The linked entity (when none was set: the entity the link at the data path leads to).</summary>
+        public string Entity
+        {
+            get { return string.IsNullOrEmpty(entity) && DataPath != null && DataObject != null ? DataPath.GetResultDescription(DataObject.Description)?.Name : entity; }
+            set { entity = value; }
+        }
         public ILexem HiddenFilter { get; set; }
         public ILexem PreferredFilter { get; set; }
         public Lexem DisplayLexem { get; set; }

@@ -27,11 +27,15 @@ namespace VCLib.Client
         /// <summary>The description of the entity the form shows before it has an object (none by default).</summary>
         protected virtual PriteTra.Description.IObjectDescription InitObjectDescription => null;
 
-        /// <summary>Prepares the form's controls for objects of the description (once: binds them when not bound yet).</summary>
+        /// <summary>
+        /// Prepares the form's controls for objects of the description: binds them when not bound yet, and asks the form
+        /// what it reads of such an object (GetRequiredAttributes, where a form may bind its controls anew).
+        /// </summary>
         protected void InitControls(PriteTra.Description.IObjectDescription description)
         {
             if (!controlsInitialized)
                 RefreshData();
+            GetRequiredAttributes(null);
         }
 
         /// <summary>The form needs more of its object than it has: fetches it again and shows it.</summary>
@@ -66,10 +70,27 @@ namespace VCLib.Client
     {
         public DataControlProvider(List<PriteTra.UI.IDataControl> controls)
         {
-            ConnectedControls = controls;
+            ConnectedControls = new ConnectedControlList(controls);
         }
 
-        public List<PriteTra.UI.IDataControl> ConnectedControls { get; }
+        public ConnectedControlList ConnectedControls { get; }
+    }
+
+    /// <summary>The form's connected controls: a control removed from them is no longer bound to the form's object.</summary>
+    public class ConnectedControlList
+    {
+        private readonly List<PriteTra.UI.IDataControl> controls;
+
+        public ConnectedControlList(List<PriteTra.UI.IDataControl> controls)
+        {
+            this.controls = controls;
+        }
+
+        public bool Remove(PriteTra.UI.IDataControl control)
+        {
+            PriteTra.UI.DataBinding.Unbind(control);
+            return controls.Remove(control);
+        }
     }
 
     public static partial class Utils

@@ -281,15 +281,27 @@ namespace VCLib.Client
         }
 
         /// <summary>
-        /// The form's toolbar: a button per toolbar command of ContextCommands; a click runs it (ExecCommand) and shows
-        /// the answer it gives that asks for a message box.
+        /// The form's toolbar: the platform's "Сохранить" (DoSave, also Ctrl+S) when the form shows an object and has no
+        /// save button of its own, and a button per toolbar command of ContextCommands; a click runs it (ExecCommand) and
+        /// shows the answer it gives that asks for a message box. The controls the form placed move below it.
         /// </summary>
         private void ShowToolBar()
         {
             var commands = ContextCommands.Where(c => c.InToolBar && c.Command != null).ToList();
-            if (commands.Count == 0)
+            var save = DataObjectAtPath != null && !HasOwnSave(this);
+            if (commands.Count == 0 && !save)
                 return;
             var tools = new ToolStrip { Dock = DockStyle.Top };
+            if (save)
+            {
+                tools.Items.Add("Сохранить", null, (s, e) => DoSave());
+                KeyPreview = true;
+                KeyDown += (s, e) =>
+                {
+                    if (e.KeyData == (Keys.Control | Keys.S))
+                        DoSave();
+                };
+            }
             foreach (var entry in commands)
             {
                 var command = new Command(entry.Command);
@@ -305,8 +317,19 @@ namespace VCLib.Client
                     }
                 });
             }
+            if (MaximumSize.Height > 0)
+                MaximumSize = new System.Drawing.Size(MaximumSize.Width, MaximumSize.Height + tools.Height);
+            if (MinimumSize.Height > 0)
+                MinimumSize = new System.Drawing.Size(MinimumSize.Width, MinimumSize.Height + tools.Height);
+            ClientSize = new System.Drawing.Size(ClientSize.Width, ClientSize.Height + tools.Height);
+            foreach (var placed in Controls.Cast<Control>().Where(c => c.Dock == DockStyle.None && (c.Anchor & AnchorStyles.Top) != 0).ToList())
+                placed.SetBounds(placed.Left, placed.Top + tools.Height, placed.Width, placed.Height - ((placed.Anchor & AnchorStyles.Bottom) != 0 ? tools.Height : 0));
             Controls.Add(tools);
         }
+
+        /// <summary>The form has a "Сохранить" button of its own.</summary>
+        private static bool HasOwnSave(Control parent)
+            => parent.Controls.Cast<Control>().Any(c => c is Button && c.Text == "Сохранить" || HasOwnSave(c));
     }
 
     /// <summary>The client's folders.</summary>
