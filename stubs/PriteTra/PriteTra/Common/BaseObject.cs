@@ -111,7 +111,7 @@ namespace PriteTra.Common
         public string PrimaryKeyAsString => PrimaryKey?.ToString();
 
         /// <summary>The attributes the entity's metadata names (its custom DisplayName, "A;B": their values joined, a link
-        /// as its row's name), else the "Name" attribute when the entity has one, else its first text attribute that has a
+        /// as its row's name, a date without its time), else the "Name" attribute when the entity has one, else its first text attribute that has a
         /// value, else the key.</summary>
         public virtual string DisplayName
         {
@@ -121,7 +121,7 @@ namespace PriteTra.Common
                 var named = (Description.Custom["DisplayName"] ?? "").Split(';').Where(n => attributes.Any(x => x.Name == n)).ToList();
                 if (named.Count > 0)
                 {
-                    var values = named.Select(n => Fields[n].Value).Select(v => v is BaseObject o ? o.DisplayName : v?.ToString())
+                    var values = named.Select(n => Fields[n].Value).Select(v => v is BaseObject o ? o.DisplayName : v is DateTime d && d.TimeOfDay == TimeSpan.Zero ? d.ToShortDateString() : v?.ToString())
                         .Where(v => !string.IsNullOrEmpty(v)).ToList();
                     return values.Count > 0 ? string.Join(", ", values) : null;
                 }

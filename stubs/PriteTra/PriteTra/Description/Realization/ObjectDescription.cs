@@ -12,10 +12,10 @@
 // and whose field is a GuidField, IntField or LongField (e.g. AppealTypeID, AppealWayID, PersonInfoID for
 // PERSON_INFO_Z, FileID for APPEAL_FILE). An entity with none gets a key kept by the store (a new Guid).
 // A child list X holds the registered entities that link back to the owner's class by a link typed to it (a
-// link declared only by a step leads to BaseObject until the metadata names its entity: it is no back link);
-// when several do, the one named X, else whose CamelCase short name plus "s" starts X (APPEAL_STATUSES for
-// "AppealStatusess"), else whose name ends as X without its "s" (DN_PRESENCE for "Presences"); "Children" is the
-// entity's own tree (its link ParentID).
+// link declared only by a step leads to BaseObject until the metadata names its entity: such a link is taken only
+// from an entity X is named for that has no typed one); when several do, the one named X, else whose CamelCase
+// short name plus "s" starts X (APPEAL_STATUSES for "AppealStatusess"), else whose name ends as X without its "s"
+// (DN_PRESENCE for "Presences"); "Children" is the entity's own tree (its link ParentID).
 // An abstract entity is created as the last registered concrete entity deriving from it (later schema
 // layers override earlier ones, e.g. ISZL.APPEAL_TO_CALL_CENTER for ZENDEZO.APPEAL_TO_CALL_CENTER); a
 // starter registering an entity again makes it the last registered.
@@ -80,8 +80,9 @@ namespace PriteTra.Description.Realization
             {
                 if (!linkedResolved)
                 {
+                    // A link declared only by a step (BaseObject: the metadata names no entity for it) leads to none.
                     if (IsLink)
-                        linked = ObjectDescription.ForType(ValueType);
+                        linked = ValueType == typeof(BaseObject) ? null : ObjectDescription.ForType(ValueType);
                     else if (Kind == AttributeKind.ChildList)
                         ResolveChildren();
                     linkedResolved = true;
@@ -92,27 +93,41 @@ namespace PriteTra.Description.Realization
 
         private void ResolveChildren()
         {
-            var ownerType = Owner.ObjectType;
-            var candidates = ObjectDescription.All
-                .Select(d => new { d, back = d.Attributes.Where(a => a.IsLink && a.ValueType != typeof(BaseObject) && a.ValueType.IsAssignableFrom(ownerType))
-                    .OrderBy(a => Name == "Children" && a.Name != "ParentID").FirstOrDefault() })
-                .Where(c => c.back != null).ToList();
-            // A list named as its child entity (singular), else as the plural of it.
-            var named = candidates.Where(c => Name.Equals(ObjectDescription.CamelCase(c.d.ShortName), StringComparison.OrdinalIgnoreCase)).ToList();
-            if (named.Count == 0)
-                named = candidates.Where(c => Name.StartsWith(ObjectDescription.CamelCase(c.d.ShortName) + "s", StringComparison.OrdinalIgnoreCase)).ToList();
-            // ...else as the plural of the end of it (Presences: DN_PRESENCE); Children: the entity's own tree.
-            if (named.Count == 0)
-                named = candidates.Where(c => Name == "Children" ? c.d == Owner
-                    : Name.EndsWith("s") && ObjectDescription.CamelCase(c.d.ShortName).EndsWith(Name.Substring(0, Name.Length - 1), StringComparison.OrdinalIgnoreCase)).ToList();
-            if (named.Count > 0)
-                candidates = named;
+            // The links back to the owner's class: typed ones, else (for an entity the list is named for) those declared
+            // only by a step, which lead to BaseObject until the metadata names their entity.
+            var candidates = Named(BackLinks(true));
+            if (candidates.Count == 0)
+                candidates = Named(BackLinks(false)).ToList();
+            candidates = candidates.Count > 0 ? candidates : BackLinks(true);
             // Among an entity and its descendants the base-most one stands for all of them.
-            var pick = candidates.FirstOrDefault(c => candidates.All(o => c.d.ObjectType.IsAssignableFrom(o.d.ObjectType))) ?? candidates.FirstOrDefault();
-            if (pick == null)
+            var pick = candidates.FirstOrDefault(c => candidates.All(o => c.d.ObjectType.IsAssignableFrom(o.d.ObjectType)));
+            pick = pick.d != null ? pick : candidates.FirstOrDefault();
+            if (pick.d == null)
                 throw new InvalidOperationException("No registered entity links back to " + Owner.Name + " for child list " + Name + ".");
             linked = pick.d;
             BackLinkName = pick.back.Name;
+        }
+
+        private List<(ObjectDescription d, IAttributeDescription back)> BackLinks(bool typed)
+        {
+            var ownerType = Owner.ObjectType;
+            return ObjectDescription.All
+                .Select(d => (d, back: d.Attributes.Where(a => a.IsLink && (a.ValueType != typeof(BaseObject)) == typed && a.ValueType.IsAssignableFrom(ownerType))
+                    .OrderBy(a => Name == "Children" && a.Name != "ParentID").FirstOrDefault()))
+                .Where(c => c.back != null).ToList();
+        }
+
+        /// <summary>The entities the list is named for: singular, else plural, else the plural of the end of the name
+        /// (Presences: DN_PRESENCE); Children: the entity's own tree.</summary>
+        private List<(ObjectDescription d, IAttributeDescription back)> Named(List<(ObjectDescription d, IAttributeDescription back)> candidates)
+        {
+            var named = candidates.Where(c => Name.Equals(ObjectDescription.CamelCase(c.d.ShortName), StringComparison.OrdinalIgnoreCase)).ToList();
+            if (named.Count == 0)
+                named = candidates.Where(c => Name.StartsWith(ObjectDescription.CamelCase(c.d.ShortName) + "s", StringComparison.OrdinalIgnoreCase)).ToList();
+            if (named.Count == 0)
+                named = candidates.Where(c => Name == "Children" ? c.d == Owner
+                    : Name.EndsWith("s") && ObjectDescription.CamelCase(c.d.ShortName).EndsWith(Name.Substring(0, Name.Length - 1), StringComparison.OrdinalIgnoreCase)).ToList();
+            return named;
         }
 
         internal Field CreateField()
