@@ -84,6 +84,8 @@ namespace PriteTra.UI.Common
                 table.Controls.Add(shown);
                 Connect(control);
             }
+            // An empty last row takes the room left, so that the last label stays beside its box.
+            table.Controls.Add(new Label { AutoSize = false, Height = 0 });
         }
 
         private static IDataControl ControlFor(IAttributeDescription attribute)
