@@ -12,5 +12,7 @@ namespace ISZL.Client
 		}
 
 		protected override bool Selecting => true;
+
+		protected override bool OpensChosen => true;
 	}
 }

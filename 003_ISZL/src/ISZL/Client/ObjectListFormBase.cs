@@ -38,6 +38,11 @@ namespace ISZL.Client
 		/// </summary>
 		protected virtual bool Selecting => false;
 
+		/// <summary>
+		/// Выбранный объект открывается (в контексте формы) до того, как форма вернет его
+		/// </summary>
+		protected virtual bool OpensChosen => false;
+
 		public override string Caption => parameters?.Caption ?? base.Caption;
 
 		/// <summary>
@@ -50,6 +55,8 @@ namespace ISZL.Client
 			Result = objectList.GetSelectedObjects(false).FirstOrDefault();
 			if (Result != null)
 			{
+				if (OpensChosen)
+					OpenFormProcess.Create(Result, true, Context).Run();
 				DialogResult = DialogResult.OK;
 				Close();
 			}

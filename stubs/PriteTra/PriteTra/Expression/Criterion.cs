@@ -15,10 +15,11 @@ namespace PriteTra.Expression
     {
         Equal,
         NotEqual,
-        Less,
-        LessOrEqual,
-        Greater,
+        // The callers' numbers: (CriterionOperator)2 for "on or after", 4 for "on or before".
         GreaterOrEqual,
+        Greater,
+        LessOrEqual,
+        Less,
         /// <summary>Text matching a pattern with % (any text) and _ (one character).</summary>
         Like,
         /// <summary>Equal to one of the right side's values.</summary>

@@ -185,6 +185,12 @@ namespace VCLib.Client
                 foreach (var control in controls)
                     if (control.DataPath != null)
                         control.ReadValue(DataObjectAtPath);
+                    else if (control is LinkBox box)
+                    {
+                        // A box bound by a path of its own (a code link box) is handed the form's object.
+                        control.DataObject = DataObjectAtPath;
+                        box.RefreshData();
+                    }
             }
             finally
             {

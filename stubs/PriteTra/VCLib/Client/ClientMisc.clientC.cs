@@ -44,6 +44,15 @@ namespace VCLib.Client
         /// <summary>The form shows its object itself, unless it is embedded at a path.</summary>
         Path VCLib.Client.Interfaces.IDataForm.DataPath => DataPath == null ? new Path(Step.CurrentObject) : Path.From(DataPath);
     }
+
+    /// <summary>The form is the data control of its object to a control that borrows the object (a code link box).</summary>
+    public partial class VCLibDataForm : PriteTra.UI.IDataControl
+    {
+        void PriteTra.UI.IDataControl.SetDataPath(ILexem path) => DataPath = path;
+        void PriteTra.UI.IDataControl.ReadValue(BaseObject obj) { }
+        void PriteTra.UI.IDataControl.WriteValue(BaseObject obj) { }
+        event EventHandler PriteTra.UI.IDataControl.ValueChanged { add { } remove { } }
+    }
 }
 
 namespace PriteTra.Description
