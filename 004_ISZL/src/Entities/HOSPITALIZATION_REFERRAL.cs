@@ -236,7 +236,12 @@ namespace ISZL.Entities
 		{
 			get => (V020_STRUCTURE_BED)Fields[pV020StructureBed].Value;
 
-			set => Fields[pV020StructureBed].Value = value;
+			set
+			{
+				// The stored code follows the link (as AMOUNT_BED's), e.g. when the bed row picked on the form sets it.
+				SetAttribute(siaV020_STRUCTURE_BED, value?.PrimaryKey);
+				Fields[pV020StructureBed].Value = value;
+			}
 		}
 		public F002_SMO F002Smo
 		{

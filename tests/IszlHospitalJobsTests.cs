@@ -1,0 +1,143 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Windows.Forms;
+using ISZL.Entities;
+using PriteTra.Common;
+using PriteTra.UI;
+using VCLib.Client;
+using Xunit;
+
+// The hospital jobs by use (issue 27), each from its menu command through the dialogs it opens to its stored row, as
+// the user drives them: values are picked in the lists the forms' own boxes and buttons open.
+[Collection("Zendezo")]
+public class IszlHospitalJobsTests
+{
+    private static IEnumerable<Control> All(Control c) => c.Controls.Cast<Control>().SelectMany(x => new[] { x }.Concat(All(x)));
+
+    private static T Find<T>(Form form, string name) where T : Control => (T)form.Controls.Find(name, true).Single();
+
+    // Shows the control's tab page (a control on a hidden page takes no click) and clicks the button.
+    private static void Click(Control button)
+    {
+        for (var c = button.Parent; c != null; c = c.Parent)
+            if (c is TabPage page)
+                ((TabControl)page.Parent).SelectedTab = page;
+        ((Button)button).PerformClick();
+    }
+
+    private static void Click(Form form, string name) => Click(Find<Control>(form, name));
+
+    private static void Button(Form form, string text) => Click(All(form).OfType<Button>().Single(b => b.Text == text));
+
+    // Opens the box's list (its button) and picks the row showing the text.
+    private static void PickIn(Form form, string box, string text)
+    {
+        pick = text;
+        Click(All(Find<LinkBox>(form, box)).OfType<Button>().Single());
+    }
+
+    private static string pick;
+    private static readonly List<string> messages = new List<string>();
+
+    // The user's answer to a dialog of the job, by its type: each shown dialog is answered once. A list (a link box's
+    // or a choice dialog's) gets the row showing the text to pick; a message box is noted and closed.
+    private static void Session(string login, Dictionary<Type, Action<Form>> answers, Action<ISZL.Client.MainForm> job)
+    {
+        Starter.Scope = null;
+        messages.Clear();
+        var answered = new HashSet<Form>();
+        using (new Client.FormMain())
+        using (var main = ZendezoSetup.MainOf(login))
+        using (var timer = new Timer { Interval = 200 })
+        {
+            timer.Tick += (s, e) =>
+            {
+                // (Each answer runs from the queue, after the tick: the dialogs it opens get their ticks.)
+                foreach (var form in Application.OpenForms.Cast<Form>().Where(f => f.Modal && f.Visible && answered.Add(f)).ToList())
+                    form.BeginInvoke(new Action(() =>
+                {
+                    try
+                    {
+                    var answer = answers.FirstOrDefault(a => a.Key.IsInstanceOfType(form)).Value;
+                    if (answer != null)
+                        answer(form);
+                    else if (form is StandardListForm || form is ISZL.Client.ISZLChoiceForm)
+                    {
+                        var list = All(form).OfType<ListView>().Single();
+                        var row = list.Items.Cast<ListViewItem>().First(i => i.SubItems.Cast<ListViewItem.ListViewSubItem>().Any(t => t.Text == pick)
+                            || (i.Tag as BaseObject)?.PrimaryKey.ToString() == pick);
+                        row.Selected = true;
+                        Button(form, "Выбрать");
+                    }
+                    else
+                    {
+                        messages.Add(form.Text + ": " + form.GetType().GetField("msgbox_text", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)?.GetValue(form));
+                        form.Close();
+                    }
+                    }
+                    catch (Exception ex)
+                    {
+                        System.IO.File.AppendAllText("/tmp/w27/fail.txt", form.GetType() + " " + ex + "\n" + string.Join("\n", messages) + "\n");
+                        form.Close();
+                    }
+                }));
+            };
+            timer.Start();
+            job(main);
+        }
+    }
+
+    private static void Run(ISZL.Client.MainForm main, string module, params string[] path)
+    {
+        var item = main.MainMenuStrip.Items.Cast<ToolStripMenuItem>().Single(i => i.Text == module);
+        foreach (var name in path)
+            item = item.DropDownItems.Cast<ToolStripMenuItem>().Single(i => i.Text == name);
+        item.PerformClick();
+    }
+
+    // Finds Смирнова in the insured search and presses its create button (the form it opens is answered too).
+    private static void FindAndCreate(Form find)
+    {
+        All(find).OfType<ISZL.Client.CustomControls.SearchInsuredTextBox>().Single().Text = "Смирнова";
+        Button(find, "Найти");
+        Click(find, "CreateButton");
+        find.Close();
+    }
+
+    private static void Save(VCLibDataForm form)
+    {
+        Assert.True(form.DoSave(), string.Join("; ", messages));
+        form.Close();
+    }
+
+    [Fact]
+    public void The_doctor_creates_a_referral_to_the_MOs_surgery_with_its_post_and_number()
+    {
+        HOSPITALIZATION_REFERRAL referral = null;
+        Session("hospdoctor", new Dictionary<Type, Action<Form>>
+        {
+            [typeof(ISZL.Client.FindInsuredForRefferalForm)] = FindAndCreate,
+            [typeof(ISZL.Client.HospitalizationReferralForm)] = form =>
+            {
+                referral = (HOSPITALIZATION_REFERRAL)((VCLibDataForm)form).DataObjectAtPath;
+                // The MOs of the region with beds; the MO's beds; a post of the MO current today.
+                PickIn(form, "LpuLinkBox", "ГБУЗ Областная больница");
+                pick = "30000000-0000-0000-0000-000000000004";
+                Click(form, "ProfileChoiceButton");
+                PickIn(form, "PostVcLibLinkBox", "1001");
+                Click(form, "GetNumberButton");
+                Save((VCLibDataForm)form);
+            },
+        }, main => Run(main, "ISZL.DoctorClientModule", "ТулбарДляДокторов", "Создать направление"));
+
+        var stored = HOSPITALIZATION_REFERRAL.GetInstance(referral.PrimaryKey);
+        Assert.Equal("01", stored.DIVISION_TO.Value);
+        Assert.Equal("4600011", stored.BRANCH_TO.Value);
+        Assert.Equal(5, stored.V020_STRUCTURE_BED.Value);
+        Assert.Equal(112, stored.V002_PROFILE.Value);
+        Assert.Equal("1001", stored.DOC_CODE.Value);
+        Assert.Equal("Смирнова", stored.LAST_NAME.Value);
+        Assert.Equal("46-" + stored.REFERRAL_NUMBER.Value, stored.RegRefNumber.Value);
+    }
+}
