@@ -111,8 +111,8 @@ public class IszlHospitalJobsTests
         form.Close();
     }
 
-    [Fact]
-    public void The_doctor_creates_a_referral_to_the_MOs_surgery_with_its_post_and_number()
+    // hospdoctor: "Создать направление", Смирнова, the MO's surgery and its beds, the post, a number; saved.
+    private static HOSPITALIZATION_REFERRAL MakeReferral()
     {
         HOSPITALIZATION_REFERRAL referral = null;
         Session("hospdoctor", new Dictionary<Type, Action<Form>>
@@ -130,8 +130,13 @@ public class IszlHospitalJobsTests
                 Save((VCLibDataForm)form);
             },
         }, main => Run(main, "ISZL.DoctorClientModule", "ТулбарДляДокторов", "Создать направление"));
+        return HOSPITALIZATION_REFERRAL.GetInstance(referral.PrimaryKey);
+    }
 
-        var stored = HOSPITALIZATION_REFERRAL.GetInstance(referral.PrimaryKey);
+    [Fact]
+    public void The_doctor_creates_a_referral_to_the_MOs_surgery_with_its_post_and_number()
+    {
+        var stored = MakeReferral();
         Assert.Equal("01", stored.DIVISION_TO.Value);
         Assert.Equal("4600011", stored.BRANCH_TO.Value);
         Assert.Equal(5, stored.V020_STRUCTURE_BED.Value);
@@ -139,5 +144,50 @@ public class IszlHospitalJobsTests
         Assert.Equal("1001", stored.DOC_CODE.Value);
         Assert.Equal("Смирнова", stored.LAST_NAME.Value);
         Assert.Equal("46-" + stored.REFERRAL_NUMBER.Value, stored.RegRefNumber.Value);
+    }
+
+    [Fact]
+    public void The_admission_desk_admits_on_the_doctors_referral_from_its_planned_admissions()
+    {
+        var referral = MakeReferral();
+        HOSPITALIZATION admission = null;
+        var searches = 0;
+        Session("admdoctor", new Dictionary<Type, Action<Form>>
+        {
+            // The search opens again after each referral it opened: the second one is closed.
+            [typeof(ISZL.Client.FindHospitalizationReferralForm)] = form =>
+            {
+                if (searches++ > 0)
+                {
+                    form.Close();
+                    return;
+                }
+                var list = All(form).OfType<ListView>().Single();
+                list.Items.Cast<ListViewItem>().Single(i => ((BaseObject)i.Tag).PrimaryKey.Equals(referral.PrimaryKey)).Selected = true;
+                Button(form, "Выбрать");
+            },
+            [typeof(ISZL.Client.HospitalizationReferralForm)] = form =>
+            {
+                var date = Find<VCLibDateBox>(form, "HospitalisationDateDateBox");
+                date.Checked = true;
+                date.Value = DateTime.Today;
+                var create = Find<LinkLabel>(form, "CreateHospLinkLabel");
+                Assert.True(create.Visible && create.Enabled, ((VCLibDataForm)form).Context + " " + create.Visible + create.Enabled);
+                typeof(LinkLabel).GetMethod("OnLinkClicked", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                    .Invoke(create, new object[] { new LinkLabelLinkClickedEventArgs(create.Links[0]) });
+                form.Close();
+            },
+            [typeof(ISZL.Client.HospitalizationForm)] = form =>
+            {
+                admission = (HOSPITALIZATION)((VCLibDataForm)form).DataObjectAtPath;
+                Save((VCLibDataForm)form);
+            },
+        }, main => Run(main, "ISZL.AdmissionDoctorClientModule", "ТулбарДляДокторов", "Плановая госпитализация"));
+
+        var stored = HOSPITALIZATION.GetInstance(admission.PrimaryKey);
+        Assert.Equal(referral.PrimaryKey, stored.HospitalizationReferral.PrimaryKey);
+        Assert.Equal(referral.REFERRAL_NUMBER.Value, stored.REFERRAL_NUMBER.Value);
+        Assert.Equal("01", stored.DIVISION.Value);
+        Assert.Equal(DateTime.Today, stored.HOSPITALIZATION_DATE.Value);
     }
 }

@@ -205,6 +205,9 @@ namespace VCLib.Common
         protected virtual bool RunBuiltIn(ProcessOutput output)
         {
             var dialogOwner = GetHeadProcess().GetParameterValue(PriteTra.Processes.UI.OpenFormProcess.DialogOwner);
+            // A form a module added opens in the context its object was opened in.
+            if (Name == "COMMAND_OPEN_FORM" && Object is PriteTra.UI.Common.IForm opened && opened.Context == null)
+                opened.Context = ParentProcess?.GetParameterValue("Context") as string;
             if (Name == "COMMAND_OPEN_FORM" && dialogOwner != null && (Object as VCLib.Client.VCLibDataForm ?? NamedForm(Object as VCLib.Client.UserInterface.MainForm.ModForm)) is VCLib.Client.VCLibDataForm dialog)
             {
                 output[PriteTra.Processes.UI.OpenFormProcess.DialogOwner] = PriteTra.Processes.UI.OpenFormProcess.ShowDialog(dialog, dialogOwner);
