@@ -78,7 +78,7 @@ public class IszlHospitalJobsTests
                     }
                     catch (Exception ex)
                     {
-                        System.IO.File.AppendAllText("/tmp/w27/fail.txt", form.GetType() + " " + ex + "\n" + string.Join("\n", messages) + "\n");
+                        System.IO.File.AppendAllText("/tmp/w27/fail.txt", form.GetType() + " " + pick + " " + string.Join("/", All(form).OfType<ListView>().SelectMany(l => l.Items.Cast<ListViewItem>()).Select(i => i.Text)) + " " + ex + "\n" + string.Join("\n", messages) + "\n");
                         form.Close();
                     }
                 }));
@@ -189,5 +189,50 @@ public class IszlHospitalJobsTests
         Assert.Equal(referral.REFERRAL_NUMBER.Value, stored.REFERRAL_NUMBER.Value);
         Assert.Equal("01", stored.DIVISION.Value);
         Assert.Equal(DateTime.Today, stored.HOSPITALIZATION_DATE.Value);
+    }
+
+    [Fact]
+    public void The_admission_desk_stores_an_emergency_admission_with_its_division_bed_profile_diagnosis_and_movement()
+    {
+        HOSPITALIZATION admission = null;
+        Session("admdoctor", new Dictionary<Type, Action<Form>>
+        {
+            [typeof(ISZL.Client.FindInsuredForRefferalForm)] = FindAndCreate,
+            [typeof(ISZL.Client.HospitalizationForm)] = form =>
+            {
+                admission = (HOSPITALIZATION)((VCLibDataForm)form).DataObjectAtPath;
+                PickIn(form, "DivisionVCLibLinkBox", "Хирургия");
+                PickIn(form, "V020LibLinkBox", "Хирургические");
+                PickIn(form, "MkbLinkBox", "I11.9");
+                // "Добавить" under the movements: the movement's form, saved.
+                typeof(Control).GetMethod("OnClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                    .Invoke(Find<LinkLabel>(form, "AddMotionLinkLabel"), new object[] { EventArgs.Empty });
+                Save((VCLibDataForm)form);
+            },
+            // The movement (prefilled with the admission's codes and bed profile) gets its division.
+            [typeof(PriteTra.UI.Common.AutoDataForm)] = form =>
+            {
+                var division = All(form).OfType<DbcLinkBox>().Single(b => ((IDataControl)b).DataPath.ToString() == MOTION_IN_HOSPITAL.pDivisionObj);
+                division.SelectedItem = division.Items.Cast<object>().Single(i => i.ToString() == "Хирургия");
+                Button(form, "Сохранить");
+                form.Close();
+            },
+        }, main =>
+        {
+            Run(main, "ISZL.AdmissionDoctorClientModule", "ТулбарДляДокторов", "Экстренная госпитализация");
+            // The stored admission shows its diagnosis when opened again.
+            StandardListForm.OpenDataForm(HOSPITALIZATION.GetInstance(admission.PrimaryKey), "hospitalDoctor", null);
+            using (var form = Application.OpenForms.OfType<ISZL.Client.HospitalizationForm>().Single())
+                Assert.Equal("Гипертензивная болезнь сердца", Find<LinkBox>(form, "MkbLinkBox").EnteredText);
+        });
+
+        var stored = HOSPITALIZATION.GetInstance(admission.PrimaryKey);
+        Assert.Equal("Смирнова", stored.LAST_NAME.Value);
+        Assert.Equal("01", stored.DIVISION.Value);
+        Assert.Equal(5, stored.V020_STRUCTURE_BED.Value);
+        Assert.Equal(112, stored.V002_PROFILE.Value);
+        Assert.Equal("I11.9", stored.MKB.Value);
+        Assert.Equal("460001", ((BaseObject)stored.GetAttribute(HOSPITALIZATION.sipLpuMain)).PrimaryKey);
+        Assert.Single(stored.MotionInHospitals.Cast<BaseObject>());
     }
 }

@@ -400,7 +400,11 @@ namespace ISZL.Client
 				hosp.POLIS_NUMBER.Value = val.PolicyNumber;
 				hosp.POLIS_SERIAL.Value = val.PolicySeries;
 				if (val.Gender.HasValue)
+				{
 					hosp.V005Sex = (V005_SEX)BaseObject.GetInstance(V005_SEX.BR_CODE, val.Gender.Value);
+					// The code field is kept alongside the reference (the admission requires it).
+					hosp.SEX.Value = hosp.V005Sex.IDPOL.Value;
+				}
 
 				if (val is INSURED_POLICY_RECORD insrec)
 				{

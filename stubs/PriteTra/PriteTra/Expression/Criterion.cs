@@ -88,7 +88,8 @@ namespace PriteTra.Expression
         public override object Evaluate(object obj, object parameters)
         {
             var lefts = Values(Left, obj).ToList();
-            var rights = Right == null ? new List<object>() : Values(Right, obj).ToList();
+            // No right side (a criterion made with null, as the callers write it) is the null value.
+            var rights = Right == null ? new List<object> { null } : Values(Right, obj).ToList();
             switch (Operator)
             {
                 case CriterionOperator.NotEqual:
