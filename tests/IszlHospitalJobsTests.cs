@@ -55,36 +55,36 @@ public class IszlHospitalJobsTests
             {
                 // (Each answer runs from the queue, after the tick: the dialogs it opens get their ticks.)
                 foreach (var form in Application.OpenForms.Cast<Form>().Where(f => f.Modal && f.Visible && answered.Add(f)).ToList())
-                    form.BeginInvoke(new Action(() =>
-                {
-                    try
-                    {
-                    var answer = answers.FirstOrDefault(a => a.Key.IsInstanceOfType(form)).Value;
-                    if (answer != null)
-                        answer(form);
-                    else if (form is StandardListForm || form is ISZL.Client.ISZLChoiceForm)
-                    {
-                        var list = All(form).OfType<ListView>().Single();
-                        var row = list.Items.Cast<ListViewItem>().First(i => i.SubItems.Cast<ListViewItem.ListViewSubItem>().Any(t => t.Text == pick)
-                            || (i.Tag as BaseObject)?.PrimaryKey.ToString() == pick);
-                        row.Selected = true;
-                        Button(form, "Выбрать");
-                    }
-                    else
-                    {
-                        messages.Add(form.Text + ": " + form.GetType().GetField("msgbox_text", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)?.GetValue(form));
-                        form.Close();
-                    }
-                    }
-                    catch (Exception ex)
-                    {
-                        System.IO.File.AppendAllText("/tmp/w27/fail.txt", form.GetType() + " " + pick + " " + string.Join("/", All(form).OfType<ListView>().SelectMany(l => l.Items.Cast<ListViewItem>()).Select(i => i.Text)) + " " + ex + "\n" + string.Join("\n", messages) + "\n");
-                        form.Close();
-                    }
-                }));
+                    form.BeginInvoke(new Action(() => Answer(form, answers.FirstOrDefault(a => a.Key.IsInstanceOfType(form)).Value)));
             };
             timer.Start();
             job(main);
+        }
+    }
+
+    private static void Answer(Form form, Action<Form> answer)
+    {
+        try
+        {
+            if (answer != null)
+                answer(form);
+            else if (form is StandardListForm || form is ISZL.Client.ISZLChoiceForm)
+            {
+                // The row showing the text (or of the key, where the list shows rows by their keys).
+                All(form).OfType<ListView>().Single().Items.Cast<ListViewItem>().First(i => (i.Tag as BaseObject)?.PrimaryKey.ToString() == pick
+                    || i.SubItems.Cast<ListViewItem.ListViewSubItem>().Any(t => t.Text == pick)).Selected = true;
+                Button(form, "Выбрать");
+            }
+            else
+            {
+                messages.Add(form.Text + ": " + form.GetType().GetField("msgbox_text", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)?.GetValue(form));
+                form.Close();
+            }
+        }
+        catch (Exception ex)
+        {
+            messages.Add(form.GetType().Name + ": " + ex);
+            form.Close();
         }
     }
 
@@ -234,5 +234,31 @@ public class IszlHospitalJobsTests
         Assert.Equal("I11.9", stored.MKB.Value);
         Assert.Equal("460001", ((BaseObject)stored.GetAttribute(HOSPITALIZATION.sipLpuMain)).PrimaryKey);
         Assert.Single(stored.MotionInHospitals.Cast<BaseObject>());
+    }
+
+    // The free-bed list leaves out the seeded record of the outpatient division (its filter: division terms not 3);
+    // the MO's record opened from the list is edited and saved from the window, and listed with its new amount.
+    [Fact]
+    public void The_free_beds_user_edits_a_listed_record_and_saves_it_from_its_window()
+    {
+        var record = new Guid("5b000000-0000-0000-0000-000000000033");
+        Session("freebeds", new Dictionary<Type, Action<Form>>(), main =>
+        {
+            var before = Application.OpenForms.Cast<Form>().ToList();
+            Run(main, "ISZL.ChangeFreeBedsClientModule", "Справочники", "Информация о свободных койках");
+            using (var list = Application.OpenForms.OfType<StandardListForm>().Single(f => !before.Contains(f)))
+            {
+                Assert.DoesNotContain(list.Objects, o => o.PrimaryKey.Equals(new Guid("5b000000-0000-0000-0000-000000000034")));
+                StandardListForm.OpenDataForm(list.Objects.Single(o => o.PrimaryKey.Equals(record)), list.Parameters.Context, list);
+                using (var form = Application.OpenForms.OfType<ISZL.Client.FreeBedsInformationForm>().Single())
+                {
+                    Find<Control>(form, "AmountISZLNumBox").Text = "9";
+                    form.Controls.OfType<ToolStrip>().SelectMany(t => t.Items.Cast<ToolStripItem>()).Single(i => i.Text == "Сохранить").PerformClick();
+                }
+                list.RefreshList();
+                Assert.Equal(9, ((FREE_BEDS_INFORMATION)list.Objects.Single(o => o.PrimaryKey.Equals(record))).AMOUNT.Value);
+            }
+        });
+        Assert.Equal(9, ((FREE_BEDS_INFORMATION)BaseObject.GetInstance(FREE_BEDS_INFORMATION.Description.Name, record)).AMOUNT.Value);
     }
 }
