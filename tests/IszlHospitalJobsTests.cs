@@ -186,6 +186,7 @@ public class IszlHospitalJobsTests
 
         var stored = HOSPITALIZATION.GetInstance(admission.PrimaryKey);
         Assert.Equal(referral.PrimaryKey, stored.HospitalizationReferral.PrimaryKey);
+        Assert.Equal(admission.PrimaryKey, HOSPITALIZATION_REFERRAL.GetInstance(referral.PrimaryKey).Hospitalization.PrimaryKey);
         Assert.Equal(referral.REFERRAL_NUMBER.Value, stored.REFERRAL_NUMBER.Value);
         Assert.Equal("01", stored.DIVISION.Value);
         Assert.Equal(DateTime.Today, stored.HOSPITALIZATION_DATE.Value);

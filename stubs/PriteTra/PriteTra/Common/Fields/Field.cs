@@ -2,6 +2,7 @@
 // attribute. A field of a stored object loads its value from the store the first time it is read.
 using System;
 using System.Globalization;
+using System.Linq;
 using PriteTra.Data;
 using PriteTra.Description;
 
@@ -39,6 +40,7 @@ namespace PriteTra.Common.Fields
             }
             set
             {
+                Setting(value);
                 this.value = Coerce(value);
                 loaded = true;
                 WasEdited = true;
@@ -100,6 +102,11 @@ namespace PriteTra.Common.Fields
         protected virtual object Read(object stored) => stored;
         protected virtual object ToStored(object held) => held;
         protected virtual object Coerce(object newValue) => newValue;
+
+        /// <summary>Told before the value is set (not when it is loaded).</summary>
+        protected virtual void Setting(object newValue)
+        {
+        }
     }
 
     public abstract class Field<T> : Field
@@ -155,6 +162,13 @@ namespace PriteTra.Common.Fields
         /// <summary>The key of the linked object without loading it.</summary>
         internal object LinkedKey => (Stored as ObjectRef)?.Key;
 
+        private void SetBack(BaseObject linked, BaseObject owner)
+        {
+            var back = linked?.Description.Attributes.FirstOrDefault(a => a.Kind == AttributeKind.Link && a.LinkedDescription?.Name == Owner.Description.Name);
+            if (back != null && (owner != null || Equals(linked.Fields[back.Name].Value, Owner)))
+                linked.Fields[back.Name].Value = owner;
+        }
+
         protected override object Read(object stored)
         {
             if (!(stored is ObjectRef r))
@@ -162,6 +176,16 @@ namespace PriteTra.Common.Fields
             var linked = Owner.Apartment.GetInstance(r.Entity, r.Key);
             Cache(linked);
             return linked;
+        }
+
+        // An owned link keeps the linked object's link back to the owner in step (cleared on the one dropped).
+        protected override void Setting(object newValue)
+        {
+            var dropped = Description?.Kind == AttributeKind.OwnedLink && Owner != null && (IsLoaded || !Owner.IsNew) ? Value as BaseObject : null;
+            if (Description?.Kind != AttributeKind.OwnedLink || Owner == null || ReferenceEquals(dropped, newValue))
+                return;
+            SetBack(dropped, null);
+            SetBack(newValue as BaseObject, Owner);
         }
 
         protected override object Coerce(object newValue)
