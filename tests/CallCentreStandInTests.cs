@@ -90,6 +90,13 @@ public class CallCentreStandInTests
             };
             dialogs.Start();
             All(find).OfType<Button>().Single(b => b.Text == "Новое обращение").PerformClick();
+            // Found again, the insured lists the new appeal (status 1, which a first-level operator's list leaves to
+            // "Показать все") beside the seeded one: its links follow its person records.
+            text.Text = "Смирнова А";
+            search.PerformClick();
+            All(find).OfType<CheckBox>().Single(c => c.Text == "Показать все").Checked = true;
+            Assert.Equal(new[] { "46_260103_11", ZendezoSeed.Read(saved.AppealToCallCenterID.Value).Number.Value },
+                appeals.Items.Cast<ListViewItem>().Select(i => ((APPEAL)i.Tag).Number.Value).OrderBy(n => n));
             find.Dispose();
         }
         Assert.False(saved.IsNew);

@@ -39,6 +39,12 @@ namespace ISZL.Server.Handlers
                     cc.Fetch();
 
                     base.MatchesChanged(cc);
+                    // The appeal's own links, which INSURED's and INSURED_POLICY_RECORD's AppealToCallCenters read, are
+                    // those its person records got (from the form's SetInsuredZ/IN or the handlers' SetInsuredIN).
+                    cc.SetAttribute(ISZL.Entities.APPEAL_TO_CALL_CENTER.sipInsuredZ, cc.ISZLPersonInfoZ?.Insured);
+                    cc.SetAttribute(ISZL.Entities.APPEAL_TO_CALL_CENTER.sipInsuredIn, cc.ISZLPersonInfoIn?.Insured);
+                    cc.SetAttribute(ISZL.Entities.APPEAL_TO_CALL_CENTER.sipInsuredPolicyRecordZ, cc.ISZLPersonInfoZ?.InsuredPolicyRecord);
+                    cc.SetAttribute(ISZL.Entities.APPEAL_TO_CALL_CENTER.sipInsuredPolicyRecordIn, cc.ISZLPersonInfoIn?.InsuredPolicyRecord);
                     break;
             }
         }

@@ -532,8 +532,17 @@ namespace PriteTra.UI
         public ILexem DataPath { get; private set; }
         /// <summary>The columns' paths, from each listed object.</summary>
         public PathsList Attributes { get; set; } = new PathsList();
-        /// <summary>Only the objects meeting it are listed (null: all).</summary>
-        public ILexem ViewFilter { get; set; }
+        /// <summary>Only the objects meeting it are listed (null: all); a new one lists the bound object's again.</summary>
+        public ILexem ViewFilter
+        {
+            get { return viewFilter; }
+            set
+            {
+                viewFilter = value;
+                this.RefreshData();
+            }
+        }
+        private ILexem viewFilter;
         /// <summary>The name of the rows' colour style.</summary>
         public string StyleType { get; set; }
         public ImageList HeaderImages { get; set; }

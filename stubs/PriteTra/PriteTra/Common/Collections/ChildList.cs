@@ -93,7 +93,7 @@ namespace PriteTra.Common.Collections
             var key = Owner.PrimaryKey;
             if (!Owner.IsNew && key != null)
                 items.AddRange(Query.Select((ObjectDescription)d.LinkedDescription, Owner.Apartment,
-                    c => Equals(((ObjectField)c.Fields[d.BackLinkName]).LinkedKey, key)));
+                    c => d.BackLinkNames.Any(n => Equals(((ObjectField)c.Fields[n]).LinkedKey, key))));
             items.AddRange(added.Where(a => !items.Contains(a)));
             return items;
         }

@@ -12,7 +12,9 @@
 // and whose field is a GuidField, IntField or LongField (e.g. AppealTypeID, AppealWayID, PersonInfoID for
 // PERSON_INFO_Z, FileID for APPEAL_FILE). An entity with none gets a key kept by the store (a new Guid).
 // A child list X holds the registered entities that link back to the owner's class; when several do, the
-// one whose CamelCase short name plus "s" starts X (APPEAL_STATUSES for "AppealStatusess").
+// one whose CamelCase short name plus "s" starts X (APPEAL_STATUSES for "AppealStatusess"). When that entity
+// links to the owner's class by several typed links (an appeal's InsuredZ and InsuredIn), a child linked by any
+// of them is in the list; one added to it gets the first.
 // An abstract entity is created as the last registered concrete entity deriving from it (later schema
 // layers override earlier ones, e.g. ISZL.APPEAL_TO_CALL_CENTER for ZENDEZO.APPEAL_TO_CALL_CENTER); a
 // starter registering an entity again makes it the last registered.
@@ -71,6 +73,10 @@ namespace PriteTra.Description.Realization
         /// <summary>Child lists: the link attribute of the child entity that points back to the owner.</summary>
         public string BackLinkName { get; private set; }
 
+        /// <summary>Child lists: the child entity's typed links to the owner's class (an appeal's InsuredZ and InsuredIn), any of
+        /// which makes a child of the list; else the back link alone.</summary>
+        public string[] BackLinkNames { get; private set; }
+
         public IObjectDescription LinkedDescription
         {
             get
@@ -105,6 +111,8 @@ namespace PriteTra.Description.Realization
                 throw new InvalidOperationException("No registered entity links back to " + Owner.Name + " for child list " + Name + ".");
             linked = pick.d;
             BackLinkName = pick.back.Name;
+            BackLinkNames = pick.back.ValueType == typeof(BaseObject) ? new[] { BackLinkName } : pick.d.Attributes
+                .Where(a => a.IsLink && a.ValueType != typeof(BaseObject) && a.ValueType.IsAssignableFrom(ownerType)).Select(a => a.Name).ToArray();
         }
 
         internal Field CreateField()
