@@ -69,6 +69,53 @@ public class IszlListCreateDeleteTests
     }
 
     [Fact]
+    public void The_violation_settings_create_opens_a_new_group_in_its_form_whose_save_the_list_shows()
+    {
+        Starter.Scope = null;
+        using (new Client.FormMain())
+        using (var main = ZendezoSetup.MainOf("violsettings"))
+        using (var dialogs = new Timer { Interval = 200 })
+        {
+            // The entities' list the link box opens: the row of ISZL.DISP_DIRECT is chosen (other dialogs are closed).
+            dialogs.Tick += (s, e) =>
+            {
+                foreach (var dialog in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList())
+                {
+                    if (!(dialog is StandardListForm pick))
+                    {
+                        dialog.Close();
+                        continue;
+                    }
+                    foreach (ListViewItem row in pick.Controls.OfType<ListView>().Single().Items)
+                        row.Selected = ((VCLib.Entities.ENTITIES)row.Tag).EntName.Value == "ISZL.DISP_DIRECT";
+                    pick.Controls.OfType<Button>().Single(b => b.Text == "Выбрать").PerformClick();
+                }
+            };
+            dialogs.Start();
+            var before = Application.OpenForms.Cast<Form>().ToList();
+            var item = main.MainMenuStrip.Items.Cast<ToolStripMenuItem>().Single(i => i.Text == "ISZL.ViolationSettingsClientModule");
+            foreach (var name in new[] { "Нарушения", "Настройка" })
+                item = item.DropDownItems.Cast<ToolStripMenuItem>().Single(i => i.Text == name);
+            item.PerformClick();
+            using (var list = Application.OpenForms.OfType<StandardListForm>().Single(f => !before.Contains(f)))
+            {
+                // The group's own form opens, not the viewer's form (its FormID names the View context).
+                Tools(list).Single(t => t.Text == "Создать").PerformClick();
+                using (var form = Application.OpenForms.OfType<ISZL.Client.ViolationsGroupSettingForm>().Single())
+                {
+                    var controls = All(form).OfType<IDataControl>().ToList();
+                    ((TextBox)controls.Single(c => c.DataPath?.ToString() == "Name")).Text = "Госпитализации";
+                    ((Control)controls.Single(c => c.DataPath?.ToString() == "Entities")).Controls.OfType<Button>().Single().PerformClick();
+                    All(form).OfType<Button>().Single(b => b.Text == "Сохранить").PerformClick();
+                }
+                // The list searched the store again.
+                var group = list.Objects.Cast<VIOLATIONS_GROUP_SETTING>().Single(g => g.Name.Value == "Госпитализации");
+                Assert.Equal("ISZL.DISP_DIRECT", group.Entities.EntName.Value);
+            }
+        }
+    }
+
+    [Fact]
     public void Deleting_a_recommendation_from_its_list_removes_it_and_a_plan_with_a_selection_is_refused()
     {
         Starter.Scope = null;
@@ -99,6 +146,8 @@ public class IszlListCreateDeleteTests
         timer.Start();
         return timer;
     }
+
+    private static System.Collections.Generic.IEnumerable<Control> All(Control c) => c.Controls.Cast<Control>().SelectMany(x => new[] { x }.Concat(All(x)));
 
     private static ToolStripItem[] Tools(StandardListForm list)
         => list.Controls.OfType<ToolStrip>().Single().Items.Cast<ToolStripItem>().ToArray();

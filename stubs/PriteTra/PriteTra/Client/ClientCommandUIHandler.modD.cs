@@ -37,7 +37,7 @@ namespace PriteTra.Client
             // (A step of a named form, ModForm, is shown by the process itself: Process.RunBuiltIn.)
             if (process.Object is BaseObject obj && process.Count == 0)
             {
-                var registered = MainForm.DataFormFor(obj);
+                var registered = MainForm.DataFormFor(obj, process.GetParameterValue("Context") as string);
                 if (registered != null)
                     process.Add(VCLib.Processes.UI.OpenFormProcess.Create(new MainForm.ModForm(this, registered.Schema, registered.Name, obj),
                         process.GetParameterValue("IsCreate") as bool? ?? false, process.GetParameterValue("Context") as string));

@@ -268,6 +268,10 @@ namespace PriteTra.UI
 
         /// <summary>The linked entity.</summary>
         public string Entity { get; set; }
+
+        /// <summary>The entity whose objects the box offers: Entity, else the one its bound link attribute leads to.</summary>
+        private string ListEntity => Entity ?? (DataObject == null || DataPath == null ? null
+            : BaseObject.GetAttributeDescription(DataObject.DataIndex, DataPath)?.LinkedDescription?.Name);
         public ILexem HiddenFilter { get; set; }
         public ILexem PreferredFilter { get; set; }
         public Lexem DisplayLexem { get; set; }
@@ -398,7 +402,7 @@ namespace PriteTra.UI
                 conditions.Add(ListParams.HiddenFilterLexem);
             if (extra != null)
                 conditions.Add(extra);
-            return new Query(Entity, conditions).Run().ToList();
+            return new Query(ListEntity, conditions).Run().ToList();
         }
 
         /// <summary>Finds the typed text: one match is selected, several (or none) open the list.</summary>
@@ -434,7 +438,7 @@ namespace PriteTra.UI
                 filter.Add(ListParams.HiddenFilterLexem);
             return new StandardListFormParameters
             {
-                Entity = Entity,
+                Entity = ListEntity,
                 HiddenFilterLexem = filter.Count == 0 ? null : filter,
                 PreferedFilterLexem = preferredFilter,
                 FetchAttributes = ListParams.FetchAttributes,

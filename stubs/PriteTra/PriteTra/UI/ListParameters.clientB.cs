@@ -27,7 +27,7 @@ namespace PriteTra.UI
         /// <summary>The data form of the object: the one the main window registered for its entity, else its automatic one.</summary>
         public static VCLib.Client.VCLibDataForm FormFor(BaseObject obj, string context)
         {
-            var form = RegisteredFormOf(obj) as VCLib.Client.VCLibDataForm ?? new PriteTra.UI.Common.AutoDataForm { Data = obj };
+            var form = RegisteredFormOf(obj, context) as VCLib.Client.VCLibDataForm ?? new PriteTra.UI.Common.AutoDataForm { Data = obj };
             form.Context = context;
             return form;
         }

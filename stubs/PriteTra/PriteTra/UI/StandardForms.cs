@@ -268,15 +268,15 @@ namespace PriteTra.UI
             }
             if (formsShown != before || output != null && output.ContainsKey(OpenFormProcess.DialogOwner))
                 return;
-            var form = RegisteredFormOf(obj) ?? new AutoDataForm { Data = obj, Context = context };
+            var form = RegisteredFormOf(obj, context) ?? new AutoDataForm { Data = obj, Context = context };
             if (modal)
                 OpenFormProcess.ShowDialog((VCLib.Client.VCLibDataForm)form, null);
             else
                 ShowForm(form);
         }
 
-        /// <summary>The newest data form the main window registered for the object's entity or a base of it, on the object.</summary>
-        private static IForm RegisteredFormOf(BaseObject obj) => VCLib.Client.UserInterface.MainForm.DataFormFor(obj)?.Create(obj);
+        /// <summary>The data form the main window registered for the object's entity (or a base of it) in the context, on the object.</summary>
+        private static IForm RegisteredFormOf(BaseObject obj, string context) => VCLib.Client.UserInterface.MainForm.DataFormFor(obj, context)?.Create(obj);
 
         /// <summary>A window of its own for a control (a user form, a list): the control fills it.</summary>
         internal static Form WindowFor(Control control)

@@ -12,7 +12,7 @@ namespace VCLib.Common
     {
         private bool OpenRegisteredForm(ProcessOutput output)
         {
-            var registered = Name == "COMMAND_OPEN_FORM" && Object is BaseObject obj ? MainForm.DataFormFor(obj) : null;
+            var registered = Name == "COMMAND_OPEN_FORM" && Object is BaseObject obj ? MainForm.DataFormFor(obj, GetParameterValue("Context") as string) : null;
             if (registered == null)
                 return false;
             Add(VCLib.Processes.UI.OpenFormProcess.Create(new MainForm.ModForm(MainForm.Form, registered.Schema, registered.Name, (BaseObject)Object),

@@ -146,6 +146,22 @@ namespace VCLib.Client.UserInterface
             /// <summary>The form is a data form (it shows an object).</summary>
             public bool IsDataForm => typeof(VCLibDataForm).IsAssignableFrom(Type);
 
+            private string context;
+            private bool contextRead;
+
+            /// <summary>The context its FormID names ("_View", "_Edit"), else null; read from a form made once.</summary>
+            public string Context
+            {
+                get
+                {
+                    if (!contextRead && IsDataForm)
+                        using (var form = (VCLibDataForm)Activator.CreateInstance(Type))
+                            context = new[] { PriteTra.Description.ObjectDescriptionContext.View, PriteTra.Description.ObjectDescriptionContext.Edit }.FirstOrDefault(c => form.FormID.EndsWith("_" + c, StringComparison.Ordinal));
+                    contextRead = true;
+                    return context;
+                }
+            }
+
             /// <summary>A new data form of the type, showing the object.</summary>
             public VCLibDataForm Create(BaseObject obj)
             {
@@ -156,11 +172,18 @@ namespace VCLib.Client.UserInterface
             }
         }
 
-        /// <summary>The newest data form registered for the object's entity or a base of it (null: none).</summary>
-        public static RegisteredForm DataFormFor(BaseObject obj)
+        /// <summary>
+        /// The newest data form registered for the object's entity or a base of it (null: none). A form whose FormID
+        /// ends in "_" and a context (ViolationCasesViewForm: "…_View") is the entity's form in that context; in the others, the
+        /// newest form that names none.
+        /// </summary>
+        public static RegisteredForm DataFormFor(BaseObject obj, string context = null)
         {
             var od = (PriteTra.Description.Realization.ObjectDescription)obj.Description;
-            return Forms.LastOrDefault(f => f.Entity != null && od.Is(f.Entity) && f.IsDataForm);
+            var registered = Forms.Where(f => f.Entity != null && od.Is(f.Entity) && f.IsDataForm).ToList();
+            if (registered.Count < 2)
+                return registered.LastOrDefault();
+            return registered.LastOrDefault(f => f.Context == context) ?? registered.LastOrDefault(f => f.Context == null) ?? registered.Last();
         }
 
         /// <summary>The newest data form the schema registered under the name (null: none).</summary>
