@@ -266,12 +266,14 @@ namespace PriteTra.UI
         /// <summary>The user chose an object (it is written to the object first).</summary>
         public event EventHandler OnEdited;
 
-        /// <summary>The linked entity.</summary>
-        public string Entity { get; set; }
+        private string entity;
 
-        /// <summary>The entity whose objects the box offers: Entity, else the one its bound link attribute leads to.</summary>
-        private string ListEntity => Entity ?? (DataObject == null || DataPath == null ? null
-            : BaseObject.GetAttributeDescription(DataObject.DataIndex, DataPath)?.LinkedDescription?.Name);
+        /// <summary>The linked entity (when none was set: the entity the link at the data path leads to).</summary>
+        public string Entity
+        {
+            get { return string.IsNullOrEmpty(entity) && DataPath != null && DataObject != null ? DataPath.GetResultDescription(DataObject.Description)?.Name : entity; }
+            set { entity = value; }
+        }
         public ILexem HiddenFilter { get; set; }
         public ILexem PreferredFilter { get; set; }
         public Lexem DisplayLexem { get; set; }
@@ -402,7 +404,7 @@ namespace PriteTra.UI
                 conditions.Add(ListParams.HiddenFilterLexem);
             if (extra != null)
                 conditions.Add(extra);
-            return new Query(ListEntity, conditions).Run().ToList();
+            return new Query(Entity, conditions).Run().ToList();
         }
 
         /// <summary>Finds the typed text: one match is selected, several (or none) open the list.</summary>
@@ -438,7 +440,7 @@ namespace PriteTra.UI
                 filter.Add(ListParams.HiddenFilterLexem);
             return new StandardListFormParameters
             {
-                Entity = ListEntity,
+                Entity = Entity,
                 HiddenFilterLexem = filter.Count == 0 ? null : filter,
                 PreferedFilterLexem = preferredFilter,
                 FetchAttributes = ListParams.FetchAttributes,
