@@ -137,7 +137,7 @@ namespace PriteTra.Controls.ObjectList
             menu.Opening += (s, e) =>
             {
                 var conditions = new Criteria();
-                foreach (var filter in new[] { ListParams?.HiddenFilterLexem, hiddenFilter, CurrentPanelFilter }.Where(f => f != null))
+                foreach (var filter in new[] { ListParams?.HiddenFilterLexem, CurrentPanelFilter }.Where(f => f != null))
                     conditions.Add(filter);
                 PriteTra.UI.ListCommands.Show(menu.Items, 0, GetSelectedObjects(true), ListParams, () => conditions.Any() ? conditions : null, () => RefreshList(true, false));
                 e.Cancel = menu.Items.Count == 0;

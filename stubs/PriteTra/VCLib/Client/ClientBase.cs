@@ -273,6 +273,9 @@ namespace VCLib.Client
         protected override void OnLoad(EventArgs e)
         {
             base.OnLoad(e);
+            // A form shown without an object binds its controls now (again when it gets one, as one with an object did).
+            if (DataObjectAtPath == null && !controlsInitialized)
+                CustomInitControls();
             if (!string.IsNullOrEmpty(Caption))
                 Text = Caption;
             RefreshData();

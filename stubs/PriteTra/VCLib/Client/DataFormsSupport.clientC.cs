@@ -241,13 +241,12 @@ namespace VCLib.Client.CustomControls.FilterControls
 namespace PriteTra.Controls.ObjectList
 {
     /// <summary>
-    /// The rows of an entity shown in a form: the objects meeting the list's hidden filter (and the one set on it),
+    /// The rows of an entity shown in a form: the objects meeting the list's hidden filter (SetHiddenFilter replaces it),
     /// a column per value, choice and link attribute; activating a row raises ItemActivated.
     /// </summary>
     public partial class BaseObjectList : UserControl
     {
         private readonly ListView list = new ListView { Dock = DockStyle.Fill, View = View.Details, FullRowSelect = true };
-        private ILexem hiddenFilter;
 
         public BaseObjectList()
         {
@@ -286,10 +285,10 @@ namespace PriteTra.Controls.ObjectList
                 RefreshList();
         }
 
-        /// <summary>A condition the rows meet besides the list's own hidden filter.</summary>
+        /// <summary>The condition the rows meet: it takes the place of the hidden filter the list's parameters brought.</summary>
         public void SetHiddenFilter(ILexem filter)
         {
-            hiddenFilter = filter;
+            ListParams.HiddenFilterLexem = filter;
             FilterChanged?.Invoke(this, EventArgs.Empty);
         }
 
@@ -300,8 +299,6 @@ namespace PriteTra.Controls.ObjectList
             var conditions = new Criteria();
             if (ListParams.HiddenFilterLexem != null)
                 conditions.Add(ListParams.HiddenFilterLexem);
-            if (hiddenFilter != null)
-                conditions.Add(hiddenFilter);
             if (CurrentPanelFilter != null)
                 conditions.Add(CurrentPanelFilter);
             list.BeginUpdate();

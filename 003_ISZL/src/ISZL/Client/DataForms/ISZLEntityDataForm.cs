@@ -12,7 +12,7 @@ namespace ISZL.Client
     /// <summary>
     /// The plain data form of an entity, for the forms the main window registers that have no layout of their
     /// own: a label and a bound control per attribute the form names (every value, choice and link attribute
-    /// of the object when it names none), a list per child list it names, and Save / Close buttons.
+    /// of the object when it names none), a list per child list it names (the child entity's attributes as its columns), and Save / Close buttons.
     /// </summary>
     public class ISZLEntityDataForm : ISZLDataForm
     {
@@ -72,9 +72,13 @@ namespace ISZL.Client
             }
             foreach (var child in ChildLists)
             {
-                if (description.GetAttribute(child.Value.Name) == null)
+                if (!(description.GetAttribute(child.Value.Name) is IChildAttributeDescription children))
                     continue;
+                // Its columns: the child entity's attributes, as its list shows them, without the link back to the object.
+                var rows = children.RelatedObjectDescription;
                 var list = new DbcListView { Dock = DockStyle.Fill };
+                list.Attributes = new PathsList(rows.Attributes.Where(a => a != rows.PrimaryKey && a != children.RelatedAttributeDescription && a.Kind != AttributeKind.ChildList)
+                    .Take(12).Select(a => (ILexem)new StepString(a.Name)).ToArray());
                 list.SetDataPath(child.Value);
                 var page = new TabPage(child.Key);
                 page.Controls.Add(list);
