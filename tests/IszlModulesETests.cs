@@ -25,6 +25,8 @@ public class IszlModulesETests
         public readonly List<object> Answered = new List<object>();
         public readonly List<Type> Shown = new List<Type>();
         public readonly VCLib.Client.UserInterface.MainForm Main;
+        // Works a dialog before it is closed (the test's answer to it).
+        public Action<Form> Answer;
 
         public Session(string login)
         {
@@ -36,6 +38,7 @@ public class IszlModulesETests
                 {
                     // WinForms' message box (Mono) keeps its text in a field of its own.
                     Shown.Add(dialog.GetType());
+                    Answer?.Invoke(dialog);
                     Answered.Add((dialog as IForm)?.Data ?? dialog.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic)?.GetValue(dialog) ?? dialog.Text);
                     dialog.Close();
                 }
@@ -115,11 +118,20 @@ public class IszlModulesETests
         }
     }
 
+    // "Идентифицировать" finds Иванов by name and birth date (a seeded insured, not auto-generated): his row moves to the identified.
     [Fact]
-    public void The_cancer_register_lists_its_unidentified_rows()
+    public void The_cancer_register_identifies_an_unidentified_row()
     {
         using (var session = new Session("cancregister"))
-            Assert.Equal(new object[] { Key(72), Key(73) }, Keys(session.List("ISZL.CancregisterClientModule", "Канцрегистр", "Неидентифицированные")));
+        {
+            var unidentified = session.List("ISZL.CancregisterClientModule", "Канцрегистр", "Неидентифицированные");
+            Assert.Equal(new object[] { Key(72), Key(73) }, Keys(unidentified));
+            foreach (ListViewItem item in unidentified.Controls.OfType<ListView>().Single().Items)
+                item.Selected = Key(72).Equals(((BaseObject)item.Tag).PrimaryKey);
+            unidentified.Controls.OfType<ToolStrip>().Single().Items.Cast<ToolStripItem>().Single(i => i.Text == "Идентифицировать").PerformClick();
+            Assert.Equal(new object[] { Key(73) }, Keys(unidentified));
+            Assert.Equal(new object[] { Key(71), Key(72) }, Keys(session.List("ISZL.CancregisterClientModule", "Канцрегистр", "Идентифицированные")));
+        }
     }
 
     // An SMO's user sees the cases of its SMO or of none, of living insured.
@@ -132,6 +144,49 @@ public class IszlModulesETests
             Assert.Contains(Key(81), cases);
             Assert.DoesNotContain(Key(82), cases);
             Assert.DoesNotContain(Key(83), cases);
+        }
+    }
+
+    // Орлов's card from "Застрахованные" shows his policy record and hospitalisations on its tabs.
+    [Fact]
+    public void The_oncology_module_opens_an_insureds_card_with_his_policies_and_hospitalisations()
+    {
+        using (var session = new Session("oncology"))
+        {
+            var list = session.List("RENNEDOR.OncologyClientModule", "Онкология", "Застрахованные");
+            StandardListForm.OpenDataForm(list.Objects.Single(o => Key(31).Equals(o.PrimaryKey)), list.Parameters.Context, list);
+            var tabs = Application.OpenForms.OfType<ISZL.Client.InsuredForm>().Single().Controls.OfType<TabControl>().Single();
+            Assert.Equal(new[] { "Орлов Олег" }, Column(tabs, "Полисы", "FIO"));
+            Assert.Equal(new[] { "46-61", "46-62" }, Column(tabs, "Госпитализации", "REFERRAL_NUMBER"));
+        }
+    }
+
+    // The texts a tab's list shows in the column.
+    private static IEnumerable<string> Column(TabControl tabs, string tab, string column)
+    {
+        var list = tabs.TabPages.Cast<TabPage>().Single(p => p.Text == tab).Controls.OfType<ListView>().Single();
+        var index = list.Columns.Cast<ColumnHeader>().Single(c => c.Text == column).Index;
+        return list.Items.Cast<ListViewItem>().Select(i => i.SubItems[index].Text);
+    }
+
+    // "Онкологический регистр": the typed name finds the insured, whose cases of the user's SMO are listed.
+    [Fact]
+    public void The_oncology_register_lists_the_cases_of_the_insured_found_by_name()
+    {
+        using (var session = new Session("oncology"))
+        {
+            var found = new List<object>();
+            session.Answer = dialog =>
+            {
+                var box = dialog.Controls.Find("SearchInsuredTextBox", true).Single();
+                box.Text = "Орлов";
+                typeof(Control).GetMethod("OnKeyDown", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(box, new object[] { new KeyEventArgs(System.Windows.Forms.Keys.Enter) });
+                found.AddRange(dialog.Controls.Find("OnkCompleteTreatmentsStandardListForm", true).Single().Controls.OfType<ListView>().Single()
+                    .Items.Cast<ListViewItem>().Select(i => ((BaseObject)i.Tag).PrimaryKey));
+            };
+            session.Menu("RENNEDOR.OncologyClientModule", "ТулбарДляДокторов", "Онкологический регистр").PerformClick();
+            Assert.Equal(typeof(ISZL.Client.DataForms.SearchOnkoTreatments), session.Shown.Single());
+            Assert.Equal(new object[] { Key(81) }, found);
         }
     }
 

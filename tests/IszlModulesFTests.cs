@@ -163,12 +163,15 @@ public class IszlModulesFTests
         {
             var groups = main.MainMenuStrip.Items.OfType<ToolStripMenuItem>().Single(i => i.Text == "ISZL.ViolationsViewerClientModule").DropDownItems.OfType<ToolStripMenuItem>().Single();
             Assert.Equal(new[] { "Лечение ЗНО", "Онкология" }, groups.DropDownItems.Cast<ToolStripItem>().Select(i => i.Text));
-            var form = Click<ISZL.Client.ViolationCasesViewForm>(main, "ISZL.ViolationsViewerClientModule", "Нарушения", "Онкология");
+            var form = Click<ISZL.Client.ViolationCasesViewForm>(main, "ISZL.ViolationsViewerClientModule", "Нарушения", "Лечение ЗНО");
+            // The violation's radio: the objects with an open case of the violation, and the selected one's cases.
+            form.Controls.Find("violationsFlowLayoutPanel", true).Single().Controls.OfType<RadioButton>().Single(r => r.Text == "Случай перезаписан").PerformClick();
             var mains = ListOf(form, "mainObjectsStandardListForm");
             var item = Assert.Single(mains.Items.Cast<ListViewItem>());
             Assert.Equal(Key("30000000", 15), ((BaseObject)item.Tag).PrimaryKey);
 
             item.Selected = true;
+            Assert.Equal(new object[] { Key("30000000", 23) }, ListOf(form, "violationCasesStandardListForm").Items.Cast<ListViewItem>().Select(i => ((BaseObject)i.Tag).PrimaryKey));
             ((Button)form.Controls.Find("acceptSelectedMainsButton", true).Single()).PerformClick();
             Assert.Equal(2, ((ONK_VIOLATION_CASE)BaseObject.GetInstance("ISZL.ONK_VIOLATION_CASE", Key("30000000", 23))).CaseState.Value);
             Assert.Empty(mains.Items);
