@@ -175,6 +175,7 @@ public class IszlModulesFTests
             ((Button)form.Controls.Find("acceptSelectedMainsButton", true).Single()).PerformClick();
             Assert.Equal(2, ((ONK_VIOLATION_CASE)BaseObject.GetInstance("ISZL.ONK_VIOLATION_CASE", Key("30000000", 23))).CaseState.Value);
             Assert.Empty(mains.Items);
+            Assert.Empty(ListOf(form, "violationCasesStandardListForm").Items);
         });
     }
 

@@ -301,6 +301,7 @@ namespace PriteTra.Controls.ObjectList
                 conditions.Add(ListParams.HiddenFilterLexem);
             if (CurrentPanelFilter != null)
                 conditions.Add(CurrentPanelFilter);
+            var hadSelection = list.SelectedItems.Count > 0;
             list.BeginUpdate();
             try
             {
@@ -318,6 +319,9 @@ namespace PriteTra.Controls.ObjectList
             {
                 list.EndUpdate();
             }
+            // The search drops the selection: told as a change of it.
+            if (hadSelection)
+                SelectedItemChanged?.Invoke(this, EventArgs.Empty);
             SearchCompleteFinished?.Invoke(this, EventArgs.Empty);
         }
 
