@@ -122,15 +122,6 @@ public class IszlFormLinksTests
         };
         Run("hospdoctor", main =>
         {
-            // The bed profile's care profile is looked up by its structure bed's code (a link of the V020 profile
-            // that the seed data does not give yet).
-            var structure = (STRUCTURE_BED)BaseObject.GetInstance(STRUCTURE_BED._Entity);
-            structure.Code.Value = 5;
-            structure.Save();
-            var profile = (V020_STRUCTURE_BED)BaseObject.GetInstance(V020_STRUCTURE_BED._Entity, 5);
-            profile.StructureBed = structure;
-            profile.Save();
-
             // The doctor's referral form is a dialog, and so is the division choice it opens (a timer each: a timer
             // does not tick again while its tick runs).
             using (var chooserTimer = new Timer { Interval = 200 })

@@ -15,10 +15,11 @@ namespace PriteTra.Expression
     {
         Equal,
         NotEqual,
-        Less,
-        LessOrEqual,
-        Greater,
+        // The callers' numbers: (CriterionOperator)2 for "on or after", 4 for "on or before".
         GreaterOrEqual,
+        Greater,
+        LessOrEqual,
+        Less,
         /// <summary>Text matching a pattern with % (any text) and _ (one character).</summary>
         Like,
         /// <summary>Equal to one of the right side's values.</summary>
@@ -87,7 +88,8 @@ namespace PriteTra.Expression
         public override object Evaluate(object obj, object parameters)
         {
             var lefts = Values(Left, obj).ToList();
-            var rights = Right == null ? new List<object>() : Values(Right, obj).ToList();
+            // No right side (a criterion made with null, as the callers write it) is the null value.
+            var rights = Right == null ? new List<object> { null } : Values(Right, obj).ToList();
             switch (Operator)
             {
                 case CriterionOperator.NotEqual:

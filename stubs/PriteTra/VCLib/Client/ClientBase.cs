@@ -185,6 +185,12 @@ namespace VCLib.Client
                 foreach (var control in controls)
                     if (control.DataPath != null)
                         control.ReadValue(DataObjectAtPath);
+                    else if (control is LinkBox box)
+                    {
+                        // A box bound by a path of its own (a code link box) is handed the form's object.
+                        control.DataObject = DataObjectAtPath;
+                        box.RefreshData();
+                    }
             }
             finally
             {
@@ -273,6 +279,9 @@ namespace VCLib.Client
         protected override void OnLoad(EventArgs e)
         {
             base.OnLoad(e);
+            // A form shown without an object binds its controls now (again when it gets one, as one with an object did).
+            if (DataObjectAtPath == null && !controlsInitialized)
+                CustomInitControls();
             if (!string.IsNullOrEmpty(Caption))
                 Text = Caption;
             RefreshData();

@@ -15,7 +15,9 @@
 // link declared only by a step leads to BaseObject until the metadata names its entity: such a link is taken only
 // from an entity X is named for that has no typed one); when several do, the one named X, else whose CamelCase
 // short name plus "s" starts X (APPEAL_STATUSES for "AppealStatusess"), else whose name ends as X without its "s"
-// (DN_PRESENCE for "Presences"); "Children" is the entity's own tree (its link ParentID).
+// (DN_PRESENCE for "Presences"); "Children" is the entity's own tree (its link ParentID). When that entity
+// links to the owner's class by several typed links (an appeal's InsuredZ and InsuredIn), a child linked by any
+// of them is in the list; one added to it gets the first.
 // An abstract entity is created as the last registered concrete entity deriving from it (later schema
 // layers override earlier ones, e.g. ISZL.APPEAL_TO_CALL_CENTER for ZENDEZO.APPEAL_TO_CALL_CENTER); a
 // starter registering an entity again makes it the last registered.
@@ -74,6 +76,10 @@ namespace PriteTra.Description.Realization
         /// <summary>Child lists: the link attribute of the child entity that points back to the owner.</summary>
         public string BackLinkName { get; private set; }
 
+        /// <summary>Child lists: the child entity's typed links to the owner's class (an appeal's InsuredZ and InsuredIn), any of
+        /// which makes a child of the list; else the back link alone.</summary>
+        public string[] BackLinkNames { get; private set; }
+
         public IObjectDescription LinkedDescription
         {
             get
@@ -93,6 +99,7 @@ namespace PriteTra.Description.Realization
 
         private void ResolveChildren()
         {
+            var ownerType = Owner.ObjectType;
             // The links back to the owner's class: typed ones, else (for an entity the list is named for) those declared
             // only by a step, which lead to BaseObject until the metadata names their entity.
             var candidates = Named(BackLinks(true));
@@ -106,6 +113,8 @@ namespace PriteTra.Description.Realization
                 throw new InvalidOperationException("No registered entity links back to " + Owner.Name + " for child list " + Name + ".");
             linked = pick.d;
             BackLinkName = pick.back.Name;
+            BackLinkNames = pick.back.ValueType == typeof(BaseObject) || Name == "Children" ? new[] { BackLinkName } : pick.d.Attributes
+                .Where(a => a.IsLink && a.ValueType != typeof(BaseObject) && a.ValueType.IsAssignableFrom(ownerType)).Select(a => a.Name).ToArray();
         }
 
         private List<(ObjectDescription d, IAttributeDescription back)> BackLinks(bool typed)
