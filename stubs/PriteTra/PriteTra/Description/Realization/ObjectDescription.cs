@@ -12,8 +12,7 @@
 // and whose field is a GuidField, IntField or LongField (e.g. AppealTypeID, AppealWayID, PersonInfoID for
 // PERSON_INFO_Z, FileID for APPEAL_FILE). An entity with none gets a key kept by the store (a new Guid).
 // A child list X holds the registered entities that link back to the owner's class by a link typed to it (a
-// link declared only by a step leads to BaseObject until the metadata names its entity: such a link is taken only
-// from an entity X is named for that has no typed one); when several do, the one named X, else whose CamelCase
+// link declared only by a step leads to BaseObject, to no entity, until the metadata names one); when several do, the one named X, else whose CamelCase
 // short name plus "s" starts X (APPEAL_STATUSES for "AppealStatusess"), else whose name ends as X without its "s"
 // (DN_PRESENCE for "Presences"); "Children" is the entity's own tree (its link ParentID). When that entity
 // links to the owner's class by several typed links (an appeal's InsuredZ and InsuredIn), a child linked by any
@@ -100,12 +99,9 @@ namespace PriteTra.Description.Realization
         private void ResolveChildren()
         {
             var ownerType = Owner.ObjectType;
-            // The links back to the owner's class: typed ones, else (for an entity the list is named for) those declared
-            // only by a step, which lead to BaseObject until the metadata names their entity.
-            var candidates = Named(BackLinks(true));
-            if (candidates.Count == 0)
-                candidates = Named(BackLinks(false)).ToList();
-            candidates = candidates.Count > 0 ? candidates : BackLinks(true);
+            var candidates = BackLinks();
+            var named = Named(candidates);
+            candidates = named.Count > 0 ? named : candidates;
             // Among an entity and its descendants the base-most one stands for all of them.
             var pick = candidates.FirstOrDefault(c => candidates.All(o => c.d.ObjectType.IsAssignableFrom(o.d.ObjectType)));
             pick = pick.d != null ? pick : candidates.FirstOrDefault();
@@ -113,15 +109,17 @@ namespace PriteTra.Description.Realization
                 throw new InvalidOperationException("No registered entity links back to " + Owner.Name + " for child list " + Name + ".");
             linked = pick.d;
             BackLinkName = pick.back.Name;
-            BackLinkNames = pick.back.ValueType == typeof(BaseObject) || Name == "Children" ? new[] { BackLinkName } : pick.d.Attributes
+            BackLinkNames = Name == "Children" ? new[] { BackLinkName } : pick.d.Attributes
                 .Where(a => a.IsLink && a.ValueType != typeof(BaseObject) && a.ValueType.IsAssignableFrom(ownerType)).Select(a => a.Name).ToArray();
         }
 
-        private List<(ObjectDescription d, IAttributeDescription back)> BackLinks(bool typed)
+        /// <summary>The entities that link back to the owner's class by a typed link (a link declared only by a step leads to
+        /// BaseObject, to no entity, until the metadata names one), each with its first such link.</summary>
+        private List<(ObjectDescription d, IAttributeDescription back)> BackLinks()
         {
             var ownerType = Owner.ObjectType;
             return ObjectDescription.All
-                .Select(d => (d, back: d.Attributes.Where(a => a.IsLink && (a.ValueType != typeof(BaseObject)) == typed && a.ValueType.IsAssignableFrom(ownerType))
+                .Select(d => (d, back: d.Attributes.Where(a => a.IsLink && a.ValueType != typeof(BaseObject) && a.ValueType.IsAssignableFrom(ownerType))
                     .OrderBy(a => Name == "Children" && a.Name != "ParentID").FirstOrDefault()))
                 .Where(c => c.back != null).ToList();
         }
