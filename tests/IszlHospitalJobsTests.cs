@@ -250,14 +250,17 @@ public class IszlHospitalJobsTests
             using (var list = Application.OpenForms.OfType<StandardListForm>().Single(f => !before.Contains(f)))
             {
                 Assert.DoesNotContain(list.Objects, o => o.PrimaryKey.Equals(new Guid("5b000000-0000-0000-0000-000000000034")));
-                StandardListForm.OpenDataForm(list.Objects.Single(o => o.PrimaryKey.Equals(record)), list.Parameters.Context, list);
+                var rows = list.Controls.OfType<ListView>().Single();
+                rows.Items.Cast<ListViewItem>().Single(r => record.Equals(((BaseObject)r.Tag).PrimaryKey)).Selected = true;
+                list.Controls.OfType<ToolStrip>().SelectMany(t => t.Items.Cast<ToolStripItem>()).Single(i => i.Text == "Открыть").PerformClick();
                 using (var form = Application.OpenForms.OfType<ISZL.Client.FreeBedsInformationForm>().Single())
                 {
                     Find<Control>(form, "AmountISZLNumBox").Text = "9";
                     form.Controls.OfType<ToolStrip>().SelectMany(t => t.Items.Cast<ToolStripItem>()).Single(i => i.Text == "Сохранить").PerformClick();
                 }
-                list.RefreshList();
-                Assert.Equal(9, ((FREE_BEDS_INFORMATION)list.Objects.Single(o => o.PrimaryKey.Equals(record))).AMOUNT.Value);
+                // The list searched again when the form saved: its row shows the new amount.
+                var row = rows.Items.Cast<ListViewItem>().Single(r => record.Equals(((BaseObject)r.Tag).PrimaryKey));
+                Assert.Equal("9", row.SubItems[rows.Columns.Cast<ColumnHeader>().Single(c => c.Text == "AMOUNT").Index].Text);
             }
         });
         Assert.Equal(9, ((FREE_BEDS_INFORMATION)BaseObject.GetInstance(FREE_BEDS_INFORMATION.Description.Name, record)).AMOUNT.Value);
