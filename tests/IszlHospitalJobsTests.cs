@@ -233,6 +233,7 @@ public class IszlHospitalJobsTests
         Assert.Equal(5, stored.V020_STRUCTURE_BED.Value);
         Assert.Equal(112, stored.V002_PROFILE.Value);
         Assert.Equal("I11.9", stored.MKB.Value);
+        Assert.Equal("Гипертензивная болезнь сердца", stored.Diagnosis.Value); // the code picked writes its name
         Assert.Equal("460001", ((BaseObject)stored.GetAttribute(HOSPITALIZATION.sipLpuMain)).PrimaryKey);
         Assert.Single(stored.MotionInHospitals.Cast<BaseObject>());
     }

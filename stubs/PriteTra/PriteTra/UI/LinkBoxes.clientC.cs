@@ -241,6 +241,8 @@ namespace PriteTra.UI
         public LinkBox()
         {
             dc = new CommonDCProcessing(this);
+            // An edit the box (or a derived box) marks with dc.SetDirty is told as the box's own.
+            dc.OnEdited += (s, e) => OnEdited?.Invoke(this, EventArgs.Empty);
             Height = 22;
             Controls.Add(textBox);
             Controls.Add(button);
@@ -383,7 +385,6 @@ namespace PriteTra.UI
                 data.SetAttribute(DataPath, obj);
                 dc.SetDirty();
                 dc.RefreshDepended();
-                OnEdited?.Invoke(this, EventArgs.Empty);
             }
         }
 
