@@ -16,9 +16,9 @@ using APPEAL = ZENDEZO.Entities.APPEAL_TO_CALL_CENTER;
 [Collection("Zendezo")]
 public class CallCentreStandInTests
 {
-    private static IEnumerable<Control> All(Control c) => c.Controls.Cast<Control>().SelectMany(x => new[] { x }.Concat(All(x)));
+    internal static IEnumerable<Control> All(Control c) => c.Controls.Cast<Control>().SelectMany(x => new[] { x }.Concat(All(x)));
 
-    private static ToolStripMenuItem Menu(Form main, string module, params string[] path)
+    internal static ToolStripMenuItem Menu(Form main, string module, params string[] path)
     {
         var item = main.MainMenuStrip.Items.Cast<ToolStripMenuItem>().Single(i => i.Text == module);
         foreach (var name in path)

@@ -13,15 +13,9 @@ using Xunit;
 [Collection("Zendezo")]
 public class DataFormWindowTests
 {
-    private static IEnumerable<Control> All(Control c) => c.Controls.Cast<Control>().SelectMany(x => new[] { x }.Concat(All(x)));
+    private static IEnumerable<Control> All(Control c) => CallCentreStandInTests.All(c);
 
-    private static ToolStripMenuItem Menu(Form main, string module, params string[] path)
-    {
-        var item = main.MainMenuStrip.Items.Cast<ToolStripMenuItem>().Single(i => i.Text == module);
-        foreach (var name in path)
-            item = item.DropDownItems.Cast<ToolStripMenuItem>().Single(i => i.Text == name);
-        return item;
-    }
+    private static ToolStripMenuItem Menu(Form main, string module, params string[] path) => CallCentreStandInTests.Menu(main, module, path);
 
     private static ToolStripItem Tool(Form form, string text)
         => form.Controls.OfType<ToolStrip>().SelectMany(t => t.Items.Cast<ToolStripItem>()).Single(i => i.Text == text);
