@@ -34,18 +34,14 @@ public class IszlFormLinksTests
     // Runs the menu's list command and gives the list it opened.
     private static StandardListForm List(ISZL.Client.MainForm main, params string[] path)
     {
-        var items = main.MainMenuStrip.Items;
-        ToolStripMenuItem item = null;
-        foreach (var text in path)
-            items = (item = items.OfType<ToolStripMenuItem>().Single(i => i.Text == text)).DropDownItems;
-        item.PerformClick();
+        CallCentreStandInTests.Menu(main, path[0], path.Skip(1).ToArray()).PerformClick();
         return Application.OpenForms.OfType<StandardListForm>().Last();
     }
 
     private static void Open(StandardListForm list, Guid key) =>
         StandardListForm.OpenDataForm(list.Objects.Single(o => key.Equals(o.PrimaryKey)), list.Parameters.Context, list);
 
-    private static IEnumerable<Control> All(Control control) => control.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(All(c)));
+    private static IEnumerable<Control> All(Control control) => CallCentreStandInTests.All(control);
 
     // The box an automatic form binds to the attribute.
     private static DbcLinkBox Box(Form form, string attribute) =>

@@ -13,7 +13,7 @@ using Xunit;
 [Collection("Zendezo")]
 public class IszlHospitalJobsTests
 {
-    private static IEnumerable<Control> All(Control c) => c.Controls.Cast<Control>().SelectMany(x => new[] { x }.Concat(All(x)));
+    private static IEnumerable<Control> All(Control c) => CallCentreStandInTests.All(c);
 
     private static T Find<T>(Form form, string name) where T : Control => (T)form.Controls.Find(name, true).Single();
 
@@ -89,12 +89,7 @@ public class IszlHospitalJobsTests
     }
 
     private static void Run(ISZL.Client.MainForm main, string module, params string[] path)
-    {
-        var item = main.MainMenuStrip.Items.Cast<ToolStripMenuItem>().Single(i => i.Text == module);
-        foreach (var name in path)
-            item = item.DropDownItems.Cast<ToolStripMenuItem>().Single(i => i.Text == name);
-        item.PerformClick();
-    }
+        => CallCentreStandInTests.Menu(main, module, path).PerformClick();
 
     // Finds Смирнова in the insured search and presses its create button (the form it opens is answered too).
     private static void FindAndCreate(Form find)

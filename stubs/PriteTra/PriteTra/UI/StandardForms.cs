@@ -233,12 +233,8 @@ namespace PriteTra.UI
         /// <summary>Opens the selected object's data form; one it leaves open refreshes the list when it saves.</summary>
         private void OpenSelected()
         {
-            if (list.SelectedItems.Count == 0)
-                return;
-            var before = Application.OpenForms.OfType<VCLib.Client.VCLibDataForm>().ToList();
-            OpenDataForm((BaseObject)list.SelectedItems[0].Tag, Parameters.Context, this);
-            foreach (var form in Application.OpenForms.OfType<VCLib.Client.VCLibDataForm>().Except(before))
-                form.SavedObject += (s, e) => RefreshList();
+            if (list.SelectedItems.Count > 0)
+                ListCommands.RefreshWhenSaved(() => OpenDataForm((BaseObject)list.SelectedItems[0].Tag, Parameters.Context, this), RefreshList);
         }
 
         /// <summary>Opens the standard list the parameters describe.</summary>

@@ -75,11 +75,17 @@ namespace PriteTra.UI
         /// <summary>Runs COMMAND_CREATE of the list's entity; a data form it leaves open refreshes the list when it saves.</summary>
         public static void Create(StandardListFormParameters parameters, Action refresh)
         {
-            var before = Application.OpenForms.OfType<VCLib.Client.VCLibDataForm>().ToList();
             var process = new Process("COMMAND_CREATE", parameters.Entity);
             process.SetParameterValue("Context", parameters.Context);
             process.SetParameterValue("ListCustomObject", parameters.CustomObject);
-            process.Run();
+            RefreshWhenSaved(() => process.Run(), refresh);
+        }
+
+        /// <summary>Opens (runs open); a data form it leaves open refreshes the list when it saves.</summary>
+        internal static void RefreshWhenSaved(Action open, Action refresh)
+        {
+            var before = Application.OpenForms.OfType<VCLib.Client.VCLibDataForm>().ToList();
+            open();
             foreach (var form in Application.OpenForms.OfType<VCLib.Client.VCLibDataForm>().Except(before))
                 form.SavedObject += (s, e) => refresh();
         }

@@ -181,8 +181,10 @@ namespace PriteTra.Common.Fields
         // An owned link keeps the linked object's link back to the owner in step (cleared on the one dropped).
         protected override void Setting(object newValue)
         {
-            var dropped = Description?.Kind == AttributeKind.OwnedLink && Owner != null && (IsLoaded || !Owner.IsNew) ? Value as BaseObject : null;
-            if (Description?.Kind != AttributeKind.OwnedLink || Owner == null || ReferenceEquals(dropped, newValue))
+            if (Description?.Kind != AttributeKind.OwnedLink || Owner == null)
+                return;
+            var dropped = IsLoaded || !Owner.IsNew ? Value as BaseObject : null;
+            if (ReferenceEquals(dropped, newValue))
                 return;
             SetBack(dropped, null);
             SetBack(newValue as BaseObject, Owner);

@@ -98,7 +98,6 @@ namespace PriteTra.Description.Realization
 
         private void ResolveChildren()
         {
-            var ownerType = Owner.ObjectType;
             var candidates = BackLinks();
             var named = Named(candidates);
             candidates = named.Count > 0 ? named : candidates;
@@ -109,20 +108,20 @@ namespace PriteTra.Description.Realization
                 throw new InvalidOperationException("No registered entity links back to " + Owner.Name + " for child list " + Name + ".");
             linked = pick.d;
             BackLinkName = pick.back.Name;
-            BackLinkNames = Name == "Children" ? new[] { BackLinkName } : pick.d.Attributes
-                .Where(a => a.IsLink && a.ValueType != typeof(BaseObject) && a.ValueType.IsAssignableFrom(ownerType)).Select(a => a.Name).ToArray();
+            BackLinkNames = Name == "Children" ? new[] { BackLinkName } : pick.d.Attributes.Where(LinksBack).Select(a => a.Name).ToArray();
         }
 
         /// <summary>The entities that link back to the owner's class by a typed link (a link declared only by a step leads to
         /// BaseObject, to no entity, until the metadata names one), each with its first such link.</summary>
         private List<(ObjectDescription d, IAttributeDescription back)> BackLinks()
         {
-            var ownerType = Owner.ObjectType;
             return ObjectDescription.All
-                .Select(d => (d, back: d.Attributes.Where(a => a.IsLink && a.ValueType != typeof(BaseObject) && a.ValueType.IsAssignableFrom(ownerType))
-                    .OrderBy(a => Name == "Children" && a.Name != "ParentID").FirstOrDefault()))
+                .Select(d => (d, back: d.Attributes.Where(LinksBack).OrderBy(a => Name == "Children" && a.Name != "ParentID").FirstOrDefault()))
                 .Where(c => c.back != null).ToList();
         }
+
+        /// <summary>The attribute is a link typed to the owner's class (a step-only link, to BaseObject, is none).</summary>
+        private bool LinksBack(IAttributeDescription a) => a.IsLink && a.ValueType != typeof(BaseObject) && a.ValueType.IsAssignableFrom(Owner.ObjectType);
 
         /// <summary>The entities the list is named for: singular, else plural, else the plural of the end of the name
         /// (Presences: DN_PRESENCE); Children: the entity's own tree.</summary>
