@@ -41,33 +41,21 @@ public class CallCentreStandInTests
         return timer;
     }
 
-    [Fact]
-    public void The_operator_finds_an_insured_and_saves_a_new_appeal_for_them_with_the_funds_number()
+    // The operator's insured search (the call centre's command) with the text typed and "Найти" pressed.
+    private static void Search(Form find, string text)
     {
-        Starter.Scope = null;
+        All(find).OfType<ISZL.Client.CustomControls.SearchInsuredTextBox>().Single().Text = text;
+        All(find).OfType<Button>().Single(b => b.Text == "Найти").PerformClick();
+    }
+
+    // From the insured found, "Новое обращение": the form (a dialog) is filled (the type and the theme picked from the
+    // lists the form offers the operator, by the names they show; the person it is about set by aboutWhom), saved and
+    // closed. Then the person listedFor is found: the numbers of the appeals listed under "Показать все".
+    private static APPEAL SaveNewAppeal(Form find, Action<Form> aboutWhom, string listedFor, out List<string> listed)
+    {
         APPEAL saved = null;
-        using (new Client.FormMain())
-        using (var main = ZendezoSetup.MainOf("operator"))
         using (var dialogs = new Timer { Interval = 200 })
         {
-            var before = Application.OpenForms.Cast<Form>().ToList();
-            Menu(main, "ZENDEZO.CallCenterBaseClientModule", "ТулбарДляДокторов", "Колл-центр").PerformClick();
-            var find = Assert.IsType<ISZL.Client.FindInsuredForm>(Application.OpenForms.Cast<Form>().Except(before).Single());
-            var text = All(find).OfType<ISZL.Client.CustomControls.SearchInsuredTextBox>().Single();
-            var search = All(find).OfType<Button>().Single(b => b.Text == "Найти");
-            var appeals = All(find).OfType<PriteTra.UI.DbcListView>().Single();
-
-            text.Text = "Никитин";
-            search.PerformClick();
-            Assert.Null(find.DataObject);
-            text.Text = "Смирнова А";
-            search.PerformClick();
-            Assert.Equal(new Guid("30000000-0000-0000-0000-000000000014"), find.DataObject.PrimaryKey);
-            Assert.Equal("46_260103_11", ((APPEAL)Assert.Single(appeals.Items.Cast<ListViewItem>()).Tag).Number.Value);
-            search.PerformClick(); // the text was cleared: an empty search keeps the person found
-            Assert.Equal(new Guid("30000000-0000-0000-0000-000000000014"), find.DataObject.PrimaryKey);
-
-            // The new appeal's form (a dialog): the person in question is the applicant; saved, then closed.
             dialogs.Tick += (s, e) =>
             {
                 var form = Application.OpenForms.OfType<ISZL.Client.AppealToCallCenterForm>().SingleOrDefault(f => f.Modal);
@@ -80,28 +68,80 @@ public class CallCentreStandInTests
                 }
                 saved = (APPEAL)form.DataObjectAtPath;
                 Assert.Equal("Смирнова", saved.PersonInfoZ.FAM.Value);
-                // The type and the theme are picked from the lists the form offers the operator, by the names they show.
                 Pick(form, "AppealTypeVcLibLinkBox", "Консультация");
                 Pick(form, "ThemeVCLibLinkBox", "Полис ОМС");
                 ((TextBox)form.Controls.Find("TextDbcTextBox", true).Single()).Text = "Как заменить полис?";
-                ((CheckBox)form.Controls.Find("MatchesDbcCheckBox", true).Single()).Checked = true;
+                aboutWhom(form);
                 var save = All(form).OfType<Button>().Single(b => b.Text == "Сохранить");
                 form.BeginInvoke(new Action(save.PerformClick));
             };
             dialogs.Start();
             All(find).OfType<Button>().Single(b => b.Text == "Новое обращение").PerformClick();
-            // Found again, the insured lists the new appeal (status 1, which a first-level operator's list leaves to
-            // "Показать все") beside the seeded one: its links follow its person records.
-            text.Text = "Смирнова А";
-            search.PerformClick();
-            All(find).OfType<CheckBox>().Single(c => c.Text == "Показать все").Checked = true;
-            Assert.Equal(new[] { "46_260103_11", ZendezoSeed.Read(saved.AppealToCallCenterID.Value).Number.Value },
-                appeals.Items.Cast<ListViewItem>().Select(i => ((APPEAL)i.Tag).Number.Value).OrderBy(n => n));
-            find.Dispose();
         }
-        Assert.False(saved.IsNew);
-        Assert.StartsWith("46_", ZendezoSeed.Read(saved.AppealToCallCenterID.Value).Number.Value);
-        Assert.Equal(new Guid("0d000000-0000-0000-0000-000000000001"), ZendezoSeed.Read(saved.AppealToCallCenterID.Value).Theme.AppealThemeID.Value);
+        Search(find, listedFor);
+        All(find).OfType<CheckBox>().Single(c => c.Text == "Показать все").Checked = true;
+        listed = All(find).OfType<PriteTra.UI.DbcListView>().Single().Items.Cast<ListViewItem>().Select(i => ((APPEAL)i.Tag).Number.Value).OrderBy(n => n).ToList();
+        return ZendezoSeed.Read(saved.AppealToCallCenterID.Value);
+    }
+
+    private static ISZL.Client.FindInsuredForm FindForm(Form main)
+    {
+        var before = Application.OpenForms.Cast<Form>().ToList();
+        Menu(main, "ZENDEZO.CallCenterBaseClientModule", "ТулбарДляДокторов", "Колл-центр").PerformClick();
+        return Assert.IsType<ISZL.Client.FindInsuredForm>(Application.OpenForms.Cast<Form>().Except(before).Single());
+    }
+
+    [Fact]
+    public void The_operator_finds_an_insured_and_saves_a_new_appeal_for_them_with_the_funds_number()
+    {
+        Starter.Scope = null;
+        APPEAL saved;
+        List<string> listed;
+        using (new Client.FormMain())
+        using (var main = ZendezoSetup.MainOf("operator"))
+        using (var find = FindForm(main))
+        {
+            var appeals = All(find).OfType<PriteTra.UI.DbcListView>().Single();
+            Search(find, "Никитин");
+            Assert.Null(find.DataObject);
+            Search(find, "Смирнова А");
+            Assert.Equal(new Guid("30000000-0000-0000-0000-000000000014"), find.DataObject.PrimaryKey);
+            Assert.Equal("46_260103_11", ((APPEAL)Assert.Single(appeals.Items.Cast<ListViewItem>()).Tag).Number.Value);
+            Search(find, ""); // the text was cleared: an empty search keeps the person found
+            Assert.Equal(new Guid("30000000-0000-0000-0000-000000000014"), find.DataObject.PrimaryKey);
+
+            // The person in question is the applicant. Found again, the insured lists the new appeal (status 1, which a
+            // first-level operator's list leaves to "Показать все") beside the seeded one: its links follow its person records.
+            saved = SaveNewAppeal(find, form => ((CheckBox)form.Controls.Find("MatchesDbcCheckBox", true).Single()).Checked = true, "Смирнова А", out listed);
+        }
+        Assert.Equal(new[] { "46_260103_11", saved.Number.Value }, listed);
+        Assert.StartsWith("46_", saved.Number.Value);
+        Assert.Equal(new Guid("0d000000-0000-0000-0000-000000000001"), saved.Theme.AppealThemeID.Value);
+        Assert.Equal(new Guid("30000000-0000-0000-0000-000000000014"), ((BaseObject)saved.GetAttribute(ISZL.Entities.APPEAL_TO_CALL_CENTER.sipInsuredIn)).PrimaryKey);
+    }
+
+    // Issue 31: an appeal Смирнова makes about Орлов Павел (found in the form's own search of the insured in question)
+    // is stored with his insured, whose appeals list it.
+    [Fact]
+    public void An_appeal_about_another_insured_is_listed_for_that_insured()
+    {
+        Starter.Scope = null;
+        APPEAL saved;
+        List<string> listed;
+        using (new Client.FormMain())
+        using (var main = ZendezoSetup.MainOf("operator"))
+        using (var find = FindForm(main))
+        {
+            Search(find, "Смирнова А");
+            saved = SaveNewAppeal(find, form =>
+            {
+                var search = (TextBox)form.Controls.Find("SearchInsuredINTextBox", true).Single();
+                search.Text = "Орлов П";
+                typeof(Control).GetMethod("OnKeyDown", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(search, new object[] { new KeyEventArgs(Keys.Enter) });
+            }, "Орлов П", out listed);
+        }
+        Assert.Equal(new[] { saved.Number.Value }, listed);
+        Assert.Equal(new Guid("5d000000-0000-0000-0000-000000000013"), ((BaseObject)saved.GetAttribute(ISZL.Entities.APPEAL_TO_CALL_CENTER.sipInsuredIn)).PrimaryKey);
     }
 
     [Fact]

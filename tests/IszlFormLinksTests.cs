@@ -69,7 +69,9 @@ public class IszlFormLinksTests
             list.Controls.OfType<ToolStrip>().Single().Items.Cast<ToolStripItem>().Single(t => t.Text == "Создать").PerformClick();
             var form = Application.OpenForms.OfType<VCLibDataForm>().Single(f => f.DataObjectAtPath is DN_FACT);
             var items = Box(form, DN_FACT.pDnItem);
-            Assert.Equal(new[] { "Иванов, Гипертензивная болезнь сердца", "Орлов, Астма" }, items.Items.Cast<DataItem>().Select(i => i.Text).OrderBy(t => t));
+            // (An insured shows by surname, name and birth date: namesakes are told apart.)
+            Assert.Equal(new[] { "Иванов, Олег, " + new DateTime(1960, 1, 2).ToShortDateString() + ", Гипертензивная болезнь сердца", "Орлов, Павел, " + new DateTime(1970, 3, 4).ToShortDateString() + ", Астма" },
+                items.Items.Cast<DataItem>().Select(i => i.Text).OrderBy(t => t));
             items.SelectedItem = items.Items.Cast<DataItem>().Single(i => i.Text.StartsWith("Иванов"));
             // DnPresenceCalc, a step only, leads to ISZL.DN_PRESENCE: its planned visits, not another entity's rows.
             var visits = Box(form, DN_FACT.pDnPresenceCalc);

@@ -163,9 +163,12 @@ public class IszlHospitalJobsTests
             },
             [typeof(ISZL.Client.HospitalizationReferralForm)] = form =>
             {
+                // The user ticks the empty date box (a click on its check box): it takes the day it shows, without the time.
                 var date = Find<VCLibDateBox>(form, "HospitalisationDateDateBox");
-                date.Checked = true;
-                date.Value = DateTime.Today;
+                Assert.False(date.Checked);
+                typeof(Control).GetMethod("OnMouseDown", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                    .Invoke(date, new object[] { new MouseEventArgs(MouseButtons.Left, 1, 10, date.Height / 2, 0) });
+                Assert.Equal(DateTime.Today, ((HOSPITALIZATION_REFERRAL)((VCLibDataForm)form).DataObjectAtPath).HospitalisationDate.Value);
                 var create = Find<LinkLabel>(form, "CreateHospLinkLabel");
                 Assert.True(create.Visible && create.Enabled, ((VCLibDataForm)form).Context + " " + create.Visible + create.Enabled);
                 typeof(LinkLabel).GetMethod("OnLinkClicked", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
@@ -225,6 +228,7 @@ public class IszlHospitalJobsTests
         var stored = HOSPITALIZATION.GetInstance(admission.PrimaryKey);
         Assert.Equal("Смирнова", stored.LAST_NAME.Value);
         Assert.Equal("01", stored.DIVISION.Value);
+        Assert.Equal("4600011", stored.BRANCH.Value);
         Assert.Equal(5, stored.V020_STRUCTURE_BED.Value);
         Assert.Equal(112, stored.V002_PROFILE.Value);
         Assert.Equal("I11.9", stored.MKB.Value);

@@ -20,7 +20,7 @@ namespace ISZL.Server.Handlers
     class AppealToCallCenterMatchesChangesNotifyHandler : ZENDEZO.Server.Handlers.AppealToCallCenterMatchesChangesNotifyHandler
     {
         /// <summary>
-        /// Only the Result stage is handled; every other stage does nothing.
+        /// The Result stage matches the person records; the Saving stage takes their insured into the appeal.
         /// </summary>
         public override void Notify(NotifyStage stage, Process process, ProcessOutput processOutput)
         {
@@ -39,12 +39,15 @@ namespace ISZL.Server.Handlers
                     cc.Fetch();
 
                     base.MatchesChanged(cc);
+                    break;
+                case NotifyStage.Saving:
                     // The appeal's own links, which INSURED's and INSURED_POLICY_RECORD's AppealToCallCenters read, are
-                    // those its person records got (from the form's SetInsuredZ/IN or the handlers' SetInsuredIN).
-                    cc.SetAttribute(ISZL.Entities.APPEAL_TO_CALL_CENTER.sipInsuredZ, cc.ISZLPersonInfoZ?.Insured);
-                    cc.SetAttribute(ISZL.Entities.APPEAL_TO_CALL_CENTER.sipInsuredIn, cc.ISZLPersonInfoIn?.Insured);
-                    cc.SetAttribute(ISZL.Entities.APPEAL_TO_CALL_CENTER.sipInsuredPolicyRecordZ, cc.ISZLPersonInfoZ?.InsuredPolicyRecord);
-                    cc.SetAttribute(ISZL.Entities.APPEAL_TO_CALL_CENTER.sipInsuredPolicyRecordIn, cc.ISZLPersonInfoIn?.InsuredPolicyRecord);
+                    // those its person records hold once saved (their ProvideInsuredProcess has identified the insured).
+                    var appeal = (ISZL.Entities.APPEAL_TO_CALL_CENTER)process.Object;
+                    appeal.SetAttribute(ISZL.Entities.APPEAL_TO_CALL_CENTER.sipInsuredZ, appeal.ISZLPersonInfoZ?.Insured);
+                    appeal.SetAttribute(ISZL.Entities.APPEAL_TO_CALL_CENTER.sipInsuredIn, appeal.ISZLPersonInfoIn?.Insured);
+                    appeal.SetAttribute(ISZL.Entities.APPEAL_TO_CALL_CENTER.sipInsuredPolicyRecordZ, appeal.ISZLPersonInfoZ?.InsuredPolicyRecord);
+                    appeal.SetAttribute(ISZL.Entities.APPEAL_TO_CALL_CENTER.sipInsuredPolicyRecordIn, appeal.ISZLPersonInfoIn?.InsuredPolicyRecord);
                     break;
             }
         }

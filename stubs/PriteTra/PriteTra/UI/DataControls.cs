@@ -123,6 +123,10 @@ namespace PriteTra.UI
             set { ReadOnly = value; }
         }
 
+        /// <summary>The text the box last read or wrote: a box still showing it holds no edit, and writes nothing over
+        /// a value the form's code set since.</summary>
+        protected string shownText;
+
         public virtual void ReadValue(BaseObject obj)
         {
             var value = DataPaths.FieldOf(obj, DataPath)?.Value;
@@ -130,6 +134,7 @@ namespace PriteTra.UI
             try
             {
                 Text = value == null ? "" : Convert.ToString(value, CultureInfo.CurrentCulture);
+                shownText = Text;
             }
             finally
             {
@@ -140,8 +145,9 @@ namespace PriteTra.UI
         public virtual void WriteValue(BaseObject obj)
         {
             var field = DataPaths.FieldOf(obj, DataPath);
-            if (field != null && !Equals(field.Value?.ToString() ?? "", Text))
+            if (field != null && Text != shownText && !Equals(field.Value?.ToString() ?? "", Text))
                 field.Value = Text.Length == 0 ? null : Text;
+            shownText = Text;
         }
 
         protected override void OnTextChanged(EventArgs e)
@@ -179,8 +185,9 @@ namespace PriteTra.UI
         public override void WriteValue(BaseObject obj)
         {
             var field = DataPaths.FieldOf(obj, DataPath);
-            if (field == null)
+            if (field == null || Text == shownText)
                 return;
+            shownText = Text;
             var type = field.Description.ValueType ?? typeof(decimal);
             var number = Text.Trim().Length == 0 ? (decimal?)null : decimal.Parse(Text.Trim().Replace(',', '.'), CultureInfo.InvariantCulture);
             if (number.HasValue)
@@ -261,6 +268,8 @@ namespace PriteTra.UI
     public partial class DbcDateBox2 : DateTimePicker, IDataControl, IReadOnlyControl
     {
         private bool reading;
+        /// <summary>The tick last told (Mono's picker tells no ValueChanged when its check box is ticked).</summary>
+        private bool toldChecked;
 
         public DbcDateBox2()
         {
@@ -276,11 +285,15 @@ namespace PriteTra.UI
         /// <summary>The frame of the box (the picker draws its own; kept for the designer).</summary>
         public BorderStyle BorderStyle { get; set; } = BorderStyle.Fixed3D;
 
-        /// <summary>The date is edited as a short date.</summary>
+        /// <summary>The date is edited as a short date (a box with its own DateTimeFormat keeps that one).</summary>
         public bool EditTextInShortDateFromat
         {
             get { return Format == DateTimePickerFormat.Short; }
-            set { Format = value ? DateTimePickerFormat.Short : DateTimePickerFormat.Long; }
+            set
+            {
+                if (Format != DateTimePickerFormat.Custom)
+                    Format = value ? DateTimePickerFormat.Short : DateTimePickerFormat.Long;
+            }
         }
 
         public void SetDataPath(ILexem path) => DataPath = path;
@@ -297,7 +310,7 @@ namespace PriteTra.UI
             reading = true;
             try
             {
-                Checked = value.HasValue;
+                Checked = toldChecked = value.HasValue;
                 if (value.HasValue)
                     Value = value.Value;
             }
@@ -307,16 +320,40 @@ namespace PriteTra.UI
             }
         }
 
+        /// <summary>The box shows the time of day (a time format, or a custom one with hours, minutes or seconds).</summary>
+        private bool ShowsTime => Format == DateTimePickerFormat.Time
+            || Format == DateTimePickerFormat.Custom && (CustomFormat ?? "").IndexOfAny(new[] { 'H', 'h', 'm', 's' }) >= 0;
+
         public void WriteValue(BaseObject obj)
         {
             var field = DataPaths.FieldOf(obj, DataPath);
-            object value = Checked ? (object)Value : null;
+            object value = Checked ? (object)(ShowsTime ? Value : Value.Date) : null;
             if (field != null && !Equals(field.Value, value))
                 field.Value = value;
         }
 
+        protected override void OnMouseDown(MouseEventArgs e)
+        {
+            base.OnMouseDown(e);
+            TellTick();
+        }
+
+        protected override void OnKeyPress(KeyPressEventArgs e)
+        {
+            base.OnKeyPress(e);
+            TellTick();
+        }
+
+        /// <summary>A tick or untick the picker made is told as a change of the value.</summary>
+        private void TellTick()
+        {
+            if (Checked != toldChecked)
+                OnValueChanged(EventArgs.Empty);
+        }
+
         protected override void OnValueChanged(EventArgs eventargs)
         {
+            toldChecked = Checked;
             base.OnValueChanged(eventargs);
             ValueChanged?.Invoke(this, eventargs);
             if (!reading)
@@ -651,6 +688,25 @@ namespace PriteTra.UI
             {
                 return "";
             }
+        }
+
+        // A list the form set to OwnerDraw is drawn as a plain one (the platform's list draws its own styles).
+        protected override void OnDrawColumnHeader(DrawListViewColumnHeaderEventArgs e)
+        {
+            e.DrawDefault = true;
+            base.OnDrawColumnHeader(e);
+        }
+
+        protected override void OnDrawItem(DrawListViewItemEventArgs e)
+        {
+            e.DrawDefault = true;
+            base.OnDrawItem(e);
+        }
+
+        protected override void OnDrawSubItem(DrawListViewSubItemEventArgs e)
+        {
+            e.DrawDefault = true;
+            base.OnDrawSubItem(e);
         }
 
         protected override void OnDoubleClick(EventArgs e)

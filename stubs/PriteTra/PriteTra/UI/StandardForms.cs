@@ -161,9 +161,11 @@ namespace PriteTra.UI
                 Text = value.Caption ?? value.Entity;
                 list.MultiSelect = value.MultiSelect;
                 var description = BaseObject.GetObjectDescription(value.Entity);
+                // The attributes the rows are named by (the metadata's DisplayName) come first.
+                var named = (description.Custom["DisplayName"] ?? "").Split(';');
                 columns = description.Attributes
                     .Where(a => a != description.PrimaryKey && (a.Kind == AttributeKind.Value || a.Kind == AttributeKind.Choice || a.Kind == AttributeKind.Link))
-                    .Take(12).ToList();
+                    .OrderBy(a => named.Contains(a.Name) ? 0 : 1).Take(12).ToList();
                 list.Columns.Clear();
                 foreach (var a in columns)
                     list.Columns.Add(string.IsNullOrEmpty(a.Description) ? a.Name : a.Description, 120);
