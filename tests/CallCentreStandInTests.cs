@@ -84,22 +84,26 @@ public class CallCentreStandInTests
         return ZendezoSeed.Read(saved.AppealToCallCenterID.Value);
     }
 
-    private static ISZL.Client.FindInsuredForm FindForm(Form main)
+    // The operator's job in the insured search that "Колл-центр" opens.
+    private static void AsOperator(Action<ISZL.Client.FindInsuredForm> job)
     {
-        var before = Application.OpenForms.Cast<Form>().ToList();
-        Menu(main, "ZENDEZO.CallCenterBaseClientModule", "ТулбарДляДокторов", "Колл-центр").PerformClick();
-        return Assert.IsType<ISZL.Client.FindInsuredForm>(Application.OpenForms.Cast<Form>().Except(before).Single());
+        Starter.Scope = null;
+        using (new Client.FormMain())
+        using (var main = ZendezoSetup.MainOf("operator"))
+        {
+            var before = Application.OpenForms.Cast<Form>().ToList();
+            Menu(main, "ZENDEZO.CallCenterBaseClientModule", "ТулбарДляДокторов", "Колл-центр").PerformClick();
+            using (var find = Assert.IsType<ISZL.Client.FindInsuredForm>(Application.OpenForms.Cast<Form>().Except(before).Single()))
+                job(find);
+        }
     }
 
     [Fact]
     public void The_operator_finds_an_insured_and_saves_a_new_appeal_for_them_with_the_funds_number()
     {
-        Starter.Scope = null;
-        APPEAL saved;
-        List<string> listed;
-        using (new Client.FormMain())
-        using (var main = ZendezoSetup.MainOf("operator"))
-        using (var find = FindForm(main))
+        APPEAL saved = null;
+        List<string> listed = null;
+        AsOperator(find =>
         {
             var appeals = All(find).OfType<PriteTra.UI.DbcListView>().Single();
             Search(find, "Никитин");
@@ -113,7 +117,7 @@ public class CallCentreStandInTests
             // The person in question is the applicant. Found again, the insured lists the new appeal (status 1, which a
             // first-level operator's list leaves to "Показать все") beside the seeded one: its links follow its person records.
             saved = SaveNewAppeal(find, form => ((CheckBox)form.Controls.Find("MatchesDbcCheckBox", true).Single()).Checked = true, "Смирнова А", out listed);
-        }
+        });
         Assert.Equal(new[] { "46_260103_11", saved.Number.Value }, listed);
         Assert.StartsWith("46_", saved.Number.Value);
         Assert.Equal(new Guid("0d000000-0000-0000-0000-000000000001"), saved.Theme.AppealThemeID.Value);
@@ -125,12 +129,9 @@ public class CallCentreStandInTests
     [Fact]
     public void An_appeal_about_another_insured_is_listed_for_that_insured()
     {
-        Starter.Scope = null;
-        APPEAL saved;
-        List<string> listed;
-        using (new Client.FormMain())
-        using (var main = ZendezoSetup.MainOf("operator"))
-        using (var find = FindForm(main))
+        APPEAL saved = null;
+        List<string> listed = null;
+        AsOperator(find =>
         {
             Search(find, "Смирнова А");
             saved = SaveNewAppeal(find, form =>
@@ -139,7 +140,7 @@ public class CallCentreStandInTests
                 search.Text = "Орлов П";
                 typeof(Control).GetMethod("OnKeyDown", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(search, new object[] { new KeyEventArgs(Keys.Enter) });
             }, "Орлов П", out listed);
-        }
+        });
         Assert.Equal(new[] { saved.Number.Value }, listed);
         Assert.Equal(new Guid("5d000000-0000-0000-0000-000000000013"), ((BaseObject)saved.GetAttribute(ISZL.Entities.APPEAL_TO_CALL_CENTER.sipInsuredIn)).PrimaryKey);
     }
