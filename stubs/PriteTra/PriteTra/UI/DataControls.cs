@@ -125,7 +125,15 @@ namespace PriteTra.UI
 
         /// <summary>The text the box last read or wrote: a box still showing it holds no edit, and writes nothing over
         /// a value the form's code set since.</summary>
-        protected string shownText;
+        private string shownText;
+
+        /// <summary>Whether the box holds an edit of its own; from now on its text counts as written.</summary>
+        protected bool TakeEdit()
+        {
+            var edited = Text != shownText;
+            shownText = Text;
+            return edited;
+        }
 
         public virtual void ReadValue(BaseObject obj)
         {
@@ -145,9 +153,8 @@ namespace PriteTra.UI
         public virtual void WriteValue(BaseObject obj)
         {
             var field = DataPaths.FieldOf(obj, DataPath);
-            if (field != null && Text != shownText && !Equals(field.Value?.ToString() ?? "", Text))
+            if (TakeEdit() && field != null && !Equals(field.Value?.ToString() ?? "", Text))
                 field.Value = Text.Length == 0 ? null : Text;
-            shownText = Text;
         }
 
         protected override void OnTextChanged(EventArgs e)
@@ -185,9 +192,8 @@ namespace PriteTra.UI
         public override void WriteValue(BaseObject obj)
         {
             var field = DataPaths.FieldOf(obj, DataPath);
-            if (field == null || Text == shownText)
+            if (field == null || !TakeEdit())
                 return;
-            shownText = Text;
             var type = field.Description.ValueType ?? typeof(decimal);
             var number = Text.Trim().Length == 0 ? (decimal?)null : decimal.Parse(Text.Trim().Replace(',', '.'), CultureInfo.InvariantCulture);
             if (number.HasValue)
