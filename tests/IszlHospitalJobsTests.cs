@@ -194,6 +194,7 @@ public class IszlHospitalJobsTests
     public void The_admission_desk_stores_an_emergency_admission_with_its_division_bed_profile_diagnosis_and_movement()
     {
         HOSPITALIZATION admission = null;
+        var listed = new List<int>();
         Session("admdoctor", new Dictionary<Type, Action<Form>>
         {
             [typeof(ISZL.Client.FindInsuredForRefferalForm)] = FindAndCreate,
@@ -203,9 +204,19 @@ public class IszlHospitalJobsTests
                 PickIn(form, "DivisionVCLibLinkBox", "Хирургия");
                 PickIn(form, "V020LibLinkBox", "Хирургические");
                 PickIn(form, "MkbLinkBox", "I11.9");
-                // "Добавить" under the movements: the movement's form, saved.
-                typeof(Control).GetMethod("OnClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
-                    .Invoke(Find<LinkLabel>(form, "AddMotionLinkLabel"), new object[] { EventArgs.Empty });
+                Assert.True(((VCLibDataForm)form).DoSave(), string.Join("; ", messages));
+                // "Добавить" under the movements of the stored admission: the movement's form, saved; "Удалить" of
+                // its row, and "Добавить" again. The rows listed after each.
+                var motions = Find<ListView>(form, "MotionListView");
+                Action<string> click = link => typeof(Control).GetMethod("OnClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                    .Invoke(Find<LinkLabel>(form, link), new object[] { EventArgs.Empty });
+                click("AddMotionLinkLabel");
+                listed.Add(motions.Items.Count);
+                motions.Items[0].Selected = true;
+                click("DelMotionLinkLabel");
+                listed.Add(motions.Items.Count);
+                click("AddMotionLinkLabel");
+                listed.Add(motions.Items.Count);
                 Save((VCLibDataForm)form);
             },
             // The movement (prefilled with the admission's codes and bed profile) gets its division.
@@ -225,6 +236,7 @@ public class IszlHospitalJobsTests
                 Assert.Equal("Гипертензивная болезнь сердца", Find<LinkBox>(form, "MkbLinkBox").EnteredText);
         });
 
+        Assert.Equal(new[] { 1, 0, 1 }, listed);
         var stored = HOSPITALIZATION.GetInstance(admission.PrimaryKey);
         Assert.Equal("Смирнова", stored.LAST_NAME.Value);
         Assert.Equal("01", stored.DIVISION.Value);

@@ -40,11 +40,14 @@ namespace PriteTra.Common.Collections
             return child;
         }
 
-        /// <summary>Drops a child added to the list, or deletes a stored one.</summary>
+        /// <summary>Drops a child added to the list, or deletes a stored one (and drops its added copy).</summary>
         public void Remove(BaseObject child)
         {
             if (!added.Remove(child) && !child.IsNew)
+            {
+                added.RemoveAll(child.EqualsTo);
                 child.Delete();
+            }
             sorted = null;
         }
 
@@ -94,7 +97,8 @@ namespace PriteTra.Common.Collections
             if (!Owner.IsNew && key != null)
                 items.AddRange(Query.Select((ObjectDescription)d.LinkedDescription, Owner.Apartment,
                     c => d.BackLinkNames.Any(n => Equals(((ObjectField)c.Fields[n]).LinkedKey, key))));
-            items.AddRange(added.Where(a => !items.Contains(a)));
+            // An added child already stored (by its form, from a copy of the owner) is listed once, as stored.
+            items.AddRange(added.Where(a => !items.Any(a.EqualsTo)));
             return items;
         }
 
