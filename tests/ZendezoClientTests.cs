@@ -154,6 +154,36 @@ public class ZendezoClientTests
         }
     }
 
+    // "Истекает срок" lists the live written appeals whose term is three days away or less: the one due tomorrow, not
+    // the one due in ten days.
+    [Fact]
+    public void The_expiring_term_list_lists_the_written_appeals_due_within_three_days()
+    {
+        PriteTra.Common.Starter.Scope = null;
+        using (var shell = new Client.FormMain())
+        {
+            System.Guid Due(int days)
+            {
+                var appeal = ZendezoSetup.Appeal(APPEAL_TYPE.GetInstance(new System.Guid("0b000000-0000-0000-0000-000000000001")));
+                appeal.How.Value = 1;
+                appeal.NumberWriting.Value = "П-" + days;
+                appeal.DateTimeCreate.Value = appeal.DateTimeWriting.Value = System.DateTime.Today;
+                appeal.DataPlan.Value = System.DateTime.Today.AddDays(days);
+                appeal.Save();
+                return appeal.AppealToCallCenterID.Value;
+            }
+            var soon = Due(1);
+            var later = Due(10);
+            var before = System.Windows.Forms.Application.OpenForms.Cast<System.Windows.Forms.Form>().ToList();
+            CallCentreStandInTests.Menu(shell.MainWindow, "ZENDEZO.CallCenterBaseClientModule", "Журнал обращений", "Истекает срок").PerformClick();
+            using (var list = System.Windows.Forms.Application.OpenForms.OfType<StandardListForm>().Single(f => !before.Contains(f)))
+            {
+                Assert.Contains(list.Objects, o => o.PrimaryKey.Equals(soon));
+                Assert.DoesNotContain(list.Objects, o => o.PrimaryKey.Equals(later));
+            }
+        }
+    }
+
     [Fact]
     public void The_complaint_form_edits_and_saves_the_appeals_complaint_data()
     {

@@ -467,7 +467,7 @@ namespace ZENDEZO.Client
                 Entity = ZENDEZO.Entities.APPEAL_TO_CALL_CENTER.EntityName,
                 MultiSelect = true,
                 StyleType = "COLOR_TYPE",
-                Context = ContextAppealsDeleted,
+                Context = CallCenterAdminClientModule.IsLoaded() ? AdminAppealsContext : AppealOperator,
             };
             // OR of two branches, written appeals with threshold 3 and phone appeals with
             // threshold 0. Each branch repeats the not-deleted, not-closed and, for non-admins,
@@ -476,7 +476,7 @@ namespace ZENDEZO.Client
             var daysCrit = new Criteria(ConditionType.Or);
             var daysCrit1 = new Criteria();
             #region Условие принудительного закрытия
-            // Written appeals whose term is three or more days away on the DateTimeDiff scale
+            // Written appeals whose term is three days or less away on the DateTimeDiff scale
             // (current date against plan date). The second plan date, siaDataPlan2, wins when it
             // is set. When it is null, siaDataPlan is used instead. The two inner groups are
             // exclusive because one requires siaDataPlan2 to be non-null and the other requires it
@@ -496,7 +496,7 @@ namespace ZENDEZO.Client
                             new Path(APPEAL_TO_CALL_CENTER.siaDataPlan2)
                         }),
                 new ConstOperand(3),
-                CriterionOperator.GreaterOrEqual));
+                CriterionOperator.LessOrEqual));
             addCrit.Add(cr1);
             var cr2 = new Criteria();
             cr2.Add(new Criterion(new Path(APPEAL_TO_CALL_CENTER.siaDataPlan2), new ConstOperand(null)));
@@ -509,7 +509,7 @@ namespace ZENDEZO.Client
                             new Path(APPEAL_TO_CALL_CENTER.siaDataPlan)
                         }),
                 new ConstOperand(3),
-                CriterionOperator.GreaterOrEqual));
+                CriterionOperator.LessOrEqual));
             addCrit.Add(cr2);
             daysCrit1.Add(addCrit);
             #endregion
