@@ -476,12 +476,13 @@ namespace ZENDEZO.Client.DataForms
                 }
                 else
                 {
-                    // The item at index 1 is saved in ComboBoxObject before index 0 is removed, so
+                    // The item equal to 0 is saved in ComboBoxObject before it is removed, so
                     // it can be added back when a written answer is chosen again. Remove is passed
                     // the value, not an index, so each Remove call drops the item equal to that
                     // number, if there is one.
-                    ComboBoxObject =
-                        SubmitForReviewdbcComboBoxTbl.Items[1];
+                    if (SubmitForReviewdbcComboBoxTbl.Items.Contains(0))
+                        ComboBoxObject =
+                            SubmitForReviewdbcComboBoxTbl.Items[SubmitForReviewdbcComboBoxTbl.Items.IndexOf(0)];
                     SubmitForReviewdbcComboBoxTbl.Items.Remove(0);
                 }
             }
@@ -794,7 +795,7 @@ namespace ZENDEZO.Client.DataForms
         {
             // A saved result change recomputes the closing status, but the close date is left
             // alone because the argument is false.
-            if (AppealToCallCenter.ResultChoice.WasEdited)
+            if (AppealToCallCenter.ResultChoice.WasEdited && AppealToCallCenter.AppealType != null)
                 SetCloseStatus(false);
 
             
