@@ -238,6 +238,7 @@ namespace ISZL.Client
                     criteria.Add(child);
 
                     criteria.Add(new Criterion(HOSPITALIZATION.sipLpuMain, new BaseObjectOperand(LocalConfiguration.LpuMain)));
+                    action(new Path(HOSPITALIZATION.sipBranchObj, BRANCH.sipVCLibDivisions));
                     parameters.HiddenFilterLexem = criteria;
 
                     menuCollection.Add(RootCommand.CreateForAction(ProcessCommand.CreateOpenListCommand(parameters)));
@@ -435,6 +436,7 @@ namespace ISZL.Client
                                         referr.FetchAttributes.Add(new Path(HOSPITALIZATION_REFERRAL.siaREFERRAL_DATE));
                                         referr.FetchAttributes.Add(new Path(HOSPITALIZATION_REFERRAL.sipBranchFrom, BRANCH.sipF003Mo));
                                         referr.FetchAttributes.Add(new Path(HOSPITALIZATION_REFERRAL.sipLpuMainFrom));
+                                        referr.FetchAttributes.Add(new Path(HOSPITALIZATION_REFERRAL.sipLpuMainTo));
                                         referr.Fetch();
 
                                         // The admission is created in the referral's apartment, so
@@ -465,9 +467,9 @@ namespace ISZL.Client
 
                                         hosp.V020StructureBed = referr.V020StructureBed;
 
-                                        hosp.LpuMain = referr.LpuMainFrom;
+                                        hosp.LpuMain = referr.LpuMainTo;
                                         // MO holds the primary key of LpuMain. When the referral
-                                        // has no source LPU, both are left empty.
+                                        // has no target LPU, both are left empty.
                                         hosp.SetAttribute(HOSPITALIZATION.siaMO, hosp.LpuMain?.PrimaryKey);
 
                                         // Branch code fallback, in priority order: the referral's
@@ -487,9 +489,8 @@ namespace ISZL.Client
                                         hosp.MKB.Value = referr.MKB.IsNull ? null : referr.MKB.Value;
                                         hosp.REFERRAL_DATE.Value = referr.REFERRAL_DATE.Value;
 
-                                        // The referring LPU and the admission's LPU are both taken
-                                        // from LpuMainFrom, and REFERRAL_MO is kept in step with
-                                        // it as a key.
+                                        // The referring LPU is taken from LpuMainFrom, and
+                                        // REFERRAL_MO is kept in step with it as a key.
                                         hosp.ReferralLpu = referr.LpuMainFrom;
                                         hosp.SetAttribute(HOSPITALIZATION.siaREFERRAL_MO, hosp.ReferralLpu?.PrimaryKey);
 
