@@ -1731,7 +1731,10 @@ namespace ISZL.Client
                     {
                         if (AppealToCallCenter.ISZLPersonInfoZ.SMO != null && AppealToCallCenter.ISZLPersonInfoZ.SMO.Local.Value)
                         {
-                            AppealToCallCenter.Organization = AppealToCallCenter.ISZLPersonInfoZ.InsuredPolicyRecord.Smo as ISZL.Entities.ORGANIZATION;
+                            if (AppealToCallCenter.ISZLPersonInfoZ.InsuredPolicyRecord != null)
+                                AppealToCallCenter.Organization = AppealToCallCenter.ISZLPersonInfoZ.InsuredPolicyRecord.Smo as ISZL.Entities.ORGANIZATION;
+                            else
+                                GetOrganizationName();
                         }
                         else if(AppealToCallCenter.ISZLPersonInfoZ.InsuredPolicyRecord != null && AppealToCallCenter.ISZLPersonInfoZ.InsuredPolicyRecord.Smo != null)
                         {
