@@ -96,6 +96,7 @@ public class CachedDbcTextBox : DbcTextBox
         // query therefore never blocks InitControls.
         Thread thread = new Thread(FillCustomSource);
         thread.Name = nameof(CachedDbcTextBox) + " FillCustomSourceThread";
+        thread.IsBackground = true;
         thread.Start();
 
         Leave += new EventHandler(CachedDbcTextBox_Leave);
@@ -119,7 +120,7 @@ public class CachedDbcTextBox : DbcTextBox
         try
         {
             // Polls every 200 ms instead of blocking on the event.
-            while (!HandleCreatedEvent.WaitOne(0, false))
+            while (!IsDisposed && !HandleCreatedEvent.WaitOne(0, false))
             {
                 Thread.Sleep(200);
             }
