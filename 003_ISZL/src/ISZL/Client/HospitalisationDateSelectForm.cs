@@ -58,7 +58,7 @@ namespace ISZL.Client
                     if (wb.Document == null)
                     {
                         wb.Navigate("about:blank");
-                        while (wb.IsBusy) { }
+                        while (wb.Document == null || wb.ReadyState != WebBrowserReadyState.Complete) { Application.DoEvents(); }
                     }
                     wb.Document.OpenNew(true);
                     wb.Document.Write(reportText);

@@ -72,7 +72,7 @@ namespace ISZL.Client.CustomControls
             if (wb.Document == null)
             {
                 wb.Navigate("about:blank");
-                while (wb.IsBusy) { }
+                while (wb.Document == null || wb.ReadyState != WebBrowserReadyState.Complete) { Application.DoEvents(); }
             }
             // OpenNew clears the current page; in append mode the text is added after the existing
             // content.
