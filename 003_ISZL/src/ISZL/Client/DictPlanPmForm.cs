@@ -367,7 +367,7 @@ namespace ISZL.Client
 			int planYear;
 			// If the plan does not parse or is not positive, the array stays all zeros and every
 			// month box is set to "0", not left blank.
-			if (Int32.TryParse(DictPlanPm.PlanYear.Value.ToString(), out planYear))
+			if (Int32.TryParse(DictPlanPm.PlanYear.ToString(), out planYear))
 			{
 				if (planYear > 0)
 				{
