@@ -317,6 +317,7 @@ namespace ISZL.Client
                             {
                                 ((DICT_SHEDULE_MO)baseObject).F003Mo = LocalConfiguration.Mo;
                             }
+                            form = new PriteTra.UI.Common.AutoDataForm();
                             break;
 
                         case "ZENDEZO.APPEAL_TYPE":
