@@ -204,6 +204,12 @@ namespace ISZL.Client
 
 
         /// <summary>
+        /// The folder last picked for an unload in this run; the next folder prompt starts in it
+        /// rather than in the UnloadDDIPath setting (the loaded settings are read-only).
+        /// </summary>
+        private static string pickedUnloadPath;
+
+        /// <summary>
         /// Registers every process name this module handles. A name handled in Prepare but not
         /// registered here is not routed to this module.
         /// </summary>
@@ -758,9 +764,12 @@ namespace ISZL.Client
 
                             dispDirectItem.ENP.Value = insuredItem.ENP.IsNull ? null : insuredItem.ENP.Value;
 
-                            dispDirectItem.NPOLIS.Value = insuredPolicyRecord.Policy.Number.Value;
-                            dispDirectItem.SPOLIS.Value = insuredPolicyRecord.Policy.Series.Value;
-                            dispDirectItem.VPOLIS.Value = insuredPolicyRecord.Policy.OmsType.IDDOC.Value;
+                            if (insuredPolicyRecord != null)
+                            {
+                                dispDirectItem.NPOLIS.Value = insuredPolicyRecord.Policy.Number.Value;
+                                dispDirectItem.SPOLIS.Value = insuredPolicyRecord.Policy.Series.Value;
+                                dispDirectItem.VPOLIS.Value = insuredPolicyRecord.Policy.OmsType.IDDOC.Value;
+                            }
 
                             dispDirectItem.YEAR.Value = year;
                             dispDirectItem.V016Dispt = dispVRqQueryResult;
@@ -787,14 +796,14 @@ namespace ISZL.Client
                         if (UnloadPath == null)
                         {
                             FolderBrowserDialog dr = new FolderBrowserDialog();
-                            string BAD_INTERVIEW_IN_PATH = ConfigurationManager.AppSettings?["UnloadDDIPath"];
+                            string BAD_INTERVIEW_IN_PATH = pickedUnloadPath ?? ConfigurationManager.AppSettings?["UnloadDDIPath"];
                             if (BAD_INTERVIEW_IN_PATH != null && !string.IsNullOrEmpty(BAD_INTERVIEW_IN_PATH))
                             {
                                 dr.SelectedPath = BAD_INTERVIEW_IN_PATH;
                             }
                             if (dr.ShowDialog() == System.Windows.Forms.DialogResult.OK)
                             {
-                                ConfigurationManager.AppSettings["UnloadDDIPath"] = dr.SelectedPath;
+                                pickedUnloadPath = dr.SelectedPath;
                                 UnloadPath = dr.SelectedPath;
                                 process.GetHeadProcess().SetParameterValue("UnloadPath", UnloadPath);
                             }
@@ -839,14 +848,14 @@ namespace ISZL.Client
                         if (UnloadPath == null)
                         {
                             FolderBrowserDialog dr = new FolderBrowserDialog();
-                            string BAD_INTERVIEW_OUT_PATH = ConfigurationManager.AppSettings?["UnloadDDIPath"];
+                            string BAD_INTERVIEW_OUT_PATH = pickedUnloadPath ?? ConfigurationManager.AppSettings?["UnloadDDIPath"];
                             if (BAD_INTERVIEW_OUT_PATH != null && !string.IsNullOrEmpty(BAD_INTERVIEW_OUT_PATH))
                             {
                                 dr.SelectedPath = BAD_INTERVIEW_OUT_PATH;
                             }
                             if (dr.ShowDialog() == System.Windows.Forms.DialogResult.OK)
                             {
-                                ConfigurationManager.AppSettings["UnloadDDIPath"] = dr.SelectedPath;
+                                pickedUnloadPath = dr.SelectedPath;
                                 UnloadPath = dr.SelectedPath;
                                 process.GetHeadProcess().SetParameterValue("UnloadPath", UnloadPath);
                             }
