@@ -294,7 +294,7 @@ namespace ISZL.Client
 			var psi = new System.Diagnostics.ProcessStartInfo(path);
 			psi.CreateNoWindow = false;
 			psi.UseShellExecute = true;
-			psi.WindowStyle = ProcessWindowStyle.Hidden;
+			psi.WindowStyle = ProcessWindowStyle.Normal;
 			p.StartInfo = psi;
 			p.Start();
 		}
