@@ -595,7 +595,7 @@ namespace ISZL.Client
             this.KOL_ZLISZLNumBox.Editing = false;
             this.KOL_ZLISZLNumBox.Location = new System.Drawing.Point(208, 518);
             this.KOL_ZLISZLNumBox.MaxValue = new decimal(new int[] {
-            100,
+            int.MaxValue,
             0,
             0,
             0});
