@@ -345,9 +345,9 @@ namespace ISZL.Client
 
 					hospref.F002Smo = insrec.GetAttribute(new Path(
 						INSURED_POLICY_RECORD.sipSmo, SMO.sipF_002_Smo)) as F002_SMO;
-					// Reads the code from the insurer reference, so the insurer must have been
-					// fetched with the record.
-					hospref.SMO.Value = hospref.F002Smo.SMOCOD.Value;
+					// Reads the code from the insurer reference when the record has one.
+					if (hospref.F002Smo != null)
+						hospref.SMO.Value = hospref.F002Smo.SMOCOD.Value;
 					hospref.Insured = insrec.Insured;
 				}
 			}
