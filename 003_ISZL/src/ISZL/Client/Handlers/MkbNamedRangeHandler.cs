@@ -111,12 +111,14 @@ internal class MkbNamedRangeHandler : BaseHandler
             var result = q.Run();
             if (process.Name == "CreateRangeFromMKB10")
             {
-              // A range needs exactly two diagnoses: the first result becomes the lower bound and
-              // the second the upper bound.
+              // A range needs exactly two diagnoses: the lower code becomes the lower bound and
+              // the higher code the upper bound.
               if (result.Count != 2)
                 throw new ClientInformationException("Процесс ожидает 2 записи МКБ-10 для добавления диапазона", "Ошибка выполнения операции");
               var from = (MKB)result[0];
               var to = (MKB)result[1];
+              if (string.Compare(from.MCBCode.Value, to.MCBCode.Value, System.StringComparison.Ordinal) > 0)
+                (from, to) = (to, from);
               var namedRange = MKB_NAMED_RANGE.GetInstance();
               namedRange.Name.Value = rangeName;
               namedRange.MkbFrom.Value = from.MCBCode.Value;
