@@ -111,10 +111,15 @@ namespace ISZL.Client
             {
                 this.groupBox1.Controls.Clear();
                 e.ReturnValue = false;
+                return;
             }
             var href = ((HtmlElement)sender).GetAttribute("href");
             // The date is read as the ten characters from index 6 of href, for example dd.MM.yyyy.
-            // A href shorter than 16 characters makes Substring throw.
+            // A href shorter than 16 characters is ignored.
+            if (href.Length < 16)
+            {
+                return;
+            }
             var dateText = href.Substring(6, 10);
             // TryParse writes selectedDate even when it fails, leaving DateTime.MinValue. The form
             // closes only on a successful parse.
