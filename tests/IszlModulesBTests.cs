@@ -87,6 +87,8 @@ public class IszlModulesBTests
             Assert.Contains(K(21), listed);
             Assert.Contains(K(26), listed);
             Assert.DoesNotContain(K(27), listed);
+            // Incoming: the one addressed to a branch below the user's, sent from another division.
+            Assert.Contains(K(28), Listed("ISZL.HospitalizationControlMoClientModule", "Направления входящие"));
         });
     }
 

@@ -135,7 +135,7 @@ namespace ISZL.Client
             #region HiddenFilterLexem
             // This must come before addToCriteria, because the lambda writes into the current c.
             c = new Criteria();
-            addToCriteria(new Path(ISZL.Entities.HOSPITALIZATION_REFERRAL.sipBranchFrom, BRANCH.sipVCLibDivisions));
+            addToCriteria(new Path(ISZL.Entities.HOSPITALIZATION_REFERRAL.sipBranchTo, BRANCH.sipVCLibDivisions));
             par.HiddenFilterLexem = c;
             #endregion
 
