@@ -435,7 +435,7 @@ namespace ISZL.Client
                 motion.DIVISION.Value = hospitalization.DIVISION.Value;
                 // The bed profile is cloned so that editing it in the movement does not change the
                 // admission's own bed profile.
-                motion.V020StructureBed = (V020_STRUCTURE_BED)hospitalization.V020StructureBed.Clone();
+                motion.V020StructureBed = (V020_STRUCTURE_BED)hospitalization.V020StructureBed?.Clone();
                 motion.DATE_IN.Value = hospitalization.HOSPITALIZATION_DATE.Value;
             }
 
