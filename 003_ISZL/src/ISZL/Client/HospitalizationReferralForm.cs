@@ -570,6 +570,13 @@ namespace ISZL.Client
 				// The care profile is looked up by the Code of the bed profile's StructureBed. Top
 				// = 1 takes the first match. If nothing matches, the profile and its code are
 				// cleared so no stale value remains.
+				if (HospitalizationReferral.V020StructureBed?.StructureBed == null)
+				{
+					HospitalizationReferral.V002Profile = null;
+					HospitalizationReferral.V002_PROFILE.IsNull = true;
+					RefreshData();
+					return;
+				}
 				Query query = new Query("ISZL.V002_PROFILE", (ILexem)new Criterion((ILexem)(object)V002_PROFILE.siaId, (ILexem)new ConstOperand((object)HospitalizationReferral.V020StructureBed.StructureBed.Code.Value)));
 				((QueryBase)query).Top = 1;
 				query.ReturnAttributes = new PathsCollection(new PathsList
@@ -1080,9 +1087,16 @@ namespace ISZL.Client
 
 		private void DivisionTypeComboBoxTbl_OnEdited(object sender, EventArgs e)
 		{
-			// USL_OK mirrors the IDUMP of the selected medical terms. The terms are read without a
-			// null check.
-			HospitalizationReferral.USL_OK.Value = HospitalizationReferral.V006MedicalTerms.IDUMP.Value;
+			// USL_OK mirrors the IDUMP of the selected medical terms, and is cleared when the
+			// terms are cleared.
+			if (HospitalizationReferral.V006MedicalTerms == null)
+			{
+				HospitalizationReferral.USL_OK.IsNull = true;
+			}
+			else
+			{
+				HospitalizationReferral.USL_OK.Value = HospitalizationReferral.V006MedicalTerms.IDUMP.Value;
+			}
 			RefreshData();
 		}
 
