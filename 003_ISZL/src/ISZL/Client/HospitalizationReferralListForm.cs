@@ -206,7 +206,13 @@ namespace ISZL.Client
 
             // Устанавливаем условие для грида
             if (standardListForm != null && standardListForm.ListParams != null)
-                standardListForm.SetHiddenFilter(criteriaHidden);
+            {
+                Criteria gridCriteria = new Criteria();
+                gridCriteria.Add(criteriaHidden);
+                if (listParams.HiddenFilterLexem != null)
+                    gridCriteria.Add(listParams.HiddenFilterLexem);
+                standardListForm.SetHiddenFilter(gridCriteria);
+            }
             return criteriaHidden;
         }
 
@@ -234,12 +240,12 @@ namespace ISZL.Client
             RefDateToPicker.Checked = false;
             RefNumberTextBox.Text = string.Empty;
 
-            // This restores the same MO/SMO defaults as OnLoad. Unlike OnLoad, both boxes are set
-            // each time, so the SMO box is filled and locked even when an MO exists.
+            // This restores the same MO/SMO defaults as OnLoad. As in OnLoad, the SMO box is
+            // filled and locked only when no MO exists.
             MOLinkBox.SelectedObject = LocalConfiguration.LpuMain?.Clone();
             MOLinkBox.ForceReadOnly = LocalConfiguration.LpuMain != null;
-            SMOLinkBox.SelectedObject = LocalConfiguration.Smo?.Clone();
-            SMOLinkBox.ForceReadOnly = LocalConfiguration.Smo != null;
+            SMOLinkBox.SelectedObject = LocalConfiguration.LpuMain == null ? LocalConfiguration.Smo?.Clone() : null;
+            SMOLinkBox.ForceReadOnly = LocalConfiguration.LpuMain == null && LocalConfiguration.Smo != null;
 
             V014ComboBox.SelectedIndex = 0;
             HospComboBox.SelectedIndex = 0;
