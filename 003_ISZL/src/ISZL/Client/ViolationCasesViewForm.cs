@@ -20,6 +20,7 @@ namespace ISZL.Client
     {
         RadioButton _selectedRb;
         private bool _needCasesData;
+        private bool _handlersAttached;
 
         private FlowLayoutPanel violationsFlowLayoutPanel;
         private TableLayoutPanel tableLayoutPanel1;
@@ -86,28 +87,30 @@ namespace ISZL.Client
                 CloseOnSelect = true,
                 HiddenFilterLexem = new Criterion(new StepString(violationCaseDescription.PrimaryKey.Name), new ConstOperand(null))
             };
-            violationCasesStandardListForm.ItemActivated += (s, e) =>
-            {
-                // Only the first selected case is opened. The attribute named by the current radio
-                // button's alias is fetched on demand and opened as a modal form. When "all
-                // violations" is checked, the tag is not a VIOLATION_SETTING, so activation does
-                // nothing.
-                if (_selectedRb.Tag is VIOLATION_SETTING settings && violationCasesStandardListForm.GetSelectedObjects(true).FirstOrDefault() is { } choosedCase)
+            if (!_handlersAttached)
+                violationCasesStandardListForm.ItemActivated += (s, e) =>
                 {
-                    var path = new Path(new StepAs(violationCaseDescription.Name), new StepString(settings.Alias.Value));
-                    choosedCase.FetchAttributes = new PathsCollection(path);
-                    choosedCase.Fetch(false);
-                    OpenFormProcess.OpenModal(choosedCase.GetAttribute(path));
-                }
+                    // Only the first selected case is opened. The attribute named by the current radio
+                    // button's alias is fetched on demand and opened as a modal form. When "all
+                    // violations" is checked, the tag is not a VIOLATION_SETTING, so activation does
+                    // nothing.
+                    if (_selectedRb.Tag is VIOLATION_SETTING settings && violationCasesStandardListForm.GetSelectedObjects(true).FirstOrDefault() is { } choosedCase)
+                    {
+                        var path = new Path(new StepAs(violationCasesStandardListForm.ListParams.Entity), new StepString(settings.Alias.Value));
+                        choosedCase.FetchAttributes = new PathsCollection(path);
+                        choosedCase.Fetch(false);
+                        OpenFormProcess.OpenModal(choosedCase.GetAttribute(path));
+                    }
 
-            };
+                };
             // A refresh requested while a search was running is deferred to this point, so the new
             // filter is not lost.
-            violationCasesStandardListForm.SearchCompleteFinished += (s, e) =>
-            {
-                if (_needCasesData)
-                    fetchCasesData();
-            };
+            if (!_handlersAttached)
+                violationCasesStandardListForm.SearchCompleteFinished += (s, e) =>
+                {
+                    if (_needCasesData)
+                        fetchCasesData();
+                };
             violationCasesStandardListForm.Initialize(violationCaseParams, true);
 
             var mainObjectsParam = new StandardListFormParameters
@@ -118,9 +121,11 @@ namespace ISZL.Client
                 SaveListState = false,
                 CloseOnSelect = true,
             };
-            // These handlers are added every time RefreshData runs. Repeated calls therefore stack
-            // duplicate subscriptions.
-            mainObjectsStandardListForm.ItemActivated += (s, e) => OpenFormProcess.OpenModal(mainObjectsStandardListForm.GetSelectedObjects(true).FirstOrDefault());
+            // These handlers are added only on the first RefreshData run, so repeated calls do not
+            // stack duplicate subscriptions.
+            if (!_handlersAttached)
+                mainObjectsStandardListForm.ItemActivated += (s, e) => OpenFormProcess.OpenModal(mainObjectsStandardListForm.GetSelectedObjects(true).FirstOrDefault());
+            _handlersAttached = true;
             mainObjectsStandardListForm.Initialize(mainObjectsParam, true);
 
             // The first search was suppressed during Initialize. The hidden filter is set when
