@@ -121,7 +121,7 @@ namespace ISZL.Client
 		/// <summary>
 		/// Rebuilds the full filter from the current controls on every call. Before the list is
 		/// initialized ListParams is null, so it only returns the criteria; afterwards it also
-		/// pushes them to the list, but without listParams.HiddenFilterLexem.
+		/// pushes them to the list, together with listParams.HiddenFilterLexem.
 		/// </summary>
 		private PriteTra.Expression.Lexem  SetFormCondition()
 		{
@@ -171,7 +171,13 @@ namespace ISZL.Client
 			// Handlers fire during InitializeComponent and OnLoad before the list has parameters,
 			// so the push is skipped until Initialize has run.
 			if (standardListForm != null && standardListForm.ListParams != null)
-				standardListForm.SetHiddenFilter(resCriterias);
+			{
+				Criteria pushedCriterias = new Criteria();
+				pushedCriterias.Add(resCriterias);
+				if (listParams != null && listParams.HiddenFilterLexem != null)
+					pushedCriterias.Add(listParams.HiddenFilterLexem);
+				standardListForm.SetHiddenFilter(pushedCriterias);
+			}
 
 			return resCriterias;
 		}
@@ -196,8 +202,8 @@ namespace ISZL.Client
 		}
 
 		/// <summary>
-		/// Unticks both dates and restores the configured organisation and insurer, locking each
-		/// box only if that value exists.
+		/// Unticks both dates and restores the configured organisation, or the insurer when no
+		/// organisation is configured, locked as OnLoad does.
 		/// </summary>
 		private void ClearFilterButton_Click(object sender, EventArgs e)
 		{
@@ -205,8 +211,8 @@ namespace ISZL.Client
 			RefDateToPicker.Checked = false;
 			MOLinkBox.SelectedObject = LocalConfiguration.LpuMain?.Clone();
 			MOLinkBox.ForceReadOnly = LocalConfiguration.LpuMain != null;
-			SMOLinkBox.SelectedObject = LocalConfiguration.Smo?.Clone();
-			SMOLinkBox.ForceReadOnly = LocalConfiguration.Smo != null;
+			SMOLinkBox.SelectedObject = LocalConfiguration.LpuMain == null ? LocalConfiguration.Smo?.Clone() : null;
+			SMOLinkBox.ForceReadOnly = LocalConfiguration.LpuMain == null && LocalConfiguration.Smo != null;
 
 			// Fresh parameters and the caller's filter are reapplied so the reset does not keep
 			// any earlier hidden filter.
