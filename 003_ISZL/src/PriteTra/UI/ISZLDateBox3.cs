@@ -505,7 +505,7 @@ namespace PriteTra.UI
                     // tbText.Text with the formatted stored value.
                     _EditingText = tbText.Text;
                     InternalRefreshData(false);
-                    String err = (!String.IsNullOrEmpty(tbText.Text) && !_LastValueIsValid) ? "Ошибка" : String.Empty;
+                    String err = (!String.IsNullOrEmpty(_EditingText) && !_LastValueIsValid) ? "Ошибка" : String.Empty;
                     epMain.SetError(tbText, err);
                 }
             }
@@ -615,7 +615,7 @@ namespace PriteTra.UI
                         else if (date.Length == 6)
                         {
                             int shift = 2;
-                            for (int pos = date.Length - shift; pos < field.Length + date.Length - shift - 2; pos++)
+                            for (int pos = date.Length - shift; pos < date.Length; pos++)
                                 result += date[pos].ToString();
                         }
                         else
