@@ -170,7 +170,7 @@ namespace PriteTra.UI
       Query q = new Query(base.Entity, conds);
 
       if (DisplayLexem != null)
-        LexemProcessor.GetRequiredAttributes(base.DisplayLexem, null);
+        q.ReturnAttributes.Add(LexemProcessor.GetRequiredAttributes(base.DisplayLexem, null));
       else
         q.ReturnAttributes.Add(BaseObject.SSDisplayName);
 
