@@ -71,10 +71,35 @@ namespace PriteTra.UI
             Entity.RAJONRT rajon = (Entity.RAJONRT)tag.Data;
             
             Criteria c = new Criteria();
-            // Matches every other district whose code starts with this one. For example, "12"
-            // matches "1203" and also "120305".
+            // Matches every other district whose code starts with this one and has no district in
+            // between. For example, "12" matches "1203" but not "120305".
             c.Add(new Criterion(Entity.RAJONRT.siaCode, new ConstOperand(rajon.Code.Value + "%"), CriterionOperator.Like));
             c.Add(new Criterion(Entity.RAJONRT.siaRajonrtID, new ConstOperand(rajon.RajonrtID.Value), true));
+
+            CriterionExists between = new CriterionExists();
+            between.Not = true;
+            between.EntityName = Entity.RAJONRT.EntityName;
+
+            Criteria bc = new Criteria();
+            bc.Add(new Criterion(
+                Entity.RAJONRT.siaRajonrtID,
+                new Path(Entity.RAJONRT.siaRajonrtID) { OwnerQueryLevel = 1 },
+                true));
+            bc.Add(new Criterion(Entity.RAJONRT.siaRajonrtID, new ConstOperand(rajon.RajonrtID.Value), true));
+            bc.Add(new Criterion(Entity.RAJONRT.siaCode, new ConstOperand(rajon.Code.Value + "%"), CriterionOperator.Like));
+
+            MathOperator bconcat = new MathOperator();
+            bconcat.Sign = "+";
+            bconcat.Childs.Add(Entity.RAJONRT.siaCode);
+            bconcat.Childs.Add(new ConstOperand("%"));
+
+            bc.Add(new Criterion(
+                new Path(Entity.RAJONRT.siaCode) { OwnerQueryLevel = 1 },
+                bconcat,
+                CriterionOperator.Like));
+
+            between.Condition = bc;
+            c.Add(between);
 
             Query q = new Query(Entity.RAJONRT.EntityName, c);
             q.AddLexemToOrderBy(Entity.RAJONRT.siaName);
