@@ -112,9 +112,15 @@ namespace PriteTra.UI
       if (bo != null)
       {
         string code = bo.GetAttributeAsString(path);
+        if (string.IsNullOrEmpty(code))
+        {
+          // With no code on the edited record the selection is cleared.
+          this.InternalSelectObject(null, false);
+          dc.DataObject = null;
+        }
         // Skip the query when the selected entry already has this code; this also keeps the
         // RefreshData call in SelectObject from querying again.
-        if (!string.IsNullOrEmpty(code) && (this.SelectedObject == null || ((MKB)this.SelectedObject).MCBCode.Value != code))
+        else if (this.SelectedObject == null || ((MKB)this.SelectedObject).MCBCode.Value != code)
         {
           Criteria criteria = new Criteria();
           criteria.Add(new Criterion(MKB.siaMCBCode, new ConstOperand(code)));
