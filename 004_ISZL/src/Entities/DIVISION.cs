@@ -371,9 +371,10 @@ namespace ISZL.Entities
 					{
 						// Two periods overlap when both are open-ended, when one is open-ended and
 						// the other ends after its start, or when both are closed and either
-						// endpoint of the current one lies inside the other. Endpoints are
-						// inclusive. For example, 01.01–31.03 and 31.03–30.06 overlap.
-						if (amb.DATE_END.IsNull && amb1.DATE_END.IsNull || amb.DATE_END.IsNull && amb1.DATE_END.Value > amb.DATE_BEGIN.Value || amb1.DATE_END.IsNull && amb.DATE_END.Value > amb1.DATE_BEGIN.Value || !amb.DATE_END.IsNull && !amb1.DATE_END.IsNull && ((amb.DATE_BEGIN.Value >= amb1.DATE_BEGIN.Value && amb.DATE_BEGIN.Value <= amb1.DATE_END.Value) || (amb.DATE_END.Value <= amb1.DATE_END.Value && amb.DATE_END.Value >= amb1.DATE_BEGIN.Value)))
+						// endpoint of the current one lies inside the other or the current one
+						// contains the other. Endpoints are inclusive. For example, 01.01–31.03 and
+						// 31.03–30.06 overlap.
+						if (amb.DATE_END.IsNull && amb1.DATE_END.IsNull || amb.DATE_END.IsNull && amb1.DATE_END.Value > amb.DATE_BEGIN.Value || amb1.DATE_END.IsNull && amb.DATE_END.Value > amb1.DATE_BEGIN.Value || !amb.DATE_END.IsNull && !amb1.DATE_END.IsNull && ((amb.DATE_BEGIN.Value >= amb1.DATE_BEGIN.Value && amb.DATE_BEGIN.Value <= amb1.DATE_END.Value) || (amb.DATE_END.Value <= amb1.DATE_END.Value && amb.DATE_END.Value >= amb1.DATE_BEGIN.Value) || (amb.DATE_BEGIN.Value <= amb1.DATE_BEGIN.Value && amb.DATE_END.Value >= amb1.DATE_END.Value)))
 						{
 							mbCrossed.Add(V020StructureBedID, amb);
 							break;
