@@ -100,9 +100,9 @@ namespace ISZL.Entities
 			// from this override.
 			if (styleType == "COLOR_TYPE")
 			{
-				// The attribute is unboxed straight to int, so the value must be loaded as an
-				// integer for the cast to succeed.
-				var status = (int) GetAttribute(new Path(sichDnStatus));
+				// The attribute is unboxed to a nullable int, since it is not filled on first
+				// save; an empty value gets no colour.
+				var status = (int?) GetAttribute(new Path(sichDnStatus));
 				// Status 1, case not closed, shows blue; status 2, paid or closed positively,
 				// shows green.
 				switch (status)
