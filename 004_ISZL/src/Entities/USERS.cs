@@ -112,9 +112,8 @@ namespace ISZL.Entities
         {
             get
             {
-                // The type comes from the currently logged-in user's organization, not from this
-                // record's own Organization.
-                switch (LocalConfiguration.CurrentUser.Organization)
+                // The type comes from this record's own Organization.
+                switch (this.Organization)
                 {
                     case FOND t:
                         return ZENDEZO.Entities.OrganizationType.FOND;
