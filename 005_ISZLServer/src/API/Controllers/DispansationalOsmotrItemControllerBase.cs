@@ -49,9 +49,9 @@ namespace ISZL.Server.API.Controllers
         public string SPolis;
         public string NPolis;
         /// <summary>
-        /// A nullable int in this model. A value with leading zeros cannot keep them in this field.
+        /// A nullable long in this model. A value with leading zeros cannot keep them in this field.
         /// </summary>
-        public int? Enp;
+        public long? Enp;
 
         public string SnilsVr;
 
