@@ -82,6 +82,13 @@ public class IszlHandlerNotifyTests
 
         var again = Assert.Throws<ClientInformationException>(() => New("101").Save());
         Assert.Equal("Существует история болезни с таким номером", again.Message);
+
+        // A stored admission whose card number is edited to one of the year's is refused too.
+        var second = New("102");
+        second.Save();
+        var edited = HOSPITALIZATION.GetInstance(second.HospitalizationID.Value);
+        edited.MED_CARD_NUMBER.Value = "101";
+        Assert.Equal(again.Message, Assert.Throws<ClientInformationException>(() => edited.Save()).Message);
     }
 
     [Fact]

@@ -83,9 +83,10 @@ namespace ISZL.Server.Handlers
                                 = hospitalization.HOSPITALIZATION_DATE.Date.Add
                                       (hospitalization.HOSPITALIZATION_TIME.Value.TimeOfDay);
 
-                        // The duplicate check applies only to new records that have a card number.
-                        // Edits to existing records are never rechecked.
-                        if (hospitalization.IsNew && !hospitalization.MED_CARD_NUMBER.IsNull)
+                        // The duplicate check applies to new records that have a card number.
+                        // Existing records are rechecked when their card number was edited.
+                        if ((hospitalization.IsNew || hospitalization.MED_CARD_NUMBER.WasEdited)
+                            && !hospitalization.MED_CARD_NUMBER.IsNull)
                         {
                             // The attribute list is replaced, not extended, and loads the
                             // division's and its branch's organization objects before the criteria
