@@ -99,7 +99,7 @@ namespace ISZL.Server.Holders
             {
                 case "GetDictPlanProcess":
                     var selection = process.GetParameterValue("SelectionParameter") as SELECTION;
-                    // The result may be null when no plan matches, and that null is cached too.
+                    // The result may be null when no plan matches; that null is not cached.
                     processOutput[process] = TryGetPlan(selection);
                     break;
             }
@@ -207,7 +207,7 @@ namespace ISZL.Server.Holders
             if (!_plans.TryGetValue(key, out var plan))
             {
                 plan = GetDictPlan(selection);
-                _plans.TryAdd(key, plan);
+                if (plan != null) _plans.TryAdd(key, plan);
             }
             return plan;
         }
