@@ -62,7 +62,7 @@ namespace ISZL.Server.ImportData
             foreach (var fileLoadScheme in LoadScheme.FileLoadSchemes)
             {
                 // Обработка только из XML-файлов
-                if (fileLoadScheme is XMLFileLoadScheme XMLFileLoadScheme)
+                if (fileLoadScheme is XMLFileLoadScheme XMLFileLoadScheme && fileLoadScheme.loadPackageItem is LoadPackageItem)
                 {
                     // Параметры для запуска хранимки
                     var fileID = Guid.NewGuid();
@@ -158,9 +158,8 @@ namespace ISZL.Server.ImportData
             // Warnings are ignored; only errors are recorded.
             if (e.Severity == XmlSeverityType.Error)
             {
-                // Assumes the validation sender is an XElement, which holds when the document is
-                // validated as XDocument with line info.
-                XElement el = (XElement)sender;
+                // For an attribute sender, the element that owns the attribute is used.
+                XElement el = sender as XElement ?? ((XObject)sender).Parent;
                 var loaderError = new XsdLoaderError(
                     e.Message, //Т.к. VS постоянно меняет файл для этой схемы (типо кэширует, хотя и так в release работает), используется реальный message из валидации
                     902,

@@ -186,7 +186,7 @@ namespace ISZL.Server.ImportData
         {
             foreach (FileLoadScheme file in LoadScheme.FileLoadSchemes)
             {
-                if (file is XMLFileLoadScheme xmlFile)
+                if (file is XMLFileLoadScheme xmlFile && file.loadPackageItem is LoadPackageItem)
                 {
                     Guid fileId = Guid.NewGuid();
                     IDbDataParameter FileID = Parser.Current.CreateParameter("FileID", fileId);
@@ -305,13 +305,13 @@ namespace ISZL.Server.ImportData
         {
             if (e.Severity == XmlSeverityType.Error)
             {
-				// Assumes the sender is an element; an attribute sender would throw here.
-				XElement senderXElem = (XElement)sender;
+				// For an attribute sender, the element that owns the attribute is used.
+				XElement senderXElem = sender as XElement ?? (sender as XAttribute)?.Parent;
 				XsdLoaderError error = new XsdLoaderError($"{e.Message}", 902 /*FLK errorcode*/, fileLoadScheme);
 				string[] mandatoryTags = new string[] { "ID_PAC", "NPOLIS", "ENP", "N_ZAP" };
 				foreach (var tag in mandatoryTags)
 				{
-					var element = senderXElem.XPathSelectElement(tag);
+					var element = senderXElem?.XPathSelectElement(tag);
 					error.AddTag(tag, element?.Value);
 				}
                 LoaderErrors.Add(error);
