@@ -88,6 +88,18 @@ public class IszlImportDataTests
         Assert.Equal(902, error.Code.Value);
     }
 
+    // A package whose file is not well-formed (no loader can be made for it) is answered with the FLK of its error.
+    [Fact]
+    public void PackageWithAMalformedFileIsAnsweredWithAnFlk()
+    {
+        IszlServerSetup.Start();
+        var result = ImportDataProcess.Run(IszlImportSetup.ImportObject(0, "DD460001_8.zip", IszlImportSetup.Zip("DD460001_8.XML", "<ZL_LIST>")));
+
+        var flk = Encoding.UTF8.GetString(Assert.Single(result.Files).Value.File);
+        Assert.Contains("<OSHIB>500</OSHIB>", flk);
+        Assert.Contains("Некорректная структура файла DD460001_8.XML", flk);
+    }
+
     [Fact]
     public void AccountPackageWithoutALoadSchemeFails()
     {

@@ -203,6 +203,21 @@ namespace ISZL.Server
                                 catch (Exception ex)
                                 {
                                     loaded = false;
+                                    if (loaderBase == null)
+                                    {
+                                        Dictionary<string, IEnumerable<SynchronizationHolder.XmlError>> loaderErrors = new Dictionary<string, IEnumerable<SynchronizationHolder.XmlError>> { {
+                                                flkFileName,
+                                                new List<SynchronizationHolder.XmlError> { new SynchronizationHolder.XmlError
+                                                {
+                                            CODE = 500,
+                                            COMMENT = "При обработке файла " + fileIdentity + " произошла непредвиденная ошибка: " + ex.Message
+                                                } }
+                                            } };
+                                        FLKProcessing(process, processOutput, syncObject, loaderErrors, ex);
+                                        process.StopProcessing = true;
+                                        return;
+                                    }
+
                                     loaderBase.LoaderErrors.Add(new StringLoaderError(ex));
                                 }
 
@@ -953,7 +968,7 @@ namespace ISZL.Server
                                         // report holds one list for the whole package.
                                         if (validationErrorsDict.TryGetValue(Thread.CurrentThread.ManagedThreadId, out var threadErrors) && threadErrors.Count > 0)
                                         {
-                                            validationErrors[flkFileName] = threadErrors;
+                                            validationErrors[flkFileName] = validationErrors.TryGetValue(flkFileName, out var earlierErrors) ? earlierErrors.Concat(threadErrors).ToList() : (IEnumerable<SynchronizationHolder.XmlError>)threadErrors;
                                         }
 
                                         validatedXml = fileDocument.ToString();
@@ -1124,14 +1139,15 @@ namespace ISZL.Server
 
         /// <summary>
         /// Only errors are recorded, and warnings are ignored. The sender is the element being
-        /// validated, so its ID_PAC, NPOLIS, ENP and N_ZAP children are copied onto the error to
+        /// validated, or an attribute whose owning element is used, so its ID_PAC, NPOLIS, ENP and
+        /// N_ZAP children are copied onto the error to
         /// identify the record.
         /// </summary>
         private static void ValidationCallBack(object sender, ValidationEventArgs e)
         {
             if (e.Severity == XmlSeverityType.Error)
             {
-                XElement element = (XElement)sender;
+                XElement element = sender as XElement ?? ((XObject)sender).Parent;
                 SynchronizationHolder.XmlError xmlError = default(SynchronizationHolder.XmlError);
                 xmlError.CODE = 902;
                 xmlError.COMMENT = e.Message;
