@@ -161,7 +161,10 @@ internal class ProvidePolicyRecordProcessHandler : BaseHandler
 								// string.
 								policy.Series.Value = (string.IsNullOrEmpty(obj.SPOLIS.Value) ? null : obj.SPOLIS.Value);
 								policy.Number.Value = obj.NPOLIS.Value;
-								policy.OmsType = (F008_OMS_TYPE)obj.Apartment.GetInstance("ISZL.F008_OMS_TYPE", obj.VPOLIS.IDDOC.Value);
+								if (obj.VPOLIS != null)
+								{
+									policy.OmsType = (F008_OMS_TYPE)obj.Apartment.GetInstance("ISZL.F008_OMS_TYPE", obj.VPOLIS.IDDOC.Value);
+								}
 								KernelInsertProcess.Create(policy).Run();
 							}
 							// A new record is built only after both the policy and the insured
@@ -191,19 +194,22 @@ internal class ProvidePolicyRecordProcessHandler : BaseHandler
 								policyRecord.DateStop.Value = obj.DATE_STOP.Value;
 							}
 							SMO? smo = null;
-							QueryValue smoQuery = new("ISZL.SMO", null)
+							if (obj.SMO != null)
 							{
-								Top = 1,
-								IsolationLevel = IsolationLevel.ReadUncommitted,
-								Value = new Path(ORGANIZATION.siaOrganizationID),
-								Condition = new Criterion(new Path(SMO.sipF_002_Smo, F002_SMO.siaSMOCOD), new ConstOperand(obj.SMO.SMOCOD.Value))
-							};
-							QueryValueResult smoResult = smoQuery.Run();
-							if (smoResult.Count > 0)
-							{
-								// When no organisation has that SMO code, the record is saved with
-								// no SMO.
-								smo = (SMO)obj.Apartment.GetInstance("ISZL.SMO", smoResult[0, 0]);
+								QueryValue smoQuery = new("ISZL.SMO", null)
+								{
+									Top = 1,
+									IsolationLevel = IsolationLevel.ReadUncommitted,
+									Value = new Path(ORGANIZATION.siaOrganizationID),
+									Condition = new Criterion(new Path(SMO.sipF_002_Smo, F002_SMO.siaSMOCOD), new ConstOperand(obj.SMO.SMOCOD.Value))
+								};
+								QueryValueResult smoResult = smoQuery.Run();
+								if (smoResult.Count > 0)
+								{
+									// When no organisation has that SMO code, the record is saved with
+									// no SMO.
+									smo = (SMO)obj.Apartment.GetInstance("ISZL.SMO", smoResult[0, 0]);
+								}
 							}
 							policyRecord.Smo = smo;
 							policyRecord.Insured = insured;
