@@ -477,8 +477,8 @@ namespace ISZL.Server
 					builder.AppendLine(String.Format("ProcessException: ({0}).", ex.ToString()));
 				}
 				// An empty or null error exchange means reject with requeue; otherwise the message
-				// is copied to the error exchange and rejected without requeue, even when that
-				// publish fails.
+				// is copied to the error exchange and rejected without requeue; when that
+				// publish fails it is rejected with requeue.
 				var requeue = String.IsNullOrEmpty(ErrorExchange);
 				if (!requeue)
 				{
@@ -488,7 +488,7 @@ namespace ISZL.Server
 						// UserId is overwritten with the sending account's name before
 						// republishing, because the broker can refuse a message whose user id
 						// differs from the connection's user.
-						e.BasicProperties.UserId = Configuration.AMPQConnectionFactory.UserName;
+						e.BasicProperties.UserId = UserName;
 						// The message type is used as the routing key on the error exchange; a
 						// null type becomes the empty routing key.
 						channel.BasicPublish(ErrorExchange, e.BasicProperties.Type ?? String.Empty, e.BasicProperties, e.Body);
@@ -496,6 +496,7 @@ namespace ISZL.Server
 					catch (Exception basicPublishEx)
 					{
 						builder.AppendLine(String.Format("BasicPublishException MessageType [{0}], on Exchange [{1}]: ({2})", e.BasicProperties.Type, ErrorExchange, basicPublishEx.ToString()));
+						requeue = true;
 					}
 				}
 				try
@@ -810,12 +811,13 @@ namespace ISZL.Server
 					builder.AppendLine(String.Format("BasicPublish MessageType [{0}] on Exchange [{1}]", e.BasicProperties.Type, ErrorExchange));
 					try
 					{
-						e.BasicProperties.UserId = Configuration.AMPQConnectionFactory.UserName;
+						e.BasicProperties.UserId = UserName;
 						channel.BasicPublish(ErrorExchange, e.BasicProperties.Type ?? String.Empty, e.BasicProperties, e.Body);
 					}
 					catch (Exception basicPublishEx)
 					{
 						builder.AppendLine(String.Format("BasicPublishException MessageType [{0}], on Exchange [{1}]: ({2})", e.BasicProperties.Type, ErrorExchange, basicPublishEx.ToString()));
+						requeue = true;
 					}
 				}
 				try
