@@ -200,7 +200,7 @@ namespace ISZL.Server
                                     }
                                 else
                                     {
-                                    var orgElem = data.Root.XPathSelectElement(inc.ORG);
+                                    var orgElem = string.IsNullOrEmpty(inc.ORG) ? null : data.Root.XPathSelectElement(inc.ORG);
                                     if (!string.IsNullOrEmpty(orgElem?.Value))
                                         {
                                         orgId = orgElem.Value;
@@ -416,7 +416,12 @@ namespace ISZL.Server
                             // Any failure is answered with code 500 and the message id, so the
                             // sender gets a reply. loop_timeout asks the caller to wait 60 seconds
                             // before the next pass. If the failure happened before item was set,
-                            // item.MessageId itself throws here.
+                            // it is logged and the original exception is passed on.
+                            if (item == null)
+                                {
+                                TraceWrapper.WriteLine($"Ошибка при получении пакета. Ошибка=> {ex}", "RabbitReceivePacketHolder", LogLevel.Error);
+                                throw;
+                                }
                             List<SynchronizationHolder.XmlError> errors = new List<SynchronizationHolder.XmlError>
                                 {
                                 new SynchronizationHolder.XmlError{
@@ -528,23 +533,23 @@ namespace ISZL.Server
             {
             if (e.Severity == XmlSeverityType.Error)
                 {
-                XElement i = (XElement)sender;
+                XElement i = sender as XElement ?? ((XObject)sender).Parent;
                 SynchronizationHolder.XmlError error = new SynchronizationHolder.XmlError
                     {
                     CODE = 902,
                     COMMENT = e.Message
                     };
-                var idpac = i.Parent.XPathSelectElement("ID_PAC");
+                var idpac = i.Parent?.XPathSelectElement("ID_PAC");
                 if (!string.IsNullOrEmpty(idpac?.Value))
                     {
                     error.ID_PAC = idpac.Value;
                     }
-                var npolis = i.Parent.XPathSelectElement("NPOLIS");
+                var npolis = i.Parent?.XPathSelectElement("NPOLIS");
                 if (!string.IsNullOrEmpty(npolis?.Value))
                     {
                     error.NPOLIS = npolis.Value;
                     }
-                var enp = i.Parent.XPathSelectElement("ENP");
+                var enp = i.Parent?.XPathSelectElement("ENP");
                 if (!string.IsNullOrEmpty(enp?.Value))
                     {
                     error.ENP = enp.Value;
