@@ -82,13 +82,14 @@ namespace ISZL.Server
                 q.ReturnAttributes = new PathsCollection();
                 q.ReturnAttributes.Add(new Path(AMOUNT_BED.sipDivisionObj, DIVISION.siaNAME));
                 q.ReturnAttributes.Add(new Path(AMOUNT_BED.sipDivisionObj, DIVISION.sipBranch, BRANCH.sipF003Mo, F003_MO.siaNAM_MOK));
+                q.ReturnAttributes.Add(new Path(AMOUNT_BED.sipDivisionObj, DIVISION.sipF003Mo, F003_MO.siaNAM_MOK));
                 var queryResult = q.Run();
                 //
                 if (queryResult.Count == 1)
                 {
                     AMOUNT_BED ab = (AMOUNT_BED)queryResult[0];
                     DataObject doResult = DataObject.GetNewInstance("LIST_PLANNED_DATES");
-                    doResult.SetString("LPU", ab.DivisionObj.Branch.F003Mo.NAM_MOK.Value);
+                    doResult.SetString("LPU", ab.DivisionObj.Branch?.F003Mo?.NAM_MOK?.Value ?? ab.DivisionObj.F003Mo?.NAM_MOK?.Value ?? string.Empty);
                     doResult.SetString("DIVISION", ab.DivisionObj.NAME.Value);
                     var list = doResult.SetList("DATES");
                     processOutput[process] = DataObject.SerializeToByteArray(doResult);
