@@ -49,8 +49,8 @@ namespace ISZL.Server
           object toTake;
           if (innerHashtable.TryGetValue(folderQueue.IntegrationQueueID.Value, out toTake))
           {
-            // The old watcher is dropped from the map without being stopped, so any threads it
-            // still has keep running.
+            // The old watcher is stopped and then dropped from the map.
+            ((SchetWatcher)toTake).Stop();
             innerHashtable.Remove(folderQueue.IntegrationQueueID.Value);
           }
             _AddQueue(folderQueue).Start();
