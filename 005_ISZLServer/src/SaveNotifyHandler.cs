@@ -100,12 +100,12 @@ namespace ISZL.Server
                                     attrs.Add(new Path(DIVISION.sipBranch, BRANCH.sipF003Mo));
                                     division.FetchAttributes = attrs;
                                     division.Fetch(false);
-                                    if (division.Fields[DIVISION.sipBranch].WasEdited)
-                                        if (division.Branch?.F003Mo != null && division.F003Mo == null)
-                                        {
-                                            division.BR_CODE.Value = division.Branch.BR_CODE.Value;
+                                    if (division.Fields[DIVISION.sipBranch].WasEdited && division.Branch != null)
+                                    {
+                                        division.BR_CODE.Value = division.Branch.BR_CODE.Value;
+                                        if (division.Branch.F003Mo != null && division.F003Mo == null)
                                             division.F003Mo = division.Branch.F003Mo;
-                                        }
+                                    }
                                     break;
                                 }
                             case "ISZL.DISP_DIRECT_INFO":
