@@ -98,6 +98,10 @@ namespace ISZL.Server
       }
       for (int i = 0; i < FolderQueue.ThreadCount.Value; i++)
       {
+        if (threads[i].ThreadState != ThreadState.Unstarted)
+        {
+          threads[i] = new Thread(ThreadMethod);
+        }
         threads[i].Start();
       }
     }
@@ -338,6 +342,7 @@ namespace ISZL.Server
                       }
                       else
                       {
+                        upload = FolderQueue.Output.Value;
 
                         if (!FolderQueue.CreateSubfolders.IsNull && FolderQueue.CreateSubfolders.Value)
                         {
@@ -384,7 +389,10 @@ namespace ISZL.Server
               SecurityManager.BypassSecurity = false;
             }
             // A file that was processed clears its bad-file record, whatever the outcome.
-            BadFiles.Remove(lf.Name);
+            lock (lock_obj)
+            {
+              BadFiles.Remove(lf.Name);
+            }
 
             // The source file is deleted even after a failure. Only read errors in GetNexFile
             // leave a file in place for a retry.
