@@ -241,8 +241,14 @@ namespace GraphicObjects
 		{
 			leftMarginTextBox.Text = designSurfacePrintDocument.DefaultPageSettings.Bounds.X.ToString();
 			topMarginTextBox.Text = designSurfacePrintDocument.DefaultPageSettings.Bounds.Y.ToString();
-			widthTextBox.Text = designSurfacePrintDocument.DefaultPageSettings.Bounds.Width.ToString();
-			heightTextBox.Text = designSurfacePrintDocument.DefaultPageSettings.Bounds.Height.ToString();
+			widthTextBox.Text = (System.Drawing.Printing.PrinterUnitConvert.Convert(
+				designSurfacePrintDocument.DefaultPageSettings.Bounds.Width,
+				System.Drawing.Printing.PrinterUnit.Display,
+				System.Drawing.Printing.PrinterUnit.HundredthsOfAMillimeter) / 100.0f).ToString();
+			heightTextBox.Text = (System.Drawing.Printing.PrinterUnitConvert.Convert(
+				designSurfacePrintDocument.DefaultPageSettings.Bounds.Height,
+				System.Drawing.Printing.PrinterUnit.Display,
+				System.Drawing.Printing.PrinterUnit.HundredthsOfAMillimeter) / 100.0f).ToString();
 			// Document margins are cleared to zero, and the boxes are then reparsed and
 			// recoloured.
 			designSurfacePrintDocument.DefaultPageSettings.Margins = new System.Drawing.Printing.Margins(0,0,0,0);
