@@ -59,9 +59,12 @@ namespace GraphicObjects
 			// Steps past the start tag of the element that holds this dictionary. The last
 			// ReadEndElement closes that element.
 			r.Read();
+			r.MoveToContent();
+			bool isEmpty = r.IsEmptyElement;
 			r.ReadStartElement("Dictionary"); // we added this at WriteXml
+			r.MoveToContent();
 			// Stops at the end tag of Dictionary, so an empty dictionary reads no entries.
-			while (r.NodeType != XmlNodeType.EndElement)
+			while (!isEmpty && r.NodeType != XmlNodeType.EndElement)
 			{
 				r.ReadStartElement("KeyValuePair");
 				r.ReadStartElement("Key");
@@ -79,7 +82,8 @@ namespace GraphicObjects
 				// Skips whitespace so the loop test sees the next element or end tag.
 				r.MoveToContent();
 			}
-			r.ReadEndElement(); // we added this at WriteXml
+			if (!isEmpty)
+				r.ReadEndElement(); // we added this at WriteXml
 			r.ReadEndElement();
 		}
 
