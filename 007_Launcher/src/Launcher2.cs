@@ -232,7 +232,7 @@ namespace Launcher
                                 {
                                     // The shell replaces %1 with the document path; the "tpx" word
                                     // is what makes Run treat the arguments as a document request.
-                                    openCommandKey.SetValue(null, executablePath + " tpx \"%1\"", Microsoft.Win32.RegistryValueKind.String);
+                                    openCommandKey.SetValue(null, "\"" + executablePath + "\" tpx \"%1\"", Microsoft.Win32.RegistryValueKind.String);
                                 }
                                 finally
                                 {
@@ -251,7 +251,7 @@ namespace Launcher
                                 Microsoft.Win32.RegistryKey printCommandKey = printKey.CreateSubKey("command");
                                 try
                                 {
-                                    printCommandKey.SetValue(null, executablePath + " tpx /p \"%1\"", Microsoft.Win32.RegistryValueKind.String);
+                                    printCommandKey.SetValue(null, "\"" + executablePath + "\" tpx /p \"%1\"", Microsoft.Win32.RegistryValueKind.String);
                                 }
                                 finally
                                 {
@@ -272,7 +272,7 @@ namespace Launcher
                                 {
                                     // For "printto" the shell fills %2 with the printer name,
                                     // which reaches OpenDocument as args[3].
-                                    printToCommandKey.SetValue(null, executablePath + " tpx /p \"%1\" \"%2\"", Microsoft.Win32.RegistryValueKind.String);
+                                    printToCommandKey.SetValue(null, "\"" + executablePath + "\" tpx /p \"%1\" \"%2\"", Microsoft.Win32.RegistryValueKind.String);
                                 }
                                 finally
                                 {
