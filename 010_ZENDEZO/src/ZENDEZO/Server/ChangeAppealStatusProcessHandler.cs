@@ -110,7 +110,10 @@ namespace ZENDEZO.Server
         {
             // Throws if the key was never entered, or if the calling thread does not hold the
             // write lock.
-            this.EntityLock[entityID].ExitWriteLock();
+            System.Threading.ReaderWriterLockSlim rwls;
+            lock (this.EntityLock)
+                rwls = this.EntityLock[entityID];
+            rwls.ExitWriteLock();
         }
 
         private SortedList<T, System.Threading.ReaderWriterLockSlim> EntityLock = new SortedList<T, System.Threading.ReaderWriterLockSlim>();
