@@ -11,7 +11,7 @@ using VCLib.Common;
 using Xunit;
 using APPEAL = ZENDEZO.Entities.APPEAL_TO_CALL_CENTER;
 
-// Issue 18: the call centre's new appeal from the main window, and jobs that the stand-in's order of steps
+// The call centre's new appeal from the main window, and jobs that the stand-in's order of steps
 // kept from running as the project's code is written.
 [Collection("Zendezo")]
 public class CallCentreStandInTests
@@ -124,7 +124,7 @@ public class CallCentreStandInTests
         Assert.Equal(new Guid("30000000-0000-0000-0000-000000000014"), ((BaseObject)saved.GetAttribute(ISZL.Entities.APPEAL_TO_CALL_CENTER.sipInsuredIn)).PrimaryKey);
     }
 
-    // Issue 31: an appeal Смирнова makes about Орлов Павел (found in the form's own search of the insured in question)
+    // An appeal Смирнова makes about Орлов Павел (found in the form's own search of the insured in question)
     // is stored with his insured, whose appeals list it.
     [Fact]
     public void An_appeal_about_another_insured_is_listed_for_that_insured()

@@ -8,7 +8,7 @@ using PriteTra.UI;
 using VCLib.Client;
 using Xunit;
 
-// Issue 26: the window in which the stand-in shows a data form (its save), the link boxes bound to a link, and the
+// The window in which the stand-in shows a data form (its save), the link boxes bound to a link, and the
 // controls a form removes from its connected ones, through the forms of the modules that open them.
 [Collection("Zendezo")]
 public class DataFormWindowTests

@@ -9,7 +9,7 @@ using PriteTra.UI;
 using VCLib.Client;
 using Xunit;
 
-// Issue 26, parts 3 and 5, in the forms the users' modules open: a link declared only by a step leads to the entity
+// In the forms the users' modules open: a link declared only by a step leads to the entity
 // the seed's metadata names (its box offers that entity's rows; a child list takes the link back to its owner), and
 // linked rows show what their forms ask for, not their keys.
 [Collection("Zendezo")]

@@ -8,7 +8,7 @@ using PriteTra.UI;
 using VCLib.Client;
 using Xunit;
 
-// The hospital jobs by use (issue 27), each from its menu command through the dialogs it opens to its stored row, as
+// The hospital jobs by use, each from its menu command through the dialogs it opens to its stored row, as
 // the user drives them: values are picked in the lists the forms' own boxes and buttons open.
 [Collection("Zendezo")]
 public class IszlHospitalJobsTests

@@ -10,7 +10,7 @@ using ISZL.Processes;
 using PriteTra.Common;
 using Xunit;
 
-// Imports, part 2: the packages LoadFiles checks by the import settings' patterns, then loads by the file's procedure.
+// Imports by LoadFiles: the packages it checks by the import settings' patterns, then loads by the file's procedure.
 [Collection("Zendezo")]
 public class IszlImportFilesTests
 {

@@ -7,7 +7,7 @@ using PriteTra.Common.UI;
 using PriteTra.UI;
 using Xunit;
 
-// The standard list's object commands (issue 10, part G): the commands the user's client modules give for the
+// The standard list's object commands: the commands the user's client modules give for the
 // selected objects show on the list's tool strip; clicking one runs it on the selection.
 [Collection("Zendezo")]
 public class IszlListCommandsTests

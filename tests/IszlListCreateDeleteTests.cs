@@ -9,7 +9,7 @@ using VCLib.Client;
 using Xunit;
 
 // The standard list's create (COMMAND_CREATE with the list's entity) and the delete command (COMMAND_DELETE), in the
-// main window the Launcher starts (issue 20).
+// main window the Launcher starts.
 [Collection("Zendezo")]
 public class IszlListCreateDeleteTests
 {

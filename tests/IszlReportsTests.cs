@@ -12,7 +12,7 @@ using VCLib.Common;
 using VCLib.Common.Collections;
 using Xunit;
 
-// Reports (issue 19): the report engine's stand-in fills the templates ISZL ships (reports.config beside the client):
+// Reports: the report engine's stand-in fills the templates ISZL ships (reports.config beside the client):
 // the referral form prints its referral and picks its planned date from the MO's dates; a custom form without a
 // template is refused.
 [Collection("Zendezo")]

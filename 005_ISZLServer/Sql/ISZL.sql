@@ -238,7 +238,7 @@ BEGIN
     DELETE FROM iszl.schet_file WHERE schet = sp_schetdelete."SchetID";
 END $$;
 
--- ==== Imports, part 1: the package loaders' procedures (LoaderFactory's schemes in Import Settings/fileNameSettings.xml) ====
+-- ==== Imports by the package loaders: their procedures (LoaderFactory's schemes in Import Settings/fileNameSettings.xml) ====
 -- ISZLLoader calls a file's procedure with FileID, Worker, x (the file), PackageName, FileName and its preread values
 -- (Npgsql names them quoted, so the parameters keep these names' case); the procedure answers through its INOUT refcursor the rows CommonResultHandlers read (import_answer).
 -- SchetLoader calls the bulk procedure, sp_SchetIdentify and sp_SchetSearch_PM_DN_facts with FileID, in one transaction.
@@ -406,7 +406,7 @@ BEGIN
     WHERE s.schetfile = "FileID" AND f.insured = z.insured AND f.schetsluch IS NULL;
 END
 $$;
--- ==== end of imports, part 1 ====
+-- ==== end of the package loaders' imports ====
 
 -- ==== RabbitMQ packets (the import settings' verificationRabbitPatterns; RabbitReceivePacketHolder) ====
 -- Each takes the packet as x and answers isok (false: refused, answer holding <ERRORS><ERR><CODE/><COMMENT/></ERR></ERRORS>)
@@ -436,7 +436,7 @@ BEGIN
 END $$;
 -- ==== end of the RabbitMQ packets ====
 
--- ==== Imports, part 2: the procedures of LoadFiles' packages (ImportDataProcessHandler, modes 1-3, 6-9, 24) ====
+-- ==== Imports by LoadFiles: the procedures of its packages (ImportDataProcessHandler, modes 1-3, 6-9, 24) ====
 -- Modes 1, 2, 6, 7, 8 call a file's procedure with FileID, Worker, x (the XML file) and the INOUT Res and Err, read as a
 -- row (Err, its second column: <ERRORS><ERR><CODE/><COMMENT/></ERR></ERRORS>, fails the load). The package's file row is
 -- made here (the handler keeps its content in the file storage under FileID). A person is the first insured by ENP, else
@@ -641,4 +641,4 @@ BEGIN
     OPEN answer FOR SELECT v_loaded::text AS "Res", CASE WHEN v_unknown IS NOT NULL THEN import_err(904, 'Не найдена МО с кодом ' || v_unknown) END AS "Err";
 END
 $$;
--- ==== end of imports, part 2 ====
+-- ==== end of LoadFiles' imports ====

@@ -10,10 +10,10 @@ using PriteTra.UI;
 using VCLib.Common;
 using Xunit;
 
-// ISZL's file-load, synchronisation and violations modules (issue 10, part F), each from the main window of its
+// ISZL's file-load, synchronisation and violations modules, each from the main window of its
 // seeded user: its menu, its commands' lists, forms and processes.
 [Collection("Zendezo")]
-public class IszlModulesFTests
+public class IszlFileLoadSyncAndViolationModulesTests
 {
     private static Guid Key(string prefix, int n) => new Guid(prefix + "-0000-0000-0000-0000000000" + n.ToString("00"));
 

@@ -10,9 +10,9 @@ using PriteTra.UI.Common;
 using Xunit;
 
 // ISZL's fund, SMO, SSZ and cancer-register modules and RENNEDOR's oncology and bills modules in ISZL's main
-// window, each for its seeded user (008_RENNEDORServerApp/SeedData.xml, block E): its menu and one command's result.
+// window, each for its seeded user (008_RENNEDORServerApp/SeedData.xml, its fund, SMO and oncology block): its menu and one command's result.
 [Collection("Zendezo")]
-public class IszlModulesETests
+public class IszlFundSmoAndOncologyModulesTests
 {
     private static Guid Key(int n) => new Guid("5e000000-0000-0000-0000-0000000000" + n.ToString("00"));
 

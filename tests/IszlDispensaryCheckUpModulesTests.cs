@@ -6,9 +6,9 @@ using PriteTra.Common;
 using PriteTra.Common.UI;
 using Xunit;
 
-// The dispensary check-up modules (C) for their seeded users, through the client shell and ISZL's main window.
+// The dispensary check-up modules for their seeded users, through the client shell and ISZL's main window.
 [Collection("Zendezo")]
-public class IszlModulesCTests
+public class IszlDispensaryCheckUpModulesTests
 {
     private static readonly Guid Direction = new Guid("5c000000-0000-0000-0000-000000000071");
 

@@ -13,7 +13,7 @@ using Xunit;
 // Dispensary observation (ДН) in ISZL's main window, for the seeded user of each module (Dn base, doctor, fund,
 // SMO): its list commands list the seeded rows its filters keep; and the MKB named range handler's processes.
 [Collection("Zendezo")]
-public class IszlModulesDTests
+public class IszlDispensaryObservationModulesTests
 {
     private static readonly Guid Ivanov = new Guid("5d000000-0000-0000-0000-000000000010");
     private static readonly Guid IvanovsDnItem = new Guid("5d000000-0000-0000-0000-000000000014");

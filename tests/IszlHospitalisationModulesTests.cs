@@ -11,7 +11,7 @@ using Xunit;
 // ISZL's hospitalisation client modules (admission doctor, doctor, hospitalisation control of the MO, free beds) in
 // ISZL's main window for their seeded MO users: each loads with its commands, and one command computes its result.
 [Collection("Zendezo")]
-public class IszlModulesBTests
+public class IszlHospitalisationModulesTests
 {
     private static string K(int n) => "5b000000-0000-0000-0000-0000000000" + n.ToString("00");
 

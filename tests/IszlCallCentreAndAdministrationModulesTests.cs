@@ -11,7 +11,7 @@ using RegisteredForms = VCLib.Client.UserInterface.MainForm;
 // handler, each for its seeded user: the module loads in the main window, its commands appear, and one command
 // (a list, a process) gives its result.
 [Collection("Zendezo")]
-public class IszlModulesATests
+public class IszlCallCentreAndAdministrationModulesTests
 {
     private static ToolStripMenuItem Menu(Form main, string module, params string[] path)
     {
