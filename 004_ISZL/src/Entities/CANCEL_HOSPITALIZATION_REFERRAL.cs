@@ -235,14 +235,11 @@ namespace ISZL.Entities
 		public override PathsCollection GetRequiredAttributes(PriteTra.RequiredAttributeContext context)
 		{
 			PathsCollection paths = base.GetRequiredAttributes(context);
-			// REASON and CANCEL_DESCRIPTION are added as required only in a validation context;
-			// other contexts get just the base set, so these fields are not forced outside
-			// validation.
+			// REASON and CANCEL_DESCRIPTION are the attributes InternalValidate reads, so they are
+			// loaded for a validation context only; other contexts get just the base set.
 			if (context is PriteTra.ValidationContext)
 			{
 				paths.Add(sichREASON);
-				// Listing CANCEL_DESCRIPTION here marks it required during validation for every
-				// reason, not only for _REASON._4.
 				paths.Add(siaCANCEL_DESCRIPTION);
 			}
 			return paths;
