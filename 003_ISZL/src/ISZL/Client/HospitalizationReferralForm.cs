@@ -136,141 +136,141 @@ namespace ISZL.Client
 			Criteria criteria = new Criteria();
 			// The two alternatives match a division that belongs to the MO either through its
 			// branch or directly.
-			Criteria criteria2 = new Criteria((ConditionType)1);
-			criteria2.Add((ILexem)new Criterion((ILexem)new Path(new ILexem[4]
+			Criteria criteria2 = new Criteria(ConditionType.Or);
+			criteria2.Add(new Criterion(new Path(new ILexem[4]
 			{
 				AMOUNT_BED.sipDivisionObj,
 				DIVISION.sipBranch,
 				BRANCH.sipF003Mo,
 				F003_MO.siaMCOD
-			}), (ILexem)new Path((Step)(object)F003_MO.siaMCOD)
+			}), new Path(F003_MO.siaMCOD)
 			{
 				// OwnerQueryLevel = 1 binds this operand to the enclosing F003_MO query. That
 				// makes the exists test run for each candidate MO.
 				OwnerQueryLevel = 1
 			}));
-			criteria2.Add((ILexem)new Criterion((ILexem)new Path(new ILexem[3]
+			criteria2.Add(new Criterion(new Path(new ILexem[3]
 			{
 				AMOUNT_BED.sipDivisionObj,
 				DIVISION.sipF003Mo,
 				F003_MO.siaMCOD
-			}), (ILexem)new Path((Step)(object)F003_MO.siaMCOD)
+			}), new Path(F003_MO.siaMCOD)
 			{
 				OwnerQueryLevel = 1
 			}));
-			criteria.Add((ILexem)criteria2);
-			criteria.Add((ILexem)new Criterion((ILexem)new Path(new ILexem[2]
+			criteria.Add(criteria2);
+			criteria.Add(new Criterion(new Path(new ILexem[2]
 			{
 				AMOUNT_BED.sipDivisionObj,
 				DIVISION.sipV006MedicalTerms
-			}), (ILexem)new ConstOperand((object)3), true));
-			criteria.Add((ILexem)new Criterion((ILexem)new Path(new ILexem[2]
+			}), new ConstOperand(3), true));
+			criteria.Add(new Criterion(new Path(new ILexem[2]
 			{
 				AMOUNT_BED.sipDivisionObj,
 				DIVISION.siaACTIVE
-			}), (ILexem)new ConstOperand((object)true)));
+			}), new ConstOperand(true)));
 			// Bed rows are also tested against V020_STRUCTURE_BED with the extra flag set, as well
 			// as against the division's terms and active state above.
-			criteria.Add((ILexem)new Criterion((ILexem)new Path((Step)AMOUNT_BED.sipV020StructureBed), (ILexem)new BaseObjectOperand("ISZL.V020_STRUCTURE_BED", (object)null, (string)null), true));
+			criteria.Add(new Criterion(new Path(AMOUNT_BED.sipV020StructureBed), new BaseObjectOperand("ISZL.V020_STRUCTURE_BED", (object)null, (string)null), true));
 			((QueryBase)lpuLinkBoxFilter).Condition = criteria;
 			InitializeComponent();
 		}
 
 		protected override void CustomInitControls()
 		{
-			RegNumberTextBox.SetDataPath((Step)(object)HOSPITALIZATION_REFERRAL.siaRegRefNumber);
+			RegNumberTextBox.SetDataPath(HOSPITALIZATION_REFERRAL.siaRegRefNumber);
 			Connect((IDataControl)RegNumberTextBox);
-			LpuFromLinkBox.SetDataPath((Path)new Path((Step)(object)HOSPITALIZATION_REFERRAL.sipLpuMainFrom));
+			LpuFromLinkBox.SetDataPath(new Path(HOSPITALIZATION_REFERRAL.sipLpuMainFrom));
 			Connect((IDataControl)LpuFromLinkBox);
-			TransferDateBox.SetDataPath((Step)(object)HOSPITALIZATION_REFERRAL.siaHospTransDate);
+			TransferDateBox.SetDataPath(HOSPITALIZATION_REFERRAL.siaHospTransDate);
 			Connect((IDataControl)TransferDateBox);
-			AnotherRegionDbcComboBoxTbl.SetDataPath((Step)(object)HOSPITALIZATION_REFERRAL.sichANOTHER_REGION);
+			AnotherRegionDbcComboBoxTbl.SetDataPath(HOSPITALIZATION_REFERRAL.sichANOTHER_REGION);
 			Connect((IDataControl)AnotherRegionDbcComboBoxTbl);
-			ReferralDateVCLibDateBox.SetDataPath((Step)(object)HOSPITALIZATION_REFERRAL.siaREFERRAL_DATE);
+			ReferralDateVCLibDateBox.SetDataPath(HOSPITALIZATION_REFERRAL.siaREFERRAL_DATE);
 			Connect((IDataControl)ReferralDateVCLibDateBox);
-			HospitalizationTypevcLibLinkBox.SetDataPath((Step)(object)HOSPITALIZATION_REFERRAL.sipV014MedicalForm);
+			HospitalizationTypevcLibLinkBox.SetDataPath(HOSPITALIZATION_REFERRAL.sipV014MedicalForm);
 			Connect((IDataControl)HospitalizationTypevcLibLinkBox);
-			PolicyFormVcLibLinkBox.SetDataPath((Step)(object)HOSPITALIZATION_REFERRAL.sipF008OmsType);
+			PolicyFormVcLibLinkBox.SetDataPath(HOSPITALIZATION_REFERRAL.sipF008OmsType);
 			Connect((IDataControl)PolicyFormVcLibLinkBox);
-			PolisSerialDbcTextBox.SetDataPath((Step)(object)HOSPITALIZATION_REFERRAL.siaPOLIS_SERIAL);
+			PolisSerialDbcTextBox.SetDataPath(HOSPITALIZATION_REFERRAL.siaPOLIS_SERIAL);
 			Connect((IDataControl)PolisSerialDbcTextBox);
-			PolisNumberDbcTextBox.SetDataPath((Step)(object)HOSPITALIZATION_REFERRAL.siaPOLIS_NUMBER);
+			PolisNumberDbcTextBox.SetDataPath(HOSPITALIZATION_REFERRAL.siaPOLIS_NUMBER);
 			Connect((IDataControl)PolisNumberDbcTextBox);
-			FirstNameDbcTextBox.SetDataPath((Step)(object)HOSPITALIZATION_REFERRAL.siaFIRST_NAME);
+			FirstNameDbcTextBox.SetDataPath(HOSPITALIZATION_REFERRAL.siaFIRST_NAME);
 			Connect((IDataControl)FirstNameDbcTextBox);
-			LastNameDbcTextBox.SetDataPath((Step)(object)HOSPITALIZATION_REFERRAL.siaLAST_NAME);
+			LastNameDbcTextBox.SetDataPath(HOSPITALIZATION_REFERRAL.siaLAST_NAME);
 			Connect((IDataControl)LastNameDbcTextBox);
-			FatherNameDbcTextBox.SetDataPath((Step)(object)HOSPITALIZATION_REFERRAL.siaFATHER_NAME);
+			FatherNameDbcTextBox.SetDataPath(HOSPITALIZATION_REFERRAL.siaFATHER_NAME);
 			Connect((IDataControl)FatherNameDbcTextBox);
-			SexVcLibLinkBox.SetDataPath((Step)(object)HOSPITALIZATION_REFERRAL.sipV005Sex);
+			SexVcLibLinkBox.SetDataPath(HOSPITALIZATION_REFERRAL.sipV005Sex);
 			Connect((IDataControl)SexVcLibLinkBox);
-			BirthdayVCLibDateBox.SetDataPath((Step)(object)HOSPITALIZATION_REFERRAL.siaBIRTHDAY);
+			BirthdayVCLibDateBox.SetDataPath(HOSPITALIZATION_REFERRAL.siaBIRTHDAY);
 			Connect((IDataControl)BirthdayVCLibDateBox);
-			MobilePhoneTextBox.SetDataPath((Step)(object)HOSPITALIZATION_REFERRAL.siaPHONE);
+			MobilePhoneTextBox.SetDataPath(HOSPITALIZATION_REFERRAL.siaPHONE);
 			Connect(MobilePhoneTextBox);
-			DivisionTypeComboBoxTbl.SetDataPath((Step)(object)HOSPITALIZATION_REFERRAL.sipV006MedicalTerms);
+			DivisionTypeComboBoxTbl.SetDataPath(HOSPITALIZATION_REFERRAL.sipV006MedicalTerms);
 			Connect((IDataControl)DivisionTypeComboBoxTbl);
-			DivisionType1ComboBoxTbl.SetDataPath((Step)(object)HOSPITALIZATION_REFERRAL.sipV006MedicalTerms);
+			DivisionType1ComboBoxTbl.SetDataPath(HOSPITALIZATION_REFERRAL.sipV006MedicalTerms);
 			Connect((IDataControl)DivisionType1ComboBoxTbl);
-			MkbLinkBox.SetDataPath((Step)(object)HOSPITALIZATION_REFERRAL.siaMKB);
-			((LinkBox)MkbLinkBox).FetchAttributes = new PathsCollection(new Path((Step)(object)MKB.siaName));
+			MkbLinkBox.SetDataPath(HOSPITALIZATION_REFERRAL.siaMKB);
+			((LinkBox)MkbLinkBox).FetchAttributes = new PathsCollection(new Path(MKB.siaName));
 			Connect((IDataControl)MkbLinkBox);
-			DiagnosisTextBox.SetDataPath((Step)(object)HOSPITALIZATION_REFERRAL.siaDiagnosis);
+			DiagnosisTextBox.SetDataPath(HOSPITALIZATION_REFERRAL.siaDiagnosis);
 			Connect((IDataControl)DiagnosisTextBox);
-			PlannedDateVCLibDateBox.SetDataPath((Step)(object)HOSPITALIZATION_REFERRAL.siaPLANNED_DATE);
+			PlannedDateVCLibDateBox.SetDataPath(HOSPITALIZATION_REFERRAL.siaPLANNED_DATE);
 			Connect((IDataControl)PlannedDateVCLibDateBox);
-			F002SmoVCLibLinkBox.SetDataPath((Step)(object)HOSPITALIZATION_REFERRAL.sipF002Smo);
-			((LinkBox)F002SmoVCLibLinkBox).SetSearchPath(new Path((Step)(object)F002_SMO.siaSMOCOD), new Path((Step)(object)F002_SMO.siaNAM_SMOK));
+			F002SmoVCLibLinkBox.SetDataPath(HOSPITALIZATION_REFERRAL.sipF002Smo);
+			((LinkBox)F002SmoVCLibLinkBox).SetSearchPath(new Path(F002_SMO.siaSMOCOD), new Path(F002_SMO.siaNAM_SMOK));
 			Connect((IDataControl)F002SmoVCLibLinkBox);
-			PostVcLibLinkBox.SetDataPath((Step)(object)HOSPITALIZATION_REFERRAL.sipPost);
+			PostVcLibLinkBox.SetDataPath(HOSPITALIZATION_REFERRAL.sipPost);
 			Connect((IDataControl)PostVcLibLinkBox);
-			DocCodeISZLTextBox.SetDataPath((Step)(object)HOSPITALIZATION_REFERRAL.siaDOC_CODE);
+			DocCodeISZLTextBox.SetDataPath(HOSPITALIZATION_REFERRAL.siaDOC_CODE);
 			Connect((IDataControl)DocCodeISZLTextBox);
-			HospitalisationDateDateBox.SetDataPath((Step)(object)HOSPITALIZATION_REFERRAL.siaHospitalisationDate);
+			HospitalisationDateDateBox.SetDataPath(HOSPITALIZATION_REFERRAL.siaHospitalisationDate);
 			Connect((IDataControl)HospitalisationDateDateBox);
-			RefNumberTextBox.SetDataPath((Step)(object)HOSPITALIZATION_REFERRAL.siaREFERRAL_NUMBER);
+			RefNumberTextBox.SetDataPath(HOSPITALIZATION_REFERRAL.siaREFERRAL_NUMBER);
 			Connect((IDataControl)RefNumberTextBox);
 			LpuLinkBox.Entity = "ISZL.F003_MO";
 			LpuLinkBox.FetchAttributes = new PathsCollection();
-			LpuLinkBox.FetchAttributes.Add((Path)new Path((Step)(object)F003_MO.siaNAM_MOK));
-			LpuLinkBox.FetchAttributes.Add(new PathsCollection(new Path((Step)(object)F003_MO.siaMCOD)));
-			((LinkBox)LpuLinkBox).SetSearchPath(new Path((Step)(object)F003_MO.siaMCOD), new Path((Step)(object)F003_MO.siaNAM_MOK));
-			((LinkBox)LpuLinkBox).HiddenFilter = (Lexem)(object)lpuLinkBoxFilter;
-			LpuMainToVCLibLinkBox.SetDataPath((Path)new Path((Step)(object)HOSPITALIZATION_REFERRAL.sipLpuMainTo));
+			LpuLinkBox.FetchAttributes.Add(new Path(F003_MO.siaNAM_MOK));
+			LpuLinkBox.FetchAttributes.Add(new PathsCollection(new Path(F003_MO.siaMCOD)));
+			((LinkBox)LpuLinkBox).SetSearchPath(new Path(F003_MO.siaMCOD), new Path(F003_MO.siaNAM_MOK));
+			((LinkBox)LpuLinkBox).HiddenFilter = lpuLinkBoxFilter;
+			LpuMainToVCLibLinkBox.SetDataPath(new Path(HOSPITALIZATION_REFERRAL.sipLpuMainTo));
 			Connect((IDataControl)LpuMainToVCLibLinkBox);
-			BranchTextBox.SetDataPath((Step)(object)HOSPITALIZATION_REFERRAL.sipDivisionTo, (Step)(object)DIVISION.sipBranch, (Step)(object)BRANCH.siaNAME);
+			BranchTextBox.SetDataPath(HOSPITALIZATION_REFERRAL.sipDivisionTo, DIVISION.sipBranch, BRANCH.siaNAME);
 			Connect((IDataControl)BranchTextBox);
-			branchCode2DbcTextBox.SetDataPath((Step)(object)HOSPITALIZATION_REFERRAL.siaBRANCH_TO);
+			branchCode2DbcTextBox.SetDataPath(HOSPITALIZATION_REFERRAL.siaBRANCH_TO);
 			Connect((IDataControl)branchCode2DbcTextBox);
-			DivisionTextBox.SetDataPath((Step)(object)HOSPITALIZATION_REFERRAL.sipDivisionTo, (Step)(object)DIVISION.siaNAME);
+			DivisionTextBox.SetDataPath(HOSPITALIZATION_REFERRAL.sipDivisionTo, DIVISION.siaNAME);
 			Connect((IDataControl)DivisionTextBox);
-			divisionCode2DbcTextBox.SetDataPath((Step)(object)HOSPITALIZATION_REFERRAL.siaDIVISION_TO);
+			divisionCode2DbcTextBox.SetDataPath(HOSPITALIZATION_REFERRAL.siaDIVISION_TO);
 			Connect((IDataControl)divisionCode2DbcTextBox);
-			Branch1TextBox.SetDataPath((Step)(object)HOSPITALIZATION_REFERRAL.sipDivisionTo, (Step)(object)DIVISION.sipBranch, (Step)(object)BRANCH.siaNAME);
+			Branch1TextBox.SetDataPath(HOSPITALIZATION_REFERRAL.sipDivisionTo, DIVISION.sipBranch, BRANCH.siaNAME);
 			Connect((IDataControl)Branch1TextBox);
-			branchCode1DbcTextBox.SetDataPath((Step)(object)HOSPITALIZATION_REFERRAL.siaBRANCH_TO);
+			branchCode1DbcTextBox.SetDataPath(HOSPITALIZATION_REFERRAL.siaBRANCH_TO);
 			Connect((IDataControl)branchCode1DbcTextBox);
-			divisionCode1DbcTextBox.SetDataPath((Step)(object)HOSPITALIZATION_REFERRAL.siaDIVISION_TO);
+			divisionCode1DbcTextBox.SetDataPath(HOSPITALIZATION_REFERRAL.siaDIVISION_TO);
 			Connect((IDataControl)divisionCode1DbcTextBox);
-			Division1LinkBox.SetDataPath((Path)new Path((Step)(object)HOSPITALIZATION_REFERRAL.sipDivisionTo));
+			Division1LinkBox.SetDataPath(new Path(HOSPITALIZATION_REFERRAL.sipDivisionTo));
 			Connect((IDataControl)Division1LinkBox);
-			SbbTextBox.SetDataPath((Step)(object)HOSPITALIZATION_REFERRAL.sipV020StructureBed, (Step)(object)V020_STRUCTURE_BED.siaK_PRNAME);
+			SbbTextBox.SetDataPath(HOSPITALIZATION_REFERRAL.sipV020StructureBed, V020_STRUCTURE_BED.siaK_PRNAME);
 			Connect((IDataControl)SbbTextBox);
-			FileListView.SetDataPath(new Path((Step)(object)HOSPITALIZATION_REFERRAL.sicDirectionMedicalDocumentations));
+			FileListView.SetDataPath(new Path(HOSPITALIZATION_REFERRAL.sicDirectionMedicalDocumentations));
 			FileListView.SetDelButton(FileDelLinkLabel);
 			Connect((IDataControl)FileListView);
-			V020LibLinkBox.SetDataPath((Step)(object)HOSPITALIZATION_REFERRAL.sipV020StructureBed);
-			((LinkBox)V020LibLinkBox).SetSearchPath(new Path((Step)(object)V020_STRUCTURE_BED.siaK_PRNAME), new Path((Step)(object)V020_STRUCTURE_BED.siaIDK_PR));
+			V020LibLinkBox.SetDataPath(HOSPITALIZATION_REFERRAL.sipV020StructureBed);
+			((LinkBox)V020LibLinkBox).SetSearchPath(new Path(V020_STRUCTURE_BED.siaK_PRNAME), new Path(V020_STRUCTURE_BED.siaIDK_PR));
 			Connect((IDataControl)V020LibLinkBox);
-			V020CodeDbcTextBox.SetDataPath((Step)(object)HOSPITALIZATION_REFERRAL.siaV020_STRUCTURE_BED);
+			V020CodeDbcTextBox.SetDataPath(HOSPITALIZATION_REFERRAL.siaV020_STRUCTURE_BED);
 			Connect((IDataControl)V020CodeDbcTextBox);
-			VmpTalonDateVcLibDateBox.SetDataPath((Step)(object)HOSPITALIZATION_REFERRAL.siaVMP_DATE);
+			VmpTalonDateVcLibDateBox.SetDataPath(HOSPITALIZATION_REFERRAL.siaVMP_DATE);
 			Connect((IDataControl)VmpTalonDateVcLibDateBox);
-			VmpTalonNumberDbcTextBox.SetDataPath((Step)(object)HOSPITALIZATION_REFERRAL.siaVMP_NUMBER);
+			VmpTalonNumberDbcTextBox.SetDataPath(HOSPITALIZATION_REFERRAL.siaVMP_NUMBER);
 			Connect((IDataControl)VmpTalonNumberDbcTextBox);
-			v002ProfileLinkBox.SetDataPath((Step)(object)HOSPITALIZATION.sipV002Profile);
+			v002ProfileLinkBox.SetDataPath(HOSPITALIZATION.sipV002Profile);
 			Connect((IDataControl)v002ProfileLinkBox);
-			v002ProfileTextBox.SetDataPath((Step)(object)HOSPITALIZATION.siaV002_PROFILE);
+			v002ProfileTextBox.SetDataPath(HOSPITALIZATION.siaV002_PROFILE);
 			Connect((IDataControl)v002ProfileTextBox);
 		}
 
@@ -373,27 +373,27 @@ namespace ISZL.Client
 		public override PathsCollection GetRequiredAttributes(RequiredAttributeContext context)
 		{
 			PathsCollection requiredAttributes = base.GetRequiredAttributes(context);
-			requiredAttributes.Add((Step)(object)HOSPITALIZATION_REFERRAL.siaDIVISION_TO);
-			requiredAttributes.Add((Step)(object)HOSPITALIZATION_REFERRAL.siaBRANCH_TO);
-			requiredAttributes.Add((Step)(object)HOSPITALIZATION_REFERRAL.sipLpuMainFrom);
-			requiredAttributes.Add((Step)(object)HOSPITALIZATION_REFERRAL.sipLpuMainTo);
-			requiredAttributes.Add((Step)(object)HOSPITALIZATION_REFERRAL.sipV006MedicalTerms);
-			requiredAttributes.Add(new Path((ILexem)(object)HOSPITALIZATION_REFERRAL.sipHospitalization, (ILexem)(object)HOSPITALIZATION.siaBRANCH));
-			requiredAttributes.Add(new Path((ILexem)(object)HOSPITALIZATION_REFERRAL.sipHospitalization, (ILexem)(object)HOSPITALIZATION.siaDIVISION));
-			requiredAttributes.Add(new Path((ILexem)(object)HOSPITALIZATION_REFERRAL.sipHospitalization, (ILexem)(object)HOSPITALIZATION.sipLpuMain, (ILexem)(object)F003_MO.siaMCOD));
-			requiredAttributes.Add(new Path((ILexem)(object)HOSPITALIZATION_REFERRAL.sipHospitalization, (ILexem)(object)HOSPITALIZATION.sipBranchObj, (ILexem)(object)BRANCH.sipF003Mo, (ILexem)(object)F003_MO.siaMCOD));
-			requiredAttributes.Add(new Path((ILexem)(object)HOSPITALIZATION_REFERRAL.sipHospitalization, (ILexem)(object)HOSPITALIZATION.sipDivisionObj, (ILexem)(object)DIVISION.siaBR_CODE));
-			requiredAttributes.Add((Step)(object)HOSPITALIZATION_REFERRAL.silCancelHospitalizationReferral);
-			requiredAttributes.Add(new Path((ILexem)(object)HOSPITALIZATION_REFERRAL.sipDivisionTo, (ILexem)(object)DIVISION.siaCODE));
-			requiredAttributes.Add(new Path((ILexem)(object)HOSPITALIZATION_REFERRAL.sipBranchFrom, (ILexem)(object)BRANCH.siaBR_CODE));
-			requiredAttributes.Add(new Path((ILexem)(object)HOSPITALIZATION_REFERRAL.sipBranchFrom, (ILexem)(object)BRANCH.sipF003Mo, (ILexem)(object)F003_MO.siaMCOD));
-			requiredAttributes.Add(new Path((ILexem)(object)HOSPITALIZATION_REFERRAL.sipF002Smo, (ILexem)(object)F002_SMO.siaLocal));
-			requiredAttributes.Add(new Path((ILexem)(object)HOSPITALIZATION_REFERRAL.sipPost, (ILexem)(object)POST.siaCode));
-			requiredAttributes.Add(new Path((ILexem)(object)HOSPITALIZATION_REFERRAL.sipV020StructureBed, (ILexem)(object)V020_STRUCTURE_BED.sipStructureBed, (ILexem)(object)PriteTra.Common.BaseObject.SSDisplayName));
-			requiredAttributes.Add((Step)(object)HOSPITALIZATION_REFERRAL.sipInsured);
-			requiredAttributes.Add((Step)(object)HOSPITALIZATION_REFERRAL.sipLpuMainTo);
-			requiredAttributes.Add((Step)(object)HOSPITALIZATION_REFERRAL.siaHospitalisationDate);
-			requiredAttributes.Add(new Path((ILexem)(object)HOSPITALIZATION_REFERRAL.sipV002Profile, (ILexem)(object)V002_PROFILE.siaId));
+			requiredAttributes.Add(HOSPITALIZATION_REFERRAL.siaDIVISION_TO);
+			requiredAttributes.Add(HOSPITALIZATION_REFERRAL.siaBRANCH_TO);
+			requiredAttributes.Add(HOSPITALIZATION_REFERRAL.sipLpuMainFrom);
+			requiredAttributes.Add(HOSPITALIZATION_REFERRAL.sipLpuMainTo);
+			requiredAttributes.Add(HOSPITALIZATION_REFERRAL.sipV006MedicalTerms);
+			requiredAttributes.Add(new Path(HOSPITALIZATION_REFERRAL.sipHospitalization, HOSPITALIZATION.siaBRANCH));
+			requiredAttributes.Add(new Path(HOSPITALIZATION_REFERRAL.sipHospitalization, HOSPITALIZATION.siaDIVISION));
+			requiredAttributes.Add(new Path(HOSPITALIZATION_REFERRAL.sipHospitalization, HOSPITALIZATION.sipLpuMain, F003_MO.siaMCOD));
+			requiredAttributes.Add(new Path(HOSPITALIZATION_REFERRAL.sipHospitalization, HOSPITALIZATION.sipBranchObj, BRANCH.sipF003Mo, F003_MO.siaMCOD));
+			requiredAttributes.Add(new Path(HOSPITALIZATION_REFERRAL.sipHospitalization, HOSPITALIZATION.sipDivisionObj, DIVISION.siaBR_CODE));
+			requiredAttributes.Add(HOSPITALIZATION_REFERRAL.silCancelHospitalizationReferral);
+			requiredAttributes.Add(new Path(HOSPITALIZATION_REFERRAL.sipDivisionTo, DIVISION.siaCODE));
+			requiredAttributes.Add(new Path(HOSPITALIZATION_REFERRAL.sipBranchFrom, BRANCH.siaBR_CODE));
+			requiredAttributes.Add(new Path(HOSPITALIZATION_REFERRAL.sipBranchFrom, BRANCH.sipF003Mo, F003_MO.siaMCOD));
+			requiredAttributes.Add(new Path(HOSPITALIZATION_REFERRAL.sipF002Smo, F002_SMO.siaLocal));
+			requiredAttributes.Add(new Path(HOSPITALIZATION_REFERRAL.sipPost, POST.siaCode));
+			requiredAttributes.Add(new Path(HOSPITALIZATION_REFERRAL.sipV020StructureBed, V020_STRUCTURE_BED.sipStructureBed, PriteTra.Common.BaseObject.SSDisplayName));
+			requiredAttributes.Add(HOSPITALIZATION_REFERRAL.sipInsured);
+			requiredAttributes.Add(HOSPITALIZATION_REFERRAL.sipLpuMainTo);
+			requiredAttributes.Add(HOSPITALIZATION_REFERRAL.siaHospitalisationDate);
+			requiredAttributes.Add(new Path(HOSPITALIZATION_REFERRAL.sipV002Profile, V002_PROFILE.siaId));
 			return requiredAttributes;
 		}
 
@@ -404,7 +404,7 @@ namespace ISZL.Client
 				// The existing cancellation is edited on a clone. The result is merged back only
 				// when the dialog returns it as new; otherwise the form's object stays unchanged.
 				CANCEL_HOSPITALIZATION_REFERRAL cancelReferralCopy = (CANCEL_HOSPITALIZATION_REFERRAL)HospitalizationReferral.CancelHospitalizationReferral.Clone();
-				Path path = new Path((Step)(object)HOSPITALIZATION_REFERRAL.silCancelHospitalizationReferral);
+				Path path = new Path(HOSPITALIZATION_REFERRAL.silCancelHospitalizationReferral);
 				VCLib.Common.Process process = OpenFormProcess.Create((object)cancelReferralCopy, true, base.Context, (object)this, path);
 				CANCEL_HOSPITALIZATION_REFERRAL cancelReferralResult = process.Run()[(object)process] as CANCEL_HOSPITALIZATION_REFERRAL;
 				if (cancelReferralResult != null && cancelReferralResult.IsNew)
@@ -455,9 +455,9 @@ namespace ISZL.Client
 				cancelReferral.ReferralLpu = referralCopy.LpuMainFrom;
 				// REFERRAL_MO stores the primary key of the referring MO, or null when LpuMainFrom
 				// is not set.
-				cancelReferral.SetAttribute((Step)(object)CANCEL_HOSPITALIZATION_REFERRAL.siaREFERRAL_MO, cancelReferral.ReferralLpu?.PrimaryKey);
+				cancelReferral.SetAttribute(CANCEL_HOSPITALIZATION_REFERRAL.siaREFERRAL_MO, cancelReferral.ReferralLpu?.PrimaryKey);
 				cancelReferral.DATE.Value = referralCopy.REFERRAL_DATE.Value;
-				Path path2 = new Path((Step)(object)HOSPITALIZATION_REFERRAL.silCancelHospitalizationReferral);
+				Path path2 = new Path(HOSPITALIZATION_REFERRAL.silCancelHospitalizationReferral);
 				VCLib.Common.Process process2 = OpenFormProcess.Create((object)cancelReferral, true, base.Context, (object)this, path2);
 				CANCEL_HOSPITALIZATION_REFERRAL cancelResult = process2.Run()[(object)process2] as CANCEL_HOSPITALIZATION_REFERRAL;
 				if (cancelResult != null)
@@ -503,11 +503,11 @@ namespace ISZL.Client
 				if (processOutput[(object)process] is DIVISION division)
 				{
 					division.FetchAttributes = new PathsCollection();
-					division.FetchAttributes.Add((Path)new Path((Step)(object)DIVISION.siaCODE));
-					division.FetchAttributes.Add((Path)new Path((Step)(object)DIVISION.sipV006MedicalTerms));
-					division.FetchAttributes.Add(new Path((ILexem)(object)DIVISION.sipF003Mo, (ILexem)(object)F003_MO.siaNAM_MOK));
-					division.FetchAttributes.Add(new Path((ILexem)(object)DIVISION.sipBranch, (ILexem)(object)BRANCH.sipF003Mo, (ILexem)(object)F003_MO.siaNAM_MOK));
-					division.FetchAttributes.Add(new Path((ILexem)(object)DIVISION.sipBranch, (ILexem)(object)BRANCH.siaBR_CODE));
+					division.FetchAttributes.Add(new Path(DIVISION.siaCODE));
+					division.FetchAttributes.Add(new Path(DIVISION.sipV006MedicalTerms));
+					division.FetchAttributes.Add(new Path(DIVISION.sipF003Mo, F003_MO.siaNAM_MOK));
+					division.FetchAttributes.Add(new Path(DIVISION.sipBranch, BRANCH.sipF003Mo, F003_MO.siaNAM_MOK));
+					division.FetchAttributes.Add(new Path(DIVISION.sipBranch, BRANCH.siaBR_CODE));
 					// The listed attributes must be fetched before the codes, branch and terms
 					// below are read from the division.
 					division.Fetch(false);
@@ -543,22 +543,22 @@ namespace ISZL.Client
 				if (processOutput[(object)process] is AMOUNT_BED amountBed)
 				{
 					PathsCollection pathsCollection = new PathsCollection();
-					pathsCollection.Add((Path)new Path((ILexem)(object)AMOUNT_BED.sipDivisionObj, (ILexem)(object)PriteTra.Common.BaseObject.SSDisplayName));
-					pathsCollection.Add((Path)new Path((ILexem)(object)AMOUNT_BED.sipDivisionObj, (ILexem)(object)DIVISION.siaCODE));
-					pathsCollection.Add((Path)new Path((ILexem)(object)AMOUNT_BED.sipDivisionObj, (ILexem)(object)DIVISION.sipV006MedicalTerms));
-					pathsCollection.Add((Path)new Path((ILexem)(object)AMOUNT_BED.sipDivisionObj, (ILexem)(object)DIVISION.sipF003Mo, (ILexem)(object)F003_MO.siaNAM_MOK));
-					pathsCollection.Add((Path)new Path((ILexem)(object)AMOUNT_BED.sipDivisionObj, (ILexem)(object)DIVISION.sipBranch, (ILexem)(object)BRANCH.sipF003Mo, (ILexem)(object)F003_MO.siaNAM_MOK));
-					pathsCollection.Add((Path)new Path((ILexem)(object)AMOUNT_BED.sipDivisionObj, (ILexem)(object)DIVISION.sipBranch, (ILexem)(object)BRANCH.siaBR_CODE));
-					pathsCollection.Add((Path)new Path((ILexem)(object)AMOUNT_BED.sipDivisionObj, (ILexem)(object)DIVISION.sipBranch, (ILexem)(object)PriteTra.Common.BaseObject.SSDisplayName));
-					pathsCollection.Add((Path)new Path((ILexem)(object)AMOUNT_BED.sipV020StructureBed, (ILexem)(object)PriteTra.Common.BaseObject.SSDisplayName));
+					pathsCollection.Add(new Path(AMOUNT_BED.sipDivisionObj, PriteTra.Common.BaseObject.SSDisplayName));
+					pathsCollection.Add(new Path(AMOUNT_BED.sipDivisionObj, DIVISION.siaCODE));
+					pathsCollection.Add(new Path(AMOUNT_BED.sipDivisionObj, DIVISION.sipV006MedicalTerms));
+					pathsCollection.Add(new Path(AMOUNT_BED.sipDivisionObj, DIVISION.sipF003Mo, F003_MO.siaNAM_MOK));
+					pathsCollection.Add(new Path(AMOUNT_BED.sipDivisionObj, DIVISION.sipBranch, BRANCH.sipF003Mo, F003_MO.siaNAM_MOK));
+					pathsCollection.Add(new Path(AMOUNT_BED.sipDivisionObj, DIVISION.sipBranch, BRANCH.siaBR_CODE));
+					pathsCollection.Add(new Path(AMOUNT_BED.sipDivisionObj, DIVISION.sipBranch, PriteTra.Common.BaseObject.SSDisplayName));
+					pathsCollection.Add(new Path(AMOUNT_BED.sipV020StructureBed, PriteTra.Common.BaseObject.SSDisplayName));
 					amountBed.FetchAttributes = pathsCollection;
 					amountBed.Fetch(false);
 					HospitalizationReferral.DIVISION_TO.Value = amountBed.DivisionObj.CODE.Value;
 					// Both the code and the reference are set, so that the code fields and the
 					// name fields on both tabs agree.
-					HospitalizationReferral.SetAttribute((Step)(object)HOSPITALIZATION_REFERRAL.sipDivisionTo, amountBed.DivisionObj);
+					HospitalizationReferral.SetAttribute(HOSPITALIZATION_REFERRAL.sipDivisionTo, amountBed.DivisionObj);
 					HospitalizationReferral.BRANCH_TO.Value = amountBed.DivisionObj.Branch?.BR_CODE?.Value;
-					HospitalizationReferral.SetAttribute((Step)(object)HOSPITALIZATION_REFERRAL.sipBranchTo, amountBed.DivisionObj.Branch);
+					HospitalizationReferral.SetAttribute(HOSPITALIZATION_REFERRAL.sipBranchTo, amountBed.DivisionObj.Branch);
 					HospitalizationReferral.V020StructureBed = amountBed.V020StructureBed;
 					// The receiving MO is taken from the MO picked in the search, not from the
 					// division.
@@ -577,12 +577,12 @@ namespace ISZL.Client
 					RefreshData();
 					return;
 				}
-				Query query = new Query("ISZL.V002_PROFILE", (ILexem)new Criterion((ILexem)(object)V002_PROFILE.siaId, (ILexem)new ConstOperand((object)HospitalizationReferral.V020StructureBed.StructureBed.Code.Value)));
+				Query query = new Query("ISZL.V002_PROFILE", new Criterion(V002_PROFILE.siaId, new ConstOperand(HospitalizationReferral.V020StructureBed.StructureBed.Code.Value)));
 				((QueryBase)query).Top = 1;
 				query.ReturnAttributes = new PathsCollection(new PathsList
 				{
-					(Step)(object)PriteTra.Common.BaseObject.SSDisplayName,
-					(Step)(object)V002_PROFILE.siaId
+					PriteTra.Common.BaseObject.SSDisplayName,
+					V002_PROFILE.siaId
 				});
 				QueryResult queryResult = query.Run();
 				if (queryResult.Count > 0)
@@ -629,7 +629,7 @@ namespace ISZL.Client
 			{
 				// Printing works only on saved data. If the user declines, or DoSave fails,
 				// nothing is printed.
-				if ((HospitalizationReferral.IsNew || IsDirty) && (MessageBox.Show((IWin32Window)this, "Данные формы были изменены, для продолжения необходимо их сохранить.\n\rСохранить данные?", "Сохранение", MessageBoxButtons.OKCancel, MessageBoxIcon.Question) == DialogResult.Cancel || !DoSave()))
+				if ((HospitalizationReferral.IsNew || IsDirty) && (MessageBox.Show(this, "Данные формы были изменены, для продолжения необходимо их сохранить.\n\rСохранить данные?", "Сохранение", MessageBoxButtons.OKCancel, MessageBoxIcon.Question) == DialogResult.Cancel || !DoSave()))
 				{
 					return;
 				}
@@ -646,11 +646,11 @@ namespace ISZL.Client
 			// ones. The filter is built again each time the list opens.
 			if (NonresidentDbcCheckBox.Checked)
 			{
-				((LinkBox)F002SmoVCLibLinkBox).HiddenFilter = (Lexem)(object)new Criterion((ILexem)(object)F002_SMO.siaLocal, (ILexem)new ConstOperand((object)false));
+				((LinkBox)F002SmoVCLibLinkBox).HiddenFilter = new Criterion(F002_SMO.siaLocal, new ConstOperand(false));
 			}
 			else
 			{
-				((LinkBox)F002SmoVCLibLinkBox).HiddenFilter = (Lexem)(object)new Criterion((ILexem)(object)F002_SMO.siaLocal, (ILexem)new ConstOperand((object)true));
+				((LinkBox)F002SmoVCLibLinkBox).HiddenFilter = new Criterion(F002_SMO.siaLocal, new ConstOperand(true));
 			}
 		}
 
@@ -751,7 +751,7 @@ namespace ISZL.Client
 		{
 			// A transfer works on the saved state, so pending edits must be saved first. A refusal
 			// or a failed save aborts the transfer.
-			if (IsDirty && (MessageBox.Show((IWin32Window)this, "Данные формы были изменены, для продолжения необходимо их сохранить.\n\rСохранить данные?", "Сохранение", MessageBoxButtons.OKCancel, MessageBoxIcon.Question) == DialogResult.Cancel || !DoSave()))
+			if (IsDirty && (MessageBox.Show(this, "Данные формы были изменены, для продолжения необходимо их сохранить.\n\rСохранить данные?", "Сохранение", MessageBoxButtons.OKCancel, MessageBoxIcon.Question) == DialogResult.Cancel || !DoSave()))
 			{
 				return;
 			}
@@ -774,7 +774,7 @@ namespace ISZL.Client
             }
 			else
 			{
-				MessageBox.Show((IWin32Window)this, "Не установлена дата госпитализации!", "Перенос госпитализации.", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+				MessageBox.Show(this, "Не установлена дата госпитализации!", "Перенос госпитализации.", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 			}
 		}
 
@@ -804,35 +804,35 @@ namespace ISZL.Client
 			// The Local flag of the MO must be the opposite of "another region". For the own
 			// region, the MO must also have bed records, reached either through its branches or
 			// through its direct divisions.
-			criteria.Add((ILexem)new Criterion((ILexem)(object)F003_MO.siaLocal, (ILexem)new ConstOperand((object)(HospitalizationReferral.ANOTHER_REGION.Value == 0))));
+			criteria.Add(new Criterion(F003_MO.siaLocal, new ConstOperand((HospitalizationReferral.ANOTHER_REGION.Value == 0))));
 			if (HospitalizationReferral.ANOTHER_REGION.Value == 0)
 			{
-				Criteria criteria2 = new Criteria((ConditionType)1);
+				Criteria criteria2 = new Criteria(ConditionType.Or);
 				CriterionChildExists criterionChildExists = new CriterionChildExists();
-				criterionChildExists.Path = (ILexem)new Path((Step)(object)F003_MO.sicBranchs);
+				criterionChildExists.Path = new Path(F003_MO.sicBranchs);
 				((QueryBase)criterionChildExists).EntityName = "ISZL.BRANCH";
 				CriterionChildExists criterionChildExists2 = new CriterionChildExists();
-				criterionChildExists2.Path = (ILexem)new Path((Step)(object)BRANCH.sicDivisions);
+				criterionChildExists2.Path = new Path(BRANCH.sicDivisions);
 				((QueryBase)criterionChildExists2).EntityName = "ISZL.DIVISION";
 				CriterionChildExists criterionChildExists3 = new CriterionChildExists();
-				criterionChildExists3.Path = (ILexem)new Path((Step)(object)DIVISION.sicAmountBeds);
+				criterionChildExists3.Path = new Path(DIVISION.sicAmountBeds);
 				((QueryBase)criterionChildExists3).EntityName = "ISZL.AMOUNT_BED";
-				((QueryBase)criterionChildExists2).Condition = (ILexem)(object)criterionChildExists3;
-				((QueryBase)criterionChildExists).Condition = (ILexem)(object)criterionChildExists2;
-				criteria2.Add((ILexem)(object)criterionChildExists);
+				((QueryBase)criterionChildExists2).Condition = criterionChildExists3;
+				((QueryBase)criterionChildExists).Condition = criterionChildExists2;
+				criteria2.Add(criterionChildExists);
 				CriterionChildExists criterionChildExists4 = new CriterionChildExists();
-				criterionChildExists4.Path = (ILexem)new Path((Step)(object)F003_MO.sicDivisions);
+				criterionChildExists4.Path = new Path(F003_MO.sicDivisions);
 				((QueryBase)criterionChildExists4).EntityName = "ISZL.DIVISION";
 				CriterionChildExists criterionChildExists5 = new CriterionChildExists();
-				criterionChildExists5.Path = (ILexem)new Path((Step)(object)DIVISION.sicAmountBeds);
+				criterionChildExists5.Path = new Path(DIVISION.sicAmountBeds);
 				((QueryBase)criterionChildExists5).EntityName = "ISZL.AMOUNT_BED";
-				((QueryBase)criterionChildExists4).Condition = (ILexem)(object)criterionChildExists5;
-				criteria2.Add((ILexem)(object)criterionChildExists4);
-				criteria.Add((ILexem)criteria2);
+				((QueryBase)criterionChildExists4).Condition = criterionChildExists5;
+				criteria2.Add(criterionChildExists4);
+				criteria.Add(criteria2);
 			}
 			// The shared bed-existence filter is added on top, so both conditions apply.
-			criteria.Add((ILexem)lpuLinkBoxFilter);
-			LpuLinkBox.HiddenFilter = (Lexem)(object)criteria;
+			criteria.Add(lpuLinkBoxFilter);
+			LpuLinkBox.HiddenFilter = criteria;
 		}
 
 		private void PostVcLibLinkBox_OnSelecting(object sender, EventArgs e)
@@ -842,36 +842,36 @@ namespace ISZL.Client
 			// Only posts whose begin and end dates fit today's date are offered. An empty end date
 			// counts as open-ended. When an MO is configured, posts are limited to divisions of
 			// that MO, reached through a branch or directly.
-			criteria.Add((ILexem)new Criterion((ILexem)(object)POST.siaDateBegin, (ILexem)new ConstOperand((object)date), (CriterionOperator)4));
-			Criteria criteria2 = new Criteria((ConditionType)1);
-			criteria2.Add((ILexem)new Criterion((ILexem)(object)POST.siaDateEnd, (ILexem)new ConstOperand((ConstOperand)null)));
-			criteria2.Add((ILexem)new Criterion((ILexem)(object)POST.siaDateEnd, (ILexem)new ConstOperand((object)date), (CriterionOperator)2));
-			criteria.Add((ILexem)criteria2);
+			criteria.Add(new Criterion(POST.siaDateBegin, new ConstOperand(date), (CriterionOperator)4));
+			Criteria criteria2 = new Criteria(ConditionType.Or);
+			criteria2.Add(new Criterion(POST.siaDateEnd, new ConstOperand((ConstOperand)null)));
+			criteria2.Add(new Criterion(POST.siaDateEnd, new ConstOperand(date), (CriterionOperator)2));
+			criteria.Add(criteria2);
 			if (LocalConfiguration.LpuMain != null)
 			{
 				Criteria criteria3 = criteria;
-				Criteria criteria4 = new Criteria((ConditionType)1);
-				criteria4.Add((ILexem)new Criterion((ILexem)new Path((ILexem)(object)POST.sipDivision, (ILexem)(object)DIVISION.sipBranch, (ILexem)(object)BRANCH.sipF003Mo), (ILexem)new BaseObjectOperand((PriteTra.Common.BaseObject)LocalConfiguration.LpuMain)));
-				criteria4.Add((ILexem)new Criterion((ILexem)new Path((ILexem)(object)POST.sipDivision, (ILexem)(object)DIVISION.sipF003Mo), (ILexem)new BaseObjectOperand((PriteTra.Common.BaseObject)LocalConfiguration.LpuMain)));
-				criteria3.Add((ILexem)criteria4);
+				Criteria criteria4 = new Criteria(ConditionType.Or);
+				criteria4.Add(new Criterion(new Path(POST.sipDivision, DIVISION.sipBranch, BRANCH.sipF003Mo), new BaseObjectOperand((PriteTra.Common.BaseObject)LocalConfiguration.LpuMain)));
+				criteria4.Add(new Criterion(new Path(POST.sipDivision, DIVISION.sipF003Mo), new BaseObjectOperand((PriteTra.Common.BaseObject)LocalConfiguration.LpuMain)));
+				criteria3.Add(criteria4);
 			}
 			if (LocalConfiguration.Branch != null)
 			{
-				((LinkBox)PostVcLibLinkBox).PreferredFilter = (Lexem)(object)new Criterion((ILexem)new Path((ILexem)(object)POST.sipDivision, (ILexem)(object)DIVISION.sipBranch), (ILexem)new BaseObjectOperand((PriteTra.Common.BaseObject)LocalConfiguration.Branch));
+				((LinkBox)PostVcLibLinkBox).PreferredFilter = new Criterion(new Path(POST.sipDivision, DIVISION.sipBranch), new BaseObjectOperand((PriteTra.Common.BaseObject)LocalConfiguration.Branch));
 			}
-			((LinkBox)PostVcLibLinkBox).HiddenFilter = (Lexem)(object)criteria;
+			((LinkBox)PostVcLibLinkBox).HiddenFilter = criteria;
 		}
 
 		private void V020LibLinkBox_OnSelecting(object sender, EventArgs e)
 		{
 			Criteria criteria = new Criteria();
-			Criteria criteria2 = new Criteria((ConditionType)1);
+			Criteria criteria2 = new Criteria(ConditionType.Or);
 			// Bed profiles must be current on today's date, and an empty end date counts as
 			// open-ended.
-			criteria2.Add((ILexem)new Criterion((ILexem)(object)V020_STRUCTURE_BED.siaDATEEND, (ILexem)new ConstOperand((object)LocalConfiguration.GetDateTime().Date), (CriterionOperator)2));
-			criteria2.Add((ILexem)new Criterion((ILexem)(object)V020_STRUCTURE_BED.siaDATEEND, (ILexem)new ConstOperand((ConstOperand)null)));
-			criteria.Add((ILexem)criteria2);
-			criteria.Add((ILexem)new Criterion((ILexem)(object)V020_STRUCTURE_BED.siaDATEBEG, (ILexem)new ConstOperand((object)LocalConfiguration.GetDateTime().Date), (CriterionOperator)4));
+			criteria2.Add(new Criterion(V020_STRUCTURE_BED.siaDATEEND, new ConstOperand(LocalConfiguration.GetDateTime().Date), (CriterionOperator)2));
+			criteria2.Add(new Criterion(V020_STRUCTURE_BED.siaDATEEND, new ConstOperand((ConstOperand)null)));
+			criteria.Add(criteria2);
+			criteria.Add(new Criterion(V020_STRUCTURE_BED.siaDATEBEG, new ConstOperand(LocalConfiguration.GetDateTime().Date), (CriterionOperator)4));
 			if (HospitalizationReferral.ANOTHER_REGION.Value == 0)
 			{
 				CriterionExists criterionExists = new CriterionExists();
@@ -879,21 +879,21 @@ namespace ISZL.Client
 				Criteria criteria3 = new Criteria();
 				// CURRENT_DATE is a query parameter filled in by the query layer, not a fixed
 				// value.
-				criteria3.Add((ILexem)new Criterion((ILexem)(object)AMOUNT_BED.siaDATE_BEGIN, (ILexem)new ParamHolderParam((ILexem)new StepString("CURRENT_DATE")), (CriterionOperator)4));
-				Criteria criteria4 = new Criteria((ConditionType)1);
-				criteria4.Add((ILexem)new Criterion((ILexem)(object)AMOUNT_BED.siaDATE_END, (ILexem)new ConstOperand((ConstOperand)null)));
-				criteria4.Add((ILexem)new Criterion((ILexem)(object)AMOUNT_BED.siaDATE_END, (ILexem)new ParamHolderParam((ILexem)new StepString("CURRENT_DATE")), (CriterionOperator)2));
-				criteria3.Add((ILexem)criteria4);
+				criteria3.Add(new Criterion(AMOUNT_BED.siaDATE_BEGIN, new ParamHolderParam(new StepString("CURRENT_DATE")), (CriterionOperator)4));
+				Criteria criteria4 = new Criteria(ConditionType.Or);
+				criteria4.Add(new Criterion(AMOUNT_BED.siaDATE_END, new ConstOperand((ConstOperand)null)));
+				criteria4.Add(new Criterion(AMOUNT_BED.siaDATE_END, new ParamHolderParam(new StepString("CURRENT_DATE")), (CriterionOperator)2));
+				criteria3.Add(criteria4);
 				// OwnerQueryLevel = 1 ties each AMOUNT_BED row to the candidate profile by IDK_PR.
 				// Profiles that have beds in the own region are therefore preferred, not required.
-				criteria3.Add((ILexem)new Criterion((ILexem)new Path((ILexem)(object)AMOUNT_BED.sipV020StructureBed, (ILexem)(object)V020_STRUCTURE_BED.siaIDK_PR), (ILexem)new Path((Step)(object)V020_STRUCTURE_BED.siaIDK_PR)
+				criteria3.Add(new Criterion(new Path(AMOUNT_BED.sipV020StructureBed, V020_STRUCTURE_BED.siaIDK_PR), new Path(V020_STRUCTURE_BED.siaIDK_PR)
 				{
 					OwnerQueryLevel = 1
 				}));
-				((QueryBase)criterionExists).Condition = (ILexem)(object)criteria3;
-				((LinkBox)V020LibLinkBox).PreferredFilter = (Lexem)(object)criterionExists;
+				((QueryBase)criterionExists).Condition = criteria3;
+				((LinkBox)V020LibLinkBox).PreferredFilter = criterionExists;
 			}
-			((LinkBox)V020LibLinkBox).HiddenFilter = (Lexem)(object)criteria;
+			((LinkBox)V020LibLinkBox).HiddenFilter = criteria;
 		}
 
 		private void V020LibLinkBox_OnEdited(object sender, EventArgs e)
@@ -1011,7 +1011,7 @@ namespace ISZL.Client
 				// March is refused, while admission on 30 March is accepted.
 				if (HospitalizationReferral.HospitalisationDate.Value >= HospitalizationReferral.REFERRAL_DATE.Value.AddDays(30.0) && !AdmissionDoctorClientModule.OverdueReferral)
 				{
-					MessageBox.Show((IWin32Window)this, "Истёк срок действия направления!", "Госпитализация.", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+					MessageBox.Show(this, "Истёк срок действия направления!", "Госпитализация.", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 					return;
 				}
 				HOSPITALIZATION_REFERRAL referralCopy = (HOSPITALIZATION_REFERRAL)HospitalizationReferral.Clone();
@@ -1037,34 +1037,34 @@ namespace ISZL.Client
 		private void LpuMainToVCLibLinkBox_OnSelecting(object sender, EventArgs e)
 		{
 			Criteria criteria = new Criteria();
-			criteria.Add((ILexem)new Criterion((ILexem)(object)F003_MO.siaLocal, (ILexem)new ConstOperand((object)(HospitalizationReferral.ANOTHER_REGION.Value == 0))));
-			criteria.Add((ILexem)new Criterion((ILexem)(object)F003_MO.siaIsActive, (ILexem)new ConstOperand((object)true)));
+			criteria.Add(new Criterion(F003_MO.siaLocal, new ConstOperand((HospitalizationReferral.ANOTHER_REGION.Value == 0))));
+			criteria.Add(new Criterion(F003_MO.siaIsActive, new ConstOperand(true)));
 			if (HospitalizationReferral.ANOTHER_REGION.Value == 0)
 			{
-				Criteria criteria2 = new Criteria((ConditionType)1);
+				Criteria criteria2 = new Criteria(ConditionType.Or);
 				CriterionChildExists criterionChildExists = new CriterionChildExists();
-				criterionChildExists.Path = (ILexem)new Path((Step)(object)F003_MO.sicBranchs);
+				criterionChildExists.Path = new Path(F003_MO.sicBranchs);
 				((QueryBase)criterionChildExists).EntityName = "ISZL.BRANCH";
 				CriterionChildExists criterionChildExists2 = new CriterionChildExists();
-				criterionChildExists2.Path = (ILexem)new Path((Step)(object)BRANCH.sicDivisions);
+				criterionChildExists2.Path = new Path(BRANCH.sicDivisions);
 				((QueryBase)criterionChildExists2).EntityName = "ISZL.DIVISION";
 				CriterionChildExists criterionChildExists3 = new CriterionChildExists();
-				criterionChildExists3.Path = (ILexem)new Path((Step)(object)DIVISION.sicAmountBeds);
+				criterionChildExists3.Path = new Path(DIVISION.sicAmountBeds);
 				((QueryBase)criterionChildExists3).EntityName = "ISZL.AMOUNT_BED";
-				((QueryBase)criterionChildExists2).Condition = (ILexem)(object)criterionChildExists3;
-				((QueryBase)criterionChildExists).Condition = (ILexem)(object)criterionChildExists2;
-				criteria2.Add((ILexem)(object)criterionChildExists);
+				((QueryBase)criterionChildExists2).Condition = criterionChildExists3;
+				((QueryBase)criterionChildExists).Condition = criterionChildExists2;
+				criteria2.Add(criterionChildExists);
 				CriterionChildExists criterionChildExists4 = new CriterionChildExists();
-				criterionChildExists4.Path = (ILexem)new Path((Step)(object)F003_MO.sicDivisions);
+				criterionChildExists4.Path = new Path(F003_MO.sicDivisions);
 				((QueryBase)criterionChildExists4).EntityName = "ISZL.DIVISION";
 				CriterionChildExists criterionChildExists5 = new CriterionChildExists();
-				criterionChildExists5.Path = (ILexem)new Path((Step)(object)DIVISION.sicAmountBeds);
+				criterionChildExists5.Path = new Path(DIVISION.sicAmountBeds);
 				((QueryBase)criterionChildExists5).EntityName = "ISZL.AMOUNT_BED";
-				((QueryBase)criterionChildExists4).Condition = (ILexem)(object)criterionChildExists5;
-				criteria2.Add((ILexem)(object)criterionChildExists4);
-				criteria.Add((ILexem)criteria2);
+				((QueryBase)criterionChildExists4).Condition = criterionChildExists5;
+				criteria2.Add(criterionChildExists4);
+				criteria.Add(criteria2);
 			}
-			((LinkBox)LpuMainToVCLibLinkBox).HiddenFilter = (Lexem)(object)criteria;
+			((LinkBox)LpuMainToVCLibLinkBox).HiddenFilter = criteria;
 		}
 
 		private void RefNumberTextBox_OnEdited(object sender, EventArgs e)
