@@ -12,7 +12,7 @@ namespace ZENDEZO.Entities
 		/// <summary>
 		/// Statuses of the appeal (Status). Derived:
 		/// - OnSecondLevelTfoms = 2, OnShippingTfomsSmo = 3, OnSecondLevelSmo = 4, OnThirdLevelSmo = 5: the form
-		///   (AppealToCallCenterForm.2.cs) lets the fund's second level take an appeal into work at status 2, the SMO's
+		///   (AppealToCallCenterForm.RefreshAndClose.cs) lets the fund's second level take an appeal into work at status 2, the SMO's
 		///   first, second and third levels at 3, 4 and 5, and the client module lists each level's incoming appeals by
 		///   these names; AppealStatusStatusByRedirectType maps redirect 0 (the fund) to 2 and 1..3 (SMO) to 3..5.
 		/// - Close = 12 (README and Enums.APPEAL_STATUS.CLOSED; the form treats 12 as closed), Operating = 13
