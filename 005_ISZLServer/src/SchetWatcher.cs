@@ -277,8 +277,8 @@ namespace ISZL.Server
                   // the same name.
                   if (processResult.Success)
                   {
-                    bool isNeedToUndload = processResult.IsUnloadOriginal == true ? true : ((!FolderQueue.IsUnloadOriginal.IsNull) && FolderQueue.IsUnloadOriginal.Value);
-                    if (isNeedToUndload == true)
+                    bool isNeedToUnload = processResult.IsUnloadOriginal == true ? true : ((!FolderQueue.IsUnloadOriginal.IsNull) && FolderQueue.IsUnloadOriginal.Value);
+                    if (isNeedToUnload == true)
                     {
                       File.WriteAllBytes(Path.Combine(FolderQueue.Output.Value, filename), content);
                     }
@@ -298,7 +298,7 @@ namespace ISZL.Server
                 {
                   // The original is written out if either the result or the queue asks for it. An
                   // unset queue flag counts as false.
-                  bool isNeedToUndload = processResult.IsUnloadOriginal == true ? true : (
+                  bool isNeedToUnload = processResult.IsUnloadOriginal == true ? true : (
                     (!FolderQueue.IsUnloadOriginal.IsNull) && FolderQueue.IsUnloadOriginal.Value);
 
                   if (processResult.Files.Count > 0)
@@ -338,7 +338,7 @@ namespace ISZL.Server
                         }
 
                         // при получении flk выгружам original.
-                        isNeedToUndload = true;
+                        isNeedToUnload = true;
                       }
                       else
                       {
@@ -361,7 +361,7 @@ namespace ISZL.Server
                     }
                   }
 
-                  if (isNeedToUndload == true)
+                  if (isNeedToUnload == true)
                   {
                     File.WriteAllBytes(Path.Combine(upload, filename), content);
                   }

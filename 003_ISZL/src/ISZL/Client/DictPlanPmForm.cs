@@ -362,8 +362,8 @@ namespace ISZL.Client
 
 		private void GenerateValuesForMonths()
 		{
-			int mouthsCount = 12;
-			int[] mouth = new int[mouthsCount];
+			int monthsCount = 12;
+			int[] month = new int[monthsCount];
 			int planYear;
 			// If the plan does not parse or is not positive, the array stays all zeros and every
 			// month box is set to "0", not left blank.
@@ -373,28 +373,28 @@ namespace ISZL.Client
 				{
 					int plan = planYear;
 
-					for (int i = 0; i < mouthsCount; i++)
+					for (int i = 0; i < monthsCount; i++)
 					{
-						mouth[i] = plan / (mouthsCount - i);
-						plan -= mouth[i];
+						month[i] = plan / (monthsCount - i);
+						plan -= month[i];
 					}
 				}
 			}
 
 			// The slots are written in reverse, so the larger shares land on the early months. For
 			// 100, January to April get 9 and May to December get 8.
-			JanuaryISZLNumBox.Text = mouth[11].ToString();
-			FebruaryISZLNumBox.Text = mouth[10].ToString();
-			MarchISZLNumBox.Text = mouth[9].ToString();
-			AprilISZLNumBox.Text = mouth[8].ToString();
-			MayISZLNumBox.Text = mouth[7].ToString();
-			JuneISZLNumBox.Text = mouth[6].ToString();
-			JulyISZLNumBox.Text = mouth[5].ToString();
-			AugustISZLNumBox.Text = mouth[4].ToString();
-			SeptemberISZLNumBox.Text = mouth[3].ToString();
-			OctoberISZLNumBox.Text = mouth[2].ToString();
-			NovemberISZLNumBox.Text = mouth[1].ToString();
-			DecemberISZLNumBox.Text = mouth[0].ToString(); 
+			JanuaryISZLNumBox.Text = month[11].ToString();
+			FebruaryISZLNumBox.Text = month[10].ToString();
+			MarchISZLNumBox.Text = month[9].ToString();
+			AprilISZLNumBox.Text = month[8].ToString();
+			MayISZLNumBox.Text = month[7].ToString();
+			JuneISZLNumBox.Text = month[6].ToString();
+			JulyISZLNumBox.Text = month[5].ToString();
+			AugustISZLNumBox.Text = month[4].ToString();
+			SeptemberISZLNumBox.Text = month[3].ToString();
+			OctoberISZLNumBox.Text = month[2].ToString();
+			NovemberISZLNumBox.Text = month[1].ToString();
+			DecemberISZLNumBox.Text = month[0].ToString(); 
 		}
 
 		/// <summary>

@@ -796,10 +796,10 @@ namespace ISZL.Client
                         if (UnloadPath == null)
                         {
                             FolderBrowserDialog dr = new FolderBrowserDialog();
-                            string BAD_INTERVIEW_IN_PATH = pickedUnloadPath ?? ConfigurationManager.AppSettings?["UnloadDDIPath"];
-                            if (BAD_INTERVIEW_IN_PATH != null && !string.IsNullOrEmpty(BAD_INTERVIEW_IN_PATH))
+                            string defaultUnloadPath = pickedUnloadPath ?? ConfigurationManager.AppSettings?["UnloadDDIPath"];
+                            if (defaultUnloadPath != null && !string.IsNullOrEmpty(defaultUnloadPath))
                             {
-                                dr.SelectedPath = BAD_INTERVIEW_IN_PATH;
+                                dr.SelectedPath = defaultUnloadPath;
                             }
                             if (dr.ShowDialog() == System.Windows.Forms.DialogResult.OK)
                             {
@@ -848,10 +848,10 @@ namespace ISZL.Client
                         if (UnloadPath == null)
                         {
                             FolderBrowserDialog dr = new FolderBrowserDialog();
-                            string BAD_INTERVIEW_OUT_PATH = pickedUnloadPath ?? ConfigurationManager.AppSettings?["UnloadDDIPath"];
-                            if (BAD_INTERVIEW_OUT_PATH != null && !string.IsNullOrEmpty(BAD_INTERVIEW_OUT_PATH))
+                            string defaultUnloadPath = pickedUnloadPath ?? ConfigurationManager.AppSettings?["UnloadDDIPath"];
+                            if (defaultUnloadPath != null && !string.IsNullOrEmpty(defaultUnloadPath))
                             {
-                                dr.SelectedPath = BAD_INTERVIEW_OUT_PATH;
+                                dr.SelectedPath = defaultUnloadPath;
                             }
                             if (dr.ShowDialog() == System.Windows.Forms.DialogResult.OK)
                             {

@@ -256,7 +256,7 @@ namespace ISZL.Client
 			switch (this.findType)
 			{
 				case FindType.HospReferral:
-					result = GetHopsReferral(personInfo);
+					result = GetHospReferral(personInfo);
 					break;
 				case FindType.Hospitalization:
 					result = GetHospitalization(personInfo);
@@ -319,7 +319,7 @@ namespace ISZL.Client
 			return recom;
 		}
 
-		private static BaseObject GetHopsReferral(IProvideInsuredInfo val)
+		private static BaseObject GetHospReferral(IProvideInsuredInfo val)
 		{
 			var hospref = (HOSPITALIZATION_REFERRAL)BaseObject.GetInstance(HOSPITALIZATION_REFERRAL.BR_CODE, true);
 			if (val != null)
