@@ -135,7 +135,7 @@ namespace PriteTra.UI
             tools.Items.Add("Обновить", null, (s, e) => RefreshList());
             tools.Items.Add("Открыть", null, (s, e) => OpenSelected());
             list.DoubleClick += (s, e) => OpenSelected();
-            list.SelectedIndexChanged += (s, e) => ShowCommands(tools); // the selected objects' commands (StandardForms.modG.cs)
+            list.SelectedIndexChanged += (s, e) => ShowCommands(tools); // the selected objects' commands (StandardForms.ListCommands.cs)
             Load += (s, e) => ShowCommands(tools);
             list.ContextMenuStrip = new ContextMenuStrip();
             list.ContextMenuStrip.Opening += (s, e) => ListCommands.Show(list.ContextMenuStrip.Items, 0, SelectedObjects, Parameters, () => ActiveFilter, RefreshList);

@@ -6,7 +6,7 @@
 // e.g. a form at Render or Success, run last); the client modules' steps come first, and their PostExecute
 // after the children. A process that no handler runs fails with an
 // InvalidOperationException, but COMMAND_OPEN_FORM of an object opens the form registered for its entity
-// (Process.modC.cs), else its automatic form; an open-form check asking to hide its "form not found" error goes
+// (Process.RegisteredFormOpening.cs), else its automatic form; an open-form check asking to hide its "form not found" error goes
 // on to the handlers told of it. A process that needs a transaction (NeedTransaction, set by the time its
 // handlers prepared it) runs its steps in one (ServerProcessor).
 using System;

@@ -1,5 +1,5 @@
 // Stand-in for the platform (not in the repository): the client's handler of UI commands (opening lists and
-// forms on the client), which a schema derives from to open its own list controls (forms: *.modD.cs).
+// forms on the client), which a schema derives from to open its own list controls (forms: ClientCommandUIHandler.OpenFormCreateDelete.cs).
 using System.Collections;
 using PriteTra.Common;
 using PriteTra.Common.UI;

@@ -253,7 +253,7 @@ namespace PriteTra.Controls.ObjectList
             Controls.Add(list);
             list.ItemActivate += (s, e) => ItemActivated?.Invoke(this, e);
             list.SelectedIndexChanged += (s, e) => SelectedItemChanged?.Invoke(this, EventArgs.Empty);
-            list.ContextMenuStrip = CommandsMenu(); // the selected objects' commands (StandardForms.modG.cs)
+            list.ContextMenuStrip = CommandsMenu(); // the selected objects' commands (StandardForms.ListCommands.cs)
         }
 
         public event EventHandler ItemActivated;

@@ -1,0 +1,34 @@
+// Stand-in for the platform (not in the repository): namespaces the ISZL client files import while no caller
+// uses a member of them yet. Each holds one internal marker so that the imports resolve.
+namespace PriteTra.Client.Holders.UI { internal static class NamespaceMarker_UiReportImports { } }
+namespace PriteTra.Client.UI.ListForms { internal static class NamespaceMarker_UiReportImports { } }
+namespace PriteTra.Common.DB { internal static class NamespaceMarker_UiReportImports { } }
+namespace PriteTra.Common.Serialization { internal static class NamespaceMarker_UiReportImports { } }
+namespace PriteTra.Controls.SimpleControls { internal static class NamespaceMarker_UiReportImports { } }
+namespace PriteTra.DataAccess.SDP { internal static class NamespaceMarker_UiReportImports { } }
+namespace PriteTra.Description.FormDescription { internal static class NamespaceMarker_UiReportImports { } }
+namespace PriteTra.Domain { internal static class NamespaceMarker_UiReportImports { } }
+namespace PriteTra.Processes.Common { internal static class NamespaceMarker_UiReportImports { } }
+namespace PriteTra.Processes.Documents { internal static class NamespaceMarker_UiReportImports { } }
+namespace PriteTra.Report.UI { internal static class NamespaceMarker_UiReportImports { } }
+namespace PriteTra.Report { internal static class NamespaceMarker_UiReportImports { } }
+namespace PriteTra.Reporting.TemplateParameters { internal static class NamespaceMarker_UiReportImports { } }
+namespace PriteTra.Repository { internal static class NamespaceMarker_UiReportImports { } }
+namespace PriteTra.UI.Common.Interfaces { internal static class NamespaceMarker_UiReportImports { } }
+namespace PriteTra.UI.DbcEntityCollectionGridLinkForm { internal static class NamespaceMarker_UiReportImports { } }
+namespace PriteTra.UI.Events { internal static class NamespaceMarker_UiReportImports { } }
+namespace PriteTra.UI.FilterEditor.Blocks { internal static class NamespaceMarker_UiReportImports { } }
+namespace PriteTra.UI.FilterEditor { internal static class NamespaceMarker_UiReportImports { } }
+namespace PriteTra.UI.Interfaces { internal static class NamespaceMarker_UiReportImports { } }
+namespace PriteTra.UI.Mediators { internal static class NamespaceMarker_UiReportImports { } }
+namespace PriteTra.UI.PropertyGrid { internal static class NamespaceMarker_UiReportImports { } }
+namespace PriteTra.UI.RepositoryGrid { internal static class NamespaceMarker_UiReportImports { } }
+namespace PriteTra.UI.Standard { internal static class NamespaceMarker_UiReportImports { } }
+namespace PriteTra.UI.UIObjectAdapter { internal static class NamespaceMarker_UiReportImports { } }
+namespace PriteTra.UI.UserInterface { internal static class NamespaceMarker_UiReportImports { } }
+namespace PriteTra.UI.UserLists.Interfaces { internal static class NamespaceMarker_UiReportImports { } }
+namespace PriteTra.UI.UserLists { internal static class NamespaceMarker_UiReportImports { } }
+namespace VCLib.Client.Sign.UI { internal static class NamespaceMarker_UiReportImports { } }
+namespace VCLib.Client.UI { internal static class NamespaceMarker_UiReportImports { } }
+namespace VCLib.Common.Collections { internal static class NamespaceMarker_UiReportImports { } }
+namespace VCLib.Common.UI { internal static class NamespaceMarker_UiReportImports { } }
