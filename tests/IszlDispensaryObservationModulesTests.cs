@@ -16,6 +16,7 @@ using Xunit;
 public class IszlDispensaryObservationModulesTests
 {
     private static readonly Guid Ivanov = new Guid("5d000000-0000-0000-0000-000000000010");
+    private static readonly Guid Orlov = new Guid("5d000000-0000-0000-0000-000000000013");
     private static readonly Guid IvanovsDnItem = new Guid("5d000000-0000-0000-0000-000000000014");
 
     // Signs the seeded user in; the client's parameters (the user's organisation...) are set again, as at start.
@@ -51,7 +52,8 @@ public class IszlDispensaryObservationModulesTests
     [Fact]
     public void DnBase_lists_the_insured_with_a_case_in_the_range_subject_to_observation()
     {
-        Assert.Equal(new object[] { Ivanov }, Listed("dnbase", "ISZL.DnBaseClientModule", "Диспансерное наблюдение", "Подлежащие ДН"));
+        // Иванов's case in the range is observed already (his item of its diagnosis); Орлов's is not.
+        Assert.Equal(new object[] { Orlov }, Listed("dnbase", "ISZL.DnBaseClientModule", "Диспансерное наблюдение", "Подлежащие ДН"));
     }
 
     [Fact]

@@ -203,6 +203,15 @@ public class IszlHospitalJobsTests
                 admission = (HOSPITALIZATION)((VCLibDataForm)form).DataObjectAtPath;
                 PickIn(form, "DivisionVCLibLinkBox", "Хирургия");
                 PickIn(form, "V020LibLinkBox", "Хирургические");
+                // Typed in the Cyrillic layout, "ю" (the Latin layout's dot) gives the code its one dot.
+                var mkbText = All(Find<LinkBox>(form, "MkbLinkBox")).OfType<TextBox>().Single();
+                foreach (var key in "i11ю9")
+                {
+                    mkbText.Text += key;
+                    typeof(Control).GetMethod("OnKeyUp", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                        .Invoke(mkbText, new object[] { new KeyEventArgs(Keys.None) });
+                }
+                Assert.Equal("I11.9", mkbText.Text);
                 PickIn(form, "MkbLinkBox", "I11.9");
                 Assert.True(((VCLibDataForm)form).DoSave(), string.Join("; ", messages));
                 // "Добавить" under the movements of the stored admission: the movement's form, saved; "Удалить" of

@@ -100,16 +100,27 @@ public class ZendezoClientTests
         public void TakeIntoWork() => GetToWorkButton_Click(this, System.EventArgs.Empty);
         public void CloseAppeal() => CloseAppealButton_Click(this, System.EventArgs.Empty);
         public void SaveAppeal() => SaveButton_Click(this, System.EventArgs.Empty);
+        public void AddFile() => FileAddLinkLabel_LinkClicked(this, null);
     }
 
-    // Answers the message boxes the form shows (modal, on this thread) with their first button: Yes or OK.
+    // The file the user picks in the document choice.
+    private static string picked;
+
+    // Answers the message boxes the form shows (modal, on this thread) with their first button: Yes or OK; the
+    // document choice with the picked file.
     private static System.Windows.Forms.Timer AnswerDialogs()
     {
         var timer = new System.Windows.Forms.Timer { Interval = 200 };
         timer.Tick += (s, e) =>
         {
             foreach (var box in System.Windows.Forms.Application.OpenForms.Cast<System.Windows.Forms.Form>().Where(f => f.Modal).ToList())
-                box.Controls.OfType<System.Windows.Forms.Button>().First().PerformClick();
+                if (box is VCLib.Client.DataForms.Administration.ChoiceInsertDocMetodForm choice)
+                {
+                    choice.GetType().GetProperty("Result").SetValue(choice, picked);
+                    choice.DialogResult = System.Windows.Forms.DialogResult.OK;
+                }
+                else
+                    box.Controls.OfType<System.Windows.Forms.Button>().First().PerformClick();
         };
         timer.Start();
         return timer;
@@ -151,6 +162,13 @@ public class ZendezoClientTests
             Assert.False(saved.IsNew);
             Assert.Equal("Как получить полис?", saved.Text.Value);
             Assert.StartsWith("46_", saved.Number.Value);
+            // A document of the user's own, in a folder whose name says "Scan", is attached under its name and stays.
+            picked = System.IO.Path.Combine(System.IO.Directory.CreateDirectory(System.IO.Path.Combine(System.IO.Path.GetTempPath(), "Scans " + System.Guid.NewGuid())).FullName, "letter.txt");
+            System.IO.File.WriteAllText(picked, "Письмо");
+            form.AddFile();
+            Assert.Equal("letter.txt", ((APPEAL_TO_CALL_CENTER)form.DataObjectAtPath).AppealFiles.Cast<APPEAL_FILE>().Single().Name.Value);
+            Assert.True(System.IO.File.Exists(picked));
+            System.IO.Directory.Delete(System.IO.Path.GetDirectoryName(picked), true);
         }
     }
 

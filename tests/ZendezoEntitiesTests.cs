@@ -36,6 +36,8 @@ static class ZendezoSetup
         Starter.Scope = null;
         ParametersHolder.RequestUser = null;
         var starter = new Starter { DataFile = System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "SeedData.xml") };
+        foreach (var key in System.Configuration.ConfigurationManager.AppSettings.AllKeys)
+            starter.Settings[key] = System.Configuration.ConfigurationManager.AppSettings[key];
         starter.AddSchemaStarter(new VCLib.Server.SchemaServerStarter(starter));
         starter.AddSchemaStarter(new ZENDEZO.Server.SchemaServerStarter(starter));
         starter.AddSchemaStarter((SchemaStarter)Activator.CreateInstance(iszlStarter, starter));

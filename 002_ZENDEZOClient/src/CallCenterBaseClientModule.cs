@@ -923,10 +923,11 @@ namespace ZENDEZO.Client
             if (!string.IsNullOrEmpty(filePath))
             {
                 af.Content.Value = System.IO.File.ReadAllBytes(filePath);
-                // A path containing "Scan" is treated as a temporary scan result. The file gets a
-                // fixed name with the scan's extension and is deleted after reading, with the
-                // one-second pause coming first. Other files keep their own name and stay on disk.
-                if (filePath.Contains("Scan"))
+                // Where the form may scan, a path containing "Scan" is treated as a temporary scan
+                // result. The file gets a fixed name with the scan's extension and is deleted after
+                // reading, with the one-second pause coming first. Other files (every file when the
+                // form may not scan) keep their own name and stay on disk.
+                if (f.AllowScan && filePath.Contains("Scan"))
                 {
                     af.Name.Value = "Selnovio" + System.IO.Path.GetExtension(filePath);
                     System.Threading.Thread.Sleep(1000);

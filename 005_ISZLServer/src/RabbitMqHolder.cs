@@ -310,9 +310,8 @@ namespace ISZL.Server
 					}
 				}
 			}
-			// The send thread starts only when "SendObjectThread" is not among the features;
-			// listing the feature turns the thread off.
-			if (!sendObjectThread)
+			// The send thread starts only when "SendObjectThread" is among the features.
+			if (sendObjectThread)
 			{
 				RSOThread.Start();
 			}

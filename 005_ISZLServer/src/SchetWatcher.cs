@@ -259,9 +259,9 @@ namespace ISZL.Server
                       uploadDir = FolderQueue.FlkPath.Value;
                       break;
                     case TargetDirectory.LOG:
-                      // LOG jobs use the queue's raw FailPath value, not the "Fail" subfolder
-                      // fallback worked out in the constructor.
-                      uploadDir = FolderQueue.FailPath.Value;
+                      // LOG jobs go to the fail folder worked out in the constructor (the "Fail"
+                      // subfolder when the queue has no FailPath).
+                      uploadDir = FailPath;
                       break;
                     case TargetDirectory.OUT:
                       uploadDir = FolderQueue.Output.Value;

@@ -69,10 +69,9 @@ namespace ISZL.Expression
         public IsInMkbNamedRange(ILexem mkbLexem, string rangeName) : this(new LexemList(new[] { mkbLexem, new ConstOperand(rangeName)})) { }
 
         /// <summary>
-        /// Passes only one argument, which the LexemList constructor rejects because it requires
-        /// exactly two.
+        /// The MKB lexem alone: the range name is left empty (null).
         /// </summary>
-        public IsInMkbNamedRange(ILexem mkbLexem) : this(new LexemList(new[] { mkbLexem })) { }
+        public IsInMkbNamedRange(ILexem mkbLexem) : this(mkbLexem, null) { }
 
         /// <summary>
         /// Конструктор без параметров

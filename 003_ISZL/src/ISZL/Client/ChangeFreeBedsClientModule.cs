@@ -121,12 +121,11 @@ namespace ISZL.Client
             //Действия тут выполняются после обработки процесса на клиенте и перед его передачей на сервер
             if (stage == NotifyStage.ClientBeforeSendingClientProcess && process.Name == PROC_STANDARD_OPEN_FORM)
             {
-                // Only the "FreeBeds" context set on the list gets the custom form. In other
-                // contexts SendOnServer is still cleared, but no form is added.
+                // Only the "FreeBeds" context set on the list gets the custom form, and only then
+                // is the process kept from the server.
                 string context = process.GetParameter(KEY_FORM_CONTEXT) as string;
                 if (process.Object is BaseObject)
                 {
-                    process.SendOnServer = false;
                     IForm form = null;
                     BaseObject thisBo = (BaseObject)process.Object;
 
@@ -137,6 +136,7 @@ namespace ISZL.Client
 
                     if (form != null)
                     {
+                        process.SendOnServer = false;
                         ((IFormOwner)form).Data = thisBo;
                         ((IComponentContainer)form).SchemaComponent = (VCLib.ISchemaComponent)this;
                         process.Add(new Process(PROC_STANDARD_OPEN_FORM, form));

@@ -49,12 +49,13 @@ public class ConsultationPurposesForm : ISZLDataForm
             {
                 Top = 1,
                 EntityName = "ISZL.CONSULTATION_PURPOSES",
-                Condition = new Criterion(new Path(CONSULTATION_PURPOSES.siaPURPOSE), new ConstOperand(ConsultationPurposes.PURPOSE.Value))
+                Condition = new Criteria { new Criterion(new Path(CONSULTATION_PURPOSES.siaPURPOSE), new ConstOperand(ConsultationPurposes.PURPOSE.Value)),
+                    new Criterion(new Path(CONSULTATION_PURPOSES.siaID), new ConstOperand(ConsultationPurposes.ID.Value), true) }
             };
             // Only existence matters, so one row (Top = 1) with just the ID is fetched.
             QV.Value = new Path(CONSULTATION_PURPOSES.siaID);
             QueryValueResult QR = QV.Run();
-            // Any match blocks the save: the user sees the error and false is returned.
+            // Any other record of the name blocks the save: the user sees the error and false is returned.
             if (QR.Count > 0)
             {
                 System.Windows.Forms.MessageBox.Show("Медицинская консультация с таким наименованием уже существует.", "Ошибка", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);

@@ -100,9 +100,10 @@ namespace ISZL.Client
 			filterInner1.Add(new Criterion(new Path(new ILexem[] { DN_ITEM.sipDS_DISP, MKB.siaMCBCode }), new Path(SCHET_SLUCH.siaDS2) { OwnerQueryLevel = 1 }));
 			filterInner.Add(filterInner1);
 
-			// True when the insured person already has an observation item for one of the case's
+			// True when the insured person has no observation item yet for one of the case's
 			// diagnoses.
 			CriterionExists lexem = new CriterionExists(DN_ITEM.NameOfType, filterInner);
+			lexem.Not = true;
 
 			Criteria filterInner2 = new Criteria();
 			// Links each SCHET_SLUCH to the outer INSURED row through the case's account record.
@@ -114,7 +115,7 @@ namespace ISZL.Client
 			filterInner2.Add(filterInner3);
 			
 			// The combined filter requires a case for this person with a diagnosis in the
-			// "Подлежащие ДН" range (DS1 or DS2) and a matching observation item.
+			// "Подлежащие ДН" range (DS1 or DS2) and no matching observation item yet.
 			filterInner2.Add(lexem);
             CriterionExists existsSchetSluch = new CriterionExists(SCHET_SLUCH.NameOfType, filterInner2);
 

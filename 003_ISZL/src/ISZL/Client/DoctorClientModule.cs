@@ -313,7 +313,7 @@ namespace ISZL.Client
 			if (!string.IsNullOrEmpty(FileName))
 			{
 				dmd.Content.Value = File.ReadAllBytes(FileName);
-				if (FileName.Contains("Scan"))
+				if (choiceForm.AllowScan && FileName.Contains("Scan"))
 				{
 					dmd.Name.Value = "Selnovio" + System.IO.Path.GetExtension(FileName);
 					Thread.Sleep(1000);

@@ -46,8 +46,9 @@ namespace ISZL.Client
 				AQueryValue.Top = 1;
 				AQueryValue.EntityName = "ISZL.TYPES_OF_CONSULTATIONS";
 				// The match is exact equality on NAME against the value currently in the edited
-				// record.
-				AQueryValue.Condition = new Criterion(new Path(TYPES_OF_CONSULTATIONS.siaNAME), new ConstOperand(TypesOfConsultations.NAME.Value));
+				// record, in any other record.
+				AQueryValue.Condition = new Criteria { new Criterion(new Path(TYPES_OF_CONSULTATIONS.siaNAME), new ConstOperand(TypesOfConsultations.NAME.Value)),
+					new Criterion(new Path(TYPES_OF_CONSULTATIONS.siaID), new ConstOperand(TypesOfConsultations.ID.Value), true) };
 				AQueryValue.Value = new Path(TYPES_OF_CONSULTATIONS.siaID);
 				QueryValueResult Values = (QueryValueResult)AQueryValue.Run();
 				if (Values.Count > 0)

@@ -66,9 +66,9 @@ namespace PriteTra.UI
       {
         if (this.EnteredText.Length > 0)
         {
-          // Four characters without a trailing dot get one after the third, e.g. "A011" becomes
-          // "A01.1".
-          if (this.EnteredText.Length == 4 && !this.EnteredText.EndsWith("."))
+          // Four characters without a trailing dot (in the Latin layout: "A01ю" is "A01.") get one
+          // after the third, e.g. "A011" becomes "A01.1".
+          if (this.EnteredText.Length == 4 && !ReplaceCyrilic(this.EnteredText).EndsWith("."))
           {
             this.EnteredText = EnteredText.Insert(3, ".");
           }

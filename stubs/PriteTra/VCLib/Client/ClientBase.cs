@@ -254,8 +254,8 @@ namespace VCLib.Client
         /// <summary>Validates and saves the object; false (after telling the user) when it is not saved.</summary>
         public virtual bool DoSave()
         {
-            DoValidate();
-            if (validationResult.Count > 0)
+            // The form's own checks (IsValid) come with the object's validation.
+            if (!IsValid())
             {
                 ShowErrors();
                 return false;

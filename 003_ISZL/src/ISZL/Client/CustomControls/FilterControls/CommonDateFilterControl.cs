@@ -68,12 +68,12 @@ namespace ISZL.Client.CustomControls.FilterControls
                 {
                     if (refDateToPicker.Checked)
                     {
-                        // With both ends checked both dates are truncated to the day; DateCompare
-                        // is not applied in this case.
+                        // With both ends checked the start is truncated to the day; the end is
+                        // compared as DateCompare says, as in the to-only case.
                         criteria.Add(new Criterion(Lexem,
                                                    new LexemList(
                                                       new ConstOperand(refDateFromPicker.Value.Date),
-                                                      new ConstOperand(refDateToPicker.Value.Date)),
+                                                      new ConstOperand(DateCompare == DateCompareFormat.Date ? refDateToPicker.Value.Date : refDateToPicker.Value)),
                                                    CriterionOperator.Between));
                     }
                     else

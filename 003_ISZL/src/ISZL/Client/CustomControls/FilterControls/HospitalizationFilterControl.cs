@@ -87,14 +87,14 @@ namespace ISZL.Client.CustomControls.FilterControls
             }
 
             // Only entries with IDUMP not above 2 are listed, so the value here is always one of
-            // those codes. The condition uses the HOSPITALIZATION_REFERRAL path, not a
-            // HOSPITALIZATION one.
+            // those codes. The condition is on the hospitalization's own USL_OK, which an
+            // admission without a referral has too.
             if (UslOkComboBox.SelectedIndex > 0)
             {
                 // Условие оказания
                 V006_MEDICAL_TERMS terms = ((BaseObjectComboItem)UslOkComboBox.SelectedItem).BaseObject as V006_MEDICAL_TERMS;
 
-                filter.Add(new Criterion(new Path(HOSPITALIZATION_REFERRAL.siaUSL_OK),
+                filter.Add(new Criterion(new Path(HOSPITALIZATION.siaUSL_OK),
                     new ConstOperand(terms.IDUMP.Value)));
             }
 
